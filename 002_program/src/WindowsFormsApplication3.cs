@@ -12,13 +12,10 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;
-using posktowe;
-using sklep;
 using Microsoft.Reporting.WinForms;
 using Pechkin;
 using Pechkin.Synchronization;
 using DirectX.Capture;
-using fiskalizacja;
 using System.Data.OleDb;
 using MySql.Data.MySqlClient;
 
@@ -93,7 +90,7 @@ namespace Program
                 toolTip11.Show("Nie wybrano zlecenia", btZglEmail, btZglEmail.Width, 0, 3000);
             }
         }
-        private void btZglEmailEldeza_Click(object sender, EventArgs e)
+        private void btZglEmailNewsnex_Click(object sender, EventArgs e)
         {
            
             try

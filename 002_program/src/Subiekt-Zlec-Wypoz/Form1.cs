@@ -12,9 +12,6 @@ using System.Diagnostics;
 using System.Threading;
 using System.Runtime.InteropServices; // konsola w winforms
 using System.Linq;
-using Insert_NEXO_SFERA;
-using System.Windows.Forms.Ribbon;
-using WymagaBiblioteki;
 
 using DevComponents.DotNetBar.Schedule; // nowy wyglad przycisków
 using DevComponents.DotNetBar; // nowy wyglad przycisków
@@ -22,14 +19,10 @@ using System.Data;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ServiceModel.Channels;
-using subiektGt;
-using GT;
 using smsapi;
 using System.Web;
 using PosnetThermalLibrary;
 using Pechkin;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 
 
 namespace Program
@@ -37,7 +30,6 @@ namespace Program
     public partial class Form1 : Form
     {
 
-        private String polacz;  // ciąg połączenia z SQL
         private System.Windows.Forms.DataGridView dgvZleceniaPrzyszle;
         private System.Windows.Forms.Label label20;
         private System.Windows.Forms.Timer timer1;
@@ -47,9 +39,6 @@ namespace Program
         private System.Windows.Forms.Button btUstawieniaWypTabelaZapisz;
         private System.Windows.Forms.DataGridView dgvZleceniaZakonczone;
         private System.Windows.Forms.RibbonPanel widoki;
-        bool wczytuje; // wykorzystywane w trakcie wczytywania start programu - domyślnie false - wtedy powinno się robić wyszukiwanie // true w trakcie wcztywania programu
-        bool nieWykonuj;
-        private System.Windows.Forms.ToolTip toolTip11;
 
         private void dgvSprzedazFV_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {

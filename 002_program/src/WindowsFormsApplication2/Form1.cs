@@ -6,7 +6,6 @@ namespace Program
 {
     public partial class Form1 : Form
     {
-        private DataGridView dgvZleceniaLista;
 
         private void kolorowanieRezerwaceLista()
         {

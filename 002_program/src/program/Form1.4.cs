@@ -17,12 +17,7 @@ namespace Program
         [DllImport("user32.dll")]
         static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
 
-        classZlecenieEdytuj zlecenieClass;
-        private string nazwakomputera;
 
-        private System.Windows.Forms.Timer timer1;
-        private ToolTip toolTip11;
-        private DataGridView dgvSerwisGt;
         private Label label11;
         private DataGridView dgvSprzedazFV;
     

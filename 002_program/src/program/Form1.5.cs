@@ -10,7 +10,6 @@ using System.IO;
 using System.Management;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;
-using EzGcmLib;
 using SerwerSmsEu;
 using PosnetThermalLibrary;
 using System.Runtime.Serialization.Json;

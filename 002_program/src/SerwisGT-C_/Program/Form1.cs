@@ -777,6 +777,5 @@ namespace Program
 
         #endregion
 
-        private System.ComponentModel.IContainer components = null;
     }
 }

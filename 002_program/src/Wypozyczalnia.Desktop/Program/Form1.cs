@@ -14,7 +14,6 @@ namespace Program
     public partial class Form1 : Form
     {
        
-        string polacz;
        
         private System.Windows.Forms.Ribbon ribbon1;
        
@@ -41,8 +40,6 @@ namespace Program
         private System.Windows.Forms.CheckBox chWypOnlineOdczytane;
         private System.Windows.Forms.Button btWypWwwGps;
         private System.Windows.Forms.CheckBox chWypSkokMiesiaca;
-        private bool wczytuje;
-        private System.Windows.Forms.ToolTip toolTip11;
 
         //przewijanie paska z precyzja
         private void trackBarPrecyzjaWypozyczalnia_Scroll(object sender, EventArgs e)

@@ -11,13 +11,7 @@ namespace Program
 {
     public partial class Form1 : Form
     {
-        bool demoKoniec = false;
-        bool blokada = false;
-        string blokadaInternet = "";
-        bool nieWykonuj = false;
 
-        DataTable zlecKolorTypDT;
-        DataTable zlecKolorTypPodDT;
 
         void TabelaOptykZlecenia(string zlecid)
         {

@@ -17,7 +17,6 @@ namespace Program
     public partial class Form1 : Form
     {
 
-        private string polacz; 
  
 
 
@@ -27,13 +26,7 @@ namespace Program
         private System.Windows.Forms.ComboBox cbSprzedazOdzial;
         private System.Windows.Forms.CheckBox chSprzedazKlientZaawansowany;
 
-        private System.Windows.Forms.ComboBox cbOptTypPod;
-        private System.Windows.Forms.ComboBox cbOptProwadzacy;
-        private System.Windows.Forms.ComboBox cbOptWystawil;
-        private System.Windows.Forms.ComboBox cbOptStatus;
-        private System.Windows.Forms.ComboBox cbOptTyp;
         private System.Windows.Forms.ComboBox cbOptOddzial;
-        private System.Windows.Forms.CheckBox chOptKlientZaawansowany;
 
         private System.Windows.Forms.DataGridView dgvTimeZENVODOR;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel11;
@@ -54,18 +47,7 @@ namespace Program
         private System.Windows.Forms.ComboBox cbMenOddzial;
         private System.Windows.Forms.ComboBox cbSprzedazKategoria;
         private System.Windows.Forms.ComboBox cbSprzedazWystawil;
-        private Color colorO;
-        private Color colorOS;
-        private Color colorOP;
-        private Color colorW;
-        private Color colorZ;
-        private Color colorA;
-        private Color colorNW;
-        private Color colorUN;
-        private Color colorCK;
 
-        private Color kolozWizytTimeZENVODOR;
-        private Color kolozWizytTimeZENVODORParagon;
 
         private void kolorowanie_zlecenia(DataGridView dgv)
         {
