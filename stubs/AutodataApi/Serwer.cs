@@ -1,5 +1,5 @@
 // Stands in for the Autodata REST API that AutoData_ValraNex reads: a small HTTP server on 127.0.0.1
-// serving makes, models, engine variants and vehicle details from its own data file (dane.json).
+// serving makes, models, engine variants and vehicle details from its own data file (autodata.json).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -32,7 +32,7 @@ namespace AutodataApi
         public static void Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 8090;
-            string plik = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dane.json");
+            string plik = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "autodata.json");
             Serwer serwer = new Serwer(port, plik);
             serwer.Start();
             Console.WriteLine("Autodata API stand-in: http://127.0.0.1:" + port + "/");

@@ -133,6 +133,7 @@ namespace InsERT
     {
         public dynamic Symbol { get; set; }
         public void Wyswietl(bool bTylkoPokaz = false) { }
+        public void WyswietlInformatorOTowarze() { }
         public void Zamknij() { }
     }
 }

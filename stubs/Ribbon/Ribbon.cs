@@ -16,7 +16,7 @@ namespace System.Windows.Forms
         public Ribbon()
         {
             Dock = DockStyle.Top;
-            Height = 130;
+            Height = 136;
             Tabs = new RibbonTabCollection(this);
             OrbDropDown = new RibbonOrbDropDown();
             Controls.Add(body);
@@ -37,7 +37,7 @@ namespace System.Windows.Forms
             {
                 if (value == activeTab) return;
                 activeTab = value;
-                foreach (RibbonTab t in Tabs) t.Header.FlatStyle = t == value ? FlatStyle.Standard : FlatStyle.Flat;
+                foreach (RibbonTab t in Tabs) t.Header.BackColor = t == value ? SystemColors.Window : SystemColors.Control;
                 ShowActiveTab();
                 ActiveTabChanged?.Invoke(this, EventArgs.Empty);
             }
@@ -96,13 +96,13 @@ namespace System.Windows.Forms
 
     public class RibbonPanel : GroupBox
     {
-        readonly FlowLayoutPanel flow = new FlowLayoutPanel { Location = new Point(3, 16), AutoSize = true, WrapContents = false };
+        readonly FlowLayoutPanel flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
 
         public RibbonPanel()
         {
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            Size = new Size(80, 100);
             Items = new RibbonItemCollection();
+            flow.Layout += (s, e) => Width = Math.Max(TextRenderer.MeasureText(Text, Font).Width + 16, flow.GetPreferredSize(Size.Empty).Width + 8);
             Items.Added += item => flow.Controls.Add(item);
             Controls.Add(flow);
             flow.Click += (s, e) => OnClick(e);
@@ -111,6 +111,7 @@ namespace System.Windows.Forms
 
         public RibbonItemCollection Items { get; }
         public bool ButtonMoreVisible { get; set; }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); flow.PerformLayout(); }
     }
 
     public class RibbonItemCollection : Collection<RibbonItem>
@@ -147,7 +148,7 @@ namespace System.Windows.Forms
 
         public RibbonButton()
         {
-            Size = new Size(72, 70);
+            Size = new Size(72, 64);
             Controls.Add(button);
             button.Click += (s, e) => OnClick(e);
         }
@@ -166,7 +167,7 @@ namespace System.Windows.Forms
 
     public class RibbonSeparator : RibbonItem
     {
-        public RibbonSeparator() { Size = new Size(2, 70); BackColor = SystemColors.ControlDark; }
+        public RibbonSeparator() { Size = new Size(2, 64); BackColor = SystemColors.ControlDark; }
     }
 
     public class RibbonTextBox : RibbonItem

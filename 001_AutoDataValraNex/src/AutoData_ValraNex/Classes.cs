@@ -151,6 +151,10 @@ namespace AutoData_ValraNex
 
     }
 
+    public class metadata
+    {
+    }
+
     public class dane_pojazdu_poziom_6
     {
         public dane_pojazdu_poziom_5 data { get; set; }
