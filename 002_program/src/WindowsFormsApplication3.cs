@@ -11,7 +11,6 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Rendering;
 using Microsoft.Reporting.WinForms;
 using Pechkin;
 using Pechkin.Synchronization;

@@ -1,4 +1,3 @@
-using Program.NoweFunkcje;
 using System;
 using System.IO;
 using System.Collections.Generic;
@@ -7,7 +6,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Program.Sms;
 using System.Diagnostics;
 using Pechkin;
 using Microsoft.CSharp.RuntimeBinder;

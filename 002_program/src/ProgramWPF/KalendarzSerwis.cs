@@ -1,4 +1,3 @@
-using DevComponents.Schedule.ViewModel;
 using DevComponents.Schedule.Model;
 using System;
 using System.Drawing;

@@ -4,12 +4,10 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Metro;
 using System.Diagnostics;
 using System.IO.Ports;
 using System.Net.Mail;
 using MySql.Data.MySqlClient;
-using DevComponents.DotNetBar.Ribbon.Controls;
 using System.Drawing;
 
 namespace Program

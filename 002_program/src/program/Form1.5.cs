@@ -9,7 +9,6 @@ using Microsoft.Win32;
 using System.IO;
 using System.Management;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Rendering;
 using SerwerSmsEu;
 using PosnetThermalLibrary;
 using System.Runtime.Serialization.Json;

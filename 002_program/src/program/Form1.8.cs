@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using MySql.Data.MySqlClient;
 using System.Net.Mail;
 using System.Data.SqlClient;
-using System.Windows;
 
 namespace Program
 {

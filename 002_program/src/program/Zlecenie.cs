@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
 using MySql.Data.MySqlClient;
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar.Controls;
 
 namespace Program

@@ -148,7 +148,7 @@ namespace Program
                     MyDA.Fill(stanyniezgodnosci);
 
                     //otwarcie okna edytuj stolik
-                    global::Program.Properties.RestoStolikEdit RestoStolikEdit = new global::Program.Properties.RestoStolikEdit();
+                    global::Program.RestoStolikEdit RestoStolikEdit = new global::Program.RestoStolikEdit();
                     RestoStolikEdit.textNazwa.Text = stanyniezgodnosci.Rows[0]["st_nazwa"].ToString();
                     RestoStolikEdit.nrMiejsc.Text = stanyniezgodnosci.Rows[0]["st_miejsc"].ToString();
                     RestoStolikEdit.nrLx.Maximum = this.panelSala1.Width - 50;

@@ -539,7 +539,7 @@ namespace Program
             return string.Join(",", nazwy);
         }
 
-        private static void zamrozenie(System.Windows.Forms.DataGridViewBand dgvZamroz)
+        private void zamrozenie(System.Windows.Forms.DataGridViewBand dgvZamroz)
         {
             dgvZamroz.Frozen = true;
             DataGridViewCellStyle dgvStyleColumnZamroz = new DataGridViewCellStyle();

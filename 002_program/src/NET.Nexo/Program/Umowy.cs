@@ -15,9 +15,7 @@ using System.Diagnostics;
 using System.Security.Cryptography;
 using PosnetThermalLibrary;
 using DevComponents.DotNetBar.Schedule;
-using Raport;
 using System.Drawing.Drawing2D;
-using PrintSp;
 
 namespace Program
 {

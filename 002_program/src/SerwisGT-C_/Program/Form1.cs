@@ -6,16 +6,13 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using System.Windows;
 using System.Runtime.Serialization.Json;
 using smsapi;
 using System.Net.Mail;
 using DevComponents.DotNetBar.Schedule;
 using System.ServiceModel;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Rendering;
 using MySql.Data.MySqlClient;
-using DevComponents.AdvTree;
 using System.Diagnostics.Eventing.Reader;
 
 namespace Program

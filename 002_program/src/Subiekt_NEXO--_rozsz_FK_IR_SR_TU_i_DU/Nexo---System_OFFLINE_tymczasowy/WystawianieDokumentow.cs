@@ -18,13 +18,11 @@ using System.Runtime.Serialization.Json;
 
 using DevComponents.DotNetBar.Schedule;
 using DevComponents.DotNetBar;
-using DevComponents.AdvTree;
 
 
 
 
 
-using System.Windows.Forms.Ribbon;
 using System.Net.Mail;
 using System.Windows.Forms.VisualStyles;
 
@@ -48,9 +46,6 @@ namespace Program
 {
     public partial class WystawianieDokumentow: Form
     {
-        DataGridView dgvPozycje;
-        DataGridView dgvNaglowek;
-        Label label39;
         private void WystawianieDokumentow_Load(object sender, EventArgs e)
         {
             if (Properties.Settings.Default.programWspolpracaNavireo)

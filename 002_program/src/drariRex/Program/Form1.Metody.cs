@@ -12,6 +12,9 @@ namespace Program
 {
     public partial class Form1 : Form
     {
+        string nipZbazyPodmiotu = "";
+        long nipZbazyPodmiotuLiczba = 0;
+
         #region Serwis / Optyk - lewa kolumna
         private void minLewoSerwis_Click(object sender, EventArgs e)
         {

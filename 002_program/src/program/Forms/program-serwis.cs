@@ -18,7 +18,6 @@ using MySql.Data.MySqlClient;
 
 using Program;
 
-using DevComponents.DotNetBar.Rendering;
 
 namespace Program
 {

@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Drawing.Printing;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors;
 using System.Drawing;
 using System.Linq;
 using System.ServiceModel;

@@ -12,7 +12,6 @@ using DevComponents.DotNetBar;
 using PosnetThermalLibrary;
 using System.Globalization;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Rendering;
 using Pechkin;
 using System.IO.Ports;
 

@@ -18,8 +18,6 @@ using System.Drawing.Printing;
 
 using DevComponents.Schedule.Model; 
 using DevComponents.DotNetBar.Schedule; 
-using DevComponents.Editors.DoubleInput;
-using DevComponents.Editors.IntegerInput;
 
 namespace Program
 {

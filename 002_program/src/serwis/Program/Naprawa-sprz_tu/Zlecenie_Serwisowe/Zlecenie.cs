@@ -15,9 +15,7 @@ using System.IO.Ports;
 using System.Security;
 // na potrzeby Fiskalne
 using System.ServiceModel;
-using Fizyka;
 
-using Dzialanie;
 using System.Linq;
 
 
