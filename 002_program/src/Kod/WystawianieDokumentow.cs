@@ -312,6 +312,101 @@ namespace Program
                 System.Windows.Forms.MessageBox.Show("Błąd dodawania1: \r\n" + ee.Message);
             }
         }
+        private string uwagi_budowa()
+        {
+            string ret = "";
+            if (dgvNaglowek.Rows[0].Cells["poj_w1"].Value.ToString() != "") { ret += Properties.Settings.Default.pojPW1 + ": " + dgvNaglowek.Rows[0].Cells["poj_w1"].Value.ToString() + ", "; }
+            if (dgvNaglowek.Rows[0].Cells["poj_w2"].Value.ToString() != "") { ret += Properties.Settings.Default.pojPW2 + ": " + dgvNaglowek.Rows[0].Cells["poj_w2"].Value.ToString() + ", "; }
+            if (dgvNaglowek.Rows[0].Cells["poj_w3"].Value.ToString() != "") { ret += Properties.Settings.Default.pojPW3 + ": " + dgvNaglowek.Rows[0].Cells["poj_w3"].Value.ToString() + ", "; }
+            if (dgvNaglowek.Rows[0].Cells["poj_w4"].Value.ToString() != "") { ret += Properties.Settings.Default.pojPW4 + ": " + dgvNaglowek.Rows[0].Cells["poj_w4"].Value.ToString() + ", "; }
+            return ", " + ret;
+        }
+
+        void btEpp_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                DataGridViewRow n = dgvNaglowek.Rows[0];
+                string teraz = DateTime.Now.ToString("yyyyMMddHHmmss");
+                string txt = "[INFO]\r\n\"1.05\",0,1250,\"Subiekt GT\",\"ValraNex\",\"ValraNex\",,,,,,\"" + Properties.Settings.Default.SubiektMagazynSymbol + "\",,,,1," + teraz + "," + teraz + ",\"" + Properties.Settings.Default.programUzytkownikNazwiskoImie + "\"," + teraz + ",\"Polska\",\"PL\",,0\r\n\r\n";
+                decimal netto = 0, brutto = 0;
+                string zawartosc = "";
+                int lp = 0;
+                foreach (DataGridViewRow r in dgvPozycje.Rows)
+                {
+                    lp++;
+                    decimal ilosc = Convert.ToDecimal(r.Cells["zlp_ilosc"].FormattedValue.ToString());
+                    decimal cenaNetto = Convert.ToDecimal(r.Cells["zlp_cenaNettoPo"].FormattedValue.ToString());
+                    decimal cenaBrutto = Convert.ToDecimal(r.Cells["zlp_cenaBruttoPo"].FormattedValue.ToString());
+                    decimal wartNetto = Convert.ToDecimal(r.Cells["zlp_wartoscNetto"].FormattedValue.ToString());
+                    decimal wartBrutto = Convert.ToDecimal(r.Cells["zlp_wartoscBrutto"].FormattedValue.ToString());
+                    netto += wartNetto; brutto += wartBrutto;
+                    zawartosc += lp + "," + (r.Cells["zlp_rodzaj"].FormattedValue.ToString() == "J" ? "2" : "1") + ",\"" + r.Cells["tw_Symbol"].FormattedValue.ToString().Replace("\"", "\"\"") + "\",0,0,0,0,"
+                        + epp(Convert.ToDecimal(r.Cells["zlp_rabat"].FormattedValue.ToString())) + ",0,0," + epp(ilosc) + "," + epp(ilosc) + "," + epp(ilosc) + ",\"szt.\"," + epp(cenaNetto) + "," + epp(cenaBrutto) + ","
+                        + epp(wartNetto) + "," + epp(wartBrutto - wartNetto) + "," + epp(wartBrutto) + "," + epp(Convert.ToDecimal(r.Cells["zlp_kosztNetto"].FormattedValue.ToString())) + ",\"" + r.Cells["tw_Nazwa"].FormattedValue.ToString().Replace("\"", "\"\"") + "\"\r\n";
+                }
+                txt += "[NAGLOWEK]\r\n\"FS\",1,0,0,,,\"\",,,\"" + n.Cells["zl_nrpelny"].Value.ToString().Replace("\"", "\"\"") + "\",,\"" + n.Cells["kh_Symbol"].Value.ToString().Replace("\"", "\"\"") + "\",\"" + n.Cells["adr_Nazwa"].Value.ToString().Replace("\"", "\"\"")
+                    + "\",\"" + n.Cells["adr_NazwaPelna"].Value.ToString().Replace("\"", "\"\"") + "\",\"" + n.Cells["adr_Miejscowosc"].Value.ToString().Replace("\"", "\"\"") + "\",\"" + n.Cells["adr_Kod"].Value.ToString() + "\",\"" + n.Cells["Ulica"].Value.ToString().Replace("\"", "\"\"")
+                    + "\",\"" + n.Cells["adr_NIP"].Value.ToString() + "\",,,," + teraz + "," + teraz + "," + teraz + "," + lp + ",0,,"
+                    + epp(netto) + "," + epp(brutto - netto) + "," + epp(brutto) + ",0,,0,,,,,,,\"" + ("Zlecenie: " + id + uwagi_budowa().Replace("::", ":")).Replace("\"", "\"\"") + "\"\r\n\r\n";
+                txt += "[ZAWARTOSC]\r\n" + zawartosc + "\r\n";
+                System.IO.Directory.CreateDirectory(@"C:\ValraNex");
+                System.IO.File.WriteAllText(@"C:\ValraNex\SerwisGT.epp", txt, System.Text.Encoding.GetEncoding(1250));
+                DialogResult = DialogResult.OK;
+            }
+            catch (Exception ee)
+            {
+                System.Windows.Forms.MessageBox.Show("Błąd eksportu do epp: \r\n" + ee.Message);
+            }
+            Close();
+        }
+
+        private string epp(decimal d)
+        {
+            return d.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        void btKp_Click(object sender, EventArgs e)
+        {
+            zadatek(true);
+        }
+
+        void btBp_Click(object sender, EventArgs e)
+        {
+            zadatek(false);
+        }
+
+        private void zadatek(bool kasa)
+        {
+            try
+            {
+                dynamic dok = kasa ? sgt.FinManager.DodajDokumentKasowy(17) : sgt.FinManager.DodajDokumentBankowy(19);
+                dok.ObiektPowiazanyWstaw(1, Convert.ToInt32(dgvNaglowek.Rows[0].Cells["zl_khid"].Value.ToString()));
+                dok.Tytulem = "Zadatek do zlecenia: " + dgvNaglowek.Rows[0].Cells["zl_nrpelny"].Value.ToString();
+                dok.WolnaSplata = true;
+                dok.Wyswietl(false);
+                if (Convert.ToString((object)dok.NumerPelny) != "")
+                {
+                    SqlConnection dca = new SqlConnection(polacz);
+                    dca.Open();
+                    SqlCommand cmd = new SqlCommand(" update zenvodor_wyp_SerZlecenia set zl_uwagi=@wpis +zl_uwagi where zl_id=@id", dca);
+                    cmd.Parameters.AddWithValue("@wpis", "(Zadatek): " + Convert.ToString((object)dok.NumerPelny) + "\r\n");
+                    cmd.Parameters.AddWithValue("@id", id ?? "");
+                    cmd.ExecuteNonQuery();
+                    dca.Close();
+                }
+                dok.Zamknij();
+            }
+            catch (Exception ee)
+            {
+                System.Windows.Forms.MessageBox.Show("Błąd dodawania zadatku: \r\n" + ee.Message);
+            }
+            finally
+            {
+                if (sgt != null) sgt.Zakoncz();
+                Close();
+            }
+        }
     }
 
 

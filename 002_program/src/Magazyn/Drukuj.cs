@@ -9,7 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 
 
-using BrinoTia.AplicationSetting;
+
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 

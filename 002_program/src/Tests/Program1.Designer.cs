@@ -26,6 +26,7 @@ namespace Program
             this.dgvZamowieniaPozycje = new System.Windows.Forms.DataGridView();
             this.panel3 = new System.Windows.Forms.Panel();
             this.btDodaj = new System.Windows.Forms.Button();
+            this.button3 = new System.Windows.Forms.Button();
             this.ribbonPanel1 = new System.Windows.Forms.RibbonPanel();
             this.ribbonTextBox1 = new System.Windows.Forms.RibbonTextBox();
             this.ribbonTextBox2 = new System.Windows.Forms.RibbonTextBox();
@@ -148,6 +149,7 @@ namespace Program
             // 
             this.panel3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel3.Controls.Add(this.btDodaj);
+            this.panel3.Controls.Add(this.button3);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel3.Location = new System.Drawing.Point(3, 603);
             this.panel3.Name = "panel3";
@@ -165,6 +167,15 @@ namespace Program
             this.btDodaj.Text = "Dodaj do zlecenia";
             this.btDodaj.UseVisualStyleBackColor = false;
             this.btDodaj.Click += new System.EventHandler(this.btDodaj_Click);
+            // 
+            // button3
+            // 
+            this.button3.Location = new System.Drawing.Point(3, 3);
+            this.button3.Name = "button3";
+            this.button3.Size = new System.Drawing.Size(100, 23);
+            this.button3.Text = "Odśwież";
+            this.button3.UseVisualStyleBackColor = true;
+            this.button3.Click += new System.EventHandler(this.button3_Click);
             // 
             // ribbonPanel1
             // 
@@ -233,6 +244,7 @@ namespace Program
         }
 
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private System.Windows.Forms.Button button3;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.RichTextBox rNexo;
         private System.Windows.Forms.Panel panel2;

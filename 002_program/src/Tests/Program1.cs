@@ -5,6 +5,7 @@ using System.IO.Ports;
 using System.Net.Mail;
 using System.Data.SqlClient;
 using System.Drawing;
+using ZlecenieProd = Program.Zlecenie;
 
 namespace Program
 {
