@@ -37,8 +37,24 @@ namespace SqlServerStandIn
             };
             mysql = b.ConnectionString;
 
+            for (int i = 0; ; i++)
+            {
+                try
+                {
+                    using (var c = new MySqlConnection(mysql))
+                    {
+                        c.Open();
+                        if (Convert.ToInt32(new MySqlCommand("select @@lower_case_table_names", c).ExecuteScalar()) == 0)
+                            Console.Error.WriteLine("MariaDB runs with lower_case_table_names=0: table names are case sensitive, SQL Server's are not (start it with --lower-case-table-names=1)");
+                    }
+                    break;
+                }
+                catch (MySqlException e) when (i < 30) { Console.Error.WriteLine("waiting for MariaDB: " + e.Message); Thread.Sleep(1000); }
+            }
+
             foreach (var (name, file) in inits)
             {
+                if (!File.Exists(file)) { Console.Error.WriteLine("script not found: " + file); continue; }
                 var s = new Session(mysql);
                 s.Open(name);
                 int n = 0, failed = 0;

@@ -252,7 +252,7 @@ namespace SqlServerStandIn
             }
             catch (BatchError e) { Error(tw, e.Number, e.Message); }
             catch (MySqlException e) { Error(tw, Number(e), e.Message); }
-            catch (NotSupportedException e) { Error(tw, 50000, e.Message); }
+            catch (Exception e) { Error(tw, 50000, e.Message); }
         }
 
         void Error(TokenWriter tw, int number, string msg)
@@ -327,6 +327,7 @@ namespace SqlServerStandIn
                 if (first == "insert" || first == "update" || first == "delete" || first == "merge")
                     tw.Done(done, 0x11, (ushort)(first == "insert" ? 0xC3 : first == "update" ? 0xC5 : 0xC4), Math.Max(0, r.RecordsAffected));
             }
+            if (first == "use" && tokens.Count > 1) database = tokens[1].T;
             if (first == "create" || first == "alter" || first == "drop" || first == "select" && tokens.Any(n => n.Is("into")))
                 columnKinds.TryRemove(database.ToLowerInvariant(), out _);
         }

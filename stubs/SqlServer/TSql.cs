@@ -48,10 +48,11 @@ namespace SqlServerStandIn
                 if (c == '/' && i + 1 < n && s[i + 1] == '*') { int e = s.IndexOf("*/", i + 2); i = e < 0 ? n : e + 2; continue; }
                 int st = i;
                 if ((c == 'N' || c == 'n') && i + 1 < n && s[i + 1] == '\'') { i++; r.Add(Node.Tok(TokKind.Str, "N" + ReadQuoted(s, ref i, '\'', '\''))); continue; }
+                if ((c == 'X' || c == 'x') && i + 1 < n && s[i + 1] == '\'') { i++; r.Add(Node.Tok(TokKind.Num, "X" + ReadQuoted(s, ref i, '\'', '\''))); continue; }
                 if (c == '\'') { r.Add(Node.Tok(TokKind.Str, ReadQuoted(s, ref i, '\'', '\''))); continue; }
-                if (c == '[') { string q = ReadQuoted(s, ref i, '[', ']'); r.Add(Node.Tok(TokKind.Quoted, q.Substring(1, q.Length - 2).Replace("]]", "]"))); continue; }
-                if (c == '"') { string q = ReadQuoted(s, ref i, '"', '"'); r.Add(Node.Tok(TokKind.Quoted, q.Substring(1, q.Length - 2).Replace("\"\"", "\""))); continue; }
-                if (c == '`') { string q = ReadQuoted(s, ref i, '`', '`'); r.Add(Node.Tok(TokKind.Quoted, q.Substring(1, q.Length - 2).Replace("``", "`"))); continue; }
+                if (c == '[') { string q = ReadQuoted(s, ref i, '[', ']'); r.Add(Node.Tok(TokKind.Quoted, Inner(q).Replace("]]", "]"))); continue; }
+                if (c == '"') { string q = ReadQuoted(s, ref i, '"', '"'); r.Add(Node.Tok(TokKind.Quoted, Inner(q).Replace("\"\"", "\""))); continue; }
+                if (c == '`') { string q = ReadQuoted(s, ref i, '`', '`'); r.Add(Node.Tok(TokKind.Quoted, Inner(q).Replace("``", "`"))); continue; }
                 if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(s[i + 1])))
                 {
                     while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '.')) i++;
@@ -70,6 +71,8 @@ namespace SqlServerStandIn
             }
             return r;
         }
+
+        static string Inner(string q) => q.Length >= 2 ? q.Substring(1, q.Length - 2) : "";
 
         static string ReadQuoted(string s, ref int i, char open, char close)
         {
@@ -283,8 +286,13 @@ namespace SqlServerStandIn
         static readonly HashSet<string> DateFuncs = new HashSet<string> { "now", "curdate", "utc_timestamp", "str_to_date", "timestampadd", "date_add", "date_sub" };
         static readonly HashSet<string> NumFuncs = new HashSet<string> { "count", "sum", "avg", "char_length", "datediff", "timestampdiff", "round", "abs", "floor", "ceiling", "year", "month", "day", "last_insert_id", "row_count" };
 
+        // MariaDB keywords that T-SQL code uses as plain names
+        static readonly HashSet<string> Reserved = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        { "limit", "div", "mod", "usage", "lines", "xor", "regexp", "rlike", "dual", "interval", "condition", "change", "match", "row" };
+
         public string Translate(List<Node> tokens)
         {
+            tokens = tokens.Select(n => n.K == TokKind.Word && Reserved.Contains(n.T) ? Node.Tok(TokKind.Quoted, n.T) : n).ToList();
             var nodes = TSql.Group(tokens);
             string first = nodes.Count > 0 ? nodes[0].Low : "";
             if (first == "declare") return Declare(nodes);
@@ -293,6 +301,9 @@ namespace SqlServerStandIn
             bool ddl = (first == "create" || first == "alter") && nodes.Count > 1 && nodes[1].Is("table");
             nodes = Level(nodes, ddl, true);
             if (first == "select") nodes = SelectInto(nodes);
+            if (first == "update") nodes = UpdateFrom(nodes);
+            if (first == "insert" && nodes.Count > 2 && nodes[nodes.Count - 2].Is("default") && nodes[nodes.Count - 1].Is("values"))
+            { nodes.RemoveRange(nodes.Count - 2, 2); nodes.AddRange(P("() values ()")); }
             if (first == "delete" && nodes.Count > 1 && !nodes[1].Is("from") && (nodes.Count < 3 || !nodes[2].Is("from"))) nodes.Insert(1, Node.Tok(TokKind.Word, "from"));
             if (ddl) nodes = Ddl(nodes);
             return TSql.Text(nodes);
@@ -351,6 +362,8 @@ namespace SqlServerStandIn
                 if ((x.Is("dbo") || x.K == TokKind.Quoted && x.T.Equals("dbo", StringComparison.OrdinalIgnoreCase)) && next != null && next.Is(".")) { i++; continue; }
                 // parameters of sp_executesql
                 if (x.K == TokKind.Var && Params.TryGetValue(x.T, out var lit)) { r.AddRange(TSql.Parse(lit)); continue; }
+                if (x.K == TokKind.Var && Vars.TryGetValue(x.T, out var vk) && vk == Kind.Date && !Params.ContainsKey(x.T) && !(next != null && (next.Is("=") || next.Is(":="))))
+                { r.AddRange(TSql.Parse("cast(" + x.T + " as datetime)")); continue; }
                 if (x.K == TokKind.Var && (x.Low == "@@identity")) { r.AddRange(TSql.Parse("last_insert_id()")); continue; }
                 if (x.K == TokKind.Var && (x.Low == "@@rowcount")) { r.AddRange(TSql.Parse("row_count()")); continue; }
                 // select @x = expr
@@ -374,8 +387,11 @@ namespace SqlServerStandIn
                     i += 3;
                     continue;
                 }
+                // a table-valued function in FROM reads the table of its name
+                if ((x.K == TokKind.Word || x.K == TokKind.Quoted) && next != null && next.IsParen && r.Count > 0 && (r[r.Count - 1].Is("from") || r[r.Count - 1].Is("join")))
+                { r.Add(x); i++; continue; }
                 // function calls
-                if ((x.K == TokKind.Word || x.K == TokKind.Quoted) && next != null && next.IsParen && !ddl)
+                if ((x.K == TokKind.Word || x.K == TokKind.Quoted) && next != null && next.IsParen && !ddl && !(r.Count > 0 && r[r.Count - 1].Is("as")))
                 {
                     var call = Call(x.Low, next.Kids);
                     if (call != null) { r.AddRange(call); i++; continue; }
@@ -385,7 +401,47 @@ namespace SqlServerStandIn
                 r.Add(x);
             }
             if (limit != null) { r.Add(Node.Tok(TokKind.Word, "limit")); r.Add(Node.Tok(TokKind.Num, limit)); }
-            return Plus(r);
+            return Plus(Star(r));
+        }
+
+        static readonly HashSet<string> FromEnd = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        { "where", "group", "order", "having", "union", "except", "intersect", "limit", "into" };
+        static readonly HashSet<string> NotAlias = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        { "where", "group", "order", "having", "union", "except", "intersect", "limit", "join", "inner", "left", "right", "full", "outer", "cross", "on", "with" };
+
+        // MariaDB takes a bare * only first in the select list: "a, *" -> "a, t1.*, t2.*"
+        static List<Node> Star(List<Node> r)
+        {
+            for (int s = 0; s < r.Count; s++)
+            {
+                if (!r[s].Is("select")) continue;
+                int from = -1, k = s + 1;
+                for (; k < r.Count && !r[k].Is("union") && !r[k].Is("except") && !r[k].Is("intersect"); k++) if (from < 0 && r[k].Is("from")) from = k;
+                if (from < 0) continue;
+                bool bare = false;
+                for (int i = s + 2; i < from; i++) if (r[i].Is("*") && r[i - 1].Is(",")) bare = true;
+                if (!bare) continue;
+                var refs = new List<Node>();
+                for (int i = from; i < k && !(r[i].K == TokKind.Word && FromEnd.Contains(r[i].T)); i++)
+                {
+                    if (!(r[i].Is("from") || r[i].Is("join") || r[i].Is(",")) || i + 1 >= k) continue;
+                    int j = i + 1;
+                    var name = new List<Node> { r[j] };
+                    while (j + 2 < k && r[j + 1].Is(".")) { name.Add(r[j + 1]); name.Add(r[j + 2]); j += 2; }
+                    j++;
+                    if (j < k && r[j].IsParen) j++;
+                    if (j < k && r[j].Is("as")) j++;
+                    if (j < k && (r[j].K == TokKind.Quoted || r[j].K == TokKind.Word && !NotAlias.Contains(r[j].T) && !FromEnd.Contains(r[j].T))) name = new List<Node> { r[j] };
+                    if (refs.Count > 0) refs.Add(Node.Tok(TokKind.Op, ","));
+                    refs.AddRange(name);
+                    refs.Add(Node.Tok(TokKind.Op, "."));
+                    refs.Add(Node.Tok(TokKind.Op, "*"));
+                }
+                if (refs.Count == 0) continue;
+                for (int i = from - 1; i > s + 1; i--)
+                    if (r[i].Is("*") && r[i - 1].Is(",")) { r.RemoveAt(i); r.InsertRange(i, refs); }
+            }
+            return r;
         }
 
         static bool IsSelectList(List<Node> r)
@@ -437,7 +493,7 @@ namespace SqlServerStandIn
                         {
                             string style = a[2][0].T;
                             var k = KindOf(a[1]);
-                            string len = a[0].Count > 1 && a[0][1].IsParen ? TSql.Text(a[0][1].Kids) : "30";
+                            string len = a[0].Count > 1 && a[0][1].IsParen ? TSql.Text(a[0][1].Kids.TakeWhile(n => !n.Is("using")).ToList()) : "30";
                             if (len.Equals("max", StringComparison.OrdinalIgnoreCase)) len = "65535";
                             if ((k == Kind.Date || (k != Kind.Num && style != "0" && style != "1" && style != "2")) && DateStyles.TryGetValue(style, out var f))
                                 return P("left(date_format(" + val + ", '" + f + "'), " + len + ")");
@@ -486,7 +542,7 @@ namespace SqlServerStandIn
         static string Type(List<Node> t)
         {
             string name = t.Count > 0 ? t[0].Low : "";
-            string args = t.Count > 1 && t[1].IsParen ? TSql.Text(t[1].Kids) : null;
+            string args = t.Count > 1 && t[1].IsParen ? TSql.Text(t[1].Kids.TakeWhile(n => !n.Is("using")).ToList()) : null;
             bool max = args != null && args.Equals("max", StringComparison.OrdinalIgnoreCase);
             switch (name)
             {
@@ -507,6 +563,10 @@ namespace SqlServerStandIn
         // DDL types and options
         List<Node> Ddl(List<Node> nodes)
         {
+            // alter table T add [constraint C] default (v) for col  ->  alter table T alter column col set default v
+            int def = nodes.FindIndex(n => n.Is("default")), fr = nodes.FindIndex(n => n.Is("for"));
+            if (nodes[0].Is("alter") && def > 0 && fr == def + 2 && fr + 1 < nodes.Count)
+                return P("alter table " + TSql.Text(nodes.Skip(2).Take(1).ToList()) + " alter column " + TSql.Text(nodes.Skip(fr + 1).Take(1).ToList()) + " set default " + TSql.Text(nodes.Skip(def + 1).Take(1).ToList()));
             bool hasKey = Flat(nodes).Any(n => n.Is("primary"));
             return DdlLevel(nodes, hasKey);
         }
@@ -515,6 +575,10 @@ namespace SqlServerStandIn
         {
             foreach (var n in nodes) { yield return n; if (n.IsGroup) foreach (var k in Flat(n.Kids)) yield return k; }
         }
+
+        static readonly HashSet<string> SqlTypes = new HashSet<string> { "int", "bigint", "smallint", "tinyint", "bit", "decimal", "numeric", "money", "smallmoney",
+            "float", "real", "date", "datetime", "datetime2", "smalldatetime", "time", "char", "varchar", "nchar", "nvarchar", "text", "ntext", "binary", "varbinary",
+            "image", "uniqueidentifier", "xml", "sysname", "sql_variant" };
 
         List<Node> DdlLevel(List<Node> nodes, bool hasKey)
         {
@@ -527,8 +591,15 @@ namespace SqlServerStandIn
                 if (x.IsGroup) { r.Add(new Node { K = x.K, T = x.T, Kids = DdlLevel(x.Kids, hasKey) }); continue; }
                 string w = x.K == TokKind.Word || x.K == TokKind.Quoted ? x.Low : null;
                 if (w == null) { r.Add(x); continue; }
+                if (x.K == TokKind.Quoted && SqlTypes.Contains(w) && r.Count > 0 && !r[r.Count - 1].IsGroup && (r[r.Count - 1].K == TokKind.Quoted || r[r.Count - 1].K == TokKind.Word))
+                    x = Node.Tok(TokKind.Word, x.T);
                 bool typePos = r.Count > 0 && !r[r.Count - 1].IsGroup && (r[r.Count - 1].K == TokKind.Word || r[r.Count - 1].K == TokKind.Quoted);
-                if (w == "identity") { if (next != null && next.IsParen) i++; r.AddRange(P(hasKey ? "auto_increment" : "auto_increment primary key")); continue; }
+                if (w == "identity")
+                {
+                    if (next != null && next.IsParen) i++;
+                    int at = r.Count > 0 && r[r.Count - 1].IsParen ? r.Count - 2 : r.Count - 1;
+                    if (at >= 0 && (r[at].Is("numeric") || r[at].Is("decimal"))) { r.RemoveRange(at, r.Count - at); r.Add(Node.Tok(TokKind.Word, "bigint")); }
+                    r.AddRange(P(hasKey ? "auto_increment" : "auto_increment primary key")); continue; }
                 if (w == "clustered" || w == "nonclustered") continue;
                 if (w == "with" && next != null && next.IsParen) { i++; continue; }
                 if ((w == "on" || w == "textimage_on") && next != null && next.K != TokKind.Op && next.Low == "primary") { i++; continue; }
@@ -551,6 +622,7 @@ namespace SqlServerStandIn
                         case "datetime2": case "smalldatetime": t = "datetime"; break;
                         case "uniqueidentifier": t = "char(36)"; break;
                         case "sysname": t = "varchar(128)"; break;
+                        case "sql_variant": t = "varchar(8000)"; break;
                     }
                     if (t != null)
                     {
@@ -563,6 +635,26 @@ namespace SqlServerStandIn
                 if (w == "newid" && next != null && next.IsParen) { r.AddRange(P("(uuid())")); i++; continue; }
                 r.Add(x);
             }
+            return r;
+        }
+
+        // update T set ... from X [where ...]  ->  update X set ... [where ...] (T named in X) or update T, X set ...
+        static List<Node> UpdateFrom(List<Node> nodes)
+        {
+            int set = nodes.FindIndex(n => n.Is("set"));
+            int from = set < 0 ? -1 : nodes.FindIndex(set, n => n.Is("from"));
+            if (from < 0) return nodes;
+            int where = nodes.FindIndex(from, n => n.Is("where"));
+            if (where < 0) where = nodes.Count;
+            var target = nodes.Skip(1).Take(set - 1).ToList();
+            var src = nodes.Skip(from + 1).Take(where - from - 1).ToList();
+            string t = TSql.Text(target);
+            bool named = src.Any(n => !n.IsGroup && (n.K == TokKind.Word || n.K == TokKind.Quoted) && n.T.Equals(target[target.Count - 1].T, StringComparison.OrdinalIgnoreCase));
+            var r = new List<Node> { nodes[0] };
+            if (!named) { r.AddRange(target); r.Add(Node.Tok(TokKind.Op, ",")); }
+            r.AddRange(src);
+            r.AddRange(nodes.Skip(set).Take(from - set));
+            r.AddRange(nodes.Skip(where));
             return r;
         }
 
