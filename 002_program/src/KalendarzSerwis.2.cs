@@ -48,7 +48,7 @@ namespace Program
             }
 
             wczytuje = false;
-            btOdswiez_Click(null, null);
+            dtKalDo_ValueChanged(null, null);
         }
 
         //kolor wizyty bez zlecenia: ustawienie 90020 (okno ustawień kalendarza)

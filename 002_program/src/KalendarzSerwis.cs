@@ -441,7 +441,7 @@ INSERT INTO [zenvodor_wyp_nexoZdarzenia]
         {
           if (!(Settings.Default.programWspolpraca == "Subiekt GT lub Rewizor GT"))
             return;
-          InsERT.GT gt = (InsERT.GT) Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("F8605331-7454-4A45-98DB-A69EBB3D2947")));
+          InsERT.GT gt = new InsERT.GT();
           gt.Produkt = InsERT.ProduktEnum.gtaProduktSubiekt;
           gt.Serwer = AppSettingManager.GetApplicationSettingActual("sqlSerwer");
           gt.Baza = AppSettingManager.GetApplicationSettingActual("sqlBaza");

@@ -96,7 +96,7 @@ namespace Program
                     {
                         InsERT.GT eksGt = null;
                         Type klasa = Type.GetTypeFromCLSID(new Guid("F8605331-7454-4A45-98DB-A69EBB3D2947"));
-                        eksGt = (InsERT.GT)Activator.CreateInstance(klasa);
+                        eksGt = new InsERT.GT();
                         eksGt.Produkt = InsERT.ProduktEnum.gtaProduktSubiekt;
                         eksGt.Serwer = AppSettingManager.GetApplicationSettingActual("sqlSerwer");
                         eksGt.Baza = AppSettingManager.GetApplicationSettingActual("sqlBaza");

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 using System.IO;
 using MySql.Data.MySqlClient;
-using Microsoft.Win32;
 
 namespace Program
 {

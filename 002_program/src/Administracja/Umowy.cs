@@ -198,7 +198,7 @@ namespace Program
            {
 
                Properties.Settings.Default.TabelaUmowy1KolumnaSort = dgvUmowy.SortedColumn.Name;
-               if (dgvUmowy.SortOrder == SortOrder.Descending)
+               if (dgvUmowy.SortOrder == System.Windows.Forms.SortOrder.Descending)
                {
                    Properties.Settings.Default.TabelaUmowy1KolumnaSortKierunek = System.ComponentModel.ListSortDirection.Descending;
 

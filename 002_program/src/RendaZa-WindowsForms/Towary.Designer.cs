@@ -13,9 +13,6 @@ namespace Program
 {
     public partial class Towary : Form
     {
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.TextBox symbol;
-        private System.Windows.Forms.CheckBox chStan;
 
         private void tBtDodajU_Click(object sender, EventArgs e)
         {
@@ -452,6 +449,5 @@ namespace Program
                 }
             }
         }
-        private string polacz;
     }
 }

@@ -3758,6 +3758,7 @@ namespace Program
             this.btPowiadomienieSMS.UseVisualStyleBackColor = false;
             this.btPowiadomienieSMS.Visible = false;
             this.btPowiadomienieSMS.Click += new System.EventHandler(this.btPowiadomienieSMS_Click_1);
+            this.btPowiadomienieSMS.Click += new System.EventHandler(this.btPowiadomienieSMS_Click);
             // 
             // label12
             // 
@@ -4705,6 +4706,13 @@ namespace Program
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Przyjęcie opon";
             this.Load += new System.EventHandler(this.oponyZlecenieAdd_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.KalendarzSerwisAdd_FormClosing);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KalendarzSerwisAdd_KeyDown);
+            this.KeyPreview = true;
+            this.pcEmail.Click += new System.EventHandler(this.pcEmail_Click);
+            this.pcTelKartotekaKh.Click += new System.EventHandler(this.pcTelKartotekaKh_Click);
+            this.pcEmailPoprzedniaWizyta.Click += new System.EventHandler(this.pcEmailPoprzedniaWizyta_Click);
+            this.lbZapiszSmsSzablon.Click += new System.EventHandler(this.lbZapiszSmsSzablon_Click);
             this.panel3.ResumeLayout(false);
             this.panel3.PerformLayout();
             this.gbPoz1.ResumeLayout(false);

@@ -452,14 +452,12 @@ and DATEDIFF(day,(ISNULL( dok_zaplaconoPrzelewTermin,GETDATE())),GETDATE()) >= k
 
         private void podsumowanieMaterialy()
         {
-            decimal koszt = 0;
             foreach (DataGridViewRow row in dgvMaterialy.Rows)
             {
                 try
                 {
                     row.Cells["Wartość Brutto"].Value = Convert.ToDecimal(row.Cells["Cena Brutto Po"].FormattedValue.ToString()) * Convert.ToDecimal(row.Cells["Ilość"].FormattedValue.ToString());
                     row.Cells["Wartość Netto"].Value = Convert.ToDecimal(row.Cells["Wartość Brutto"].FormattedValue.ToString()) / Convert.ToDecimal(row.Cells["Vat"].FormattedValue.ToString());
-                    koszt += Convert.ToDecimal(row.Cells["Koszt szt."].FormattedValue.ToString()) * Convert.ToDecimal(row.Cells["Ilość"].FormattedValue.ToString());
                 }
                 catch { }
             }

@@ -1,0 +1,25 @@
+using System;
+using System.Windows.Forms;
+
+namespace Program
+{
+    public partial class RestoZakoncz : Form
+    {
+        public RestoZakoncz()
+        {
+            InitializeComponent();
+            cbSprzedaz.SelectedIndex = 0;
+        }
+
+        private void btOk_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void btAnuluj_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
