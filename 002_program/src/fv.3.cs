@@ -89,5 +89,33 @@ namespace Program
                 dgvInstynkt.Visible = false;
             }
         }
+        // podział zapłaty wg wybranej formy płatności
+        private void cbPlatnosc_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            wieleFormPlatnosci = cbPlatnosc.Text.Contains("Wiele");
+            if (wczytuje)
+            {
+                return;
+            }
+            decimal razem = 0;
+            try { razem = Convert.ToDecimal(lRazemBrutto.Text); }
+            catch { }
+            nrPlatnoscZaplacono.Value = 0;
+            nrPlatnoscZaplaconoKarta.Value = 0;
+            nrPlatnoscZaplaconoPrzelew.Value = 0;
+            nrPlatnoscPozostaje.Value = 0;
+            if (cbPlatnosc.Text.Contains("Gotówka"))
+            {
+                nrPlatnoscZaplacono.Value = razem;
+            }
+            else if (cbPlatnosc.Text.Contains("Karta"))
+            {
+                nrPlatnoscZaplaconoKarta.Value = razem;
+            }
+            else
+            {
+                nrPlatnoscPozostaje.Value = razem;
+            }
+        }
     }
 }

@@ -1307,6 +1307,7 @@ namespace Program
             this.label6.Size = new System.Drawing.Size(50, 15);
             this.label6.Text = "Forma:";
             this.cbPlatnosc.Items.AddRange(new object[] { "Gotówka", "Karta płatnicza", "Przelew", "Wiele form płatności" });
+            this.cbPlatnosc.SelectedIndexChanged += new System.EventHandler(this.cbPlatnosc_SelectedIndexChanged);
             this.cbPlatnosc.Location = new System.Drawing.Point(60, 17);
             this.cbPlatnosc.Name = "cbPlatnosc";
             this.cbPlatnosc.Size = new System.Drawing.Size(140, 21);

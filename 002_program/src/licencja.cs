@@ -34,7 +34,12 @@ namespace Program
                     Controls.Add(webBrowser1);
                     webBrowser1.Navigate("https://www.google.pl/maps/search/" + Uri.EscapeDataString(adres.Trim()));
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    adresWynik = "Błąd wyszukiwania adresu: " + ex.Message;
+                    DialogResult = DialogResult.No;
+                    return;
+                }
                 timer1.Start();
                 return;
             }

@@ -73,7 +73,7 @@ namespace Program
         }
 
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.ComboBox cbUzytkownik;
+        public System.Windows.Forms.ComboBox cbUzytkownik;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox textHaslo;
         private System.Windows.Forms.Button btZaloguj;

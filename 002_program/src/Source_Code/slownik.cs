@@ -9,7 +9,6 @@ using MySql.Data;
 using System.Runtime.Serialization.Json;
 using Pechkin;
 using Pechkin.Synchronized;
-using WIAS;
 using System.ServiceModel;
 using Microsoft.Win32;
 using System.Linq;

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace Program
+{
+    public partial class fvIlosc : Form
+    {
+        public fvIlosc()
+        {
+            InitializeComponent();
+        }
+    }
+}
