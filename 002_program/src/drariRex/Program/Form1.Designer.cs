@@ -532,6 +532,7 @@ namespace Program
             this.ribbonButton42 = new System.Windows.Forms.RibbonButton();
             this.ribbonButton43 = new System.Windows.Forms.RibbonButton();
             this.ribbonButton44 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButtonOpony = new System.Windows.Forms.RibbonButton();
             this.ribbonButton45 = new System.Windows.Forms.RibbonButton();
             this.ribbonButton46 = new System.Windows.Forms.RibbonButton();
             this.ribbonButton47 = new System.Windows.Forms.RibbonButton();
@@ -1526,6 +1527,9 @@ namespace Program
             this.ribbonButton44.Name = "ribbonButton44";
             this.ribbonButton44.Text = "Kalendarz";
             this.ribbonPanel7.Items.Add(this.ribbonButton44);
+            this.ribbonButtonOpony.Name = "ribbonButtonOpony";
+            this.ribbonButtonOpony.Text = "Przechowalnia opon";
+            this.ribbonPanel7.Items.Add(this.ribbonButtonOpony);
             this.ribbonButton45.Name = "ribbonButton45";
             this.ribbonButton45.Text = "Operacja";
             this.ribbonPanel7.Items.Add(this.ribbonButton45);
@@ -4200,6 +4204,7 @@ namespace Program
             this.chBezDok.MouseClick += new System.Windows.Forms.MouseEventHandler(this.chBezDok_MouseClick);
             this.ribbonButton37.Click += new System.EventHandler(this.ribbonButton37_Click);
             this.ribbonButton44.Click += new System.EventHandler(this.ribbonButton44_Click);
+            this.ribbonButtonOpony.Click += new System.EventHandler(this.ribbonButtonOpony_Click);
             this.btUstawienia.Click += new System.EventHandler(this.btUstawienia_Click);
             this.btUstawieniaWypTabela.Click += new System.EventHandler(this.btUstawieniaWypTabela_Click);
             this.ribbonButton40.Click += new System.EventHandler(this.ribbonButton40_Click);
@@ -4888,6 +4893,7 @@ namespace Program
         private System.Windows.Forms.RibbonButton ribbonButton42;
         private System.Windows.Forms.RibbonButton ribbonButton43;
         private System.Windows.Forms.RibbonButton ribbonButton44;
+        private System.Windows.Forms.RibbonButton ribbonButtonOpony;
         private System.Windows.Forms.RibbonButton ribbonButton45;
         private System.Windows.Forms.RibbonButton ribbonButton46;
         private System.Windows.Forms.RibbonButton ribbonButton47;

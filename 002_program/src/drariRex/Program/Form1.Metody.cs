@@ -436,6 +436,12 @@ namespace Program
             }
             catch { }
         }
+        private void ribbonButtonOpony_Click(object sender, EventArgs e)
+        {
+            opony f = new opony();
+            f.Size = Properties.Settings.Default.OknoOponyWielkosc;
+            f.ShowDialog();
+        }
         #endregion
     }
 }
