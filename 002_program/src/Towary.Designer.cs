@@ -364,8 +364,10 @@ namespace Program
             // 
             this.tMenu.BackColor = System.Drawing.Color.Transparent;
             this.tMenu.Dock = System.Windows.Forms.DockStyle.None;
+            this.tMenu.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F);
+            this.tMenu.ForeColor = System.Drawing.Color.Navy;
             this.tMenu.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
-            this.tMenu.ImageScalingSize = new System.Drawing.Size(30, 30);
+            this.tMenu.ImageScalingSize = new System.Drawing.Size(24, 24);
             this.tMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tBtDodajT,
             this.toolStripSeparator2,
