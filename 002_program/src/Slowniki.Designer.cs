@@ -1699,7 +1699,7 @@ namespace Program
             this.btWzorceWydrukowEdytujHtml.Click += new System.EventHandler(this.btWzorceWydrukowEdytujHtml_Click);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1150, 680);
+            this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Controls.Add(this.dgvSlownik);
             this.Controls.Add(this.panelFiltr);
             this.Controls.Add(this.panelEdycja);

@@ -71,7 +71,7 @@ namespace Program
             this.gbDane.Controls.Add(this.nrlok);
             this.gbDane.Location = new System.Drawing.Point(10, 8);
             this.gbDane.Name = "gbDane";
-            this.gbDane.Size = new System.Drawing.Size(450, 360);
+            this.gbDane.Size = new System.Drawing.Size(450, 372);
             this.gbDane.TabIndex = 0;
             this.gbDane.Text = "Dane kontrahenta";
             this.label1.Location = new System.Drawing.Point(10, 23);
@@ -196,13 +196,13 @@ namespace Program
             this.nrlok.Size = new System.Drawing.Size(60, 20);
             this.nrlok.TabIndex = 23;
             this.nrlok.MaxLength = 10;
-            this.btZapisz.Location = new System.Drawing.Point(270, 378);
+            this.btZapisz.Location = new System.Drawing.Point(270, 388);
             this.btZapisz.Name = "btZapisz";
             this.btZapisz.Size = new System.Drawing.Size(90, 30);
             this.btZapisz.TabIndex = 24;
             this.btZapisz.Text = "Zapisz";
             this.btZapisz.Click += new System.EventHandler(this.btZapisz_Click);
-            this.btAnuluj.Location = new System.Drawing.Point(370, 378);
+            this.btAnuluj.Location = new System.Drawing.Point(370, 388);
             this.btAnuluj.Name = "btAnuluj";
             this.btAnuluj.Size = new System.Drawing.Size(90, 30);
             this.btAnuluj.TabIndex = 25;
@@ -210,7 +210,7 @@ namespace Program
             this.btAnuluj.Click += new System.EventHandler(this.btAnuluj_Click);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(470, 420);
+            this.ClientSize = new System.Drawing.Size(470, 430);
             this.Controls.Add(this.gbDane);
             this.Controls.Add(this.btZapisz);
             this.Controls.Add(this.btAnuluj);

@@ -1,0 +1,1544 @@
+-- ValraNex: the program's own tables (zenvodor_*), its views and the rows it reads before any user input.
+-- T-SQL for SQL Server; one batch (the program runs the files of its sql folder when its tables are missing).
+-- Columns are those the program's statements name, typed by their use; keys are given by the program itself
+-- (max(id)+1), so no column is an identity. zenvodor_wyp_zst is created by the program.
+-- The split of a list (fn_ZENVODOR_Split_List) is done by the server's "cross apply" of that name.
+
+CREATE TABLE [dbo].[zenvodor_wyp__BazarZenvodor] (
+	[baz_branza] nvarchar(255) NULL,
+	[baz_email] nvarchar(255) NULL,
+	[baz_komp] nvarchar(255) NULL,
+	[baz_mag] nvarchar(255) NULL,
+	[baz_nip] nvarchar(255) NULL,
+	[baz_przeznaczenie] nvarchar(255) NULL,
+	[baz_sprzedawca] nvarchar(255) NULL,
+	[baz_tel] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__KantrahenciCena] (
+	[khc_id] int NOT NULL,
+	[khc_cenaB] decimal(18,4) NULL,
+	[khc_khid] int NULL,
+	[khc_rabat] decimal(18,4) NULL,
+	[khc_twid] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__KantrahenciWydruki] (
+	[khw_id] int NOT NULL,
+	[khw_dodano] datetime NULL,
+	[khw_khid] int NULL,
+	[khw_uwagi] nvarchar(max) NULL,
+	[khw_wydrukId] int NULL,
+	[khw_wydrukRodzaj] nvarchar(255) NULL,
+	[khw_wygasa] datetime NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__kontrahenci] (
+	[kh_id] int NOT NULL,
+	[kh_czas] nvarchar(255) NULL,
+	[kh_email] nvarchar(255) NULL,
+	[kh_email2] nvarchar(255) NULL,
+	[kh_formaPlatnosci] nvarchar(255) NULL,
+	[kh_kod] nvarchar(255) NULL,
+	[kh_komunikat] nvarchar(max) NULL,
+	[kh_krs] nvarchar(255) NULL,
+	[kh_miasto] nvarchar(255) NULL,
+	[kh_nazwa] nvarchar(255) NULL,
+	[kh_nazwapelna] nvarchar(255) NULL,
+	[kh_nip] nvarchar(255) NULL,
+	[kh_NrDomu] nvarchar(255) NULL,
+	[kh_NrLokalu] nvarchar(255) NULL,
+	[kh_osfiz] nvarchar(255) NULL,
+	[kh_regon] nvarchar(255) NULL,
+	[kh_spoznienie] decimal(18,4) NULL,
+	[kh_symbol] nvarchar(255) NULL,
+	[kh_telefon] nvarchar(255) NULL,
+	[kh_telefon2] nvarchar(255) NULL,
+	[kh_Ulica] nvarchar(255) NULL,
+	[kh_uwagi] nvarchar(max) NULL,
+	[kh_zablokowany] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__kontrahenciPracownicy] (
+	[khp_id] int NOT NULL,
+	[khp_adres] nvarchar(255) NULL,
+	[khp_dowod] nvarchar(255) NULL,
+	[khp_email] nvarchar(255) NULL,
+	[khp_khId] int NULL,
+	[khp_nazwisko] nvarchar(255) NULL,
+	[khp_pesel] nvarchar(255) NULL,
+	[khp_telefon] nvarchar(255) NULL,
+	[khp_uprawnienia] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__rezerwacje] (
+	[rez_id] int NOT NULL,
+	[rez_adres] nvarchar(255) NULL,
+	[rez_cenabrutto] decimal(18,4) NULL,
+	[rez_cenaBruttoDzienNow] decimal(18,4) NULL,
+	[rez_cenaBruttoGodzinaNow] decimal(18,4) NULL,
+	[rez_cenaBruttoMiesiacNow] decimal(18,4) NULL,
+	[rez_cenaBruttoPo] decimal(18,4) NULL,
+	[rez_cenaKaucjaNow] decimal(18,4) NULL,
+	[rez_cenanetto] decimal(18,4) NULL,
+	[rez_cenanettopo] decimal(18,4) NULL,
+	[rez_data_wpisu] datetime NULL,
+	[rez_del] int NULL,
+	[rez_dni] decimal(18,4) NULL,
+	[rez_dodanie] datetime NULL,
+	[rez_dowodosobisty] nvarchar(255) NULL,
+	[rez_dozaplaty] decimal(18,4) NULL,
+	[rez_email] nvarchar(255) NULL,
+	[rez_godziny] int NULL,
+	[rez_handlowiec] nvarchar(255) NULL,
+	[rez_idOjca] int NULL,
+	[rez_inne1] nvarchar(255) NULL,
+	[rez_inne2] nvarchar(255) NULL,
+	[rez_inne3] nvarchar(255) NULL,
+	[rez_inne4] nvarchar(255) NULL,
+	[rez_kaucja] decimal(18,4) NULL,
+	[rez_licznikStart] int NULL,
+	[rez_licznikStop] int NULL,
+	[rez_limit] decimal(18,4) NULL,
+	[rez_limitcenabrutto] decimal(18,4) NULL,
+	[rez_limitcenanetto] decimal(18,4) NULL,
+	[rez_limitDoZaplaty] decimal(18,4) NULL,
+	[rez_limitSuma] decimal(18,4) NULL,
+	[rez_mc] int NULL,
+	[rez_mOdbioru] nvarchar(255) NULL,
+	[rez_mWydania] nvarchar(255) NULL,
+	[rez_nipId] nvarchar(255) NULL,
+	[rez_nr] int NULL,
+	[rez_nrpelny] nvarchar(255) NULL,
+	[rez_nrroz] nvarchar(255) NULL,
+	[rez_oddzial] nvarchar(255) NULL,
+	[rez_odebral] nvarchar(255) NULL,
+	[rez_opis] nvarchar(max) NULL,
+	[rez_paliwoCena] decimal(18,4) NULL,
+	[rez_paliwoCenaNetto] decimal(18,4) NULL,
+	[rez_paliwoDoZaplaty] decimal(18,4) NULL,
+	[rez_paliwoZuzyte] decimal(18,4) NULL,
+	[rez_pesel] nvarchar(255) NULL,
+	[rez_platnikid] int NULL,
+	[rez_pojazd] int NULL,
+	[rez_pojid] int NULL,
+	[rez_prawojazdy] nvarchar(255) NULL,
+	[rez_przeznaczenie] nvarchar(255) NULL,
+	[rez_rabat] decimal(18,4) NULL,
+	[rez_reprezentant] nvarchar(255) NULL,
+	[rez_rodzaj] nvarchar(255) NULL,
+	[rez_rok] int NULL,
+	[rez_sms] nvarchar(255) NULL,
+	[rez_smshist] nvarchar(max) NULL,
+	[rez_start] datetime NULL,
+	[rez_status] int NULL,
+	[rez_stop] datetime NULL,
+	[rez_stopOdbior] datetime NULL,
+	[rez_tel] nvarchar(255) NULL,
+	[rez_uwagiUkryte] nvarchar(max) NULL,
+	[rez_vat] decimal(18,4) NULL,
+	[rez_vatid] int NULL,
+	[rez_wartoscbruttopo] decimal(18,4) NULL,
+	[rez_wartoscBruttoPoRazem] decimal(18,4) NULL,
+	[rez_wartoscnettopo] decimal(18,4) NULL,
+	[rez_wartoscNettoPoRazem] decimal(18,4) NULL,
+	[rez_wlasne1] nvarchar(255) NULL,
+	[rez_wlasne2] nvarchar(255) NULL,
+	[rez_wlasne3] nvarchar(255) NULL,
+	[rez_wlasne4] nvarchar(255) NULL,
+	[rez_wlasne5] nvarchar(255) NULL,
+	[rez_wlasne6] nvarchar(255) NULL,
+	[rez_wyposazenieDolicz] nvarchar(255) NULL,
+	[rez_zadatek] decimal(18,4) NULL,
+	[rez_zbiornikPo] decimal(18,4) NULL,
+	[rez_zbiornikPrzed] decimal(18,4) NULL,
+	[rez_zlId] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__rezerwacjePozycje] (
+	[rezp_id] int NOT NULL,
+	[rezp_cenaBrutto] decimal(18,4) NULL,
+	[rezp_cenaBruttoPo] decimal(18,4) NULL,
+	[rezp_cenaNetto] decimal(18,4) NULL,
+	[rezp_cenaNettoPo] decimal(18,4) NULL,
+	[rezp_czas] decimal(18,4) NULL,
+	[rezp_ilosc] decimal(18,4) NULL,
+	[rezp_kosztNetto] decimal(18,4) NULL,
+	[rezp_licz] bit NULL,
+	[rezp_lp] int NULL,
+	[rezp_Material] nvarchar(255) NULL,
+	[rezp_materialDlaZlpId] int NULL,
+	[rezp_mechanik] nvarchar(255) NULL,
+	[rezp_Nazwa] nvarchar(255) NULL,
+	[rezp_Opis] nvarchar(max) NULL,
+	[rezp_opisnasz] nvarchar(max) NULL,
+	[rezp_opisUkryty] nvarchar(max) NULL,
+	[rezp_rabat] decimal(18,4) NULL,
+	[rezp_rezid] int NULL,
+	[rezp_rodzaj] nvarchar(255) NULL,
+	[rezp_Symbol] nvarchar(255) NULL,
+	[rezp_twid] int NULL,
+	[rezp_vat] decimal(18,4) NULL,
+	[rezp_vatid] int NULL,
+	[rezp_wartoscBrutto] decimal(18,4) NULL,
+	[rezp_wartoscNetto] decimal(18,4) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_akord] (
+	[aks_id] int NOT NULL,
+	[aks_ilosc] decimal(18,4) NULL,
+	[aks_nazwa] nvarchar(255) NULL,
+	[aks_opis] nvarchar(max) NULL,
+	[aks_stawka] decimal(18,4) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_handlowcy] (
+	[rezh_id] int NOT NULL,
+	[rezh_del] int NULL,
+	[rezh_email] nvarchar(255) NULL,
+	[rezh_haslo] nvarchar(255) NULL,
+	[rezh_imie] nvarchar(255) NULL,
+	[rezh_inneHaslo] nvarchar(255) NULL,
+	[rezh_inneLogin] nvarchar(255) NULL,
+	[rezh_nazwisko] nvarchar(255) NULL,
+	[rezh_prowizjaT] decimal(18,4) NULL,
+	[rezh_prowizjaU] decimal(18,4) NULL,
+	[rezh_stanPilnuj] nvarchar(255) NULL,
+	[rezh_telefon] nvarchar(255) NULL,
+	[rezh_uprawnienia] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_handlowcyEmail] (
+	[rezhe_haslo] nvarchar(255) NULL,
+	[rezhe_idh] int NULL,
+	[rezhe_login] nvarchar(255) NULL,
+	[rezhe_nadawca] nvarchar(255) NULL,
+	[rezhe_port] int NULL,
+	[rezhe_smtp] nvarchar(255) NULL,
+	[rezhe_ssl] bit NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_kategorie] (
+	[kat_id] int NOT NULL,
+	[kat_nazwa] nvarchar(255) NULL,
+	[kat_opis] nvarchar(max) NULL,
+	[kat_rozliczenia] int NULL,
+	[kat_sprzed] int NULL,
+	[kat_zakup] int NULL,
+	[kat_zlecenia] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_mechnik] (
+	[rezm_id] int NOT NULL,
+	[rezm_akronim] nvarchar(255) NULL,
+	[rezm_del] int NULL,
+	[rezm_email] nvarchar(255) NULL,
+	[rezm_haslo] nvarchar(255) NULL,
+	[rezm_imie] nvarchar(255) NULL,
+	[rezm_nazwisko] nvarchar(255) NULL,
+	[rezm_nrpelny] nvarchar(255) NULL,
+	[rezm_oddzial] nvarchar(255) NULL,
+	[rezm_prowizjaT] decimal(18,4) NULL,
+	[rezm_prowizjaU] decimal(18,4) NULL,
+	[rezm_tel] nvarchar(255) NULL,
+	[rezm_uprawnienia] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_mechnikMenadzer] (
+
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_naglowki] (
+	[nag_miejsce] nvarchar(255) NULL,
+	[nag_naglowek1] nvarchar(max) NULL,
+	[nag_naglowek2] nvarchar(max) NULL,
+	[nag_oddzialSymbol] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_opoStatus] (
+	[opos_id] int NOT NULL,
+	[opos_del] int NULL,
+	[opos_dom] int NULL,
+	[opos_nazwa] nvarchar(255) NULL,
+	[opos_symbol] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_polaWlasne] (
+	[pws_id] int NOT NULL,
+	[pws_kartotekowe] int NULL,
+	[pws_nazwa] nvarchar(255) NULL,
+	[pws_przeznaczenie] nvarchar(255) NULL,
+	[pws_typ] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_rezrodzaj] (
+	[rezr_id] int NOT NULL,
+	[rezr_del] int NULL,
+	[rezr_fakturowanie] int NULL,
+	[rezr_kB] int NULL,
+	[rezr_kG] int NULL,
+	[rezr_kR] int NULL,
+	[rezr_nazwa] nvarchar(255) NULL,
+	[rezr_przeznaczenie] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_rezstatus] (
+	[rezs_id] int NOT NULL,
+	[rezs_del] int NULL,
+	[rezs_kB] int NULL,
+	[rezs_kG] int NULL,
+	[rezs_kolejnosc] int NULL,
+	[rezs_kR] int NULL,
+	[rezs_nazwa] nvarchar(255) NULL,
+	[rezs_przeznaczenie] nvarchar(255) NULL,
+	[rezs_statusglowny] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_SMS] (
+	[sms_id] int NOT NULL,
+	[sms_nazwa] nvarchar(255) NULL,
+	[sms_tresc] nvarchar(max) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_vat] (
+	[vat_id] int NOT NULL,
+	[vat_CzyWidoczna] int NULL,
+	[vat_nazwa] nvarchar(255) NULL,
+	[vat_PozDomyslna] int NULL,
+	[vat_Stawka] decimal(18,4) NULL,
+	[vat_symbol] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_wypozyczalniaMiejsce] (
+	[wypm_id] int NOT NULL,
+	[wypm_kolejnosc] int NULL,
+	[wypm_nazwa] nvarchar(255) NULL,
+	[wypm_program] nvarchar(255) NULL,
+	[wypm_przeznaczenie] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_wzorceWydrukow] (
+	[rezw_id] int NOT NULL,
+	[rezw_del] int NULL,
+	[rezw_domyslny] int NULL,
+	[rezw_innaDrukarka] bit NULL,
+	[rezw_innaDrukarkaNazwa] nvarchar(255) NULL,
+	[rezw_kopii] int NULL,
+	[rezw_marginesD] decimal(18,4) NULL,
+	[rezw_marginesG] decimal(18,4) NULL,
+	[rezw_marginesL] decimal(18,4) NULL,
+	[rezw_marginesP] decimal(18,4) NULL,
+	[rezw_nazwa] nvarchar(255) NULL,
+	[rezw_nazwaEmail] nvarchar(255) NULL,
+	[rezw_nazwaEmailTresc] nvarchar(max) NULL,
+	[rezw_przeznaczenie] nvarchar(255) NULL,
+	[rezw_rodzaj] nvarchar(255) NULL,
+	[rezw_tabelaCzcionka] nvarchar(255) NULL,
+	[rezw_tabelaSize] int NULL,
+	[rezw_tresc] nvarchar(max) NULL,
+	[rezw_twpw1] bit NULL,
+	[rezw_twpw2] bit NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_wzorceWydrukowOstatnie] (
+	[ost_dokId] int NULL,
+	[ost_nazwa] nvarchar(255) NULL,
+	[ost_przeznaczenie] nvarchar(255) NULL,
+	[ost_rezwId] int NULL,
+	[ost_typ] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_wzorceWydrukowTabele] (
+	[wt_id] int NOT NULL,
+	[wt_nazwa] nvarchar(255) NULL,
+	[wt_tresc] nvarchar(max) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_zlecRodzaj] (
+	[zlecr_id] int NOT NULL,
+	[zlecr_del] int NULL,
+	[zlecr_dom] int NULL,
+	[zlecr_kB] int NULL,
+	[zlecr_kG] int NULL,
+	[zlecr_kR] int NULL,
+	[zlecr_nazwa] nvarchar(255) NULL,
+	[zlecr_nazwa2] nvarchar(255) NULL,
+	[zlecr_przeznaczenie] nvarchar(255) NULL,
+	[zlecr_symbol] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_zlecRodzajPod] (
+	[zlecrp_id] int NOT NULL,
+	[zlecrp_del] int NULL,
+	[zlecrp_dom] int NULL,
+	[zlecrp_kB] int NULL,
+	[zlecrp_kG] int NULL,
+	[zlecrp_kR] int NULL,
+	[zlecrp_nazwa] nvarchar(255) NULL,
+	[zlecrp_nazwa2] nvarchar(255) NULL,
+	[zlecrp_przeznaczenie] nvarchar(255) NULL,
+	[zlecrp_symbol] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__sl_zlecStatus] (
+	[zlecs_id] int NOT NULL,
+	[zlecs_del] int NULL,
+	[zlecs_dom] int NULL,
+	[zlecs_kb] int NULL,
+	[zlecs_kg] int NULL,
+	[zlecs_kr] int NULL,
+	[zlecs_nazwa] nvarchar(255) NULL,
+	[zlecs_nazwa2] nvarchar(255) NULL,
+	[zlecs_przeznaczenie] nvarchar(255) NULL,
+	[zlecs_symbol] nvarchar(255) NULL,
+	[zlecs_ukryj] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__Synchronizacja] (
+	[syn_id] int NOT NULL,
+	[syn_pojazdy] nvarchar(255) NULL,
+	[syn_rezerwacje] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__towary] (
+	[tw_id] int NOT NULL,
+	[tw_aktywny] int NULL,
+	[tw_cenaBrutto] decimal(18,4) NULL,
+	[tw_cenaNetto] decimal(18,4) NULL,
+	[tw_cenaNettoEwidencyjna] decimal(18,4) NULL,
+	[tw_del] int NULL,
+	[tw_dzial] nvarchar(255) NULL,
+	[tw_express] int NULL,
+	[tw_expressPriorytet] int NULL,
+	[tw_grupa] nvarchar(255) NULL,
+	[tw_jm] nvarchar(255) NULL,
+	[tw_kB] int NULL,
+	[tw_kG] int NULL,
+	[tw_kodKreskowy1] nvarchar(255) NULL,
+	[tw_kR] int NULL,
+	[tw_marza] decimal(18,4) NULL,
+	[tw_MPP] bit NULL,
+	[tw_narzut] decimal(18,4) NULL,
+	[tw_nazwa] nvarchar(255) NULL,
+	[tw_opis] nvarchar(max) NULL,
+	[tw_pktHandlowiec] decimal(18,4) NULL,
+	[tw_pktKlient] decimal(18,4) NULL,
+	[tw_pktMechanik] decimal(18,4) NULL,
+	[tw_pkwiu] nvarchar(255) NULL,
+	[tw_rodzaj] int NULL,
+	[tw_symbol] nvarchar(255) NULL,
+	[tw_vatid] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__towaryMaterialy] (
+	[mat_id] int NOT NULL,
+	[mat_idMat] int NULL,
+	[mat_idTw] int NULL,
+	[mat_ilosc] decimal(18,4) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__towaryParametry] (
+	[twp_bazar] nvarchar(255) NULL,
+	[twp_kodyInne] nvarchar(255) NULL,
+	[twp_komunikat] nvarchar(max) NULL,
+	[twp_komunikatOkno] bit NULL,
+	[twp_liczCzas] bit NULL,
+	[twp_opis] nvarchar(max) NULL,
+	[twp_opisukryty] nvarchar(max) NULL,
+	[twp_pole1] nvarchar(255) NULL,
+	[twp_pole2] nvarchar(255) NULL,
+	[twp_pole3] nvarchar(255) NULL,
+	[twp_pole4] nvarchar(255) NULL,
+	[twp_pole5] nvarchar(255) NULL,
+	[twp_pole6] nvarchar(255) NULL,
+	[twp_prowHandlowiec] decimal(18,4) NULL,
+	[twp_prowMechanik] decimal(18,4) NULL,
+	[twp_twid] int NULL,
+	[twp_uwagi] nvarchar(max) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__towaryParametryMag] (
+	[twpm_magSymb] nvarchar(255) NULL,
+	[twpm_max] decimal(18,4) NULL,
+	[twpm_min] decimal(18,4) NULL,
+	[twpm_twid] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__towaryZamienniki] (
+	[zam_idtw] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__towaryZestawy] (
+	[twz_id] int NOT NULL,
+	[twz_del] int NULL,
+	[twz_nazwa] nvarchar(255) NULL,
+	[twz_opis] nvarchar(max) NULL,
+	[twz_rodzaj] nvarchar(255) NULL,
+	[twz_symbol] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp__towaryZestawyPozycje] (
+	[twzp_cenaB] decimal(18,4) NULL,
+	[twzp_ilosc] decimal(18,4) NULL,
+	[twzp_lp] int NULL,
+	[twzp_nazwa] nvarchar(255) NULL,
+	[twzp_opis] nvarchar(max) NULL,
+	[twzp_rodzaj] nvarchar(255) NULL,
+	[twzp_symbol] nvarchar(255) NULL,
+	[twzp_twid] int NULL,
+	[twzp_twzid] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_dokumenty] (
+	[dok_id] int NOT NULL,
+	[dok_cykliczna] nvarchar(255) NULL,
+	[dok_dataOtrzymania] datetime NULL,
+	[dok_dataWystawienia] datetime NULL,
+	[dok_DF] bit NULL,
+	[dok_doDokId] int NULL,
+	[dok_doDokNrPelny] nvarchar(255) NULL,
+	[dok_email] nvarchar(255) NULL,
+	[dok_handlowiec] nvarchar(255) NULL,
+	[dok_katid] int NULL,
+	[dok_khid] int NULL,
+	[dok_mc] int NULL,
+	[dok_mechanik] nvarchar(255) NULL,
+	[dok_mnem] nvarchar(255) NULL,
+	[dok_MPP] bit NULL,
+	[dok_nr] int NULL,
+	[dok_nrOryginalu] nvarchar(255) NULL,
+	[dok_nrpelny] nvarchar(255) NULL,
+	[dok_nrroz] nvarchar(255) NULL,
+	[dok_OdbiorcaKhId] int NULL,
+	[dok_OdbiorcaNazwa] nvarchar(255) NULL,
+	[dok_odebral] nvarchar(255) NULL,
+	[dok_odNetto] bit NULL,
+	[dok_ojciecid] int NULL,
+	[dok_ojciecNrPelny] nvarchar(255) NULL,
+	[dok_ojciecNumer] nvarchar(255) NULL,
+	[dok_opisserwisu] nvarchar(max) NULL,
+	[dok_podtyp] int NULL,
+	[dok_pojazd] nvarchar(255) NULL,
+	[dok_pojid] int NULL,
+	[dok_przeznaczenie] nvarchar(255) NULL,
+	[dok_rodzaj] int NULL,
+	[dok_rok] int NULL,
+	[dok_smshist] nvarchar(max) NULL,
+	[dok_status] int NULL,
+	[dok_stolik] int NULL,
+	[dok_telefon] nvarchar(255) NULL,
+	[dok_typ] int NULL,
+	[dok_uwagi] nvarchar(max) NULL,
+	[dok_uwagiukryte] nvarchar(max) NULL,
+	[dok_uwagiZlecenie] nvarchar(max) NULL,
+	[dok_wartoscBrutto] decimal(18,4) NULL,
+	[dok_wartoscKosztN] decimal(18,4) NULL,
+	[dok_wartoscKosztNtowary] decimal(18,4) NULL,
+	[dok_wartoscKosztNuslugi] decimal(18,4) NULL,
+	[dok_wartoscNetto] decimal(18,4) NULL,
+	[dok_wartoscTowaryB] decimal(18,4) NULL,
+	[dok_wartoscTowaryN] decimal(18,4) NULL,
+	[dok_wartoscUslugiB] decimal(18,4) NULL,
+	[dok_wartoscUslugiN] decimal(18,4) NULL,
+	[dok_wlasne1] nvarchar(255) NULL,
+	[dok_wlasne2] nvarchar(255) NULL,
+	[dok_wlasne3] nvarchar(255) NULL,
+	[dok_wlasne4] nvarchar(255) NULL,
+	[dok_wlasne5] nvarchar(255) NULL,
+	[dok_wlasne6] nvarchar(255) NULL,
+	[dok_zaplaconoForma] nvarchar(255) NULL,
+	[dok_zaplaconoGotowka] decimal(18,4) NULL,
+	[dok_zaplaconoGotowkaPo] decimal(18,4) NULL,
+	[dok_zaplaconoKarta] decimal(18,4) NULL,
+	[dok_zaplaconoKartaPo] decimal(18,4) NULL,
+	[dok_zaplaconoPrzelew] decimal(18,4) NULL,
+	[dok_zaplaconoPrzelewTermin] datetime NULL,
+	[dok_zgloszenieklienta] nvarchar(max) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_dokumentyPozycje] (
+	[dokp_id] int NOT NULL,
+	[dokp_cenaBrutto] decimal(18,4) NULL,
+	[dokp_cenaBruttoPo] decimal(18,4) NULL,
+	[dokp_cenaNetto] decimal(18,4) NULL,
+	[dokp_cenaNettoPo] decimal(18,4) NULL,
+	[dokp_dokid] int NULL,
+	[dokp_ilosc] decimal(18,4) NULL,
+	[dokp_kosztNetto] decimal(18,4) NULL,
+	[dokp_lp] int NULL,
+	[dokp_material] nvarchar(255) NULL,
+	[dokp_materialDlaZlpId] int NULL,
+	[dokp_mechanik] nvarchar(255) NULL,
+	[dokp_Nazwa] nvarchar(255) NULL,
+	[dokp_Opis] nvarchar(max) NULL,
+	[dokp_opisNasz] nvarchar(max) NULL,
+	[dokp_opisUkryty] nvarchar(max) NULL,
+	[dokp_rabat] decimal(18,4) NULL,
+	[dokp_rodzaj] nvarchar(255) NULL,
+	[dokp_twid] int NULL,
+	[dokp_vat] decimal(18,4) NULL,
+	[dokp_vatid] int NULL,
+	[dokp_wartoscBrutto] decimal(18,4) NULL,
+	[dokp_wartoscNetto] decimal(18,4) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_dokumentyPozycjeMaterialy] (
+	[dpm_dokid] int NULL,
+	[dpm_dokpid] int NULL,
+	[dpm_ilosc] decimal(18,4) NULL,
+	[dpm_twid] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_dyspozycje] (
+	[dy_dokid] int NULL,
+	[dy_dokpid] int NULL,
+	[dy_ilosc] decimal(18,4) NULL,
+	[dy_mag] nvarchar(255) NULL,
+	[dy_twid] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_kontrahenciFoto] (
+	[khf_idkh] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_MenCzas] (
+	[cz_id] int NOT NULL,
+	[cz_absencja] decimal(18,4) NULL,
+	[cz_absencjaStawka] decimal(18,4) NULL,
+	[cz_data] datetime NULL,
+	[cz_godziny] int NULL,
+	[cz_godziny100] decimal(18,4) NULL,
+	[cz_godziny200] decimal(18,4) NULL,
+	[cz_stawka] decimal(18,4) NULL,
+	[cz_stawka100] decimal(18,4) NULL,
+	[cz_stawka200] decimal(18,4) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_MenCzasAkord] (
+	[ak_id] int NOT NULL,
+	[ak_czid] int NULL,
+	[ak_dokId] int NULL,
+	[ak_dokPozId] int NULL,
+	[ak_dokPozTyp] int NULL,
+	[ak_dokTyp] int NULL,
+	[ak_ilosc] decimal(18,4) NULL,
+	[ak_lp] int NULL,
+	[ak_nazwa] nvarchar(255) NULL,
+	[ak_opis] nvarchar(max) NULL,
+	[ak_stawka] decimal(18,4) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_MenStale] (
+
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_MenWylkuczeniaTowary] (
+	[wyk_Grupa] nvarchar(255) NULL,
+	[wyk_mechId] int NULL,
+	[wyk_prowizja] decimal(18,4) NULL,
+	[wyk_twId] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_modele] (
+	[mod_marka] nvarchar(255) NULL,
+	[mod_model] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_nexoZdarzenia] (
+	[nexo_connect] nvarchar(255) NULL,
+	[nexo_dfOpoznienie] nvarchar(255) NULL,
+	[nexo_idGlowne] int NULL,
+	[nexo_program] nvarchar(255) NULL,
+	[nexo_przeznaczenie] nvarchar(255) NULL,
+	[nexo_sqlBaza] nvarchar(255) NULL,
+	[nexo_sqlHaslo] nvarchar(255) NULL,
+	[nexo_sqlLogin] nvarchar(255) NULL,
+	[nexo_sqlLogowanie] nvarchar(255) NULL,
+	[nexo_sqlSerwer] nvarchar(255) NULL,
+	[nexo_subiektHaslo] nvarchar(255) NULL,
+	[nexo_subiektLogin] nvarchar(255) NULL,
+	[nexo_subiektMagazyn] nvarchar(255) NULL,
+	[nexo_subiektOddzial] nvarchar(255) NULL,
+	[nexo_user] nvarchar(255) NULL,
+	[nexo_utrzymujPolaczenie] nvarchar(255) NULL,
+	[nexo_zdarzenie] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_pojazdy] (
+	[poj_id] int NOT NULL,
+	[poj_Aktywny] bit NULL,
+	[poj_aktywnyWyposazenie] bit NULL,
+	[poj_cenabrutto] decimal(18,4) NULL,
+	[poj_cenabruttoGodz] decimal(18,4) NULL,
+	[poj_cenaBruttoMiesiac] decimal(18,4) NULL,
+	[poj_cenanetto] decimal(18,4) NULL,
+	[poj_cenanettoGodz] decimal(18,4) NULL,
+	[poj_cenaNettoMiesiac] decimal(18,4) NULL,
+	[poj_dtprodukcja] nvarchar(255) NULL,
+	[poj_foto] nvarchar(255) NULL,
+	[poj_grupaCenowa] nvarchar(255) NULL,
+	[poj_gwarancja] nvarchar(255) NULL,
+	[poj_hak] bit NULL,
+	[poj_kaucja] decimal(18,4) NULL,
+	[poj_khid] int NULL,
+	[poj_klima] bit NULL,
+	[poj_kolejnyprzegladOkresowy] datetime NULL,
+	[poj_kolejnyprzegladOkresowyLicznik] int NULL,
+	[poj_kolejnyprzegladTechniczny] datetime NULL,
+	[poj_kolor] nvarchar(255) NULL,
+	[poj_kredytKoniec] datetime NULL,
+	[poj_kredytRata] decimal(18,4) NULL,
+	[poj_kredytWykup] decimal(18,4) NULL,
+	[poj_marka] nvarchar(255) NULL,
+	[poj_mid] int NULL,
+	[poj_moc] nvarchar(255) NULL,
+	[poj_model] nvarchar(255) NULL,
+	[poj_nabycie] nvarchar(255) NULL,
+	[poj_nabycieNetto] decimal(18,4) NULL,
+	[poj_nadwozie] nvarchar(255) NULL,
+	[poj_nipId] nvarchar(255) NULL,
+	[poj_nrrej] nvarchar(255) NULL,
+	[poj_oddzial] nvarchar(255) NULL,
+	[poj_opis] nvarchar(max) NULL,
+	[poj_opisUkryty] nvarchar(max) NULL,
+	[poj_opisWww] nvarchar(max) NULL,
+	[poj_osob] int NULL,
+	[poj_paliwo] nvarchar(255) NULL,
+	[poj_pojemnosc] nvarchar(255) NULL,
+	[poj_priorytet] int NULL,
+	[poj_przebieg] int NULL,
+	[poj_przeznaczenie] nvarchar(255) NULL,
+	[poj_publikujWww] bit NULL,
+	[poj_rodzaj] nvarchar(255) NULL,
+	[poj_symbol] nvarchar(255) NULL,
+	[poj_ubezpieczenie] nvarchar(255) NULL,
+	[poj_ubezpieczenieAc] nvarchar(255) NULL,
+	[poj_ubezpieczenieKwota] decimal(18,4) NULL,
+	[poj_vin] nvarchar(255) NULL,
+	[poj_w1] nvarchar(255) NULL,
+	[poj_w2] nvarchar(255) NULL,
+	[poj_w3] nvarchar(255) NULL,
+	[poj_w4] nvarchar(255) NULL,
+	[poj_wwwGps] nvarchar(255) NULL,
+	[poj_zastepcze] bit NULL,
+	[poj_zbiornik] decimal(18,4) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_pojazdyCenaInna] (
+	[pci_cenaB] decimal(18,4) NULL,
+	[pci_ilosc] decimal(18,4) NULL,
+	[pci_lp] int NULL,
+	[pci_pojId] int NULL,
+	[pci_typ] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_pojazdyFoto] (
+	[pojf_id] int NOT NULL,
+	[pojf_del] int NULL,
+	[pojf_dodano] datetime NULL,
+	[pojf_idpoj] int NULL,
+	[pojf_image] varbinary(max) NULL,
+	[pojf_nazwa] nvarchar(255) NULL,
+	[pojf_opis] nvarchar(max) NULL,
+	[pojf_plik] nvarchar(255) NULL,
+	[pojf_rodzaj] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_polaWlasneWartosc] (
+	[pww_id] int NOT NULL,
+	[pww_bit] int NULL,
+	[pww_idKartoteki] int NULL,
+	[pww_pwsId] int NULL,
+	[pww_st] decimal(18,4) NULL,
+	[pww_text] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_powiadomienia] (
+	[pow_id] int NOT NULL,
+	[pow_data] datetime NULL,
+	[pow_dodalId] int NULL,
+	[pow_dodalNazwisko] nvarchar(255) NULL,
+	[pow_dokId] int NULL,
+	[pow_doktyp] nvarchar(255) NULL,
+	[pow_link] nvarchar(255) NULL,
+	[pow_oddzial] nvarchar(255) NULL,
+	[pow_przeznaczenie] nvarchar(255) NULL,
+	[pow_uzytkownikId] int NULL,
+	[pow_wiadomosc] nvarchar(max) NULL,
+	[pow_wiadomoscMoja] nvarchar(max) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_powiadomieniaOdczytane] (
+	[powo_odczytane] int NULL,
+	[powo_powId] int NULL,
+	[powo_powUzytkownikId] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_rabaty] (
+	[rab_grupa] nvarchar(255) NULL,
+	[rab_khid] int NULL,
+	[rab_ogolny] int NULL,
+	[rab_wartosc] decimal(18,4) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_rejVat] (
+	[rvat_brutto] decimal(18,4) NULL,
+	[rvat_dokid] int NULL,
+	[rvat_netto] decimal(18,4) NULL,
+	[rvat_procent] decimal(18,4) NULL,
+	[rvat_vat] decimal(18,4) NULL,
+	[rvat_vatId] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_rozliczenia] (
+	[ro_id] int NOT NULL,
+	[ro_data] datetime NULL,
+	[ro_dokid] int NULL,
+	[ro_idOjca] int NULL,
+	[ro_katid] int NULL,
+	[ro_khid] int NULL,
+	[ro_kierunek] int NULL,
+	[ro_mc] int NULL,
+	[ro_nr] int NULL,
+	[ro_nrpelny] nvarchar(255) NULL,
+	[ro_nrRoz] nvarchar(255) NULL,
+	[ro_odebral] nvarchar(255) NULL,
+	[ro_rok] int NULL,
+	[ro_splata] decimal(18,4) NULL,
+	[ro_terminPlatnosci] datetime NULL,
+	[ro_typ] int NULL,
+	[ro_typ2] int NULL,
+	[ro_typ2Nazwa] nvarchar(255) NULL,
+	[ro_typNazwa] nvarchar(255) NULL,
+	[ro_tytulem] nvarchar(255) NULL,
+	[ro_uwagi] nvarchar(max) NULL,
+	[ro_wartoscPierwotna] decimal(18,4) NULL,
+	[ro_wystawil] nvarchar(255) NULL,
+	[ro_zadatek] decimal(18,4) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_SerKalendarz] (
+	[zlk_id] int NOT NULL,
+	[zlk_cenabrutto] decimal(18,4) NULL,
+	[zlk_cenanetto] decimal(18,4) NULL,
+	[zlk_data_wpisu] datetime NULL,
+	[zlk_del] int NULL,
+	[zlk_email] nvarchar(255) NULL,
+	[zlk_handlowiec] nvarchar(255) NULL,
+	[zlk_inne1] nvarchar(255) NULL,
+	[zlk_inne2] nvarchar(255) NULL,
+	[zlk_inne3] nvarchar(255) NULL,
+	[zlk_inne4] nvarchar(255) NULL,
+	[zlk_kaucja] decimal(18,4) NULL,
+	[zlk_kB] int NULL,
+	[zlk_kG] int NULL,
+	[zlk_kontrahentNazwa] nvarchar(255) NULL,
+	[zlk_kontrahentSymbol] nvarchar(255) NULL,
+	[zlk_kR] int NULL,
+	[zlk_mc] nvarchar(255) NULL,
+	[zlk_mechanik] nvarchar(255) NULL,
+	[zlk_nr] int NULL,
+	[zlk_nrpelny] nvarchar(255) NULL,
+	[zlk_nrroz] nvarchar(255) NULL,
+	[zlk_odebral] nvarchar(255) NULL,
+	[zlk_opis] nvarchar(max) NULL,
+	[zlk_opisSerwisu] nvarchar(max) NULL,
+	[zlk_platnikid] int NULL,
+	[zlk_pojazd] int NULL,
+	[zlk_polowek] int NULL,
+	[zlk_przeznaczenie] nvarchar(255) NULL,
+	[zlk_rabat] decimal(18,4) NULL,
+	[zlk_rodzaj] nvarchar(255) NULL,
+	[zlk_rok] int NULL,
+	[zlk_sms] nvarchar(255) NULL,
+	[zlk_smshist] nvarchar(max) NULL,
+	[zlk_stanowisko] int NULL,
+	[zlk_start] datetime NULL,
+	[zlk_status] nvarchar(255) NULL,
+	[zlk_stop] datetime NULL,
+	[zlk_tel] nvarchar(255) NULL,
+	[zlk_trasa] bit NULL,
+	[zlk_trasaMiasto] nvarchar(255) NULL,
+	[zlk_trasaNazwa] nvarchar(255) NULL,
+	[zlk_trasaUlica] nvarchar(255) NULL,
+	[zlk_trasaUwagi] nvarchar(max) NULL,
+	[zlk_trasaWspolrzedne] nvarchar(max) NULL,
+	[zlk_typ] nvarchar(255) NULL,
+	[zlk_uwagi] nvarchar(max) NULL,
+	[zlk_uwagiukryte] nvarchar(max) NULL,
+	[zlk_w1] nvarchar(255) NULL,
+	[zlk_w2] nvarchar(255) NULL,
+	[zlk_w3] nvarchar(255) NULL,
+	[zlk_w4] nvarchar(255) NULL,
+	[zlk_w5] nvarchar(255) NULL,
+	[zlk_w6] nvarchar(255) NULL,
+	[zlk_zadatek] decimal(18,4) NULL,
+	[zlk_zgloszenieKlienta] nvarchar(max) NULL,
+	[zlk_zlid] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_SerOpony] (
+	[zlo_id] int NOT NULL,
+	[zlo_cenaPrzechowania] decimal(18,4) NULL,
+	[zlo_cenaWymiany] decimal(18,4) NULL,
+	[zlo_dataDo] datetime NULL,
+	[zlo_dataDokumentu] datetime NULL,
+	[zlo_dataOd] datetime NULL,
+	[zlo_dokid] int NULL,
+	[zlo_doknrpelny] nvarchar(255) NULL,
+	[zlo_email] nvarchar(255) NULL,
+	[zlo_handlowiec] nvarchar(255) NULL,
+	[zlo_khid] int NULL,
+	[zlo_KhMiasto] nvarchar(255) NULL,
+	[zlo_KhNazwa] nvarchar(255) NULL,
+	[zlo_KhNip] nvarchar(255) NULL,
+	[zlo_khSymbol] nvarchar(255) NULL,
+	[zlo_khTelefon] nvarchar(255) NULL,
+	[zlo_KhUlica] nvarchar(255) NULL,
+	[zlo_lokalizacja] nvarchar(255) NULL,
+	[zlo_mc] int NULL,
+	[zlo_mechanik] nvarchar(255) NULL,
+	[zlo_nr] int NULL,
+	[zlo_nrpelny] nvarchar(255) NULL,
+	[zlo_nrroz] nvarchar(255) NULL,
+	[zlo_pojid] int NULL,
+	[zlo_przeznaczenie] nvarchar(255) NULL,
+	[zlo_rodzaj] nvarchar(255) NULL,
+	[zlo_rok] int NULL,
+	[zlo_status] int NULL,
+	[zlo_telefon] nvarchar(255) NULL,
+	[zlo_uwagi] nvarchar(max) NULL,
+	[zlo_uwagiukryte] nvarchar(max) NULL,
+	[zlo_wartoscOpon] decimal(18,4) NULL,
+	[zlo_wartoscUslugiN] decimal(18,4) NULL,
+	[zlo_wlasne1] nvarchar(255) NULL,
+	[zlo_wlasne2] nvarchar(255) NULL,
+	[zlo_wlasne3] nvarchar(255) NULL,
+	[zlo_wlasne4] nvarchar(255) NULL,
+	[zlo_wlasne5] nvarchar(255) NULL,
+	[zlo_wlasne6] nvarchar(255) NULL,
+	[zlo_zgloszenieklienta] nvarchar(max) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_SerOponyMagazyn] (
+	[zlop_miejsce] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_SerOponyPoz] (
+	[zlop_id] int NOT NULL,
+	[zlop_bieznikGlebokosc] decimal(18,4) NULL,
+	[zlop_dot] nvarchar(255) NULL,
+	[zlop_felgi] nvarchar(255) NULL,
+	[zlop_ilosc] decimal(18,4) NULL,
+	[zlop_lokalizacja] nvarchar(255) NULL,
+	[zlop_lp] int NULL,
+	[zlop_model] nvarchar(255) NULL,
+	[zlop_producent] nvarchar(255) NULL,
+	[zlop_przeznaczenie] nvarchar(255) NULL,
+	[zlop_rozmiar] nvarchar(255) NULL,
+	[zlop_seria] nvarchar(255) NULL,
+	[zlop_status] nvarchar(255) NULL,
+	[zlop_uwagi] nvarchar(max) NULL,
+	[zlop_zloid] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_SerStanowiska] (
+	[zls_id] int NOT NULL,
+	[zls_del] int NULL,
+	[zls_nazwa] nvarchar(255) NULL,
+	[zls_oddzial] nvarchar(255) NULL,
+	[zls_program] nvarchar(255) NULL,
+	[zls_przeznaczenie] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_SerZlecenia] (
+	[zl_id] int NOT NULL,
+	[zl_bol01] nvarchar(max) NULL,
+	[zl_bol02] nvarchar(max) NULL,
+	[zl_bol03] nvarchar(max) NULL,
+	[zl_bol04] nvarchar(max) NULL,
+	[zl_bol05] nvarchar(max) NULL,
+	[zl_bol06] nvarchar(max) NULL,
+	[zl_bol07] nvarchar(max) NULL,
+	[zl_bol08] nvarchar(max) NULL,
+	[zl_bol09] nvarchar(max) NULL,
+	[zl_bol10] nvarchar(max) NULL,
+	[zl_bop01] nvarchar(max) NULL,
+	[zl_bop02] nvarchar(max) NULL,
+	[zl_bop03] nvarchar(max) NULL,
+	[zl_bop04] nvarchar(max) NULL,
+	[zl_bop05] nvarchar(max) NULL,
+	[zl_bop06] nvarchar(max) NULL,
+	[zl_bop07] nvarchar(max) NULL,
+	[zl_bop08] nvarchar(max) NULL,
+	[zl_bop09] nvarchar(max) NULL,
+	[zl_bop10] nvarchar(max) NULL,
+	[zl_dataOtwarcia] datetime NULL,
+	[zl_dataRozpoczecia] datetime NULL,
+	[zl_dataZamkniecia] datetime NULL,
+	[zl_dokid] nvarchar(max) NULL,
+	[zl_doknrpelny] nvarchar(max) NULL,
+	[zl_dol01] nvarchar(max) NULL,
+	[zl_dol02] nvarchar(max) NULL,
+	[zl_dol03] nvarchar(max) NULL,
+	[zl_dol04] nvarchar(max) NULL,
+	[zl_dol05] nvarchar(max) NULL,
+	[zl_dol06] nvarchar(max) NULL,
+	[zl_dol07] nvarchar(max) NULL,
+	[zl_dol08] nvarchar(max) NULL,
+	[zl_dol09] nvarchar(max) NULL,
+	[zl_dol10] nvarchar(max) NULL,
+	[zl_dop01] nvarchar(max) NULL,
+	[zl_dop02] nvarchar(max) NULL,
+	[zl_dop03] nvarchar(max) NULL,
+	[zl_dop04] nvarchar(max) NULL,
+	[zl_dop05] nvarchar(max) NULL,
+	[zl_dop06] nvarchar(max) NULL,
+	[zl_dop07] nvarchar(max) NULL,
+	[zl_dop08] nvarchar(max) NULL,
+	[zl_dop09] nvarchar(max) NULL,
+	[zl_dop10] nvarchar(max) NULL,
+	[zl_dostPrzyjete] bit NULL,
+	[zl_dostPrzyjeteDt] datetime NULL,
+	[zl_dostZamowione] bit NULL,
+	[zl_dostZamowioneDt] datetime NULL,
+	[zl_email] nvarchar(max) NULL,
+	[zl_handlowiec] nvarchar(max) NULL,
+	[zl_idpo] int NULL,
+	[zl_katalog] nvarchar(max) NULL,
+	[zl_katid] int NULL,
+	[zl_khid] int NULL,
+	[zl_kolejna1data] datetime NULL,
+	[zl_kolejna1tresc] nvarchar(max) NULL,
+	[zl_kolejna2data] datetime NULL,
+	[zl_kolejna2tresc] nvarchar(max) NULL,
+	[zl_kontrahentNazwa] nvarchar(max) NULL,
+	[zl_kontrahentSymbol] nvarchar(max) NULL,
+	[zl_mc] int NULL,
+	[zl_mech1] nvarchar(max) NULL,
+	[zl_mech1GodzB] decimal(18,4) NULL,
+	[zl_mech1GodzP] decimal(18,4) NULL,
+	[zl_mech1proc] decimal(18,4) NULL,
+	[zl_mech1Stawka] decimal(18,4) NULL,
+	[zl_mech2] nvarchar(max) NULL,
+	[zl_mech2GodzB] decimal(18,4) NULL,
+	[zl_mech2GodzP] decimal(18,4) NULL,
+	[zl_mech2proc] decimal(18,4) NULL,
+	[zl_mech2Stawka] decimal(18,4) NULL,
+	[zl_mech3] nvarchar(max) NULL,
+	[zl_mech3GodzB] decimal(18,4) NULL,
+	[zl_mech3GodzP] decimal(18,4) NULL,
+	[zl_mech3proc] decimal(18,4) NULL,
+	[zl_mech3Stawka] decimal(18,4) NULL,
+	[zl_mech4] nvarchar(max) NULL,
+	[zl_mech4GodzB] decimal(18,4) NULL,
+	[zl_mech4GodzP] decimal(18,4) NULL,
+	[zl_mech4proc] decimal(18,4) NULL,
+	[zl_mech4Stawka] decimal(18,4) NULL,
+	[zl_mech5] nvarchar(max) NULL,
+	[zl_mech5GodzB] decimal(18,4) NULL,
+	[zl_mech5GodzP] decimal(18,4) NULL,
+	[zl_mech5proc] decimal(18,4) NULL,
+	[zl_mech5Stawka] decimal(18,4) NULL,
+	[zl_mechanik] nvarchar(max) NULL,
+	[zl_notatka] nvarchar(max) NULL,
+	[zl_nr] int NULL,
+	[zl_nrpelny] nvarchar(max) NULL,
+	[zl_nrroz] nvarchar(max) NULL,
+	[zl_odebral] nvarchar(max) NULL,
+	[zl_odNetto] bit NULL,
+	[zl_onlineZlId] int NULL,
+	[zl_opisserwisu] nvarchar(max) NULL,
+	[zl_podtyp] int NULL,
+	[zl_pojid] int NULL,
+	[zl_program] nvarchar(max) NULL,
+	[zl_przebieg] int NULL,
+	[zl_przeznaczenie] nvarchar(max) NULL,
+	[zl_rezerwacja] nvarchar(max) NULL,
+	[zl_rodzaj] nvarchar(max) NULL,
+	[zl_rok] int NULL,
+	[zl_smshist] nvarchar(max) NULL,
+	[zl_stanowiskoid] int NULL,
+	[zl_status] int NULL,
+	[zl_szpieg] nvarchar(max) NULL,
+	[zl_telefon] nvarchar(max) NULL,
+	[zl_trasa] bit NULL,
+	[zl_trasaData] datetime NULL,
+	[zl_trasaKolejnosc] nvarchar(max) NULL,
+	[zl_trasaMiasto] nvarchar(max) NULL,
+	[zl_trasaNazwa] nvarchar(max) NULL,
+	[zl_trasaPracownik] nvarchar(max) NULL,
+	[zl_trasaUlica] nvarchar(max) NULL,
+	[zl_trasaUwagi] nvarchar(max) NULL,
+	[zl_trasaWspolrzedne] nvarchar(max) NULL,
+	[zl_uwagi] nvarchar(max) NULL,
+	[zl_uwagiukryte] nvarchar(max) NULL,
+	[zl_wartoscBrutto] decimal(18,4) NULL,
+	[zl_wartoscKosztN] decimal(18,4) NULL,
+	[zl_wartoscKosztNtowary] decimal(18,4) NULL,
+	[zl_wartoscKosztNuslugi] decimal(18,4) NULL,
+	[zl_wartoscNetto] decimal(18,4) NULL,
+	[zl_wartoscTowaryB] decimal(18,4) NULL,
+	[zl_wartoscTowaryN] decimal(18,4) NULL,
+	[zl_wartoscUslugiB] decimal(18,4) NULL,
+	[zl_wartoscUslugiN] decimal(18,4) NULL,
+	[zl_wlasne1] nvarchar(max) NULL,
+	[zl_wlasne2] nvarchar(max) NULL,
+	[zl_wlasne3] nvarchar(max) NULL,
+	[zl_wlasne4] nvarchar(max) NULL,
+	[zl_wlasne5] nvarchar(max) NULL,
+	[zl_wlasne6] nvarchar(max) NULL,
+	[zl_zamowienieUwagi] nvarchar(max) NULL,
+	[zl_zgloszenieklienta] nvarchar(max) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_SerZleceniaCzynnosci] (
+	[zlczy_data] datetime NULL,
+	[zlczy_idCzys] int NULL,
+	[zlczy_idCzysD] int NULL,
+	[zlczy_idZl] int NULL,
+	[zlczy_opis] nvarchar(max) NULL,
+	[zlczy_uwagi] nvarchar(max) NULL,
+	[zlczy_wynik] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_SerZleceniaPozycje] (
+	[zlp_id] int NOT NULL,
+	[zlp_cenaBrutto] decimal(18,4) NULL,
+	[zlp_cenaBruttoPo] decimal(18,4) NULL,
+	[zlp_cenaNetto] decimal(18,4) NULL,
+	[zlp_cenaNettoPo] decimal(18,4) NULL,
+	[zlp_ilosc] decimal(18,4) NULL,
+	[zlp_kosztNetto] decimal(18,4) NULL,
+	[zlp_lp] int NULL,
+	[zlp_materialDlaZlpId] int NULL,
+	[zlp_materialMag] nvarchar(255) NULL,
+	[zlp_mechanik] nvarchar(255) NULL,
+	[zlp_Nazwa] nvarchar(255) NULL,
+	[zlp_Opis] nvarchar(max) NULL,
+	[zlp_opisNasz] nvarchar(max) NULL,
+	[zlp_opisUkryty] nvarchar(max) NULL,
+	[zlp_rabat] decimal(18,4) NULL,
+	[zlp_rodzaj] nvarchar(255) NULL,
+	[zlp_status] int NULL,
+	[zlp_Symbol] nvarchar(255) NULL,
+	[zlp_tabela] nvarchar(255) NULL,
+	[zlp_termin] datetime NULL,
+	[zlp_twid] int NULL,
+	[zlp_vat] decimal(18,4) NULL,
+	[zlp_vatid] int NULL,
+	[zlp_wartoscBrutto] decimal(18,4) NULL,
+	[zlp_wartoscNetto] decimal(18,4) NULL,
+	[zlp_zlid] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_SerZleceniaPozycjeMaterial] (
+	[zlp_id] int NOT NULL,
+	[zlp_cenaBrutto] decimal(18,4) NULL,
+	[zlp_cenaBruttoPo] decimal(18,4) NULL,
+	[zlp_cenaNetto] decimal(18,4) NULL,
+	[zlp_cenaNettoPo] decimal(18,4) NULL,
+	[zlp_ilosc] decimal(18,4) NULL,
+	[zlp_kosztNetto] decimal(18,4) NULL,
+	[zlp_lp] int NULL,
+	[zlp_materialDlaZlpId] int NULL,
+	[zlp_mechanik] nvarchar(255) NULL,
+	[zlp_nazwa] nvarchar(255) NULL,
+	[zlp_opis] nvarchar(max) NULL,
+	[zlp_opisNasz] nvarchar(max) NULL,
+	[zlp_opisUkryty] nvarchar(max) NULL,
+	[zlp_rabat] decimal(18,4) NULL,
+	[zlp_rodzaj] nvarchar(255) NULL,
+	[zlp_symbol] nvarchar(255) NULL,
+	[zlp_twid] int NULL,
+	[zlp_vat] decimal(18,4) NULL,
+	[zlp_vatid] int NULL,
+	[zlp_wartoscBrutto] decimal(18,4) NULL,
+	[zlp_wartoscNetto] decimal(18,4) NULL,
+	[zlp_zlid] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_stoliki] (
+	[st_id] int NOT NULL,
+	[st_del] int NULL,
+	[st_h] int NULL,
+	[st_kB] int NULL,
+	[st_kG] int NULL,
+	[st_kR] int NULL,
+	[st_Lx] int NULL,
+	[st_Ly] int NULL,
+	[st_miejsc] int NULL,
+	[st_nazwa] nvarchar(255) NULL,
+	[st_object] nvarchar(255) NULL,
+	[st_w] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_umowy] (
+	[umo_id] int NOT NULL,
+	[umo_dataUmowy] datetime NULL,
+	[umo_idKh] int NULL,
+	[umo_idRez] int NULL,
+	[umo_nr] int NULL,
+	[umo_nrpelny] nvarchar(255) NULL,
+	[umo_nrroz] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_umowyFv] (
+	[umof_id] int NOT NULL,
+	[umof_FVdata] datetime NULL,
+	[umof_fvnumerpelny] nvarchar(255) NULL,
+	[umof_idfv] nvarchar(255) NULL,
+	[umof_idumo] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_Uprawnienia] (
+	[upr_id] int NOT NULL,
+	[upr_nazwa] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_UprawnieniaUser] (
+	[up_hid] int NULL,
+	[up_uprid] int NULL,
+	[up_wartosc] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_ustawienia] (
+	[us_id] int NOT NULL,
+	[us_1opis] nvarchar(max) NULL,
+	[us_del] int NULL,
+	[us_przeznaczenie] nvarchar(255) NULL,
+	[us_wartosc1] nvarchar(255) NULL,
+	[us_wartosc2] nvarchar(255) NULL,
+	[us_wartosc3] nvarchar(255) NULL,
+	[us_wartosc4] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_zdok] (
+	[zd_czas] datetime NULL,
+	[zd_dokid] int NULL,
+	[zd_komp] nvarchar(255) NULL,
+	[zd_program] nvarchar(255) NULL,
+	[zd_uzytkownik] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_Zestawienia] (
+	[zlz_id] int NOT NULL,
+	[zlz_tresc] nvarchar(max) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_zgloszeniaopis] (
+	[zwz_id] int NOT NULL,
+	[zwz_cel] nvarchar(255) NULL,
+	[zwz_opis] nvarchar(max) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_wyp_ZleceniaCzasPracy] (
+	[zcp_id] int NOT NULL,
+	[zcp_czas_rozpoczecia] datetime NULL,
+	[zcp_czas_zakonczenia] datetime NULL,
+	[zcp_pracownik] nvarchar(255) NULL,
+	[zcp_typ] int NULL,
+	[zcp_zl_id] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_zl__zlecenia] (
+	[zl_id] int NOT NULL,
+	[zl_dataOtwarcia] datetime NULL,
+	[zl_nrpelny] nvarchar(255) NULL,
+	[zl_pojid] int NULL,
+	[zl_przebieg] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_zl_mechanik] (
+	[zlm_id] int NOT NULL,
+	[zlm_nazwa] nvarchar(255) NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_zl_pozycje] (
+	[zlp_ilosc] decimal(18,4) NULL,
+	[zlp_mechanik] nvarchar(255) NULL,
+	[zlp_opisNasz] nvarchar(max) NULL,
+	[zlp_twid] int NULL,
+	[zlp_wartoscBrutto] decimal(18,4) NULL,
+	[zlp_wartoscNetto] decimal(18,4) NULL,
+	[zlp_zlid] int NULL
+)
+
+CREATE TABLE [dbo].[zenvodor_zl_wydruk] (
+	[zlw_id] int NOT NULL,
+	[zlw_1wartosc] nvarchar(255) NULL,
+	[zlw_dokpid] int NULL
+)
+
+-- stock and stock movements of the program's own documents: receipts (types 1000-1999: FZ, PZ, PW, MM+) add,
+-- issues (types below 1000: sales, RW, MM-) take away, orders (2000 and above) leave the stock as it is;
+-- the warehouse is the document's numbering symbol (dok_nrroz)
+CREATE VIEW [dbo].[v_ruchtowaru] AS (
+select dok_id ru_dokid, dokp_id ru_dokpid, dokp_twid ru_twid, dok_nrroz ru_dokmag, dok_mnem ru_dokmnem, dok_nr ru_doknr, dok_nrpelny ru_doknrpelny,
+ dok_nrOryginalu ru_doknrOryginalu, dok_dataOtrzymania ru_dokdataOtrzymania, dok_dataWystawienia ru_dokdatawystawienia, dok_khid ru_dokKhId,
+ case when dok_typ between 1000 and 1999 then dokp_ilosc when dok_typ < 1000 then -dokp_ilosc else 0 end ru_ilosc,
+ dokp_cenaNettoPo ru_fifo, dokp_cenaNetto ru_dokpCenaNetto, dokp_cenaBrutto ru_dokpCenaBrutto, dokp_cenaNettoPo ru_dokpCenaNettoPo,
+ dokp_cenaBruttoPo ru_dokpCenaBruttoPo, dokp_rabat ru_dokpRabar
+from zenvodor_wyp_dokumenty inner join zenvodor_wyp_dokumentyPozycje on dokp_dokid = dok_id
+where dok_typ < 2000 and isnull(dokp_rodzaj, '') <> 'Usługa'
+)
+
+CREATE VIEW [dbo].[v_stan] AS (
+select ru_twid st_twId, ru_dokmag st_mag, sum(ru_ilosc) st_stan from v_ruchtowaru group by ru_twid, ru_dokmag
+)
+
+-- purchase invoices and the receipts (PZ) issued to them
+CREATE VIEW [dbo].[v_pzkiDoFv] AS (
+select dok_doDokId FvId, max(dok_nrpelny) pzkiNrPelny from zenvodor_wyp_dokumenty where dok_typ = 1020 and isnull(dok_doDokId, 0) <> 0 group by dok_doDokId
+)
+
+CREATE VIEW [dbo].[v_fvDoPz] AS (
+select dok_id pzId, dok_doDokNrPelny fvDoPzNrPelny from zenvodor_wyp_dokumenty where dok_typ = 1020 and isnull(dok_doDokId, 0) <> 0
+)
+
+-- documents issued from another document
+CREATE VIEW [dbo].[v_dodokid] AS (
+select dok_doDokId dodokid, max(dok_nrpelny) dodokNrPelny from zenvodor_wyp_dokumenty where isnull(dok_doDokId, 0) <> 0 group by dok_doDokId
+)
+
+-- own firm (kh_id = 0): the name, address and tax number printed on documents; fill in from the program
+INSERT INTO [dbo].[zenvodor_wyp__kontrahenci] ([kh_id], [kh_symbol], [kh_nazwa], [kh_nazwapelna], [kh_nip], [kh_Ulica], [kh_NrDomu], [kh_NrLokalu], [kh_kod], [kh_miasto], [kh_telefon], [kh_email], [kh_zablokowany]) VALUES
+(0, N'FIRMA', N'Moja firma', N'Moja firma', N'', N'', N'', N'', N'', N'', N'', N'', 0)
+
+-- settings read by number at start (us_id); the licence and subscription rows are not here: the program keeps them
+INSERT INTO [dbo].[zenvodor_wyp_ustawienia] ([us_id], [us_1opis], [us_wartosc1], [us_wartosc2], [us_wartosc3], [us_wartosc4], [us_przeznaczenie], [us_del]) VALUES
+(1, N'Nagłówek wydruku 1', N'Moja firma', N'', N'', N'', NULL, 0),
+(2, N'Nagłówek wydruku 2', N'', N'', N'', N'', NULL, 0),
+(10, N'RODO - administrator danych', N'', N'', N'', N'', NULL, 0),
+(11, N'RODO - inspektor ochrony danych', N'', N'', N'', N'', NULL, 0),
+(12, N'RODO - odbiorcy danych', N'', N'', N'', N'', NULL, 0),
+(13, N'RODO - źródło pozyskania danych', N'', N'', N'', N'', NULL, 0),
+(14, N'RODO - prawo dostępu do danych', N'', N'', N'', N'', NULL, 0),
+(15, N'RODO - cofnięcie zgody', N'', N'', N'', N'', NULL, 0),
+(20, N'Stopka wydruku - strona www', N'', N'', N'', N'', NULL, 0),
+(30, N'RODO - stopka zleceń', N'', N'', N'', N'', NULL, 0),
+(31, N'RODO - stopka rezerwacji', N'', N'', N'', N'', NULL, 0),
+(32, N'RODO - stopka dokumentów', N'', N'', N'', N'', NULL, 0),
+(40, N'Stopka zleceń', N'', N'', N'', N'', NULL, 0),
+(41, N'Stopka rezerwacji', N'', N'', N'', N'', NULL, 0),
+(42, N'Stopka dokumentów', N'', N'', N'', N'', NULL, 0),
+(8900, N'SMS - hasło', N'', N'', N'', N'', NULL, 0),
+(8901, N'SMS - nadawca', N'', N'', N'', N'', NULL, 0),
+(8902, N'SMS - centrum', N'', N'', N'', N'', NULL, 0),
+(8911, N'Komunikator - identyfikator', N'', N'', N'', N'', NULL, 0),
+(8912, N'Bazar - grupa', N'', N'', N'', N'', NULL, 0),
+(8915, N'Panel www - identyfikator', N'', N'', N'', N'', NULL, 0),
+(8920, N'Płatności dotpay - identyfikator', N'', N'', N'', N'', NULL, 0),
+(8951, N'Sprzedaż - faktura do paragonu (T/N)', N'N', N'', N'', N'', NULL, 0),
+(9809, N'Towary - ewidencja dodatkowa (T/N)', N'N', N'', N'', N'', NULL, 0),
+(90001, N'Stan blokady (początkowy stan programu)', N'ok', N'', N'', N'', NULL, 0),
+(90020, N'Kalendarz - kolor wizyt (R, G, B)', N'200', N'230', N'255', N'', NULL, 0),
+(90030, N'Kalendarz - kolor paragonu (R, G, B)', N'255', N'230', N'200', N'', NULL, 0),
+(90040, N'VIP - dni, dokumentów, wartość', N'0', N'0', N'0', N'', NULL, 0),
+(90050, N'Materiały - aktualizacja', N'', N'', N'', N'', NULL, 0),
+(90060, N'VAT materiałów w usłudze (vat_id)', N'1', N'', N'', N'', NULL, 0),
+(90061, N'VAT wypożyczalni (vat_id)', N'1', N'', N'', N'', NULL, 0),
+(90062, N'Wypożyczalnia - doliczanie', N'', N'', N'', N'', NULL, 0),
+(90063, N'Minimalna roboczogodzina, tylko usługi', N'0', N'False', N'', N'', NULL, 0),
+(90064, N'Minimalna marża', N'0', N'', N'', N'', NULL, 0),
+(90070, N'Publikuj zlecenia na www', N'False', N'', N'', N'', NULL, 0),
+(500, N'Zlecenie - wymuszaj stan licznika (T/N)', N'N', N'', N'', N'', N'', 0),
+(501, N'Pojazd - pole własne 1', N'', N'', N'', N'', N'', 0),
+(502, N'Pojazd - pole własne 2', N'', N'', N'', N'', N'', 0),
+(503, N'Pojazd - pole własne 3', N'', N'', N'', N'', N'', 0),
+(504, N'Pojazd - pole własne 4', N'', N'', N'', N'', N'', 0),
+(505, N'Zlecenie - pole własne 1', N'', N'', N'', N'', N'', 0),
+(506, N'Zlecenie - pole własne 2', N'', N'', N'', N'', N'', 0),
+(507, N'Zlecenie - pole własne 3', N'', N'', N'', N'', N'', 0),
+(508, N'Zlecenie - pole własne 4', N'', N'', N'', N'', N'', 0),
+(509, N'Zlecenie - pole własne 5', N'', N'', N'', N'', N'', 0),
+(510, N'Zlecenie - pole własne 6', N'', N'', N'', N'', N'', 0),
+(511, N'Zlecenie - opcja 1 (T/N)', N'N', N'', N'', N'', N'', 0),
+(512, N'Zlecenie - opcja 2 (T/N)', N'N', N'', N'', N'', N'', 0),
+(513, N'Zlecenie - opcja 3 (T/N)', N'N', N'', N'', N'', N'', 0),
+(514, N'Klient tymczasowy', N'', N'', N'', N'', N'', 0),
+(515, N'Zlecenie - opcja 4 (T/N)', N'N', N'', N'', N'', N'', 0),
+(516, N'Zlecenie - opcja 5 (T/N)', N'N', N'', N'', N'', N'', 0),
+(517, N'Zlecenie - opcja 6 (T/N)', N'N', N'', N'', N'', N'', 0),
+(518, N'Zlecenie - opcja 7 (T/N)', N'N', N'', N'', N'', N'', 0),
+(519, N'Towar - pole własne 1', N'', N'', N'', N'', N'', 0),
+(520, N'Towar - pole własne 2', N'', N'', N'', N'', N'', 0),
+(521, N'Towar - pole własne 3', N'', N'', N'', N'', N'', 0),
+(522, N'Towar - pole własne 4', N'', N'', N'', N'', N'', 0),
+(523, N'Towar - pole własne 5', N'', N'', N'', N'', N'', 0),
+(524, N'Towar - pole własne 6', N'', N'', N'', N'', N'', 0),
+(8600, N'SMS - zlecenie otwarte', N'', N'', N'', N'', N'', 0),
+(8601, N'SMS - zlecenie otwarte na serwisie', N'', N'', N'', N'', N'', 0),
+(8602, N'SMS - zlecenie wykonane', N'', N'', N'', N'', N'', 0),
+(8603, N'SMS - zlecenie zawieszone', N'', N'', N'', N'', N'', 0),
+(8604, N'SMS - zlecenie anulowane', N'', N'', N'', N'', N'', 0),
+(8605, N'SMS - rezerwacja', N'', N'', N'', N'', N'', 0),
+(8606, N'SMS - wydanie', N'', N'', N'', N'', N'', 0),
+(8607, N'SMS - zwrot', N'', N'', N'', N'', N'', 0),
+(90080, N'Wypożyczalnia - statusy po dodaniu, umowie, sprzedaży, powieleniu', N'0', N'0', N'0', N'0', N'', 0),
+(90081, N'Wypożyczalnia - statusy (cd.)', N'0', N'0', N'0', N'0', N'', 0),
+(532, N'Zlecenie - wymuszaj stan licznika (T/N)', N'N', N'', N'', N'', N'Samochody', 0),
+(533, N'Pojazd - pole własne 1', N'', N'', N'', N'', N'Samochody', 0),
+(534, N'Pojazd - pole własne 2', N'', N'', N'', N'', N'Samochody', 0),
+(535, N'Pojazd - pole własne 3', N'', N'', N'', N'', N'Samochody', 0),
+(536, N'Pojazd - pole własne 4', N'', N'', N'', N'', N'Samochody', 0),
+(537, N'Zlecenie - pole własne 1', N'', N'', N'', N'', N'Samochody', 0),
+(538, N'Zlecenie - pole własne 2', N'', N'', N'', N'', N'Samochody', 0),
+(539, N'Zlecenie - pole własne 3', N'', N'', N'', N'', N'Samochody', 0),
+(540, N'Zlecenie - pole własne 4', N'', N'', N'', N'', N'Samochody', 0),
+(541, N'Zlecenie - pole własne 5', N'', N'', N'', N'', N'Samochody', 0),
+(542, N'Zlecenie - pole własne 6', N'', N'', N'', N'', N'Samochody', 0),
+(543, N'Zlecenie - opcja 1 (T/N)', N'N', N'', N'', N'', N'Samochody', 0),
+(544, N'Zlecenie - opcja 2 (T/N)', N'N', N'', N'', N'', N'Samochody', 0),
+(545, N'Zlecenie - opcja 3 (T/N)', N'N', N'', N'', N'', N'Samochody', 0),
+(546, N'Klient tymczasowy', N'', N'', N'', N'', N'Samochody', 0),
+(547, N'Zlecenie - opcja 4 (T/N)', N'N', N'', N'', N'', N'Samochody', 0),
+(548, N'Zlecenie - opcja 5 (T/N)', N'N', N'', N'', N'', N'Samochody', 0),
+(549, N'Zlecenie - opcja 6 (T/N)', N'N', N'', N'', N'', N'Samochody', 0),
+(550, N'Zlecenie - opcja 7 (T/N)', N'N', N'', N'', N'', N'Samochody', 0),
+(551, N'Towar - pole własne 1', N'', N'', N'', N'', N'Samochody', 0),
+(552, N'Towar - pole własne 2', N'', N'', N'', N'', N'Samochody', 0),
+(553, N'Towar - pole własne 3', N'', N'', N'', N'', N'Samochody', 0),
+(554, N'Towar - pole własne 4', N'', N'', N'', N'', N'Samochody', 0),
+(555, N'Towar - pole własne 5', N'', N'', N'', N'', N'Samochody', 0),
+(556, N'Towar - pole własne 6', N'', N'', N'', N'', N'Samochody', 0),
+(8610, N'SMS - zlecenie otwarte', N'', N'', N'', N'', N'Samochody', 0),
+(8611, N'SMS - zlecenie otwarte na serwisie', N'', N'', N'', N'', N'Samochody', 0),
+(8612, N'SMS - zlecenie wykonane', N'', N'', N'', N'', N'Samochody', 0),
+(8613, N'SMS - zlecenie zawieszone', N'', N'', N'', N'', N'Samochody', 0),
+(8614, N'SMS - zlecenie anulowane', N'', N'', N'', N'', N'Samochody', 0),
+(8615, N'SMS - rezerwacja', N'', N'', N'', N'', N'Samochody', 0),
+(8616, N'SMS - wydanie', N'', N'', N'', N'', N'Samochody', 0),
+(8617, N'SMS - zwrot', N'', N'', N'', N'', N'Samochody', 0),
+(90080, N'Wypożyczalnia - statusy po dodaniu, umowie, sprzedaży, powieleniu', N'0', N'0', N'0', N'0', N'Samochody', 0),
+(90081, N'Wypożyczalnia - statusy (cd.)', N'0', N'0', N'0', N'0', N'Samochody', 0),
+(632, N'Zlecenie - wymuszaj stan licznika (T/N)', N'N', N'', N'', N'', N'Urządzenia', 0),
+(633, N'Pojazd - pole własne 1', N'', N'', N'', N'', N'Urządzenia', 0),
+(634, N'Pojazd - pole własne 2', N'', N'', N'', N'', N'Urządzenia', 0),
+(635, N'Pojazd - pole własne 3', N'', N'', N'', N'', N'Urządzenia', 0),
+(636, N'Pojazd - pole własne 4', N'', N'', N'', N'', N'Urządzenia', 0),
+(637, N'Zlecenie - pole własne 1', N'', N'', N'', N'', N'Urządzenia', 0),
+(638, N'Zlecenie - pole własne 2', N'', N'', N'', N'', N'Urządzenia', 0),
+(639, N'Zlecenie - pole własne 3', N'', N'', N'', N'', N'Urządzenia', 0),
+(640, N'Zlecenie - pole własne 4', N'', N'', N'', N'', N'Urządzenia', 0),
+(641, N'Zlecenie - pole własne 5', N'', N'', N'', N'', N'Urządzenia', 0),
+(642, N'Zlecenie - pole własne 6', N'', N'', N'', N'', N'Urządzenia', 0),
+(643, N'Zlecenie - opcja 1 (T/N)', N'N', N'', N'', N'', N'Urządzenia', 0),
+(644, N'Zlecenie - opcja 2 (T/N)', N'N', N'', N'', N'', N'Urządzenia', 0),
+(645, N'Zlecenie - opcja 3 (T/N)', N'N', N'', N'', N'', N'Urządzenia', 0),
+(646, N'Klient tymczasowy', N'', N'', N'', N'', N'Urządzenia', 0),
+(647, N'Zlecenie - opcja 4 (T/N)', N'N', N'', N'', N'', N'Urządzenia', 0),
+(648, N'Zlecenie - opcja 5 (T/N)', N'N', N'', N'', N'', N'Urządzenia', 0),
+(649, N'Zlecenie - opcja 6 (T/N)', N'N', N'', N'', N'', N'Urządzenia', 0),
+(650, N'Zlecenie - opcja 7 (T/N)', N'N', N'', N'', N'', N'Urządzenia', 0),
+(651, N'Towar - pole własne 1', N'', N'', N'', N'', N'Urządzenia', 0),
+(652, N'Towar - pole własne 2', N'', N'', N'', N'', N'Urządzenia', 0),
+(653, N'Towar - pole własne 3', N'', N'', N'', N'', N'Urządzenia', 0),
+(654, N'Towar - pole własne 4', N'', N'', N'', N'', N'Urządzenia', 0),
+(655, N'Towar - pole własne 5', N'', N'', N'', N'', N'Urządzenia', 0),
+(656, N'Towar - pole własne 6', N'', N'', N'', N'', N'Urządzenia', 0),
+(8620, N'SMS - zlecenie otwarte', N'', N'', N'', N'', N'Urządzenia', 0),
+(8621, N'SMS - zlecenie otwarte na serwisie', N'', N'', N'', N'', N'Urządzenia', 0),
+(8622, N'SMS - zlecenie wykonane', N'', N'', N'', N'', N'Urządzenia', 0),
+(8623, N'SMS - zlecenie zawieszone', N'', N'', N'', N'', N'Urządzenia', 0),
+(8624, N'SMS - zlecenie anulowane', N'', N'', N'', N'', N'Urządzenia', 0),
+(8625, N'SMS - rezerwacja', N'', N'', N'', N'', N'Urządzenia', 0),
+(8626, N'SMS - wydanie', N'', N'', N'', N'', N'Urządzenia', 0),
+(8627, N'SMS - zwrot', N'', N'', N'', N'', N'Urządzenia', 0),
+(90080, N'Wypożyczalnia - statusy po dodaniu, umowie, sprzedaży, powieleniu', N'0', N'0', N'0', N'0', N'Urządzenia', 0),
+(90081, N'Wypożyczalnia - statusy (cd.)', N'0', N'0', N'0', N'0', N'Urządzenia', 0)
+
+-- dictionaries
+INSERT INTO [dbo].[zenvodor_wyp__sl_vat] ([vat_id], [vat_symbol], [vat_nazwa], [vat_Stawka], [vat_CzyWidoczna], [vat_PozDomyslna]) VALUES
+(1, N'23', N'23%', 23, 1, 1),
+(2, N'8', N'8%', 8, 1, 2),
+(3, N'5', N'5%', 5, 1, 3),
+(4, N'0', N'0%', 0, 1, 4),
+(5, N'zw', N'zw.', 0, 1, 5)
+INSERT INTO [dbo].[zenvodor_wyp__sl_kategorie] ([kat_id], [kat_nazwa], [kat_opis], [kat_sprzed], [kat_zakup], [kat_rozliczenia], [kat_zlecenia]) VALUES
+(1, N'Ogólna', N'', 1, 1, 1, 1)
+INSERT INTO [dbo].[zenvodor_wyp__sl_opoStatus] ([opos_id], [opos_symbol], [opos_nazwa], [opos_dom], [opos_del]) VALUES
+(1, N'P', N'Przyjęte', 1, 0),
+(2, N'M', N'Na magazynie', 2, 0),
+(3, N'W', N'Wydane', 3, 0)
+INSERT INTO [dbo].[zenvodor_wyp__sl_mechnik] ([rezm_id], [rezm_nazwisko], [rezm_imie], [rezm_akronim], [rezm_oddzial], [rezm_uprawnienia], [rezm_prowizjaU], [rezm_prowizjaT], [rezm_del], [rezm_haslo], [rezm_tel], [rezm_email]) VALUES
+(0, N' ..........', N' ..........', N'', N'', 0, 0, 0, 0, N'', N'', N'')
+INSERT INTO [dbo].[zenvodor_wyp__sl_zlecStatus] ([zlecs_id], [zlecs_symbol], [zlecs_nazwa], [zlecs_nazwa2], [zlecs_kr], [zlecs_kg], [zlecs_kb], [zlecs_del], [zlecs_przeznaczenie], [zlecs_dom], [zlecs_ukryj]) VALUES
+(1, N'O', N'Otwarte', N'Otwarte', 255, 255, 255, 0, N'', 1, 0),
+(2, N'OS', N'Otwarte na serwisie', N'Otwarte na serwisie', 255, 255, 255, 0, N'', 2, 0),
+(3, N'W', N'Wykonane', N'Wykonane', 255, 255, 255, 0, N'', 3, 0),
+(4, N'Z', N'Zawieszone', N'Zawieszone', 255, 255, 255, 0, N'', 4, 0),
+(5, N'A', N'Anulowane', N'Anulowane', 255, 255, 255, 0, N'', 5, 0),
+(11, N'O', N'Otwarte', N'Otwarte', 255, 255, 255, 0, N'Samochody', 1, 0),
+(12, N'OS', N'Otwarte na serwisie', N'Otwarte na serwisie', 255, 255, 255, 0, N'Samochody', 2, 0),
+(13, N'W', N'Wykonane', N'Wykonane', 255, 255, 255, 0, N'Samochody', 3, 0),
+(14, N'Z', N'Zawieszone', N'Zawieszone', 255, 255, 255, 0, N'Samochody', 4, 0),
+(15, N'A', N'Anulowane', N'Anulowane', 255, 255, 255, 0, N'Samochody', 5, 0),
+(21, N'O', N'Otwarte', N'Otwarte', 255, 255, 255, 0, N'Urządzenia', 1, 0),
+(22, N'OS', N'Otwarte na serwisie', N'Otwarte na serwisie', 255, 255, 255, 0, N'Urządzenia', 2, 0),
+(23, N'W', N'Wykonane', N'Wykonane', 255, 255, 255, 0, N'Urządzenia', 3, 0),
+(24, N'Z', N'Zawieszone', N'Zawieszone', 255, 255, 255, 0, N'Urządzenia', 4, 0),
+(25, N'A', N'Anulowane', N'Anulowane', 255, 255, 255, 0, N'Urządzenia', 5, 0)
+INSERT INTO [dbo].[zenvodor_wyp__sl_zlecRodzaj] ([zlecr_id], [zlecr_symbol], [zlecr_nazwa], [zlecr_nazwa2], [zlecr_kR], [zlecr_kG], [zlecr_kB], [zlecr_del], [zlecr_przeznaczenie], [zlecr_dom]) VALUES
+(1, N'N', N'Naprawa', N'Naprawa', 255, 255, 255, 0, N'', 1),
+(2, N'P', N'Przegląd', N'Przegląd', 255, 255, 255, 0, N'', 2),
+(11, N'N', N'Naprawa', N'Naprawa', 255, 255, 255, 0, N'Samochody', 1),
+(12, N'P', N'Przegląd', N'Przegląd', 255, 255, 255, 0, N'Samochody', 2),
+(21, N'N', N'Naprawa', N'Naprawa', 255, 255, 255, 0, N'Urządzenia', 1),
+(22, N'P', N'Przegląd', N'Przegląd', 255, 255, 255, 0, N'Urządzenia', 2)
+INSERT INTO [dbo].[zenvodor_wyp__sl_zlecRodzajPod] ([zlecrp_id], [zlecrp_symbol], [zlecrp_nazwa], [zlecrp_nazwa2], [zlecrp_kR], [zlecrp_kG], [zlecrp_kB], [zlecrp_del], [zlecrp_przeznaczenie], [zlecrp_dom]) VALUES
+(1, N'S', N'Standard', N'Standard', 255, 255, 255, 0, N'', 1),
+(11, N'S', N'Standard', N'Standard', 255, 255, 255, 0, N'Samochody', 1),
+(21, N'S', N'Standard', N'Standard', 255, 255, 255, 0, N'Urządzenia', 1)
+INSERT INTO [dbo].[zenvodor_wyp__sl_rezstatus] ([rezs_id], [rezs_nazwa], [rezs_kR], [rezs_kG], [rezs_kB], [rezs_del], [rezs_statusglowny], [rezs_przeznaczenie], [rezs_kolejnosc]) VALUES
+(1, N'Rezerwacja', 255, 255, 255, 0, 1, N'', 1),
+(2, N'Wydany', 255, 255, 255, 0, 2, N'', 2),
+(3, N'Zwrócony', 255, 255, 255, 0, 3, N'', 3),
+(11, N'Rezerwacja', 255, 255, 255, 0, 1, N'Samochody', 1),
+(12, N'Wydany', 255, 255, 255, 0, 2, N'Samochody', 2),
+(13, N'Zwrócony', 255, 255, 255, 0, 3, N'Samochody', 3),
+(21, N'Rezerwacja', 255, 255, 255, 0, 1, N'Urządzenia', 1),
+(22, N'Wydany', 255, 255, 255, 0, 2, N'Urządzenia', 2),
+(23, N'Zwrócony', 255, 255, 255, 0, 3, N'Urządzenia', 3)
+INSERT INTO [dbo].[zenvodor_wyp__sl_rezrodzaj] ([rezr_id], [rezr_nazwa], [rezr_kR], [rezr_kG], [rezr_kB], [rezr_del], [rezr_fakturowanie], [rezr_przeznaczenie]) VALUES
+(1, N'Doba', 255, 255, 255, 0, 0, N''),
+(11, N'Doba', 255, 255, 255, 0, 0, N'Samochody'),
+(21, N'Doba', 255, 255, 255, 0, 0, N'Urządzenia')
+INSERT INTO [dbo].[zenvodor_wyp_SerStanowiska] ([zls_id], [zls_nazwa], [zls_oddzial], [zls_przeznaczenie], [zls_del], [zls_program]) VALUES
+(1, N'Stanowisko 1', N'', N'', 0, N'SerwisGT'),
+(2, N'Stanowisko 1', N'', N'Samochody', 0, N'SerwisGT'),
+(3, N'Stanowisko 1', N'', N'Urządzenia', 0, N'SerwisGT')
+
+-- print templates: plain HTML with the placeholders that Drukuj fills in
+INSERT INTO [dbo].[zenvodor_wyp__sl_wzorceWydrukow] ([rezw_id], [rezw_nazwa], [rezw_rodzaj], [rezw_tresc], [rezw_domyslny], [rezw_przeznaczenie], [rezw_kopii], [rezw_del], [rezw_tabelaCzcionka], [rezw_tabelaSize], [rezw_twpw1], [rezw_twpw2], [rezw_innaDrukarka], [rezw_innaDrukarkaNazwa], [rezw_marginesL], [rezw_marginesP], [rezw_marginesG], [rezw_marginesD], [rezw_nazwaEmail], [rezw_nazwaEmailTresc]) VALUES
+(1, N'Zlecenie serwisowe - serwis', N'Zlecenie serwisowe - serwis', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}<br>Rodzaj: {zTypZlecenieNazwa}<br>Prowadzący: {zProwadzacy}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p><p>Opis serwisu: {zOpisSerwisu}</p>{zTabelaTowaryStandard}<p>Razem netto: {zRazemNetto}, brutto: {zRazemBrutto}</p><p>Uwagi: {zUwagi}<br>Uwagi ukryte: {zUwagiUkryte}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(2, N'Zlecenie serwisowe - klient', N'Zlecenie serwisowe - klient', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p>{zTabelaTowaryStandard}<p>Razem brutto: {zRazemBrutto} ({zRazemBruttoSlownie})</p><p>Uwagi: {zUwagi}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}{stopkaZleceniaRodo}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(3, N'Rezerwacja', N'Rezerwacja', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Rezerwacja {rNr}</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}</p><p>Wydanie: {rDataWydania} {rMiejsceWydania}<br>Zwrot: {rDataZwrotu} {rMiejsceZwrotu}<br>Dni: {rIloscDni}</p>{rPozostalePozycjeZcenami}<p>Razem brutto: {rWartoscBruttoPoRazem}<br>Kaucja: {rKaucja}</p><p>Uwagi: {rUwagi}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(4, N'Umowa najmu', N'Umowa najmu', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Umowa najmu {rNr}</h2><p>Najemca: {oNazwaOdbiorcyPelnaWieleLinii}<br>PESEL: {oPesel}, dowód: {oDowodOsobisty}</p><p>Od: {rDataWydania} do: {rDataZwrotu}</p><p>Do zapłaty: {rDoZaplaty} ({rDoZaplatySlownie})<br>Kaucja: {rKaucja}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}{stopkaRezerwacjeRodo}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(5, N'Sprzedaż - Faktura VAT', N'Sprzedaż - Faktura VAT', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Faktura VAT</h2><p>Nabywca: {oNazwaOdbiorcyPelnaWieleLinii}<br>NIP: {oNip}</p>{zTabelaTowaryStandard}{zTabelaVat}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}<br>Słownie: {fRazemBruttoSlownie}</p><p>Forma płatności: {fFormaPlatnosci}, termin: {fTerminZaplaty}</p><p>Uwagi: {fUwagi}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(6, N'Sprzedaż - Paragon', N'Sprzedaż - Paragon', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Paragon</h2>{zTabelaTowaryStandard}<p>Razem brutto: {fRazemBrutto}</p><p>Forma płatności: {fFormaPlatnosci}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(7, N'Sprzedaż - Sprzedaż inna', N'Sprzedaż - Sprzedaż inna', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Dokument sprzedaży</h2><p>Odbiorca: {oNazwaOdbiorcyPelnaWieleLinii}</p>{zTabelaTowaryStandard}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(8, N'Zlecenie serwisowe - serwis', N'Zlecenie serwisowe - serwis', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}<br>Rodzaj: {zTypZlecenieNazwa}<br>Prowadzący: {zProwadzacy}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p><p>Opis serwisu: {zOpisSerwisu}</p>{zTabelaTowaryStandard}<p>Razem netto: {zRazemNetto}, brutto: {zRazemBrutto}</p><p>Uwagi: {zUwagi}<br>Uwagi ukryte: {zUwagiUkryte}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(9, N'Zlecenie serwisowe - klient', N'Zlecenie serwisowe - klient', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p>{zTabelaTowaryStandard}<p>Razem brutto: {zRazemBrutto} ({zRazemBruttoSlownie})</p><p>Uwagi: {zUwagi}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}{stopkaZleceniaRodo}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(10, N'Rezerwacja', N'Rezerwacja', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Rezerwacja {rNr}</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}</p><p>Wydanie: {rDataWydania} {rMiejsceWydania}<br>Zwrot: {rDataZwrotu} {rMiejsceZwrotu}<br>Dni: {rIloscDni}</p>{rPozostalePozycjeZcenami}<p>Razem brutto: {rWartoscBruttoPoRazem}<br>Kaucja: {rKaucja}</p><p>Uwagi: {rUwagi}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(11, N'Umowa najmu', N'Umowa najmu', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Umowa najmu {rNr}</h2><p>Najemca: {oNazwaOdbiorcyPelnaWieleLinii}<br>PESEL: {oPesel}, dowód: {oDowodOsobisty}</p><p>Od: {rDataWydania} do: {rDataZwrotu}</p><p>Do zapłaty: {rDoZaplaty} ({rDoZaplatySlownie})<br>Kaucja: {rKaucja}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}{stopkaRezerwacjeRodo}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(12, N'Sprzedaż - Faktura VAT', N'Sprzedaż - Faktura VAT', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Faktura VAT</h2><p>Nabywca: {oNazwaOdbiorcyPelnaWieleLinii}<br>NIP: {oNip}</p>{zTabelaTowaryStandard}{zTabelaVat}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}<br>Słownie: {fRazemBruttoSlownie}</p><p>Forma płatności: {fFormaPlatnosci}, termin: {fTerminZaplaty}</p><p>Uwagi: {fUwagi}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(13, N'Sprzedaż - Paragon', N'Sprzedaż - Paragon', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Paragon</h2>{zTabelaTowaryStandard}<p>Razem brutto: {fRazemBrutto}</p><p>Forma płatności: {fFormaPlatnosci}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(14, N'Sprzedaż - Sprzedaż inna', N'Sprzedaż - Sprzedaż inna', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Dokument sprzedaży</h2><p>Odbiorca: {oNazwaOdbiorcyPelnaWieleLinii}</p>{zTabelaTowaryStandard}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(15, N'Zlecenie serwisowe - serwis', N'Zlecenie serwisowe - serwis', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}<br>Rodzaj: {zTypZlecenieNazwa}<br>Prowadzący: {zProwadzacy}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p><p>Opis serwisu: {zOpisSerwisu}</p>{zTabelaTowaryStandard}<p>Razem netto: {zRazemNetto}, brutto: {zRazemBrutto}</p><p>Uwagi: {zUwagi}<br>Uwagi ukryte: {zUwagiUkryte}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(16, N'Zlecenie serwisowe - klient', N'Zlecenie serwisowe - klient', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p>{zTabelaTowaryStandard}<p>Razem brutto: {zRazemBrutto} ({zRazemBruttoSlownie})</p><p>Uwagi: {zUwagi}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}{stopkaZleceniaRodo}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(17, N'Rezerwacja', N'Rezerwacja', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Rezerwacja {rNr}</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}</p><p>Wydanie: {rDataWydania} {rMiejsceWydania}<br>Zwrot: {rDataZwrotu} {rMiejsceZwrotu}<br>Dni: {rIloscDni}</p>{rPozostalePozycjeZcenami}<p>Razem brutto: {rWartoscBruttoPoRazem}<br>Kaucja: {rKaucja}</p><p>Uwagi: {rUwagi}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(18, N'Umowa najmu', N'Umowa najmu', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Umowa najmu {rNr}</h2><p>Najemca: {oNazwaOdbiorcyPelnaWieleLinii}<br>PESEL: {oPesel}, dowód: {oDowodOsobisty}</p><p>Od: {rDataWydania} do: {rDataZwrotu}</p><p>Do zapłaty: {rDoZaplaty} ({rDoZaplatySlownie})<br>Kaucja: {rKaucja}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}{stopkaRezerwacjeRodo}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(19, N'Sprzedaż - Faktura VAT', N'Sprzedaż - Faktura VAT', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Faktura VAT</h2><p>Nabywca: {oNazwaOdbiorcyPelnaWieleLinii}<br>NIP: {oNip}</p>{zTabelaTowaryStandard}{zTabelaVat}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}<br>Słownie: {fRazemBruttoSlownie}</p><p>Forma płatności: {fFormaPlatnosci}, termin: {fTerminZaplaty}</p><p>Uwagi: {fUwagi}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(20, N'Sprzedaż - Paragon', N'Sprzedaż - Paragon', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Paragon</h2>{zTabelaTowaryStandard}<p>Razem brutto: {fRazemBrutto}</p><p>Forma płatności: {fFormaPlatnosci}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
+(21, N'Sprzedaż - Sprzedaż inna', N'Sprzedaż - Sprzedaż inna', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Dokument sprzedaży</h2><p>Odbiorca: {oNazwaOdbiorcyPelnaWieleLinii}</p>{zTabelaTowaryStandard}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N'')
+INSERT INTO [dbo].[zenvodor_wyp__sl_wzorceWydrukowTabele] ([wt_id], [wt_nazwa], [wt_tresc]) VALUES
+(1, N'Tabela własna 1', N''),
+(2, N'Tabela własna 2', N''),
+(3, N'Tabela własna 3', N''),
+(4, N'Tabela własna 4', N''),
+(5, N'Tabela własna 5', N''),
+(6, N'Tabela własna 6', N''),
+(7, N'Tabela własna 7', N''),
+(8, N'Tabela własna 8', N''),
+(9, N'Tabela własna 9', N'')
