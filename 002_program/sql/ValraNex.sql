@@ -82,7 +82,7 @@ CREATE TABLE [dbo].[zenvodor_wyp__rezerwacje] (
 	[rez_cenaKaucjaNow] decimal(18,4) NULL,
 	[rez_cenanetto] decimal(18,4) NULL,
 	[rez_cenanettopo] decimal(18,4) NULL,
-	[rez_data_wpisu] datetime NULL,
+	[rez_data_wpisu] nvarchar(255) NULL,
 	[rez_del] int NULL,
 	[rez_dni] decimal(18,4) NULL,
 	[rez_dodanie] datetime NULL,
@@ -130,10 +130,10 @@ CREATE TABLE [dbo].[zenvodor_wyp__rezerwacje] (
 	[rez_rok] int NULL,
 	[rez_sms] nvarchar(255) NULL,
 	[rez_smshist] nvarchar(max) NULL,
-	[rez_start] datetime NULL,
+	[rez_start] bigint NULL,
 	[rez_status] int NULL,
-	[rez_stop] datetime NULL,
-	[rez_stopOdbior] datetime NULL,
+	[rez_stop] bigint NULL,
+	[rez_stopOdbior] bigint NULL,
 	[rez_tel] nvarchar(255) NULL,
 	[rez_uwagiUkryte] nvarchar(max) NULL,
 	[rez_vat] decimal(18,4) NULL,
@@ -245,7 +245,25 @@ CREATE TABLE [dbo].[zenvodor_wyp__sl_mechnik] (
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp__sl_mechnikMenadzer] (
-
+	[czm_akord] decimal(18,4) NULL,
+	[czm_godzina] decimal(18,4) NULL,
+	[czm_godzina100] decimal(18,4) NULL,
+	[czm_godzina200] decimal(18,4) NULL,
+	[czm_komornik1] decimal(18,4) NULL,
+	[czm_komornik2] decimal(18,4) NULL,
+	[czm_mechid] int NULL,
+	[czm_minimum] decimal(18,4) NULL,
+	[czm_nalInne1] decimal(18,4) NULL,
+	[czm_nalInne2] decimal(18,4) NULL,
+	[czm_nalInne3] decimal(18,4) NULL,
+	[czm_potrInne1] decimal(18,4) NULL,
+	[czm_potrInne2] decimal(18,4) NULL,
+	[czm_potrInne3] decimal(18,4) NULL,
+	[czm_premiaStala] decimal(18,4) NULL,
+	[czm_rata1] decimal(18,4) NULL,
+	[czm_rata2] decimal(18,4) NULL,
+	[czm_ubezpieczenie] decimal(18,4) NULL,
+	[czm_wypataStala] decimal(18,4) NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp__sl_naglowki] (
@@ -629,7 +647,25 @@ CREATE TABLE [dbo].[zenvodor_wyp_MenCzasAkord] (
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp_MenStale] (
-
+	[czm_akord] decimal(18,4) NULL,
+	[czm_godzina] decimal(18,4) NULL,
+	[czm_godzina100] decimal(18,4) NULL,
+	[czm_godzina200] decimal(18,4) NULL,
+	[czm_komornik1] decimal(18,4) NULL,
+	[czm_komornik2] decimal(18,4) NULL,
+	[czm_mechid] int NULL,
+	[czm_minimum] decimal(18,4) NULL,
+	[czm_nalInne1] decimal(18,4) NULL,
+	[czm_nalInne2] decimal(18,4) NULL,
+	[czm_nalInne3] decimal(18,4) NULL,
+	[czm_potrInne1] decimal(18,4) NULL,
+	[czm_potrInne2] decimal(18,4) NULL,
+	[czm_potrInne3] decimal(18,4) NULL,
+	[czm_premiaStala] decimal(18,4) NULL,
+	[czm_rata1] decimal(18,4) NULL,
+	[czm_rata2] decimal(18,4) NULL,
+	[czm_ubezpieczenie] decimal(18,4) NULL,
+	[czm_wypataStala] decimal(18,4) NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp_MenWylkuczeniaTowary] (
@@ -755,7 +791,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_polaWlasneWartosc] (
 
 CREATE TABLE [dbo].[zenvodor_wyp_powiadomienia] (
 	[pow_id] int NOT NULL,
-	[pow_data] datetime NULL,
+	[pow_data] nvarchar(255) NULL,
 	[pow_dodalId] int NULL,
 	[pow_dodalNazwisko] nvarchar(255) NULL,
 	[pow_dokId] int NULL,
@@ -853,9 +889,9 @@ CREATE TABLE [dbo].[zenvodor_wyp_SerKalendarz] (
 	[zlk_sms] nvarchar(255) NULL,
 	[zlk_smshist] nvarchar(max) NULL,
 	[zlk_stanowisko] int NULL,
-	[zlk_start] datetime NULL,
+	[zlk_start] bigint NULL,
 	[zlk_status] nvarchar(255) NULL,
-	[zlk_stop] datetime NULL,
+	[zlk_stop] bigint NULL,
 	[zlk_tel] nvarchar(255) NULL,
 	[zlk_trasa] bit NULL,
 	[zlk_trasaMiasto] nvarchar(255) NULL,
@@ -881,9 +917,9 @@ CREATE TABLE [dbo].[zenvodor_wyp_SerOpony] (
 	[zlo_id] int NOT NULL,
 	[zlo_cenaPrzechowania] decimal(18,4) NULL,
 	[zlo_cenaWymiany] decimal(18,4) NULL,
-	[zlo_dataDo] datetime NULL,
-	[zlo_dataDokumentu] datetime NULL,
-	[zlo_dataOd] datetime NULL,
+	[zlo_dataDo] nvarchar(255) NULL,
+	[zlo_dataDokumentu] nvarchar(255) NULL,
+	[zlo_dataOd] nvarchar(255) NULL,
 	[zlo_dokid] int NULL,
 	[zlo_doknrpelny] nvarchar(255) NULL,
 	[zlo_email] nvarchar(255) NULL,

@@ -1,0 +1,17 @@
+namespace Program.Properties {
+    
+    // Mono saves a setting that was never set as an empty value, which a DateTime or Color setting
+    // reads back as MinValue or Empty: setting each such value to itself before saving makes the real ones saved.
+    internal sealed partial class Settings {
+        
+        public Settings() {
+            this.SettingsSaving += delegate {
+                foreach (global::System.Configuration.SettingsPropertyValue value in this.PropertyValues) {
+                    if (value.Property.PropertyType.IsValueType) {
+                        value.PropertyValue = value.PropertyValue;
+                    }
+                }
+            };
+        }
+    }
+}
