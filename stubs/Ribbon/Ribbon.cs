@@ -35,7 +35,6 @@ namespace System.Windows.Forms
             get { return activeTab; }
             set
             {
-                if (value == activeTab) return;
                 activeTab = value;
                 foreach (RibbonTab t in Tabs) t.Header.BackColor = t == value ? SystemColors.Window : SystemColors.Control;
                 ShowActiveTab();
