@@ -4,6 +4,12 @@
 -- (max(id)+1), so no column is an identity. zenvodor_wyp_zst is created by the program.
 -- The split of a list (fn_ZENVODOR_Split_List) is done by the server's "cross apply" of that name.
 
+-- created with the database: its creation date starts the 30 days of the demo (Form1.licencjaSprawdzenie reads it from sys.objects)
+CREATE TABLE [dbo].[zenvodor_wyp_opis] (
+	[op_id] int NOT NULL,
+	[op_opis] nvarchar(255) NULL
+)
+
 CREATE TABLE [dbo].[zenvodor_wyp__BazarZenvodor] (
 	[baz_branza] nvarchar(255) NULL,
 	[baz_email] nvarchar(255) NULL,
@@ -150,9 +156,9 @@ CREATE TABLE [dbo].[zenvodor_wyp__rezerwacje] (
 	[rez_wlasne6] nvarchar(255) NULL,
 	[rez_wyposazenieDolicz] nvarchar(255) NULL,
 	[rez_zadatek] decimal(18,4) NULL,
-	[rez_zbiornikPo] decimal(18,4) NULL,
-	[rez_zbiornikPrzed] decimal(18,4) NULL,
-	[rez_zlId] int NULL
+	[rez_zbiornikPo] int NULL,
+	[rez_zbiornikPrzed] int NULL,
+	[rez_zlId] bigint NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp__rezerwacjePozycje] (
@@ -167,7 +173,7 @@ CREATE TABLE [dbo].[zenvodor_wyp__rezerwacjePozycje] (
 	[rezp_licz] bit NULL,
 	[rezp_lp] int NULL,
 	[rezp_Material] nvarchar(255) NULL,
-	[rezp_materialDlaZlpId] int NULL,
+	[rezp_materialDlaZlpId] bigint NULL,
 	[rezp_mechanik] nvarchar(255) NULL,
 	[rezp_Nazwa] nvarchar(255) NULL,
 	[rezp_Opis] nvarchar(max) NULL,
@@ -359,11 +365,11 @@ CREATE TABLE [dbo].[zenvodor_wyp__sl_wzorceWydrukow] (
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp__sl_wzorceWydrukowOstatnie] (
-	[ost_dokId] int NULL,
+	[ost_dokId] bigint NULL,
 	[ost_nazwa] nvarchar(255) NULL,
 	[ost_przeznaczenie] nvarchar(255) NULL,
 	[ost_rezwId] int NULL,
-	[ost_typ] int NULL
+	[ost_typ] nvarchar(255) NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp__sl_wzorceWydrukowTabele] (
@@ -487,7 +493,7 @@ CREATE TABLE [dbo].[zenvodor_wyp__towaryZamienniki] (
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp__towaryZestawy] (
-	[twz_id] int NOT NULL,
+	[twz_id] bigint NOT NULL,
 	[twz_del] int NULL,
 	[twz_nazwa] nvarchar(255) NULL,
 	[twz_opis] nvarchar(max) NULL,
@@ -504,16 +510,16 @@ CREATE TABLE [dbo].[zenvodor_wyp__towaryZestawyPozycje] (
 	[twzp_rodzaj] nvarchar(255) NULL,
 	[twzp_symbol] nvarchar(255) NULL,
 	[twzp_twid] int NULL,
-	[twzp_twzid] int NULL
+	[twzp_twzid] bigint NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp_dokumenty] (
-	[dok_id] int NOT NULL,
+	[dok_id] bigint NOT NULL,
 	[dok_cykliczna] nvarchar(255) NULL,
 	[dok_dataOtrzymania] datetime NULL,
 	[dok_dataWystawienia] datetime NULL,
 	[dok_DF] bit NULL,
-	[dok_doDokId] int NULL,
+	[dok_doDokId] bigint NULL,
 	[dok_doDokNrPelny] nvarchar(255) NULL,
 	[dok_email] nvarchar(255) NULL,
 	[dok_handlowiec] nvarchar(255) NULL,
@@ -531,7 +537,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_dokumenty] (
 	[dok_OdbiorcaNazwa] nvarchar(255) NULL,
 	[dok_odebral] nvarchar(255) NULL,
 	[dok_odNetto] bit NULL,
-	[dok_ojciecid] int NULL,
+	[dok_ojciecid] bigint NULL,
 	[dok_ojciecNrPelny] nvarchar(255) NULL,
 	[dok_ojciecNumer] nvarchar(255) NULL,
 	[dok_opisserwisu] nvarchar(max) NULL,
@@ -568,24 +574,24 @@ CREATE TABLE [dbo].[zenvodor_wyp_dokumenty] (
 	[dok_zaplaconoGotowka] decimal(18,4) NULL,
 	[dok_zaplaconoGotowkaPo] decimal(18,4) NULL,
 	[dok_zaplaconoKarta] decimal(18,4) NULL,
-	[dok_zaplaconoKartaPo] decimal(18,4) NULL,
+	[dok_zaplaconoKartaPo] decimal(18,4) NULL DEFAULT 0,
 	[dok_zaplaconoPrzelew] decimal(18,4) NULL,
 	[dok_zaplaconoPrzelewTermin] datetime NULL,
 	[dok_zgloszenieklienta] nvarchar(max) NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp_dokumentyPozycje] (
-	[dokp_id] int NOT NULL,
+	[dokp_id] bigint NOT NULL,
 	[dokp_cenaBrutto] decimal(18,4) NULL,
 	[dokp_cenaBruttoPo] decimal(18,4) NULL,
 	[dokp_cenaNetto] decimal(18,4) NULL,
 	[dokp_cenaNettoPo] decimal(18,4) NULL,
-	[dokp_dokid] int NULL,
+	[dokp_dokid] bigint NULL,
 	[dokp_ilosc] decimal(18,4) NULL,
 	[dokp_kosztNetto] decimal(18,4) NULL,
 	[dokp_lp] int NULL,
 	[dokp_material] nvarchar(255) NULL,
-	[dokp_materialDlaZlpId] int NULL,
+	[dokp_materialDlaZlpId] bigint NULL,
 	[dokp_mechanik] nvarchar(255) NULL,
 	[dokp_Nazwa] nvarchar(255) NULL,
 	[dokp_Opis] nvarchar(max) NULL,
@@ -601,15 +607,15 @@ CREATE TABLE [dbo].[zenvodor_wyp_dokumentyPozycje] (
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp_dokumentyPozycjeMaterialy] (
-	[dpm_dokid] int NULL,
-	[dpm_dokpid] int NULL,
+	[dpm_dokid] bigint NULL,
+	[dpm_dokpid] bigint NULL,
 	[dpm_ilosc] decimal(18,4) NULL,
 	[dpm_twid] int NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp_dyspozycje] (
-	[dy_dokid] int NULL,
-	[dy_dokpid] int NULL,
+	[dy_dokid] bigint NULL,
+	[dy_dokpid] bigint NULL,
 	[dy_ilosc] decimal(18,4) NULL,
 	[dy_mag] nvarchar(255) NULL,
 	[dy_twid] int NULL
@@ -635,8 +641,8 @@ CREATE TABLE [dbo].[zenvodor_wyp_MenCzas] (
 CREATE TABLE [dbo].[zenvodor_wyp_MenCzasAkord] (
 	[ak_id] int NOT NULL,
 	[ak_czid] int NULL,
-	[ak_dokId] int NULL,
-	[ak_dokPozId] int NULL,
+	[ak_dokId] bigint NULL,
+	[ak_dokPozId] bigint NULL,
 	[ak_dokPozTyp] int NULL,
 	[ak_dokTyp] int NULL,
 	[ak_ilosc] decimal(18,4) NULL,
@@ -794,7 +800,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_powiadomienia] (
 	[pow_data] nvarchar(255) NULL,
 	[pow_dodalId] int NULL,
 	[pow_dodalNazwisko] nvarchar(255) NULL,
-	[pow_dokId] int NULL,
+	[pow_dokId] bigint NULL,
 	[pow_doktyp] nvarchar(255) NULL,
 	[pow_link] nvarchar(255) NULL,
 	[pow_oddzial] nvarchar(255) NULL,
@@ -819,7 +825,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_rabaty] (
 
 CREATE TABLE [dbo].[zenvodor_wyp_rejVat] (
 	[rvat_brutto] decimal(18,4) NULL,
-	[rvat_dokid] int NULL,
+	[rvat_dokid] bigint NULL,
 	[rvat_netto] decimal(18,4) NULL,
 	[rvat_procent] decimal(18,4) NULL,
 	[rvat_vat] decimal(18,4) NULL,
@@ -829,7 +835,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_rejVat] (
 CREATE TABLE [dbo].[zenvodor_wyp_rozliczenia] (
 	[ro_id] int NOT NULL,
 	[ro_data] datetime NULL,
-	[ro_dokid] int NULL,
+	[ro_dokid] bigint NULL,
 	[ro_idOjca] int NULL,
 	[ro_katid] int NULL,
 	[ro_khid] int NULL,
@@ -910,17 +916,17 @@ CREATE TABLE [dbo].[zenvodor_wyp_SerKalendarz] (
 	[zlk_w6] nvarchar(255) NULL,
 	[zlk_zadatek] decimal(18,4) NULL,
 	[zlk_zgloszenieKlienta] nvarchar(max) NULL,
-	[zlk_zlid] int NULL
+	[zlk_zlid] bigint NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp_SerOpony] (
-	[zlo_id] int NOT NULL,
+	[zlo_id] bigint NOT NULL,
 	[zlo_cenaPrzechowania] decimal(18,4) NULL,
 	[zlo_cenaWymiany] decimal(18,4) NULL,
 	[zlo_dataDo] nvarchar(255) NULL,
 	[zlo_dataDokumentu] nvarchar(255) NULL,
 	[zlo_dataOd] nvarchar(255) NULL,
-	[zlo_dokid] int NULL,
+	[zlo_dokid] bigint NULL,
 	[zlo_doknrpelny] nvarchar(255) NULL,
 	[zlo_email] nvarchar(255) NULL,
 	[zlo_handlowiec] nvarchar(255) NULL,
@@ -975,7 +981,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_SerOponyPoz] (
 	[zlop_seria] nvarchar(255) NULL,
 	[zlop_status] nvarchar(255) NULL,
 	[zlop_uwagi] nvarchar(max) NULL,
-	[zlop_zloid] int NULL
+	[zlop_zloid] bigint NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp_SerStanowiska] (
@@ -988,7 +994,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_SerStanowiska] (
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp_SerZlecenia] (
-	[zl_id] int NOT NULL,
+	[zl_id] bigint NOT NULL,
 	[zl_bol01] nvarchar(max) NULL,
 	[zl_bol02] nvarchar(max) NULL,
 	[zl_bol03] nvarchar(max) NULL,
@@ -1132,14 +1138,14 @@ CREATE TABLE [dbo].[zenvodor_wyp_SerZleceniaCzynnosci] (
 	[zlczy_data] datetime NULL,
 	[zlczy_idCzys] int NULL,
 	[zlczy_idCzysD] int NULL,
-	[zlczy_idZl] int NULL,
+	[zlczy_idZl] bigint NULL,
 	[zlczy_opis] nvarchar(max) NULL,
 	[zlczy_uwagi] nvarchar(max) NULL,
 	[zlczy_wynik] nvarchar(255) NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp_SerZleceniaPozycje] (
-	[zlp_id] int NOT NULL,
+	[zlp_id] bigint NOT NULL,
 	[zlp_cenaBrutto] decimal(18,4) NULL,
 	[zlp_cenaBruttoPo] decimal(18,4) NULL,
 	[zlp_cenaNetto] decimal(18,4) NULL,
@@ -1147,7 +1153,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_SerZleceniaPozycje] (
 	[zlp_ilosc] decimal(18,4) NULL,
 	[zlp_kosztNetto] decimal(18,4) NULL,
 	[zlp_lp] int NULL,
-	[zlp_materialDlaZlpId] int NULL,
+	[zlp_materialDlaZlpId] bigint NULL,
 	[zlp_materialMag] nvarchar(255) NULL,
 	[zlp_mechanik] nvarchar(255) NULL,
 	[zlp_Nazwa] nvarchar(255) NULL,
@@ -1165,11 +1171,11 @@ CREATE TABLE [dbo].[zenvodor_wyp_SerZleceniaPozycje] (
 	[zlp_vatid] int NULL,
 	[zlp_wartoscBrutto] decimal(18,4) NULL,
 	[zlp_wartoscNetto] decimal(18,4) NULL,
-	[zlp_zlid] int NULL
+	[zlp_zlid] bigint NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp_SerZleceniaPozycjeMaterial] (
-	[zlp_id] int NOT NULL,
+	[zlp_id] bigint NOT NULL,
 	[zlp_cenaBrutto] decimal(18,4) NULL,
 	[zlp_cenaBruttoPo] decimal(18,4) NULL,
 	[zlp_cenaNetto] decimal(18,4) NULL,
@@ -1177,7 +1183,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_SerZleceniaPozycjeMaterial] (
 	[zlp_ilosc] decimal(18,4) NULL,
 	[zlp_kosztNetto] decimal(18,4) NULL,
 	[zlp_lp] int NULL,
-	[zlp_materialDlaZlpId] int NULL,
+	[zlp_materialDlaZlpId] bigint NULL,
 	[zlp_mechanik] nvarchar(255) NULL,
 	[zlp_nazwa] nvarchar(255) NULL,
 	[zlp_opis] nvarchar(max) NULL,
@@ -1191,7 +1197,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_SerZleceniaPozycjeMaterial] (
 	[zlp_vatid] int NULL,
 	[zlp_wartoscBrutto] decimal(18,4) NULL,
 	[zlp_wartoscNetto] decimal(18,4) NULL,
-	[zlp_zlid] int NULL
+	[zlp_zlid] bigint NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp_stoliki] (
@@ -1273,12 +1279,12 @@ CREATE TABLE [dbo].[zenvodor_wyp_ZleceniaCzasPracy] (
 	[zcp_czas_rozpoczecia] datetime NULL,
 	[zcp_czas_zakonczenia] datetime NULL,
 	[zcp_pracownik] nvarchar(255) NULL,
-	[zcp_typ] int NULL,
-	[zcp_zl_id] int NULL
+	[zcp_typ] nvarchar(255) NULL,
+	[zcp_zl_id] bigint NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_zl__zlecenia] (
-	[zl_id] int NOT NULL,
+	[zl_id] bigint NOT NULL,
 	[zl_dataOtwarcia] datetime NULL,
 	[zl_nrpelny] nvarchar(255) NULL,
 	[zl_pojid] int NULL,
@@ -1297,7 +1303,7 @@ CREATE TABLE [dbo].[zenvodor_zl_pozycje] (
 	[zlp_twid] int NULL,
 	[zlp_wartoscBrutto] decimal(18,4) NULL,
 	[zlp_wartoscNetto] decimal(18,4) NULL,
-	[zlp_zlid] int NULL
+	[zlp_zlid] bigint NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_zl_wydruk] (
@@ -1372,8 +1378,8 @@ INSERT INTO [dbo].[zenvodor_wyp_ustawienia] ([us_id], [us_1opis], [us_wartosc1],
 (90030, N'Kalendarz - kolor paragonu (R, G, B)', N'255', N'230', N'200', N'', NULL, 0),
 (90040, N'VIP - dni, dokumentów, wartość', N'0', N'0', N'0', N'', NULL, 0),
 (90050, N'Materiały - aktualizacja', N'', N'', N'', N'', NULL, 0),
-(90060, N'VAT materiałów w usłudze (vat_id)', N'1', N'', N'', N'', NULL, 0),
-(90061, N'VAT wypożyczalni (vat_id)', N'1', N'', N'', N'', NULL, 0),
+(90060, N'VAT materiałów w usłudze (vat_id)', N'1000', N'', N'', N'', NULL, 0),
+(90061, N'VAT wypożyczalni (vat_id)', N'1000', N'', N'', N'', NULL, 0),
 (90062, N'Wypożyczalnia - doliczanie', N'', N'', N'', N'', NULL, 0),
 (90063, N'Minimalna roboczogodzina, tylko usługi', N'0', N'False', N'', N'', NULL, 0),
 (90064, N'Minimalna marża', N'0', N'', N'', N'', NULL, 0),
@@ -1486,17 +1492,20 @@ INSERT INTO [dbo].[zenvodor_wyp_ustawienia] ([us_id], [us_1opis], [us_wartosc1],
 
 -- dictionaries
 INSERT INTO [dbo].[zenvodor_wyp__sl_vat] ([vat_id], [vat_symbol], [vat_nazwa], [vat_Stawka], [vat_CzyWidoczna], [vat_PozDomyslna]) VALUES
-(1, N'23', N'23%', 23, 1, 1),
-(2, N'8', N'8%', 8, 1, 2),
-(3, N'5', N'5%', 5, 1, 3),
-(4, N'0', N'0%', 0, 1, 4),
-(5, N'zw', N'zw.', 0, 1, 5)
+(1000, N'23%', N'23%', 23, 1, 1),
+(1001, N'8%', N'8%', 8, 1, 2),
+(1005, N'5%', N'5%', 5, 1, 3),
+(1002, N'0%', N'0%', 0, 1, 4),
+(1003, N'zw', N'zw.', 0, 1, 5)
 INSERT INTO [dbo].[zenvodor_wyp__sl_kategorie] ([kat_id], [kat_nazwa], [kat_opis], [kat_sprzed], [kat_zakup], [kat_rozliczenia], [kat_zlecenia]) VALUES
 (1, N'Ogólna', N'', 1, 1, 1, 1)
 INSERT INTO [dbo].[zenvodor_wyp__sl_opoStatus] ([opos_id], [opos_symbol], [opos_nazwa], [opos_dom], [opos_del]) VALUES
 (1, N'P', N'Przyjęte', 1, 0),
 (2, N'M', N'Na magazynie', 2, 0),
 (3, N'W', N'Wydane', 3, 0)
+-- the first user of the sign-in window (no password): the administrator who sets up the others
+INSERT INTO [dbo].[zenvodor_wyp__sl_handlowcy] ([rezh_id], [rezh_nazwisko], [rezh_imie], [rezh_haslo], [rezh_uprawnienia], [rezh_prowizjaU], [rezh_prowizjaT], [rezh_del], [rezh_email], [rezh_telefon], [rezh_stanPilnuj]) VALUES
+(1, N'Administrator', N'', N'', 10, 0, 0, 0, N'', N'', N'0')
 INSERT INTO [dbo].[zenvodor_wyp__sl_mechnik] ([rezm_id], [rezm_nazwisko], [rezm_imie], [rezm_akronim], [rezm_oddzial], [rezm_uprawnienia], [rezm_prowizjaU], [rezm_prowizjaT], [rezm_del], [rezm_haslo], [rezm_tel], [rezm_email]) VALUES
 (0, N' ..........', N' ..........', N'', N'', 0, 0, 0, 0, N'', N'', N'')
 INSERT INTO [dbo].[zenvodor_wyp__sl_zlecStatus] ([zlecs_id], [zlecs_symbol], [zlecs_nazwa], [zlecs_nazwa2], [zlecs_kr], [zlecs_kg], [zlecs_kb], [zlecs_del], [zlecs_przeznaczenie], [zlecs_dom], [zlecs_ukryj]) VALUES

@@ -33,7 +33,7 @@ namespace Program
             this.chFiskalizuj = new System.Windows.Forms.CheckBox();
             this.liFiskalizuj = new System.Windows.Forms.LinkLabel();
             this.chNrSeryjny = new System.Windows.Forms.CheckBox();
-            this.webBrowser1 = new System.Windows.Forms.WebBrowser();
+            this.webBrowser1 = new WebBrowser();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.dgvNaglowek = new System.Windows.Forms.DataGridView();

@@ -475,7 +475,7 @@ namespace Program
             dgvVat.DataSource = dtSzczegolyVat;
 
             dgvVat.Columns["vatId"].Visible = false;
-            dgvVat.Columns["procent"].Visible = false;
+            dgvVat.Columns["Procent"].Visible = false;
 
             dgvVat.Columns["Netto"].DefaultCellStyle.Format = "n2";
             dgvVat.Columns["Netto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;

@@ -728,6 +728,7 @@ namespace Program
             this.textOdbiorca2.Size = new System.Drawing.Size(450, 60);
             this.textOdbiorca2.TextChanged += new System.EventHandler(this.textOdbiorca2_TextChanged);
             this.textKhId2.Visible = false;
+            this.textKhId2.Text = "null";
             this.textKhId2.Location = new System.Drawing.Point(4, 32);
             this.textKhId2.Name = "textKhId2";
             this.textKhId2.Size = new System.Drawing.Size(40, 20);

@@ -113,10 +113,10 @@ namespace Program
                     dgvTowary.Select();
                     dgvTowary.CurrentCell = null;
 
-                    if (dgvTowary.Columns["ilość"].Visible == false)
+                    if (dgvTowary.Columns["Ilość"].Visible == false)
                     {
-                        dgvTowary.Columns["ilość"].Visible = true;
-                        dgvTowary.Columns["ilość"].Width = 50;
+                        dgvTowary.Columns["Ilość"].Visible = true;
+                        dgvTowary.Columns["Ilość"].Width = 50;
                     }
 
 
@@ -140,10 +140,10 @@ namespace Program
 
                     dgvTowary.CurrentCell = dgvTowary.Rows[dgvTowary.Rows.Count - 1].Cells["Rabat"];
                     dgvTowary.BeginEdit(true);
-                    if (dgvTowary.Columns["cena brutto"].Visible == false)
+                    if (dgvTowary.Columns["Cena Brutto"].Visible == false)
                     {
-                        dgvTowary.Columns["cena brutto"].Visible = true;
-                        dgvTowary.Columns["cena brutto"].Width = 50;
+                        dgvTowary.Columns["Cena Brutto"].Visible = true;
+                        dgvTowary.Columns["Cena Brutto"].Width = 50;
                     }
 
                     dgvTowary.CurrentCell = dgvTowary.Rows[dgvTowary.Rows.Count - 1].Cells["cena brutto"];

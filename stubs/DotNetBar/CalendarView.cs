@@ -131,8 +131,10 @@ namespace DevComponents.DotNetBar.Schedule
         public eCondensedViewVisibility TimeLineCondensedViewVisibility { get; set; }
         public int TimeLineMultiUserTabWidth { get; set; } = 150;
         public eOrientation TimeLineMultiUserTabOrientation { get; set; }
-        public eTimeLinePeriod TimeLinePeriod { get; set; } = eTimeLinePeriod.Days;
-        public int TimeLineInterval { get; set; } = 1;
+        eTimeLinePeriod timeLinePeriod = eTimeLinePeriod.Days;
+        int timeLineInterval = 1;
+        public eTimeLinePeriod TimeLinePeriod { get { return timeLinePeriod; } set { timeLinePeriod = value; Invalidate(); } }
+        public int TimeLineInterval { get { return timeLineInterval; } set { timeLineInterval = value; Invalidate(); } }
 
         public DateTime TimeLineViewStartDate
         {

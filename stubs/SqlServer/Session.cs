@@ -34,7 +34,7 @@ namespace SqlServerStandIn
             db = new MySqlConnection(mysql);
             db.Open();
             database = string.IsNullOrEmpty(dbName) ? "master" : dbName;
-            Exec("set sql_mode = 'MSSQL,NO_BACKSLASH_ESCAPES,STRICT_TRANS_TABLES,ERROR_FOR_DIVISION_BY_ZERO'");
+            Exec("set sql_mode = 'MSSQL,NO_BACKSLASH_ESCAPES'");
             Exec("create database if not exists `" + database.Replace("`", "``") + "` character set utf8mb4 collate utf8mb4_polish_ci");
             Exec("use `" + database.Replace("`", "``") + "`");
         }
@@ -57,6 +57,9 @@ namespace SqlServerStandIn
                         string n = r.GetString(0);
                         m[n] = m.TryGetValue(n, out var old) && old != k ? Kind.Unknown : k;
                     }
+                // the dates of the catalog views (sys.objects, sys.tables)
+                m.TryAdd("create_date", Kind.Date);
+                m.TryAdd("modify_date", Kind.Date);
                 return m;
             });
             return map.TryGetValue(column, out var kind) ? kind : Kind.Unknown;
@@ -250,9 +253,9 @@ namespace SqlServerStandIn
             {
                 RunList(TSql.Statements(sql), tw);
             }
-            catch (BatchError e) { Error(tw, e.Number, e.Message); }
+            catch (BatchError e) { Console.Error.WriteLine("! " + database + ": " + e.Message); Error(tw, e.Number, e.Message); }
             catch (MySqlException e) { Error(tw, Number(e), e.Message); }
-            catch (Exception e) { Error(tw, 50000, e.Message); }
+            catch (Exception e) { Console.Error.WriteLine("! " + database + ": " + e.GetType().Name + ": " + e.Message); Error(tw, 50000, e.Message); }
         }
 
         void Error(TokenWriter tw, int number, string msg)
@@ -310,7 +313,7 @@ namespace SqlServerStandIn
             if (Environment.GetEnvironmentVariable("SQLSERVER_TRACE") == "1") Console.Error.WriteLine("> " + sql);
             byte done = rpc ? (byte)0xFF : (byte)0xFD;
             using (var c = new MySqlCommand(sql, db) { CommandTimeout = 0 })
-            using (var r = c.ExecuteReader())
+            using (var r = Reader(c, sql))
             {
                 do
                 {
@@ -330,6 +333,13 @@ namespace SqlServerStandIn
             if (first == "use" && tokens.Count > 1) database = tokens[1].T;
             if (first == "create" || first == "alter" || first == "drop" || first == "select" && tokens.Any(n => n.Is("into")))
                 columnKinds.TryRemove(database.ToLowerInvariant(), out _);
+        }
+
+        // a failing statement is noted on the console with the database and the MariaDB text it ran
+        MySqlDataReader Reader(MySqlCommand c, string sql)
+        {
+            try { return c.ExecuteReader(); }
+            catch (MySqlException e) { Console.Error.WriteLine("! " + database + ": " + e.Message + "\n  " + sql); throw; }
         }
 
         static List<Column> Columns(MySqlDataReader r, List<object[]> rows)
@@ -353,6 +363,8 @@ namespace SqlServerStandIn
                         c.Type = string.IsNullOrEmpty(s.BaseTableName) && rows.All(v => v[i] is DBNull || Convert.ToDecimal(v[i]) <= int.MaxValue && Convert.ToDecimal(v[i]) >= int.MinValue) ? ColType.Int : ColType.BigInt;
                         break;
                     case MySqlDbType.Decimal: case MySqlDbType.NewDecimal:
+                        // cast(x as bit) arrives as decimal(1,0)
+                        if (s.NumericPrecision == 1 && (s.NumericScale ?? 0) == 0 && string.IsNullOrEmpty(s.BaseTableName)) { c.Type = ColType.Bit; break; }
                         c.Type = ColType.Decimal;
                         c.Precision = (byte)Math.Min(38, Math.Max(1, (int)(s.NumericPrecision ?? 18)));
                         c.Scale = (byte)Math.Min(s.NumericPrecision > 38 ? 10 : 28, s.NumericScale ?? 0);

@@ -377,6 +377,16 @@ namespace SqlServerStandIn
                     if (i + 1 < nodes.Count && nodes[i + 1].Is("percent")) i++;
                     continue;
                 }
+                // SQL Server's catalog views
+                if (x.Is("sys") && next != null && next.Is(".") && i + 2 < nodes.Count && Catalog.TryGetValue(nodes[i + 2].Low, out var view))
+                {
+                    r.AddRange(P(view));
+                    var after = i + 3 < nodes.Count ? nodes[i + 3] : null;
+                    if (after == null || !(after.Is("as") || after.K == TokKind.Quoted || after.K == TokKind.Word && !NotAlias.Contains(after.T) && !FromEnd.Contains(after.T)))
+                        r.Add(Node.Tok(TokKind.Quoted, nodes[i + 2].Low));
+                    i += 2;
+                    continue;
+                }
                 // table hints
                 if (x.Is("with") && next != null && next.IsParen && next.Kids.Count == 1 && next.Kids[0].Is("nolock")) { i++; continue; }
                 // cross apply of the split function
@@ -403,6 +413,13 @@ namespace SqlServerStandIn
             if (limit != null) { r.Add(Node.Tok(TokKind.Word, "limit")); r.Add(Node.Tok(TokKind.Num, limit)); }
             return Plus(Star(r));
         }
+
+        static readonly Dictionary<string, string> Catalog = new Dictionary<string, string>
+        {
+            ["tables"] = "(select table_name name, create_time create_date, ifnull(update_time, create_time) modify_date from information_schema.tables where table_schema = database() and table_type = 'BASE TABLE')",
+            ["objects"] = "(select table_name name, if(table_type = 'VIEW', 'V', 'U') type, if(table_type = 'VIEW', 'VIEW', 'USER_TABLE') type_desc, create_time create_date, ifnull(update_time, create_time) modify_date from information_schema.tables where table_schema = database())",
+            ["databases"] = "(select schema_name name, if(schema_name in ('mysql', 'information_schema', 'performance_schema', 'sys'), 1, 5) database_id from information_schema.schemata)",
+        };
 
         static readonly HashSet<string> FromEnd = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         { "where", "group", "order", "having", "union", "except", "intersect", "limit", "into" };
@@ -469,7 +486,12 @@ namespace SqlServerStandIn
                 case "newid": return P("uuid()");
                 case "iif": return P("if(" + A(0) + ", " + A(1) + ", " + A(2) + ")");
                 case "stuff": return P("insert(" + A(0) + ", " + A(1) + ", " + A(2) + ", " + A(3) + ")");
-                case "char": case "nchar": if (a.Count == 1 && !args.Any(n => n.Is("using"))) return P("char(" + A(0) + " using utf8mb4)"); break;
+                case "char": case "nchar":
+                    // a constant character is a literal (its collation gives way as a string's does)
+                    if (a.Count == 1 && a[0].Count == 1 && a[0][0].K == TokKind.Num && int.TryParse(a[0][0].T, out int code) && code > 0 && code < 65536)
+                        return new List<Node> { Node.Tok(TokKind.Str, "'" + ((char)code).ToString().Replace("'", "''") + "'") };
+                    if (a.Count == 1 && !args.Any(n => n.Is("using"))) return P("char(" + A(0) + " using utf8mb4)");
+                    break;
                 case "str": return P("lpad(cast(" + A(0) + " as decimal(38," + (a.Count > 2 ? A(2) : "0") + ")), " + (a.Count > 1 ? A(1) : "10") + ", ' ')");
                 case "quotename": return P("concat('[', " + A(0) + ", ']')");
                 case "isnumeric": return P("(" + A(0) + " regexp '^ *[-+]?[0-9]+([.][0-9]*)? *$')");
@@ -548,7 +570,8 @@ namespace SqlServerStandIn
             {
                 case "varchar": case "nvarchar": case "char": case "nchar": case "text": case "ntext": case "sysname":
                     return args == null || max ? "char" : "char(" + args + ")";
-                case "int": case "bigint": case "smallint": case "tinyint": case "bit": return "signed";
+                case "int": case "bigint": case "smallint": case "tinyint": return "signed";
+                case "bit": return "decimal(1,0)"; // sent back as bit (see Session.Columns)
                 case "decimal": case "numeric": return "decimal(" + (args ?? "18,0") + ")";
                 case "money": return "decimal(19,4)";
                 case "smallmoney": return "decimal(10,4)";
@@ -702,7 +725,7 @@ namespace SqlServerStandIn
             if (x.IsGroup) return i + 1;
             if (x.K == TokKind.Str || x.K == TokKind.Num || x.K == TokKind.Var) return i + 1;
             if (x.K == TokKind.Op) return -1;
-            if (x.K == TokKind.Word && Stop.Contains(x.T) && !(i + 1 < nodes.Count && nodes[i + 1].IsParen && (x.Is("left") || x.Is("right")))) return -1;
+            if (x.K == TokKind.Word && Stop.Contains(x.T) && !(i + 1 < nodes.Count && nodes[i + 1].IsParen && (x.Is("left") || x.Is("right") || x.Is("insert")))) return -1;
             int j = i + 1;
             while (j + 1 < nodes.Count && nodes[j].Is(".") && (nodes[j + 1].K == TokKind.Word || nodes[j + 1].K == TokKind.Quoted || nodes[j + 1].Is("*"))) j += 2;
             if (j < nodes.Count && nodes[j].IsParen) j++;

@@ -172,7 +172,23 @@ namespace SqlServerStandIn
 
         static int DecBytes(int prec) => prec <= 9 ? 4 : prec <= 19 ? 8 : prec <= 28 ? 12 : 16;
 
+        // a value that cannot be sent leaves no half row behind: the reply goes on with the error
         public void Row(List<Column> cols, object[] vals)
+        {
+            long at = ms.Position;
+            try { RowValues(cols, vals); }
+            catch (Exception e) when (!(e is IOException))
+            {
+                w.Flush();
+                ms.SetLength(at);
+                int i = Array.FindIndex(vals, v => v != null && !(v is DBNull) && !Fits(v));
+                throw new BatchError("Cannot send a value as " + (i < 0 ? "its column type" : cols[i].Name + " (" + cols[i].Type + "): " + vals[i].GetType().Name + " " + vals[i]) + ": " + e.Message, 50000);
+            }
+        }
+
+        static bool Fits(object v) => v is string || v is DateTime || v is decimal || v is int || v is long || v is double || v is float || v is bool || v is byte[] || v is short || v is TimeSpan;
+
+        void RowValues(List<Column> cols, object[] vals)
         {
             w.Write((byte)0xD1);
             for (int i = 0; i < cols.Count; i++)
@@ -207,6 +223,7 @@ namespace SqlServerStandIn
                         if (nul) { w.Write((byte)0); break; }
                         {
                             var dt = (DateTime)v;
+                            if (dt == DateTime.MinValue) dt = new DateTime(1900, 1, 1); // '' stored in a datetime: SQL Server keeps 1900-01-01, MariaDB a zero date
                             int days = (dt.Date - new DateTime(1900, 1, 1)).Days;
                             long t = (long)Math.Round(dt.TimeOfDay.Ticks * 300.0 / TimeSpan.TicksPerSecond);
                             if (t >= 300L * 86400) { days++; t -= 300L * 86400; }

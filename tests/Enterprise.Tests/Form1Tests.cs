@@ -26,6 +26,14 @@ namespace Enterprise.Tests
                     panele[tab.Text] = string.Join(",", form.Controls.OfType<Panel>().Where(p => p.Name.StartsWith("panel") && p.Visible).Select(p => p.Name));
                 }
                 form.Close();
+            }, f =>
+            {
+                // the sign-in window left with no user chosen: the main window stays open without a user
+                if (!(f is Program.logowanie l)) return false;
+                l.cbUzytkownik.DataSource = null;
+                l.cbUzytkownik.Text = "";
+                l.Close();
+                return true;
             });
             Console.WriteLine(string.Join("\n", panele.Select(p => p.Key + ": " + p.Value)));
             Console.WriteLine(string.Join("\n", komunikaty));
@@ -33,6 +41,79 @@ namespace Enterprise.Tests
             Assert.Equal("panelRezerwacje", panele["Wypożyczalnia"]);
             Assert.Equal("panelSprzedaz", panele["Sprzedaż"]);
             Assert.Equal("panelMenadzer", panele["Menadżer"]);
+        }
+
+        static object Ustawienie(string nazwa)
+        {
+            var typ = typeof(Program.Form1).Assembly.GetType("Program.Properties.Settings");
+            return typ.GetProperty(nazwa).GetValue(typ.GetProperty("Default").GetValue(null));
+        }
+
+        // the SQL settings as the Ustawienia tab takes them: server, database, user, password, the cooperation mode
+        // (its lists of branches, stores and prices come from the server), btTest, then btZapisz
+        static List<string> UstawieniaSql(string symbolZlecen)
+        {
+            return ProgramFixture.NaWatkuOkien(() =>
+            {
+                var form = new Program.Form1();
+                ProgramFixture.Pole<TextBox>(form, "textserver").Text = "127.0.0.1,1433";
+                ProgramFixture.Pole<TextBox>(form, "textbaza").Text = ProgramFixture.Baza;
+                ProgramFixture.Pole<TextBox>(form, "textuser").Text = "sa";
+                ProgramFixture.Pole<TextBox>(form, "textpass").Text = "x";
+                ProgramFixture.Pole<ComboBox>(form, "cbWspolpraca").Text = "Tryb samodzielny ValraNex";
+                ProgramFixture.Wywolaj(form, "btTest_Click", null, EventArgs.Empty);
+                foreach (string lista in new[] { "cbOdzial", "cbMagazyn", "cbCeny" }) ProgramFixture.Pole<ComboBox>(form, lista).SelectedIndex = 0;
+                ProgramFixture.Pole<TextBox>(form, "textSymbolZlec").Text = symbolZlecen;
+                ProgramFixture.Wywolaj(form, "btZapisz_Click", null, EventArgs.Empty);
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void UstawieniaSqlZapisaneSaOdczytywane()
+        {
+            ProgramFixture.Ustaw("lic_zgoda", true);
+            object symbol = Ustawienie("ProgramSymbolZlec");
+            Program.AppSettingManager.SetApplicattionSettingActual("sqlBaza", "InnaBaza");
+            Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "");
+            try
+            {
+                var komunikaty = UstawieniaSql("T1");
+                Console.WriteLine(string.Join("\n", komunikaty));
+                Assert.Contains("Połączenie do serwera SQL zakończone sukcesem!", komunikaty);
+                Assert.Contains("Uruchom ponownie program", komunikaty);
+                Assert.Equal(ProgramFixture.Baza, Program.AppSettingManager.GetApplicationSettingActual("sqlBaza"));
+                Assert.Equal("127.0.0.1,1433", Program.AppSettingManager.GetApplicationSettingActual("sqlSerwer"));
+                Assert.Equal("False", Program.AppSettingManager.GetApplicationSettingActual("sqlLogowanie"));
+                Assert.Equal("Tryb samodzielny ValraNex", Program.AppSettingManager.GetApplicationSettingActual("sqlProgram"));
+                Assert.Equal("Tryb samodzielny ValraNex", Ustawienie("programWspolpraca"));
+                Assert.Equal("-1", Ustawienie("SubiektOddzial"));
+                Assert.Equal("T1", Ustawienie("ProgramSymbolZlec"));
+            }
+            finally
+            {
+                ProgramFixture.Ustaw("ProgramSymbolZlec", symbol);
+                Program.AppSettingManager.SetApplicattionSettingActual("sqlBaza", ProgramFixture.Baza);
+                Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Tryb samodzielny ValraNex");
+            }
+        }
+
+        [Fact]
+        public void UstawieniaBezSymboluZlecenNieSaZapisywane()
+        {
+            ProgramFixture.Ustaw("lic_zgoda", true);
+            Program.AppSettingManager.SetApplicattionSettingActual("sqlBaza", "InnaBaza");
+            try
+            {
+                var komunikaty = UstawieniaSql("");
+                Assert.Contains("Podaj symbol zleceń dla oddziału 1-5 znaków", komunikaty);
+                Assert.DoesNotContain("Uruchom ponownie program", komunikaty);
+                Assert.Equal("InnaBaza", Program.AppSettingManager.GetApplicationSettingActual("sqlBaza"));
+            }
+            finally
+            {
+                Program.AppSettingManager.SetApplicattionSettingActual("sqlBaza", ProgramFixture.Baza);
+            }
         }
     }
 }

@@ -15,8 +15,8 @@ namespace Enterprise.Tests
     // the program the way Form1's tabele() runs it, and the program's SQL settings pointing at it.
     public class ProgramFixture : IDisposable
     {
-        public const string Baza = "ValraNexTesty";
-        public const string Polaczenie = "Persist Security Info=True;User ID=sa;Password=x;Data Source=127.0.0.1,1433;Initial Catalog=" + Baza + ";Connect Timeout=22";
+        public static readonly string Baza = Environment.GetEnvironmentVariable("VALRANEX_TESTY_BAZA") ?? "ValraNexTesty";
+        public static readonly string Polaczenie = "Persist Security Info=True;User ID=sa;Password=x;Data Source=127.0.0.1,1433;Initial Catalog=" + Baza + ";Connect Timeout=22";
         readonly SqlServerStandInFixture serwer = new SqlServerStandInFixture();
 
         public ProgramFixture()
@@ -70,7 +70,7 @@ namespace Enterprise.Tests
             return o.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, argumenty);
         }
 
-        // Runs the work on its own STA thread, as the program's UI thread; every other window that opens meanwhile
+        // Runs the work on its own STA thread, as the program's UI thread on a Polish system; every other window that opens meanwhile
         // (a message box, a dialog) goes to `okno` if given, else its text is noted and it is closed.
         public static List<string> NaWatkuOkien(Action praca, Func<Form, bool> okno = null)
         {
@@ -95,6 +95,7 @@ namespace Enterprise.Tests
                 catch (Exception ex) { blad = ex; }
                 zegar.Stop();
             });
+            watek.CurrentCulture = watek.CurrentUICulture = new System.Globalization.CultureInfo("pl-PL");
             watek.SetApartmentState(ApartmentState.STA);
             watek.Start();
             Assert.True(watek.Join(120000), "okno nie skończyło pracy");

@@ -184,7 +184,7 @@ namespace Program
 
             try
             {
-                cbVat.SelectedValue = Properties.Settings.Default.vatWypozyczalnia;
+                cbVat.SelectedValue = Convert.ToInt32(Properties.Settings.Default.vatWypozyczalnia);
             }
             catch
             {
@@ -316,8 +316,8 @@ namespace Program
             dgvWyposazenie.Columns["Miesiąc Brutto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
             dgvWyposazenie.Columns["Suma"].DefaultCellStyle.Format = "n2";
             dgvWyposazenie.Columns["Suma"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
-            dgvWyposazenie.Columns["kaucja"].DefaultCellStyle.Format = "n2";
-            dgvWyposazenie.Columns["kaucja"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
+            dgvWyposazenie.Columns["Kaucja"].DefaultCellStyle.Format = "n2";
+            dgvWyposazenie.Columns["Kaucja"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
             //Urządzenia-zmien nazewnictwo nagłówki
             if (Properties.Settings.Default.programWybranyPrzeznaczenie == "Urządzenia")
             {
@@ -445,7 +445,7 @@ namespace Program
                     cbGodziny.Text = "doba";
                 }
                 lbZlecNrPelny.Text = lbZlecNrPelny.Text.Replace("(AUTO)", dgvNaglowek.Rows[0].Cells["rez_nrpelny"].Value.ToString());
-                try { cbVat.SelectedValue = dgvNaglowek.Rows[0].Cells["rez_vatid"].Value.ToString(); }
+                try { cbVat.SelectedValue = Convert.ToInt32(dgvNaglowek.Rows[0].Cells["rez_vatid"].Value.ToString()); }
                 catch { }
                 try
                 {
@@ -469,8 +469,8 @@ namespace Program
                 {
                     rbDolicz.Checked = true;
                 }
-                cbStatusRez.SelectedValue = dgvNaglowek.Rows[0].Cells["rez_status"].Value.ToString();
-                cbRodzajRez.SelectedValue = dgvNaglowek.Rows[0].Cells["rez_rodzaj"].Value.ToString();
+                cbStatusRez.SelectedValue = Convert.ToInt32(dgvNaglowek.Rows[0].Cells["rez_status"].Value.ToString());
+                cbRodzajRez.SelectedValue = Convert.ToInt32(dgvNaglowek.Rows[0].Cells["rez_rodzaj"].Value.ToString());
                 textSymbolZlec.Text = dgvNaglowek.Rows[0].Cells["rez_nrroz"].Value.ToString();
                 textKhId.Text = dgvNaglowek.Rows[0].Cells["kh_id"].Value.ToString();
                 lbSymbol.Text = dgvNaglowek.Rows[0].Cells["kh_symbol"].Value.ToString();

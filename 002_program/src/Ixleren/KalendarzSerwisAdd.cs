@@ -199,7 +199,7 @@ namespace Program
                 textZlPw2.Text = dgvNaglowek.Rows[0].Cells["zlk_w2"].Value.ToString();
                 cbUzytkownik.Text = dgvNaglowek.Rows[0].Cells["zlk_handlowiec"].Value.ToString();
                 cbMechanik.Text = dgvNaglowek.Rows[0].Cells["zlk_mechanik"].Value.ToString();
-                cbStanowiska.SelectedValue = dgvNaglowek.Rows[0].Cells["zlk_stanowisko"].Value.ToString();
+                cbStanowiska.SelectedValue = Convert.ChangeType(dgvNaglowek.Rows[0].Cells["zlk_stanowisko"].Value.ToString(), ((DataTable)cbStanowiska.DataSource).Columns["id"].DataType);
                 informacje();
                 wczytuje = false;
             }
@@ -230,7 +230,7 @@ namespace Program
             }
 
             podlaczZlecenie();
-
+            string odG = dtKalOdG.Text, doG = dtKalDoG.Text;
             if (Properties.Settings.Default.oknoTerminarzCzynneSkok == "skok: 30 min." || Properties.Settings.Default.oknoTerminarzCzynneSkok == "skok: 1 godz.")
             {
                 for (int i = 0; i < dtKalOdG.Items.Count; i++)
@@ -265,7 +265,7 @@ namespace Program
                     }
                 }
             }
-
+            dtKalOdG.Text = odG; dtKalDoG.Text = doG;
             vip();
             sprawdzTermin(true);
         }
@@ -320,7 +320,7 @@ namespace Program
             cbStanowiska.ValueMember = "id";
             cbStanowiska.DisplayMember = "nazwa";
             cbStanowiska.DataSource = dt2;
-            cbStanowiska.SelectedValue = rez_stanowiskoId;
+            cbStanowiska.SelectedValue = Convert.ChangeType(rez_stanowiskoId, dt2.Columns["id"].DataType);
             cnn.Close();
 
         }

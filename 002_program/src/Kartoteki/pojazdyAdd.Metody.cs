@@ -58,6 +58,7 @@ namespace Program
             polaWlasneDT.Columns.Add("Wartość", typeof(string));
             polaWlasneDT.Columns.Add("V", typeof(bool));
             polaWlasneDT.Columns.Add("K", typeof(bool));
+            dgvPolaWlasne.DataSource = polaWlasneDT;
 
             SqlConnection conn = new SqlConnection(polacz);
             conn.Open();

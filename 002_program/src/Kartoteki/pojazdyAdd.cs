@@ -629,7 +629,7 @@ from zenvodor_wyp_pojazdy  left join zenvodor_wyp__sl_polaWlasne " +
             dgvPolaWlasne.Columns["pws_id"].Visible = false;
             dgvPolaWlasne.Columns["K"].Visible = false;
             dgvPolaWlasne.Columns["st"].Width = 25;
-            dgvPolaWlasne.Columns["v"].Width = 25;
+            dgvPolaWlasne.Columns["V"].Width = 25;
 
             dgvPolaWlasne.Columns["Nazwa"].ReadOnly = true;
 

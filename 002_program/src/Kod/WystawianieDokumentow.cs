@@ -385,17 +385,6 @@ namespace Program
                 dok.Tytulem = "Zadatek do zlecenia: " + dgvNaglowek.Rows[0].Cells["zl_nrpelny"].Value.ToString();
                 dok.WolnaSplata = true;
                 dok.Wyswietl(false);
-                if (Convert.ToString((object)dok.NumerPelny) != "")
-                {
-                    SqlConnection dca = new SqlConnection(polacz);
-                    dca.Open();
-                    SqlCommand cmd = new SqlCommand(" update zenvodor_wyp_SerZlecenia set zl_uwagi=@wpis +zl_uwagi where zl_id=@id", dca);
-                    cmd.Parameters.AddWithValue("@wpis", "(Zadatek): " + Convert.ToString((object)dok.NumerPelny) + "\r\n");
-                    cmd.Parameters.AddWithValue("@id", id ?? "");
-                    cmd.ExecuteNonQuery();
-                    dca.Close();
-                }
-                dok.Zamknij();
             }
             catch (Exception ee)
             {

@@ -943,7 +943,7 @@ namespace Program
 
             //wypelnianie comboboxa
             string query = "";
-            query = "SELECT [rezw_id] id,[rezw_nazwa] nazwa FROM [zenvodor_wyp__sl_wzorceWydrukow] where [rezw_rodzaj] =@rodzaj and rezw_przeznaczenie =@przeznaczenie order  by  rezw_domyslny desc, rezw_nazwa";
+            query = "SELECT convert(varchar(10),[rezw_id]) id,[rezw_nazwa] nazwa FROM [zenvodor_wyp__sl_wzorceWydrukow] where [rezw_rodzaj] =@rodzaj and rezw_przeznaczenie =@przeznaczenie order  by  rezw_domyslny desc, rezw_nazwa";
 
             SqlDataAdapter cm221 = new SqlDataAdapter(query, this.polacz);
             cm221.SelectCommand.Parameters.AddWithValue("@rodzaj", this.rodzajWydruku ?? "");

@@ -359,6 +359,8 @@ namespace Program
             this.dtZlecPanelZlecen.Location = new System.Drawing.Point(8, 78);
             this.dtZlecPanelZlecen.Name = "dtZlecPanelZlecen";
             this.dtZlecPanelZlecen.Size = new System.Drawing.Size(165, 21);
+            this.dtZlecPanelZlecen.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtZlecPanelZlecen.CustomFormat = "yyyy-MM-dd HH:mm";
             this.cbStatus.Location = new System.Drawing.Point(178, 78);
             this.cbStatus.Name = "cbStatus";
             this.cbStatus.Size = new System.Drawing.Size(165, 21);
@@ -1429,10 +1431,12 @@ namespace Program
             this.dgvFoto.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvCenyKh.Location = new System.Drawing.Point(5, 5);
             this.dgvCenyKh.Name = "dgvCenyKh";
+            this.dgvCenyKh.AllowUserToAddRows = false;
             this.dgvCenyKh.Size = new System.Drawing.Size(485, 195);
             this.dgvCenyKh.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvFifo.Location = new System.Drawing.Point(495, 5);
             this.dgvFifo.Name = "dgvFifo";
+            this.dgvFifo.AllowUserToAddRows = false;
             this.dgvFifo.Size = new System.Drawing.Size(485, 195);
             this.dgvFifo.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvListaZadan.Location = new System.Drawing.Point(5, 5);
@@ -1619,6 +1623,7 @@ namespace Program
             this.btTowarDodaj.Click += new System.EventHandler(this.btTowarDodaj_Click);
             this.dgvTowary.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvTowary_DataError);
             this.dgvTowary.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTowary_CellClick);
+            this.dgvTowary.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTowary_CellDoubleClick);
             this.textKodKreskowy.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textKodKreskowy_KeyDown);
             this.btCzytnik.Click += new System.EventHandler(this.btCzytnik_Click);
             this.btRabatKlient.Click += new System.EventHandler(this.btRabatKlient_Click);

@@ -151,12 +151,12 @@ namespace Program
             if (oknoKh.DialogResult == DialogResult.OK)
             {
                 textKhId.Text = oknoKh.dgvKH["kh_id", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
-                lbSymbol.Text = oknoKh.dgvKH["symbol", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
-                lbNazwa.Text = oknoKh.dgvKH["nazwa", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
-                lbMiasto.Text = oknoKh.dgvKH["miejscowosc", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
-                lbUlica.Text = oknoKh.dgvKH["ulica", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
-                textTelefon.Text = oknoKh.dgvKH["telefon", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
-                textEmail.Text = oknoKh.dgvKH["e-mail", oknoKh.dgvKH.CurrentRow.Index].Value.ToString().Trim().Replace(Environment.NewLine, "; ").TrimEnd(';');
+                lbSymbol.Text = oknoKh.dgvKH["Symbol", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
+                lbNazwa.Text = oknoKh.dgvKH["Nazwa", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
+                lbMiasto.Text = oknoKh.dgvKH["Miejscowosc", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
+                lbUlica.Text = oknoKh.dgvKH["Ulica", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
+                textTelefon.Text = oknoKh.dgvKH["Telefon", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
+                textEmail.Text = oknoKh.dgvKH["E-mail", oknoKh.dgvKH.CurrentRow.Index].Value.ToString().Trim().Replace(Environment.NewLine, "; ").TrimEnd(';');
                 lbNip.Text = oknoKh.dgvKH["NIP", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
                 if (textZlTelefon.Text == "")
                 {
@@ -201,7 +201,7 @@ namespace Program
                 sdaCenyKh.Fill(dtCenyKh);
                 dgvCenyKh.DataSource = dtCenyKh;
                 dgvCenyKh.Columns["tw_id"].Visible = false;
-                dgvCenyKh.Columns["Cena brutto"].DefaultCellStyle.Format = "n2";
+                dgvCenyKh.Columns["Cena Brutto"].DefaultCellStyle.Format = "n2";
                 sqlPolaczenie.Close();
             }
             catch
@@ -691,6 +691,28 @@ and DATEDIFF(day,(ISNULL( dok_zaplaconoPrzelewTermin,GETDATE())),GETDATE()) >= k
             {
                 zmianyGridTowary = true;
                 podsumowanie();
+            }
+        }
+
+        // produkcja: składniki pozycji zlecenia
+        private void dgvTowary_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (Properties.Settings.Default.programWybrany != "Produkcja" || e.RowIndex < 0) return;
+            DataGridViewRow r = dgvTowary.Rows[e.RowIndex];
+            towarProdukcja okno = new towarProdukcja();
+            okno.materialy = materialy;
+            okno.zl_id = zl_id;
+            okno.zlp_id = r.Cells["id"].Value.ToString();
+            okno.zl_twid = r.Cells["tw_id"].Value.ToString();
+            okno.textTwSymbol.Text = r.Cells["Symbol"].Value.ToString();
+            okno.textTwNazwa.Text = r.Cells["Nazwa"].Value.ToString();
+            okno.nrIlosc.Value = Convert.ToDecimal(r.Cells["Ilość"].Value);
+            okno.status = r.Cells["Status"].Value.ToString();
+            okno.magSymbol = r.Cells["zlp_materialMag"].Value.ToString();
+            if (okno.ShowDialog() == DialogResult.OK)
+            {
+                r.Cells["Status"].Value = okno.cbStatus.Text;
+                zmianyGridTowary = true;
             }
         }
     }

@@ -761,10 +761,10 @@ namespace Program
                     {
                         dgvTowary.Select();
                         dgvTowary.CurrentCell = null;
-                        if (!dgvTowary.Columns["ilość"].Visible)
+                        if (!dgvTowary.Columns["Ilość"].Visible)
                         {
-                            dgvTowary.Columns["ilość"].Visible = true;
-                            dgvTowary.Columns["ilość"].Width = 50;
+                            dgvTowary.Columns["Ilość"].Visible = true;
+                            dgvTowary.Columns["Ilość"].Width = 50;
                         }
                         dgvTowary.CurrentCell = dgvTowary.Rows[dgvTowary.Rows.Count - 1].Cells["ilość"];
                         dgvTowary_CellClick(dgvTowary, new DataGridViewCellEventArgs(dgvTowary.CurrentCell.ColumnIndex, dgvTowary.CurrentRow.Index));
@@ -906,10 +906,10 @@ namespace Program
             }
             if (!uprawnieniaOdczt("91210012"))
             {
-                dgvTowary.Columns["cena netto po"].ReadOnly = true;
-                dgvTowary.Columns["cena netto"].ReadOnly = true;
-                dgvTowary.Columns["cena brutto"].ReadOnly = true;
-                dgvTowary.Columns["cena brutto po"].ReadOnly = true;
+                dgvTowary.Columns["Cena Netto Po"].ReadOnly = true;
+                dgvTowary.Columns["Cena Netto"].ReadOnly = true;
+                dgvTowary.Columns["Cena Brutto"].ReadOnly = true;
+                dgvTowary.Columns["Cena Brutto Po"].ReadOnly = true;
             }
             if (!uprawnieniaOdczt("91210013"))
             {

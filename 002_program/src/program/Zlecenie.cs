@@ -283,10 +283,10 @@ namespace Program
                     towary.Rows.Add(new object[] { p0, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14, p15, p16, p17, p18, p19, p20, p24, p23 });
                     dgvTowary.Select();
                     dgvTowary.CurrentCell = null;                                       //po dodaniu kolejnego towaru dostosowuję grida do dodawanych kolumn
-                    if (dgvTowary.Columns["ilość"].Visible == false)
+                    if (dgvTowary.Columns["Ilość"].Visible == false)
                     {
-                        dgvTowary.Columns["ilość"].Visible = true;
-                        dgvTowary.Columns["ilość"].Width = 50;
+                        dgvTowary.Columns["Ilość"].Visible = true;
+                        dgvTowary.Columns["Ilość"].Width = 50;
                     }
                     dgvTowary.CurrentCell = dgvTowary.Rows[dgvTowary.Rows.Count - 1].Cells["ilość"];
                     int cenaSpecjalnaKlient = 0;
@@ -296,10 +296,10 @@ namespace Program
                         {
                             if (wierszCena.Cells["tw_id"].Value.ToString() == dgvTowary.CurrentRow.Cells["tw_id"].Value.ToString()) // znaleziona cena
                             {
-                                if (dgvTowary.Columns["Cena brutto"].Visible == false)
+                                if (dgvTowary.Columns["Cena Brutto"].Visible == false)
                                 {
-                                    dgvTowary.Columns["Cena brutto"].Visible = true;
-                                    dgvTowary.Columns["Cena brutto"].Width = 60;
+                                    dgvTowary.Columns["Cena Brutto"].Visible = true;
+                                    dgvTowary.Columns["Cena Brutto"].Width = 60;
                                 }
                                 dgvTowary.CurrentRow.Cells["Cena brutto"].Value = Convert.ToDecimal(wierszCena.Cells["Cena brutto"].FormattedValue.ToString());
                                 cenaSpecjalnaKlient = 1;                                        //ceny określone w bazie zlecenia dla klienta bez rabatów

@@ -206,10 +206,10 @@ namespace Program
                         
                         dgvTowary.Select();
                         dgvTowary.CurrentCell = null;
-                        if (!dgvTowary.Columns["ilość"].Visible)
+                        if (!dgvTowary.Columns["Ilość"].Visible)
                         {
-                            dgvTowary.Columns["ilość"].Visible = true;
-                            dgvTowary.Columns["ilość"].Width = 50;
+                            dgvTowary.Columns["Ilość"].Visible = true;
+                            dgvTowary.Columns["Ilość"].Width = 50;
                         }
                         dgvTowary.CurrentCell = dgvTowary.Rows[dgvTowary.Rows.Count - 1].Cells["ilość"];
                         

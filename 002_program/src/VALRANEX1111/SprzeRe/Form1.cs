@@ -321,7 +321,7 @@ namespace Program
             {
                 proc = new SqlDataAdapter(" select * from zenvodor_wyp_Uprawnienia left join zenvodor_wyp_UprawnieniaUser on upr_id=up_uprid where up_hid=-32658 and up_wartosc='false'", polaczenie);
             }
-            DataTable dtl = new DataTable();
+            DataTable dtl = new DataTable("uprawnienia");
             proc.Fill(dtl);
             Properties.Settings.Default.programUprawnieniaTabela = dtl;
             Properties.Settings.Default.Save();

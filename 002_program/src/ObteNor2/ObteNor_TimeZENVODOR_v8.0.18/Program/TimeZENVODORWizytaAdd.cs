@@ -137,7 +137,7 @@ namespace Program
                 cbUzytkownik.Text = dgvNaglowek.Rows[0].Cells["zlk_handlowiec"].Value.ToString();
                 cbMechanik.Text = dgvNaglowek.Rows[0].Cells["zlk_mechanik"].Value.ToString();
 
-                cbStanowiska.SelectedValue = dgvNaglowek.Rows[0].Cells["zlk_stanowisko"].Value.ToString();
+                cbStanowiska.SelectedValue = Convert.ChangeType(dgvNaglowek.Rows[0].Cells["zlk_stanowisko"].Value.ToString(), ((DataTable)cbStanowiska.DataSource).Columns["id"].DataType);
 
                 historiaZakupy(textKhId.Text);
 
@@ -372,7 +372,7 @@ namespace Program
                 cbStanowiska.DisplayMember = "nazwa";
                 cbStanowiska.DataSource = tab_cbStanowiska;
 
-                cbStanowiska.SelectedValue = rez_stanowiskoId;
+                cbStanowiska.SelectedValue = Convert.ChangeType(rez_stanowiskoId, tab_cbStanowiska.Columns["id"].DataType);
 
                 conn.Close();
         }

@@ -1,0 +1,250 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // Sales and warehouse documents (fv), their settlement (fvRozlicz) and handing them to Subiekt GT (WystawianieDokumentow)
+    [Collection("Program")]
+    public class SprzedazTests
+    {
+        static int licznik = (int)(DateTime.Now.Ticks % 100000) * 10;
+
+        static void Wykonaj(string sql)
+        {
+            using (var c = new SqlConnection(ProgramFixture.Polaczenie))
+            {
+                c.Open();
+                new SqlCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+
+        // a buyer and a good with a bar code of its own (both under one new id); returns the id and the bar code
+        static Tuple<int, string> KlientITowar(decimal brutto)
+        {
+            int id = 700000 + Interlocked.Increment(ref licznik);
+            string kod = "590" + id;
+            Wykonaj("insert into zenvodor_wyp__kontrahenci (kh_id, kh_symbol, kh_nazwa, kh_nazwapelna, kh_nip, kh_Ulica, kh_NrDomu, kh_NrLokalu, kh_kod, kh_miasto, kh_telefon, kh_email, kh_zablokowany) values ("
+                + id + ", 'KH" + id + "', 'Klient " + id + "', 'Klient " + id + " sp. z o.o.', '', 'Polna', '1', '', '00-001', 'Warszawa', '', '', 0)");
+            Wykonaj("insert into zenvodor_wyp__towary (tw_id, tw_aktywny, tw_cenaBrutto, tw_cenaNetto, tw_cenaNettoEwidencyjna, tw_del, tw_jm, tw_kodKreskowy1, tw_nazwa, tw_opis, tw_rodzaj, tw_symbol, tw_vatid) values ("
+                + id + ", 1, " + brutto.ToString(CultureInfo.InvariantCulture) + ", 0, 10, 0, 'szt.', '" + kod + "', 'Towar " + id + "', '', 1, 'TW" + id + "', "
+                + "(select vat_id from zenvodor_wyp__sl_vat where vat_Stawka=23))");
+            return Tuple.Create(id, kod);
+        }
+
+        // the document window as the caller leaves it: buyer chosen, goods added by bar code
+        static void Wypelnij(Program.fv okno, int khId, string kod)
+        {
+            if (khId != 0)
+            {
+                okno.textKhId.Text = khId.ToString();
+                okno.lbSymbol.Text = "KH" + khId;
+            }
+            var szukaj = ProgramFixture.Pole<TextBox>(okno, "textSzukaj");
+            szukaj.Text = kod;
+            ProgramFixture.Wywolaj(okno, "textSzukaj_KeyDown", szukaj, new KeyEventArgs(Keys.Return));
+            Application.DoEvents();
+        }
+
+        static void PoPolsku()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+        }
+
+        [Fact]
+        public void FakturaZapisanaZOknaWracaNaListeSprzedazy()
+        {
+            var kt = KlientITowar(123m);
+            string dokId = null;
+            DataTable lista = null;
+            bool wypelniono = false;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                PoPolsku();
+                var form = new Program.Form1();
+                form.Show();
+                Application.DoEvents();
+                var ribbon = ProgramFixture.Pole<Ribbon>(form, "ribbon1");
+                ribbon.ActiveTab = ribbon.Tabs.Cast<RibbonTab>().First(t => t.Text == "Sprzedaż");
+                Application.DoEvents();
+                ProgramFixture.Wywolaj(form, "ribbonButton47_Click", null, EventArgs.Empty);
+                lista = ProgramFixture.Pole<DataGridView>(form, "dgvSprzedazFV").DataSource as DataTable;
+                form.Close();
+            }, f =>
+            {
+                var okno = f as Program.fv;
+                if (okno == null) return false;
+                if (wypelniono) { okno.Close(); return true; }
+                wypelniono = true;
+                dokId = okno.dok_id;
+                Wypelnij(okno, kt.Item1, kt.Item2);
+                ProgramFixture.Wywolaj(okno, "btZapisz_Click", null, EventArgs.Empty);
+                return true;
+            });
+            Console.WriteLine(string.Join("\n", komunikaty));
+            Sprawdz(dokId, kt.Item1, lista);
+        }
+
+        static void Sprawdz(string dokId, int khId, DataTable lista)
+        {
+            var dok = ProgramFixture.Zapytanie("select dok_mnem, dok_khid, dok_wartoscBrutto, dok_zaplaconoGotowka from zenvodor_wyp_dokumenty where dok_id=" + dokId);
+            Assert.Equal(1, dok.Rows.Count);
+            Assert.Equal(khId.ToString(), dok.Rows[0]["dok_khid"].ToString());
+            Assert.Equal(123m, Convert.ToDecimal(dok.Rows[0]["dok_wartoscBrutto"]));
+            var poz = ProgramFixture.Zapytanie("select dokp_twid, dokp_ilosc, dokp_cenaNettoPo from zenvodor_wyp_dokumentyPozycje where dokp_dokid=" + dokId);
+            Assert.Equal(1, poz.Rows.Count);
+            Assert.Equal(100m, Convert.ToDecimal(poz.Rows[0]["dokp_cenaNettoPo"]));
+            if (lista == null) return;
+            Assert.Contains(lista.Rows.Cast<DataRow>(), r => r["dok_id"].ToString() == dokId);
+        }
+
+        // the window as Form1 opens it for a new document of the given kind, filled and saved; returns the document id
+        static string Wystaw(string dokTyp, int khId, string kod, Action<Program.fv> przedZapisem = null, List<string> komunikaty = null)
+        {
+            string dokId = null;
+            var k = ProgramFixture.NaWatkuOkien(() =>
+            {
+                PoPolsku();
+                var okno = new Program.fv();
+                okno.dok_typ = dokTyp;
+                dokId = okno.dok_id;
+                okno.Show();
+                Application.DoEvents();
+                Wypelnij(okno, khId, kod);
+                if (przedZapisem != null) przedZapisem(okno);
+                ProgramFixture.Wywolaj(okno, "btZapisz_Click", null, EventArgs.Empty);
+                okno.Close();
+            });
+            if (komunikaty != null) komunikaty.AddRange(k);
+            return dokId;
+        }
+
+        [Fact]
+        public void DokumentBezKlientaNieJestZapisany()
+        {
+            var kt = KlientITowar(50m);
+            var komunikaty = new List<string>();
+            string dokId = Wystaw("10", 0, kt.Item2, null, komunikaty);
+            Assert.Contains("Wybierz Klienta", komunikaty);
+            Assert.Equal(0, ProgramFixture.Zapytanie("select dok_id from zenvodor_wyp_dokumenty where dok_id=" + dokId).Rows.Count);
+        }
+
+        [Fact]
+        public void PoprawionyDokumentZapisujeNowePozycje()
+        {
+            var kt = KlientITowar(123m);
+            var drugi = KlientITowar(246m);
+            string dokId = Wystaw("10", kt.Item1, kt.Item2);
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                PoPolsku();
+                var okno = new Program.fv();
+                okno.dodawanie = false;
+                okno.dok_id = dokId;
+                okno.Show();
+                Application.DoEvents();
+                Wypelnij(okno, 0, drugi.Item2);
+                ProgramFixture.Wywolaj(okno, "btZapisz_Click", null, EventArgs.Empty);
+                okno.Close();
+            });
+            Console.WriteLine(string.Join("\n", komunikaty));
+            var dok = ProgramFixture.Zapytanie("select dok_khid, dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId);
+            Assert.Equal(1, dok.Rows.Count);
+            Assert.Equal(kt.Item1.ToString(), dok.Rows[0]["dok_khid"].ToString());
+            Assert.Equal(369m, Convert.ToDecimal(dok.Rows[0]["dok_wartoscBrutto"]));
+            Assert.Equal(2, ProgramFixture.Zapytanie("select dokp_id from zenvodor_wyp_dokumentyPozycje where dokp_dokid=" + dokId).Rows.Count);
+        }
+
+        [Fact]
+        public void KorektaOdwracaIlosciDokumentu()
+        {
+            var kt = KlientITowar(123m);
+            string zrodlo = Wystaw("10", kt.Item1, kt.Item2);
+            string dokId = null;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                PoPolsku();
+                var okno = new Program.fv();
+                okno.dok_typ = "10";
+                okno.dok_rodzaj = "-1";
+                okno.zZamowienia = true;
+                okno.zl_id = zrodlo;
+                okno.Show();
+                Application.DoEvents();
+                dokId = okno.dok_id;
+                ProgramFixture.Wywolaj(okno, "btZapisz_Click", null, EventArgs.Empty);
+                okno.Close();
+            });
+            Console.WriteLine(string.Join("\n", komunikaty));
+            var dok = ProgramFixture.Zapytanie("select dok_mnem, dok_rodzaj, dok_doDokId, dok_khid, dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId);
+            Assert.Equal(1, dok.Rows.Count);
+            Assert.Equal("FVkr", dok.Rows[0]["dok_mnem"].ToString());
+            Assert.Equal(zrodlo, dok.Rows[0]["dok_doDokId"].ToString());
+            Assert.Equal(-123m, Convert.ToDecimal(dok.Rows[0]["dok_wartoscBrutto"]));
+            Assert.Equal(-1m, Convert.ToDecimal(ProgramFixture.Zapytanie("select dokp_ilosc from zenvodor_wyp_dokumentyPozycje where dokp_dokid=" + dokId).Rows[0][0]));
+        }
+
+        [Fact]
+        public void PrzelewRozliczonyWOknieRozliczen()
+        {
+            var kt = KlientITowar(123m);
+            string dokId = Wystaw("10", kt.Item1, kt.Item2, okno => ProgramFixture.Pole<ComboBox>(okno, "cbPlatnosc").Text = "Przelew");
+            Assert.Equal(0, ProgramFixture.Zapytanie("select ro_id from zenvodor_wyp_rozliczenia where ro_dokid=" + dokId).Rows.Count);
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                PoPolsku();
+                var rozlicz = new Program.fvRozlicz();
+                rozlicz.dok_id = dokId;
+                rozlicz.Show();
+                Application.DoEvents();
+                ProgramFixture.Wywolaj(rozlicz, "btZapisz_Click", null, EventArgs.Empty);
+                rozlicz.Close();
+            });
+            var ro = ProgramFixture.Zapytanie("select ro_typ, ro_splata, ro_khid from zenvodor_wyp_rozliczenia where ro_dokid=" + dokId);
+            Assert.Equal(1, ro.Rows.Count);
+            Assert.Equal("200", ro.Rows[0]["ro_typ"].ToString());
+            Assert.Equal(123m, Convert.ToDecimal(ro.Rows[0]["ro_splata"]));
+            Assert.Equal(123m, Convert.ToDecimal(ProgramFixture.Zapytanie("select dok_zaplaconoPrzelew from zenvodor_wyp_dokumenty where dok_id=" + dokId).Rows[0][0]));
+        }
+
+        // handing a service order to Subiekt GT stops with the program's message when the chosen warehouse is not in Subiekt
+        [Fact]
+        public void WystawienieDoSubiektaBezMagazynuZatrzymane()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!System.IO.File.Exists(System.IO.Path.Combine(dir, "Enterprise.sln"))) dir = System.IO.Path.GetDirectoryName(dir);
+            if (ProgramFixture.Zapytanie("select count(*) from information_schema.tables where table_name='sl_Magazyn' and lower(table_schema)='" + ProgramFixture.Baza.ToLower() + "'").Rows[0][0].ToString() == "0")
+                Wykonaj(System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "stubs", "SqlServer", "SubiektGT.sql")));
+            List<string> komunikaty;
+            var ustawienia = typeof(Program.Form1).Assembly.GetType("Program.Properties.Settings");
+            object biezace = ustawienia.GetProperty("Default").GetValue(null);
+            object wspolpraca = ustawienia.GetProperty("programWspolpraca").GetValue(biezace), magazyn = ustawienia.GetProperty("SubiektMagazynSymbol").GetValue(biezace);
+            try
+            {
+                ProgramFixture.Ustaw("programWspolpraca", "Subiekt GT lub Rewizor GT");
+                ProgramFixture.Ustaw("SubiektMagazynSymbol", "XYZ");
+                komunikaty = ProgramFixture.NaWatkuOkien(() =>
+                {
+                    PoPolsku();
+                    var okno = new Program.WystawianieDokumentow();
+                    okno.rodzajWydruku = "Zlecenie serwisowe - serwis";
+                    okno.rodzajDokumentuZewnetrznego = "FV";
+                    okno.id = "1";
+                    okno.ShowDialog();
+                });
+            }
+            finally
+            {
+                ProgramFixture.Ustaw("programWspolpraca", wspolpraca);
+                ProgramFixture.Ustaw("SubiektMagazynSymbol", magazyn);
+            }
+            Assert.Contains(komunikaty, k => k.StartsWith("Brak magazynu"));
+        }
+    }
+}
