@@ -131,7 +131,8 @@ namespace SqlServerStandIn
                     sb.Append('('); Write(sb, x.Kids); Trim(sb); sb.Append(") "); continue;
                 }
                 if (x.IsGroup) { sb.Append("case "); Write(sb, x.Kids); sb.Append("end "); continue; }
-                if (x.K == TokKind.Quoted) { sb.Append('`').Append(x.T.Replace("`", "``")).Append("` "); continue; }
+                // a name holding @ or # after its first character (valid in T-SQL, not in MariaDB) is quoted
+                if (x.K == TokKind.Quoted || x.K == TokKind.Word && x.T.IndexOfAny(new[] { '@', '#' }, 1) > 0) { sb.Append('`').Append(x.T.Replace("`", "``")).Append("` "); continue; }
                 if (x.T == "," || x.T == "." || x.T == ")") Trim(sb);
                 sb.Append(x.T);
                 if (x.T != ".") sb.Append(' ');

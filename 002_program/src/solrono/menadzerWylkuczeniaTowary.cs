@@ -131,7 +131,7 @@ namespace Program
 		    dgvTowary.Columns["Prowizja"].DefaultCellStyle.Format = "n0";
 		    dgvTowary.Columns["Prowizja"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
 		    
-		    dgvTowary.Columns["lp"].ReadOnly = true;
+		    dgvTowary.Columns["LP"].ReadOnly = true;
 		    dgvTowary.Columns["Symbol"].ReadOnly = true;
 		    dgvTowary.Columns["Nazwa"].ReadOnly = true;
 
@@ -171,7 +171,7 @@ namespace Program
 		    dgvGrupy.Columns["Prowizja"].DefaultCellStyle.Format = "n0";
 		    dgvGrupy.Columns["Prowizja"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
 		    
-		    dgvGrupy.Columns["lp"].ReadOnly = true;
+		    dgvGrupy.Columns["LP"].ReadOnly = true;
 		    dgvGrupy.Columns["Grupa"].ReadOnly = true;
 		    _cn.Close();
 

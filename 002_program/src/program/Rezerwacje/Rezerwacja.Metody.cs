@@ -85,6 +85,7 @@ namespace Program
 
         private void zmianaDaty()
         {
+            if (!chInnaDataOdbioru.Checked) { dtRezOdbior.Value = dtRezDo.Value; dtKalDoGOdbior.Text = dtKalDoG.Text; }
             if (odczytLoadForm) return;
             ZmianyDokonane = true;
             ustawDatyStartStop();

@@ -1,0 +1,311 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // Rentals: reservations, contracts, the vehicle list and card, as the Wypożyczalnia tab opens them.
+    [Collection("Program")]
+    public class RezerwacjeTests
+    {
+        static void Sql(string sql)
+        {
+            using (var c = new System.Data.SqlClient.SqlConnection(ProgramFixture.Polaczenie))
+            {
+                c.Open();
+                new System.Data.SqlClient.SqlCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+
+        // a vehicle and a client, as their cards save them
+        static void PojazdIKlient(int id)
+        {
+            Sql("delete from zenvodor_wyp_pojazdy where poj_id=" + id + "; delete from zenvodor_wyp__kontrahenci where kh_id=" + id
+                + "; insert into zenvodor_wyp_pojazdy (poj_id, poj_Aktywny, poj_symbol, poj_rodzaj, poj_nrrej, poj_marka, poj_model, poj_nadwozie, poj_pojemnosc, poj_dtprodukcja, poj_paliwo, poj_osob, poj_opis, poj_cenanetto, poj_cenabrutto, poj_cenabruttoGodz, poj_cenaBruttoMiesiac, poj_kaucja, poj_zbiornik, poj_przeznaczenie, poj_aktywnyWyposazenie)"
+                + " values (" + id + ", 1, 'P" + id + "', 'Osobowy', 'WX" + id + "', 'Skoda', 'Fabia', 'Hatchback', '1.2', '2019', 'Benzyna', 5, '', 100, 123, 20, 2000, 500, 45, 'Samochody', 0)"
+                + "; insert into zenvodor_wyp__kontrahenci (kh_id, kh_symbol, kh_nazwa, kh_nazwapelna, kh_nip, kh_Ulica, kh_NrDomu, kh_NrLokalu, kh_kod, kh_miasto, kh_telefon, kh_email, kh_zablokowany)"
+                + " values (" + id + ", 'K" + id + "', 'Klient " + id + "', 'Klient " + id + " sp. z o.o.', '', 'Polna', '1', '', '00-001', 'Warszawa', '600100200', 'k@example.com', 0)");
+        }
+
+        // the program writes numbers into its SQL as a Polish system formats them ("2 000,00" -> "2000.00")
+        static void Polski()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+        }
+
+        static void Wypozyczalnia()
+        {
+            ProgramFixture.Ustaw("programWybranyPrzeznaczenie", "Samochody");
+            ProgramFixture.Ustaw("tabelaRezerwacjeTypLista", "Lista rezerwacji");
+            // read at start by Form1 from the settings table
+            ProgramFixture.Ustaw("vatWypozyczalnia", ProgramFixture.Zapytanie("select us_wartosc1 from zenvodor_wyp_ustawienia where us_id=90061").Rows[0][0].ToString());
+        }
+
+        // the client chosen in the client list as the user does: its row, then OK
+        static bool WybierzKlienta(Form f, int id)
+        {
+            if (!(f is Program.kontrahenci)) return false;
+            var dgv = ((Program.kontrahenci)f).dgvKH;
+            var wiersz = dgv.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["kh_id"].Value.ToString() == id.ToString());
+            if (wiersz == null) return false;
+            dgv.CurrentCell = wiersz.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            f.DialogResult = DialogResult.OK;
+            return true;
+        }
+
+        // The reservation window as the list opens it: new for a chosen vehicle (dodawanie, rez_pojID) or an existing one
+        // (rez_nr); `praca` does what the user does in it, then Zapisz.
+        static List<string> OknoRezerwacji(bool dodawanie, string id, Action<Program.Rezerwacja> praca, Func<Form, bool> okno)
+        {
+            return ProgramFixture.NaWatkuOkien(() =>
+            {
+                Polski();
+                var r = new Program.Rezerwacja();
+                r.dodawanie = dodawanie;
+                if (dodawanie) r.rez_pojID = id; else r.rez_nr = id;
+                r.Show();
+                Application.DoEvents();
+                praca(r);
+                ProgramFixture.Wywolaj(r, "btZapisz_Click", null, null);
+                r.Close();
+            }, okno);
+        }
+
+        static void Daty(Program.Rezerwacja r, DateTime od, int dni)
+        {
+            r.dtRezOd.Value = od;
+            r.dtKalOdG.Text = "09.00";
+            r.dtRezDo.Value = od.AddDays(dni);
+            r.dtKalDoG.Text = "09.00";
+            r.dtKalDoGOdbior.Text = "09.00";
+        }
+
+        [Fact]
+        public void ReservationIsAddedAndEditedInItsWindow()
+        {
+            Wypozyczalnia();
+            PojazdIKlient(91001);
+            DateTime od = DateTime.Today.AddDays(3);
+            var komunikaty = OknoRezerwacji(true, "91001", r =>
+            {
+                ProgramFixture.Wywolaj(r, "btOdbiorca_Click", null, null);
+                Daty(r, od, 2);
+                r.textUwagi.Text = "rez 91001";
+            }, f => WybierzKlienta(f, 91001));
+            Console.WriteLine(string.Join("\n", komunikaty));
+            DataTable rez = ProgramFixture.Zapytanie("select rez_nr, rez_platnikid, rez_status, rez_start, rez_stopOdbior, rez_dni, rez_opis, rez_tel, rez_mWydania from zenvodor_wyp__rezerwacje where rez_pojazd=91001");
+            Assert.Equal(1, rez.Rows.Count);
+            Assert.Equal("91001", rez.Rows[0]["rez_platnikid"].ToString());
+            Assert.Equal("600100200", rez.Rows[0]["rez_tel"].ToString());
+            Assert.Equal(od.ToString("yyyyMMdd") + "0900", rez.Rows[0]["rez_start"].ToString());
+            Assert.Equal(od.AddDays(2).ToString("yyyyMMdd") + "0900", rez.Rows[0]["rez_stopOdbior"].ToString());
+            Assert.Equal(2m, Convert.ToDecimal(rez.Rows[0]["rez_dni"]));
+
+            // edited: another status and place of issue
+            string nr = rez.Rows[0]["rez_nr"].ToString();
+            komunikaty = OknoRezerwacji(false, nr, r =>
+            {
+                Assert.Equal("rez 91001", r.textUwagi.Text);
+                ProgramFixture.Pole<ComboBox>(r, "cbStatusRez").SelectedValue = 12;
+                ProgramFixture.Pole<TextBox>(r, "textMWydania").Text = "Biuro";
+            }, null);
+            Console.WriteLine(string.Join("\n", komunikaty));
+            rez = ProgramFixture.Zapytanie("select rez_nr, rez_status, rez_mWydania, rez_start from zenvodor_wyp__rezerwacje where rez_pojazd=91001");
+            Assert.Equal(1, rez.Rows.Count);
+            Assert.Equal("12", rez.Rows[0]["rez_status"].ToString());
+            Assert.Equal("Biuro", rez.Rows[0]["rez_mWydania"].ToString());
+            Assert.Equal(od.ToString("yyyyMMdd") + "0900", rez.Rows[0]["rez_start"].ToString());
+        }
+
+        static bool WybierzPojazd(Form f, int id)
+        {
+            if (!(f is Program.pojazdy)) return false;
+            var dgv = ((Program.pojazdy)f).dgvPojazdy;
+            var wiersz = dgv.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["poj_id"].Value.ToString() == id.ToString());
+            if (wiersz == null) return false;
+            dgv.CurrentCell = wiersz.Cells["Symbol"];
+            ProgramFixture.Wywolaj(f, "btOK_Click", null, null);
+            return true;
+        }
+
+        [Fact]
+        public void NewReservationFromTheRentalTabComesBackInItsList()
+        {
+            Wypozyczalnia();
+            PojazdIKlient(91002);
+            var lista = new List<string>();
+            var pojazdy = new List<string>();
+            bool wybrana = false, zapisana = false;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                Polski();
+                var form = new Program.Form1();
+                form.Show();
+                Application.DoEvents();
+                var ribbon = ProgramFixture.Pole<Ribbon>(form, "ribbon1");
+                ribbon.ActiveTab = ribbon.Tabs.Cast<RibbonTab>().First(t => t.Text == "Wypożyczalnia");
+                Application.DoEvents();
+                var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvZleceniaLista");
+                dgv.CurrentCell = null;
+                ProgramFixture.Wywolaj(form, "ribbonButton8_Click", null, null); // "Popraw rezerwację" with none chosen: a new one
+                Application.DoEvents();
+                ProgramFixture.Wywolaj(form, "filtryRez"); // the list's filters and the list itself, as the tab fills them
+                ProgramFixture.Wywolaj(form, "tabela_rezerwacjeLista", "0");
+                foreach (DataGridViewRow w in dgv.Rows)
+                    lista.Add(w.Cells["poj_id"].Value + "|" + w.Cells["Klient"].Value + "|" + w.Cells["Rezerwacja"].Value);
+                ProgramFixture.Ustaw("tabelaRezerwacjeTypLista", "Lista pojazdów"); // the vehicle view of the same tab (rWypListaValranex)
+                ProgramFixture.Wywolaj(form, "tabela_rezerwacjeLista", "0");
+                foreach (DataGridViewRow w in dgv.Rows)
+                    pojazdy.Add(w.Cells["poj_id"].Value + "|" + w.Cells["Nr rej."].Value);
+                ProgramFixture.Ustaw("tabelaRezerwacjeTypLista", "Lista rezerwacji");
+                form.Close();
+            }, f =>
+            {
+                Console.WriteLine("okno " + f.GetType().Name + " " + f.Text);
+                if (WybierzPojazd(f, 91002) || WybierzKlienta(f, 91002)) return true;
+                if (f is Program.logowanie) { f.BeginInvoke(new Action(() => ProgramFixture.Wywolaj(f, "btZaloguj_Click", null, null))); return true; }
+                if (!(f is Program.Rezerwacja) || zapisana) return false;
+                if (!wybrana)
+                {
+                    wybrana = true;
+                    f.BeginInvoke(new Action(() => // outside the timer's tick: the client list is a dialog of its own
+                    {
+                        ProgramFixture.Wywolaj(f, "btOdbiorca_Click", null, null);
+                        ProgramFixture.Wywolaj(f, "btZapisz_Click", null, null);
+                        zapisana = true;
+                    }));
+                }
+                return true;
+            });
+            Console.WriteLine(string.Join("\n", komunikaty));
+            Console.WriteLine(string.Join("\n", lista));
+            Assert.Equal(1, ProgramFixture.Zapytanie("select rez_id from zenvodor_wyp__rezerwacje where rez_pojazd=91002 and rez_platnikid=91002").Rows.Count);
+            Assert.Contains(lista, w => w.StartsWith("91002|Klient 91002 sp. z o.o.|"));
+            Console.WriteLine(string.Join("\n", pojazdy));
+            Assert.Contains("91002|WX91002", pojazdy);
+        }
+
+        // The vehicle list as the tab's "Pojazdy" opens it: Dodaj opens an empty card, it is saved and the list finds it
+        // by its plate.
+        [Fact]
+        public void VehicleCardIsAddedFromTheList()
+        {
+            Wypozyczalnia();
+            string rej = "WZ" + DateTime.Now.ToString("HHmmss");
+            var znalezione = new List<string>();
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                Polski();
+                var lista = new Program.pojazdy { tryb = "pojazdy" };
+                lista.Show();
+                Application.DoEvents();
+                ProgramFixture.Wywolaj(lista, "tBtDodaj_Click", null, null);
+                foreach (DataGridViewRow w in lista.dgvPojazdy.Rows)
+                    znalezione.Add(w.Cells["Nr rej."].Value + "|" + w.Cells["Marka"].Value + "|" + w.Cells["Model"].Value);
+                lista.Close();
+            }, f =>
+            {
+                if (!(f is Program.pojazdyAdd)) return false;
+                var karta = (Program.pojazdyAdd)f;
+                if (karta.Tag != null) return true;
+                karta.Tag = "";
+                karta.BeginInvoke(new Action(() =>
+                {
+                    ProgramFixture.Pole<TextBox>(karta, "textSymbol").Text = "S" + rej;
+                    karta.textRej.Text = rej;
+                    karta.textMarka.Text = "Opel";
+                    karta.textModel.Text = "Astra";
+                    ProgramFixture.Pole<NumericUpDown>(karta, "nrCenaBrutto").Value = 150;
+                    ProgramFixture.Wywolaj(karta, "bt_zapisz_Click", null, null);
+                }));
+                return true;
+            });
+            Console.WriteLine(string.Join("\n", komunikaty));
+            Assert.Equal(new[] { rej + "|Opel|Astra" }, znalezione);
+            DataTable poj = ProgramFixture.Zapytanie("select poj_symbol, poj_model, poj_cenabrutto, poj_przeznaczenie from zenvodor_wyp_pojazdy where poj_nrrej='" + rej + "'");
+            Assert.Equal(1, poj.Rows.Count);
+            Assert.Equal("S" + rej, poj.Rows[0]["poj_symbol"].ToString());
+            Assert.Equal("Astra", poj.Rows[0]["poj_model"].ToString());
+            Assert.Equal(150m, Convert.ToDecimal(poj.Rows[0]["poj_cenabrutto"]));
+            Assert.Equal("Samochody", poj.Rows[0]["poj_przeznaczenie"].ToString());
+        }
+
+        // A contract to a reservation as the rental tab writes it (Umowa, filled from the reservation and its kind),
+        // then the contract list (Umowy, "umowy" mode) shows it.
+        [Fact]
+        public void ContractIsWrittenForAReservationAndListed()
+        {
+            Wypozyczalnia();
+            PojazdIKlient(91003);
+            Console.WriteLine(string.Join("\n", OknoRezerwacji(true, "91003", r =>
+            {
+                ProgramFixture.Wywolaj(r, "btOdbiorca_Click", null, null);
+                Daty(r, DateTime.Today.AddDays(10), 1);
+            }, f => WybierzKlienta(f, 91003))));
+            DataTable rez = ProgramFixture.Zapytanie("select rez_id, rez_nrpelny from zenvodor_wyp__rezerwacje where rez_pojazd=91003");
+            Assert.Equal(1, rez.Rows.Count);
+            string rezId = rez.Rows[0]["rez_id"].ToString();
+            var umowy = new List<string>();
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                Polski();
+                var u = new Program.Umowa { dodawanie = true };
+                u.lbRodzajUmowy.Text = "Doba";
+                u.lbRodzajFakturowania.Text = "";
+                u.lbZlecNrPelny.Text = "Rezerwacja nr: " + rez.Rows[0]["rez_nrpelny"];
+                u.textIdRezerwacja.Text = rezId;
+                u.textKhId.Text = "91003";
+                u.Show();
+                Application.DoEvents();
+                ProgramFixture.Wywolaj(u, "btZapisz_Click", null, null);
+
+                var lista = new Program.Umowy { tryb = "umowy", rezerwacjaId = rezId };
+                lista.Show();
+                Application.DoEvents();
+                foreach (DataGridViewRow w in lista.dgvUmowy.Rows)
+                    umowy.Add(string.Join("|", lista.dgvUmowy.Columns.Cast<DataGridViewColumn>().Select(c => c.Name + "=" + w.Cells[c.Index].Value)));
+                lista.Close();
+            });
+            Console.WriteLine(string.Join("\n", komunikaty));
+            Console.WriteLine(string.Join("\n", umowy));
+            DataTable umo = ProgramFixture.Zapytanie("select umo_id, umo_idKh, umo_nrpelny from zenvodor_wyp_umowy where umo_idRez=" + rezId);
+            Assert.Equal(1, umo.Rows.Count);
+            Assert.Equal("91003", umo.Rows[0]["umo_idKh"].ToString());
+            Assert.Equal(1, ProgramFixture.Zapytanie("select umof_id from zenvodor_wyp_umowyFv where umof_idumo=" + umo.Rows[0]["umo_id"]).Rows.Count);
+            Assert.Contains(umowy, w => w.Contains(umo.Rows[0]["umo_nrpelny"].ToString()));
+        }
+
+        [Fact]
+        public void ReservationWithoutClientIsNotSaved()
+        {
+            Wypozyczalnia();
+            PojazdIKlient(91005);
+            var komunikaty = OknoRezerwacji(true, "91005", r => Daty(r, DateTime.Today.AddDays(30), 1), null);
+            Assert.Contains("Wybierz kontrahenta", komunikaty);
+            Assert.Equal(0, ProgramFixture.Zapytanie("select rez_id from zenvodor_wyp__rezerwacje where rez_pojazd=91005").Rows.Count);
+        }
+
+        [Fact]
+        public void VehicleCardWithoutPlateIsNotSaved()
+        {
+            Wypozyczalnia();
+            string symbol = "BEZ" + DateTime.Now.ToString("HHmmss");
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                Polski();
+                var karta = new Program.pojazdyAdd { dodawanie = true };
+                karta.Show();
+                Application.DoEvents();
+                ProgramFixture.Pole<TextBox>(karta, "textSymbol").Text = symbol;
+                karta.textRej.Text = "";
+                ProgramFixture.Wywolaj(karta, "bt_zapisz_Click", null, null);
+                karta.Close();
+            });
+            Assert.Contains("Wypełnij pole", komunikaty);
+            Assert.Equal(0, ProgramFixture.Zapytanie("select poj_id from zenvodor_wyp_pojazdy where poj_symbol='" + symbol + "'").Rows.Count);
+        }
+    }
+}
