@@ -158,7 +158,8 @@ CREATE TABLE [dbo].[zenvodor_wyp__rezerwacje] (
 	[rez_zadatek] decimal(18,4) NULL,
 	[rez_zbiornikPo] int NULL,
 	[rez_zbiornikPrzed] int NULL,
-	[rez_zlId] bigint NULL
+	[rez_zlId] bigint NULL,
+	[rez_poprawa] datetime NULL DEFAULT getdate()
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp__rezerwacjePozycje] (
@@ -315,7 +316,7 @@ CREATE TABLE [dbo].[zenvodor_wyp__sl_rezstatus] (
 	[rezs_kR] int NULL,
 	[rezs_nazwa] nvarchar(255) NULL,
 	[rezs_przeznaczenie] nvarchar(255) NULL,
-	[rezs_statusglowny] int NULL
+	[rezs_statusglowny] nvarchar(255) NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp__sl_SMS] (
@@ -420,8 +421,8 @@ CREATE TABLE [dbo].[zenvodor_wyp__sl_zlecStatus] (
 
 CREATE TABLE [dbo].[zenvodor_wyp__Synchronizacja] (
 	[syn_id] int NOT NULL,
-	[syn_pojazdy] nvarchar(255) NULL,
-	[syn_rezerwacje] nvarchar(255) NULL
+	[syn_pojazdy] datetime NULL,
+	[syn_rezerwacje] datetime NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp__towary] (
@@ -763,7 +764,8 @@ CREATE TABLE [dbo].[zenvodor_wyp_pojazdy] (
 	[poj_w4] nvarchar(255) NULL,
 	[poj_wwwGps] nvarchar(255) NULL,
 	[poj_zastepcze] bit NULL,
-	[poj_zbiornik] decimal(18,4) NULL
+	[poj_zbiornik] decimal(18,4) NULL,
+	[poj_poprawa] datetime NULL DEFAULT getdate()
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp_pojazdyCenaInna] (
@@ -1097,7 +1099,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_SerZlecenia] (
 	[zl_przebieg] int NULL,
 	[zl_przeznaczenie] nvarchar(max) NULL,
 	[zl_rezerwacja] nvarchar(max) NULL,
-	[zl_rodzaj] nvarchar(max) NULL,
+	[zl_rodzaj] int NULL,
 	[zl_rok] int NULL,
 	[zl_smshist] nvarchar(max) NULL,
 	[zl_stanowiskoid] int NULL,
@@ -1540,15 +1542,15 @@ INSERT INTO [dbo].[zenvodor_wyp__sl_zlecRodzajPod] ([zlecrp_id], [zlecrp_symbol]
 (11, N'S', N'Standard', N'Standard', 255, 255, 255, 0, N'Samochody', 1),
 (21, N'S', N'Standard', N'Standard', 255, 255, 255, 0, N'Urządzenia', 1)
 INSERT INTO [dbo].[zenvodor_wyp__sl_rezstatus] ([rezs_id], [rezs_nazwa], [rezs_kR], [rezs_kG], [rezs_kB], [rezs_del], [rezs_statusglowny], [rezs_przeznaczenie], [rezs_kolejnosc]) VALUES
-(1, N'Rezerwacja', 255, 255, 255, 0, 1, N'', 1),
-(2, N'Wydany', 255, 255, 255, 0, 2, N'', 2),
-(3, N'Zwrócony', 255, 255, 255, 0, 3, N'', 3),
-(11, N'Rezerwacja', 255, 255, 255, 0, 1, N'Samochody', 1),
-(12, N'Wydany', 255, 255, 255, 0, 2, N'Samochody', 2),
-(13, N'Zwrócony', 255, 255, 255, 0, 3, N'Samochody', 3),
-(21, N'Rezerwacja', 255, 255, 255, 0, 1, N'Urządzenia', 1),
-(22, N'Wydany', 255, 255, 255, 0, 2, N'Urządzenia', 2),
-(23, N'Zwrócony', 255, 255, 255, 0, 3, N'Urządzenia', 3)
+(1, N'Rezerwacja', 255, 255, 255, 0, N'Rezerwacja', N'', 1),
+(2, N'Wydany', 255, 255, 255, 0, N'Wydany', N'', 2),
+(3, N'Zwrócony', 255, 255, 255, 0, N'Zwrócony', N'', 3),
+(11, N'Rezerwacja', 255, 255, 255, 0, N'Rezerwacja', N'Samochody', 1),
+(12, N'Wydany', 255, 255, 255, 0, N'Wydany', N'Samochody', 2),
+(13, N'Zwrócony', 255, 255, 255, 0, N'Zwrócony', N'Samochody', 3),
+(21, N'Rezerwacja', 255, 255, 255, 0, N'Rezerwacja', N'Urządzenia', 1),
+(22, N'Wydany', 255, 255, 255, 0, N'Wydany', N'Urządzenia', 2),
+(23, N'Zwrócony', 255, 255, 255, 0, N'Zwrócony', N'Urządzenia', 3)
 INSERT INTO [dbo].[zenvodor_wyp__sl_rezrodzaj] ([rezr_id], [rezr_nazwa], [rezr_kR], [rezr_kG], [rezr_kB], [rezr_del], [rezr_fakturowanie], [rezr_przeznaczenie]) VALUES
 (1, N'Doba', 255, 255, 255, 0, 0, N''),
 (11, N'Doba', 255, 255, 255, 0, 0, N'Samochody'),

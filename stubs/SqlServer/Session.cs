@@ -35,6 +35,7 @@ namespace SqlServerStandIn
             db.Open();
             database = string.IsNullOrEmpty(dbName) ? "master" : dbName;
             Exec("set sql_mode = 'MSSQL,NO_BACKSLASH_ESCAPES'");
+            Exec("set names utf8mb4 collate utf8mb4_polish_ci");
             Exec("create database if not exists `" + database.Replace("`", "``") + "` character set utf8mb4 collate utf8mb4_polish_ci");
             Exec("use `" + database.Replace("`", "``") + "`");
         }

@@ -307,6 +307,8 @@ namespace SqlServerStandIn
             { nodes.RemoveRange(nodes.Count - 2, 2); nodes.AddRange(P("() values ()")); }
             if (first == "delete" && nodes.Count > 1 && !nodes[1].Is("from") && (nodes.Count < 3 || !nodes[2].Is("from"))) nodes.Insert(1, Node.Tok(TokKind.Word, "from"));
             if (ddl) nodes = Ddl(nodes);
+            // a new database takes the Polish collation of the program's server (Polish_CI_AS)
+            if (first == "create" && nodes.Count == 3 && nodes[1].Is("database")) nodes.AddRange(P("character set utf8mb4 collate utf8mb4_polish_ci"));
             return TSql.Text(nodes);
         }
 

@@ -62,13 +62,14 @@ namespace Enterprise.Tests
             {
                 try
                 {
+                    var earlier = new HashSet<Form>(Application.OpenForms.Cast<Form>());
                     var form = new SerwisKonwersja.Form1();
                     form.Show();
                     Application.DoEvents();
                     var timer = new System.Windows.Forms.Timer { Interval = 200 };
                     timer.Tick += (s, e) =>
                     {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form && !f.InvokeRequired).ToList())
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form && !earlier.Contains(f) && !f.InvokeRequired).ToList())
                         {
                             var combo = Controls(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
                             if (combo != null)

@@ -412,9 +412,9 @@ namespace Program
                     cbUzytkownik.Text = dgvNaglowek.Rows[0].Cells["zl_handlowiec"].FormattedValue.ToString();
                     cbMechanik.Text = dgvNaglowek.Rows[0].Cells["zl_mechanik"].FormattedValue.ToString();
                     textZlTelefon.Text = dgvNaglowek.Rows[0].Cells["zl_telefon"].FormattedValue.ToString().Trim();
-                    cbStatus.SelectedValue = dgvNaglowek.Rows[0].Cells["zl_status"].FormattedValue.ToString();
-                    cbZlecRodzaj.SelectedValue = dgvNaglowek.Rows[0].Cells["zl_rodzaj"].FormattedValue.ToString();
-                    cbZlecPodTyp.SelectedValue = dgvNaglowek.Rows[0].Cells["zl_podtyp"].FormattedValue.ToString();
+                    cbStatus.SelectedValue = dgvNaglowek.Rows[0].Cells["zl_status"].Value;
+                    cbZlecRodzaj.SelectedValue = dgvNaglowek.Rows[0].Cells["zl_rodzaj"].Value;
+                    cbZlecPodTyp.SelectedValue = dgvNaglowek.Rows[0].Cells["zl_podtyp"].Value;
                     try
                     {
                         if (dgvNaglowek.Rows[0].Cells["zl_odNetto"].FormattedValue.ToString() == "True")
@@ -432,7 +432,7 @@ namespace Program
                     }
                     try
                     {
-                        cbKategoria.SelectedValue = dgvNaglowek.Rows[0].Cells["zl_katid"].FormattedValue.ToString();
+                        cbKategoria.SelectedValue = dgvNaglowek.Rows[0].Cells["zl_katid"].Value;
                         if(cbKategoria.SelectedValue==null) cbKategoria.SelectedValue = 1;
                     }
                     catch
@@ -441,7 +441,7 @@ namespace Program
                     }
                     try
                     {
-                        cbStanowiska.SelectedValue = dgvNaglowek.Rows[0].Cells["zl_stanowiskoid"].FormattedValue.ToString();
+                        cbStanowiska.SelectedValue = dgvNaglowek.Rows[0].Cells["zl_stanowiskoid"].Value;
                     }
                     catch { }
 

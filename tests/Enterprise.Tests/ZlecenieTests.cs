@@ -1,0 +1,306 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // Service orders: the order window (Zlecenie) as the SerwisGT tab opens it, its edit from the list, and the small
+    // order forms (status change, work time).
+    [Collection("Program")]
+    public class ZlecenieTests
+    {
+        static int licznik = Environment.TickCount % 100000 * 10;
+
+        static string Klient()
+        {
+            int id = ++licznik;
+            string symbol = "KL" + id;
+            ProgramFixture.Zapytanie("insert into zenvodor_wyp__kontrahenci (kh_id, kh_symbol, kh_nazwa, kh_nazwapelna, kh_miasto, kh_Ulica, kh_telefon, kh_email, kh_nip, kh_zablokowany) values ("
+                + id + ", '" + symbol + "', 'Klient " + id + "', 'Klient " + id + " sp. z o.o.', 'Kraków', 'Długa 1', '600100" + id % 1000 + "', 'k" + id + "@example.com', '', 0)");
+            return symbol;
+        }
+
+        // the program is made for Polish Windows: dates "yyyy-MM-dd", decimal comma (Mono's pl-PL writes dates dd.MM.yyyy)
+        static void Przygotuj()
+        {
+            var pl = (System.Globalization.CultureInfo)new System.Globalization.CultureInfo("pl-PL").Clone();
+            pl.DateTimeFormat.ShortDatePattern = "yyyy-MM-dd";
+            pl.DateTimeFormat.DateSeparator = "-";
+            System.Threading.Thread.CurrentThread.CurrentCulture = pl;
+            ProgramFixture.Ustaw("programWybrany", "SerwisGT");
+            ProgramFixture.Ustaw("programWybranyPrzeznaczenie", "Samochody");
+            ProgramFixture.Ustaw("ProgramSymbolZlec", "");
+        }
+
+        // the client list the order window opens: the client's row is picked and confirmed, as a user does
+        static Func<Form, bool> WybierzKlienta(string symbol)
+        {
+            return f =>
+            {
+                if (!(f is Program.kontrahenci k)) return false;
+                var dgv = ProgramFixture.Pole<DataGridView>(k, "dgvKH");
+                DataGridViewRow r = dgv.Rows.Cast<DataGridViewRow>().FirstOrDefault(w => w.Cells["Symbol"].Value?.ToString() == symbol);
+                if (r == null) return false;
+                dgv.CurrentCell = r.Cells["Symbol"];
+                k.DialogResult = DialogResult.OK;
+                return true;
+            };
+        }
+
+        static void Klik(object okno, string handler)
+        {
+            ProgramFixture.Wywolaj(okno, handler, null, EventArgs.Empty);
+        }
+
+        // a new order as Form1's "Nowe zlecenie" opens it: client picked, `wypelnij` fills the rest, "Zapisz"
+        static string NoweZlecenie(string symbol, Action<Program.Zlecenie> wypelnij, List<string> komunikaty = null, Func<Form, bool> okna = null)
+        {
+            string zlId = null;
+            var k = ProgramFixture.NaWatkuOkien(() =>
+            {
+                Przygotuj();
+                var z = new Program.Zlecenie();
+                z.Show();
+                Application.DoEvents();
+                if (symbol != null) Klik(z, "btOdbiorca_Click");
+                wypelnij?.Invoke(z);
+                Klik(z, "btZapisz_Click");
+                zlId = z.DialogResult == DialogResult.OK ? z.zl_id : null;
+                z.Dispose();
+            }, f => symbol != null && WybierzKlienta(symbol)(f) || okna != null && okna(f));
+            komunikaty?.AddRange(k);
+            return zlId;
+        }
+
+        [Fact]
+        public void NoweZlecenieZapisaneZOknaWracaNaListeSerwisu()
+        {
+            string symbol = Klient();
+            string zlId = NoweZlecenie(symbol, z => z.rZgloszenieKlienta.Text = "Wymiana klocków " + symbol);
+            Assert.NotNull(zlId);
+            DataTable zapis = ProgramFixture.Zapytanie("select zl_kontrahentSymbol, zl_zgloszenieklienta, zl_program from zenvodor_wyp_SerZlecenia where zl_id=" + zlId);
+            Assert.Equal(1, zapis.Rows.Count);
+            Assert.Equal(symbol, zapis.Rows[0]["zl_kontrahentSymbol"].ToString());
+            Assert.Equal("SerwisGT", zapis.Rows[0]["zl_program"].ToString());
+
+            // the SerwisGT list of the main window, filters cleared ("Wyczyść"), reads it back
+            DataTable lista = null;
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                Przygotuj();
+                var f = new Program.Form1();
+                typeof(Program.Form1).GetField("polacz", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, ProgramFixture.Polaczenie);
+                ProgramFixture.Wywolaj(f, "filtryZlec");
+                Klik(f, "btSzukajZlecCzysc_Click");
+                foreach (string n in new[] { "dtZlecOd", "dtZlecDo" }) { IntPtr uchwyt = ProgramFixture.Pole<DateTimePicker>(f, n).Handle; }
+                ProgramFixture.Wywolaj(f, "TabelaSerwisZlecenia", zlId);
+                lista = (DataTable)ProgramFixture.Pole<DataGridView>(f, "dgvSerwisGt").DataSource;
+                f.Dispose();
+            });
+            DataRow wiersz = lista.Rows.Cast<DataRow>().Single(r => r["zl_id"].ToString() == zlId);
+            Assert.StartsWith("Klient", wiersz["Klient"].ToString());
+            Assert.Contains("Wymiana klocków", wiersz["Zgłoszenie"].ToString());
+        }
+
+        [Fact]
+        public void ZlecenieBezKlientaNieJestZapisane()
+        {
+            var komunikaty = new List<string>();
+            string opis = "Bez klienta " + (++licznik);
+            string zlId = NoweZlecenie(null, z => z.rZgloszenieKlienta.Text = opis, komunikaty);
+            Assert.Null(zlId);
+            Assert.Contains("Wybierz Klienta", komunikaty);
+            Assert.Equal(0, ProgramFixture.Zapytanie("select zl_id from zenvodor_wyp_SerZlecenia where zl_zgloszenieklienta='" + opis + "'").Rows.Count);
+        }
+
+        static int Towar(string ean)
+        {
+            int tw = ++licznik;
+            ProgramFixture.Zapytanie("insert into zenvodor_wyp__towary (tw_id, tw_symbol, tw_nazwa, tw_opis, tw_rodzaj, tw_jm, tw_cenaNetto, tw_cenaBrutto, tw_cenaNettoEwidencyjna, tw_vatid, tw_kodKreskowy1, tw_del, tw_aktywny) values ("
+                + tw + ", 'FILTR" + tw + "', 'Filtr oleju " + tw + "', '', 1, 'szt.', 100, 123, 60, 1000, '" + ean + "', 0, 1)");
+            return tw;
+        }
+
+        [Fact]
+        public void TowarZListyZIlosciaIRabatemZapisanyJakoPozycjaZlecenia()
+        {
+            int tw = Towar("");
+            string zlId = NoweZlecenie(Klient(), z =>
+            {
+                // "Dodaj towar": the goods list, then the quantity and discount window
+                Klik(z, "btTowarDodaj_Click");
+            }, null, f =>
+            {
+                if (f is Program.Towary t)
+                {
+                    var dgv = ProgramFixture.Pole<DataGridView>(t, "dgvKH");
+                    DataGridViewRow r = dgv.Rows.Cast<DataGridViewRow>().FirstOrDefault(w => w.Cells["tw_id"].Value?.ToString() == tw.ToString());
+                    if (r == null) return false;
+                    dgv.CurrentCell = r.Cells["Symbol"];
+                    t.DialogResult = DialogResult.OK;
+                    return true;
+                }
+                if (f is Program.TowarWstaw w)
+                {
+                    w.ilosc.Value = 2;
+                    w.rabat.Value = 10;
+                    Klik(w, "btZapisz_Click");
+                    return true;
+                }
+                return false;
+            });
+            Assert.NotNull(zlId);
+            DataTable poz = ProgramFixture.Zapytanie("select zlp_twid, zlp_ilosc, zlp_rabat, zlp_cenaBruttoPo, zlp_wartoscBrutto from zenvodor_wyp_SerZleceniaPozycje where zlp_zlid=" + zlId);
+            Assert.Equal(1, poz.Rows.Count);
+            Assert.Equal(tw.ToString(), poz.Rows[0]["zlp_twid"].ToString());
+            Assert.Equal(2m, Convert.ToDecimal(poz.Rows[0]["zlp_ilosc"]));
+            Assert.Equal(10m, Convert.ToDecimal(poz.Rows[0]["zlp_rabat"]));
+            Assert.Equal(110.70m, Convert.ToDecimal(poz.Rows[0]["zlp_cenaBruttoPo"]));
+            Assert.Equal(221.40m, Convert.ToDecimal(poz.Rows[0]["zlp_wartoscBrutto"]));
+            Assert.Equal(221.40m, Convert.ToDecimal(ProgramFixture.Zapytanie("select zl_wartoscTowaryB from zenvodor_wyp_SerZlecenia where zl_id=" + zlId).Rows[0][0]));
+        }
+
+        [Fact]
+        public void KodKreskowyWWersjiStandardNieDodajePozycji()
+        {
+            string ean = "590" + (++licznik);
+            Towar(ean);
+            int wiersze = -1;
+            string zlId = NoweZlecenie(Klient(), z =>
+            {
+                z.textKodKreskowy.Text = ean;
+                ProgramFixture.Wywolaj(z, "textKodKreskowy_KeyDown", z.textKodKreskowy, new KeyEventArgs(Keys.Return));
+                wiersze = z.dgvTowary.Rows.Count;
+            });
+            // reading a bar code is a PRO option: the Standard edition (this licence) adds nothing
+            Assert.Equal(0, wiersze);
+            Assert.NotNull(zlId);
+            Assert.Equal(0, ProgramFixture.Zapytanie("select zlp_id from zenvodor_wyp_SerZleceniaPozycje where zlp_zlid=" + zlId).Rows.Count);
+        }
+
+        [Fact]
+        public void PoprawaZleceniaZListyZapisujeZmianyWTymSamymZleceniu()
+        {
+            string symbol = Klient();
+            string zlId = NoweZlecenie(symbol, z => z.rZgloszenieKlienta.Text = "Stuki w zawieszeniu");
+            Assert.NotNull(zlId);
+
+            DialogResult wynik = DialogResult.None;
+            string wczytane = null;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                Przygotuj();
+                // classZlecenieEdytuj is internal to the program: Form1's "Popraw" calls it so
+                object edycja = Activator.CreateInstance(typeof(Program.Form1).Assembly.GetType("Program.classZlecenieEdytuj"));
+                wynik = (DialogResult)ProgramFixture.Wywolaj(edycja, "zleceniePopraw", zlId, false, false, false, false);
+            }, f =>
+            {
+                if (!(f is Program.Zlecenie z)) return false;
+                if (wczytane != null) return true;
+                wczytane = ProgramFixture.Pole<Label>(z, "lbSymbol").Text;
+                // the save runs after this tick, so the windows it opens are answered too
+                z.BeginInvoke(new Action(() =>
+                {
+                    ProgramFixture.Pole<RichTextBox>(z, "rOpisSerwisu").Text = "Wymieniono łącznik stabilizatora";
+                    Klik(z, "btZapisz_Click");
+                    if (z.Visible) z.Close();
+                }));
+                return true;
+            });
+            Console.WriteLine(string.Join("\n", komunikaty));
+            Assert.Equal(DialogResult.OK, wynik);
+            Assert.Equal(symbol, wczytane);
+            DataTable zapis = ProgramFixture.Zapytanie("select zl_opisserwisu, zl_zgloszenieklienta, zl_kontrahentSymbol from zenvodor_wyp_SerZlecenia where zl_kontrahentSymbol='" + symbol + "'");
+            Assert.Equal(1, zapis.Rows.Count);
+            Assert.Equal("Wymieniono łącznik stabilizatora", zapis.Rows[0]["zl_opisserwisu"].ToString());
+            Assert.Equal("Stuki w zawieszeniu", zapis.Rows[0]["zl_zgloszenieklienta"].ToString());
+        }
+
+        [Fact]
+        public void ZlecenieNaTrasieWidaneNaMapieTrasyPracownika()
+        {
+            string mechanik = "Trasa" + (++licznik);
+            ProgramFixture.Zapytanie("insert into zenvodor_wyp__sl_mechnik (rezm_id, rezm_nazwisko, rezm_imie, rezm_del, rezm_oddzial) values (" + licznik + ", '" + mechanik + "', 'Ewa', 0, '')");
+            var dzien = new DateTime(2025, 3, 14);
+            string zlId = NoweZlecenie(Klient(), z =>
+            {
+                // "Trasa": the order goes to a worker's route of the day, the address from the client
+                z.chTrasa.Checked = true;
+                ProgramFixture.Wywolaj(z, "chTrasa_MouseClick", z.chTrasa, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                z.dtTrasa.Value = dzien;
+                z.cbTrasaPracownik.Text = mechanik + " Ewa";
+            });
+            Assert.NotNull(zlId);
+
+            List<string> adresy = null;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                Przygotuj();
+                var mapa = new Program.zlecenieMapaTrasa();
+                mapa.Show();
+                Application.DoEvents();
+                ProgramFixture.Pole<DateTimePicker>(mapa, "dtTrasa").Value = dzien;
+                mapa.cbTrasaPracownik.SelectedIndex = mapa.cbTrasaPracownik.FindStringExact(mechanik + " Ewa");
+                adresy = ProgramFixture.Pole<DataGridView>(mapa, "dgvTrasa").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["zl_id"].Value?.ToString() == zlId).Select(r => r.Cells["Adres"].Value.ToString()).ToList();
+                mapa.Close();
+            });
+            Console.WriteLine(string.Join("\n", komunikaty));
+            Assert.Equal(new[] { "Kraków, Długa 1" }, adresy);
+        }
+
+        [Fact]
+        public void ZmianaStatusuZaznaczonychZlecen()
+        {
+            string zlId = NoweZlecenie(Klient(), null);
+            Assert.NotNull(zlId);
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                Przygotuj();
+                var okno = new Program.zlecenieZmienStatus();
+                okno.id = "-909, " + zlId;
+                okno.Show();
+                Application.DoEvents();
+                ProgramFixture.Pole<ComboBox>(okno, "cbStatus").Text = "Wykonane";
+                Klik(okno, "btZapisz_Click");
+            });
+            Assert.Empty(komunikaty);
+            Assert.Equal("Wykonane", ProgramFixture.Zapytanie("select zlecs_nazwa from zenvodor_wyp_SerZlecenia inner join zenvodor_wyp__sl_zlecstatus on zl_status=zlecs_id where zl_id=" + zlId).Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void CzasPracyDoZleceniaDodanyIOdrzuconyGdyKoniecPrzedPoczatkiem()
+        {
+            string zlId = NoweZlecenie(Klient(), null);
+            Assert.NotNull(zlId);
+            string mechanik = "Nowak" + (++licznik);
+            ProgramFixture.Zapytanie("insert into zenvodor_wyp__sl_mechnik (rezm_id, rezm_nazwisko, rezm_imie, rezm_del, rezm_oddzial) values (" + licznik + ", '" + mechanik + "', 'Adam', 0, '')");
+            string razem = null;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                Przygotuj();
+                var okno = new Program.zlecenieCzasPracy();
+                okno.id = zlId;
+                okno.Show();
+                Application.DoEvents();
+                ProgramFixture.Pole<ComboBox>(okno, "cbPracownik").Text = mechanik + " Adam";
+                ProgramFixture.Pole<TextBox>(okno, "textTyp").Text = "Naprawa";
+                ProgramFixture.Pole<DateTimePicker>(okno, "dtStart").Value = new DateTime(2024, 5, 6, 8, 0, 0);
+                ProgramFixture.Pole<DateTimePicker>(okno, "dtStop").Value = new DateTime(2024, 5, 6, 10, 30, 0);
+                Klik(okno, "btDodaj_Click");
+                ProgramFixture.Pole<DateTimePicker>(okno, "dtStop").Value = new DateTime(2024, 5, 6, 7, 0, 0);
+                Klik(okno, "btDodaj_Click");
+                razem = ProgramFixture.Pole<Label>(okno, "laRazem").Text;
+            });
+            Assert.Equal(new[] { "Czas zakończenia musi być późniejszy od rozpoczęcia" }, komunikaty);
+            DataTable czas = ProgramFixture.Zapytanie("select zcp_pracownik, zcp_typ from zenvodor_wyp_ZleceniaCzasPracy where zcp_zl_id=" + zlId);
+            Assert.Equal(1, czas.Rows.Count);
+            Assert.Equal(mechanik + " Adam", czas.Rows[0]["zcp_pracownik"].ToString());
+            Assert.Equal("Naprawa", czas.Rows[0]["zcp_typ"].ToString());
+            Assert.Equal("Razem godzin: 2,50", razem);
+        }
+    }
+}
