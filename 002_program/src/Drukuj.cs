@@ -14,11 +14,7 @@ using System.Xml.Linq;
 using System.IO;
 using System.Data;
 
-using smsapi.api;
-using smsapi.api.response;
-using smsapi.api.action;
 using Pechkin;
-using Pechkin.Synchronized;
 using System.Diagnostics.Contracts;
 namespace Program
 {

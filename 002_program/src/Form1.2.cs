@@ -4,7 +4,6 @@ namespace Program
     using DevComponents.DotNetBar.Schedule;
     using Microsoft.Win32;
     using MySql.Data.MySqlClient;
-    using PosnetThermalLibrary;
     using System;
     using System.Data;
     using System.Data.SqlClient;

@@ -13,7 +13,6 @@ using System.Collections.Generic;
 
 
 using Pechkin;
-using Pechkin.Synchronized;
 using DevComponents.DotNetBar;
 
 namespace Program

@@ -11,7 +11,6 @@ namespace Program
     using System.ComponentModel.Design;
     using Microsoft.Win32;
     using System.Net;
-    using PosnetThermalLibrary;
 
     /// <summary>Glowna klasa programu. Przyjmuje polecenia i zarzadza pozostalymi klasami</summary>    
     public partial class Form1 : Form

@@ -15,10 +15,8 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.ServiceModel;
 using System.ServiceModel.Description;
-using smsapi;
 using System.Data.OleDb;
 using Pechkin;
-using PosnetThermalLibrary;
 
 namespace Program
 {

@@ -6,7 +6,6 @@ using MySql.Data;
 using MySql.Data.MySqlClient;
 using System.Drawing.Printing;
 using System.IO.Ports;
-using smsapi;
 using Pechkin;
 using Microsoft.Win32;
 

@@ -6,14 +6,9 @@ using System.Data.SqlClient;
 
 using System.Linq;
 using System.Net.Mail;
-using smsapi.Api;
-using smsapi.Api.Response;
 using System.Runtime.InteropServices;
 using MySql.Data.MySqlClient;
-using PosnetThermalLibrary.Receipts;
-using PosnetThermalLibrary;
 using Pechkin;
-using Pechkin.Synchronized;
 
 namespace Program
 {

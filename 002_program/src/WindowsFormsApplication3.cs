@@ -4,17 +4,13 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
-using PosnetThermalLibrary;
 using System.ServiceModel;
 using System.Data;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Microsoft.Reporting.WinForms;
 using Pechkin;
-using Pechkin.Synchronization;
-using DirectX.Capture;
 using System.Data.OleDb;
 using MySql.Data.MySqlClient;
 

@@ -14,11 +14,6 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Mail;
 using System.Net.Security;
-using PosnetThermalPrinter;
-using PosnetThermalPrinter.Printers;
-using PosnetThermalPrinter.Printers.Interfaces;
-using PosnetThermalPrinter.Printers.Instructions;
-using PosnetThermalPrinter.Printers.Instructions.Bih;
 using System.Net.NetworkInformation;
 
 namespace Program

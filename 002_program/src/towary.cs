@@ -10,7 +10,6 @@ using System.Data.SqlClient;
 using System.Threading;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
-using PosnetThermalLibrary;
 
 
 namespace Program    

@@ -80,5 +80,3 @@ namespace Pechkin
 }
 
 // Namespaces the code imports from Pechkin; no type of them is called.
-namespace Pechkin.Synchronized { internal static class Znacznik { } }
-namespace Pechkin.Synchronization { internal static class Znacznik { } }

@@ -71,14 +71,3 @@ namespace pl.certech.PosnetThermalLibrary
 }
 
 // Namespaces the code imports from the printer libraries; no type of them is called.
-namespace PosnetThermalLibrary { internal static class Znacznik { } }
-namespace PosnetThermalLibrary.Commands { internal static class Znacznik { } }
-namespace PosnetThermalLibrary.Enums { internal static class Znacznik { } }
-namespace PosnetThermalLibrary.Posnet { internal static class Znacznik { } }
-namespace PosnetThermalLibrary.Posnet.Commands { internal static class Znacznik { } }
-namespace PosnetThermalLibrary.Receipts { internal static class Znacznik { } }
-namespace PosnetThermalPrinter { internal static class Znacznik { } }
-namespace PosnetThermalPrinter.Printers { internal static class Znacznik { } }
-namespace PosnetThermalPrinter.Printers.Interfaces { internal static class Znacznik { } }
-namespace PosnetThermalPrinter.Printers.Instructions { internal static class Znacznik { } }
-namespace PosnetThermalPrinter.Printers.Instructions.Bih { internal static class Znacznik { } }

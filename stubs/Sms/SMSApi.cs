@@ -63,13 +63,3 @@ namespace SMSApi.Api.Response
 }
 
 // Namespaces the code imports from other SMS gateway libraries (smsapi, SerwerSMS.pl); no type of them is called.
-namespace smsapi { internal static class Znacznik { } }
-namespace smsapi.Api { internal static class Znacznik { } }
-namespace smsapi.Api.Response { internal static class Znacznik { } }
-namespace smsapi.api { internal static class Znacznik { } }
-namespace smsapi.api.action { internal static class Znacznik { } }
-namespace smsapi.api.response { internal static class Znacznik { } }
-namespace smsapi.exception { internal static class Znacznik { } }
-namespace smsapi.org.api { internal static class Znacznik { } }
-namespace smsapi.pl { internal static class Znacznik { } }
-namespace SerwerSmsEu { internal static class Znacznik { } }

@@ -7,10 +7,8 @@ using System.Drawing.Printing;
 using System.Globalization;
 using System.Runtime.Serialization.Json;
 using System.Windows.Forms;
-using PosnetThermalLibrary;
 using DevComponents.DotNetBar;
 using DevComponents.Schedule.Model;
-using smsapi;
 namespace Program
 {
 	public partial class fv : Form

@@ -11,10 +11,8 @@ using System.Xml.Linq;
 using System.Globalization;
 using System.Data.OleDb;
 using System.Net.Mail;
-using PosnetThermalLibrary;
 using System.Xml.Serialization;
 using System.ServiceModel;
-using smsapi;
 
 using Sql = MySql.Data.MySqlClient;
 using SqlType = System.Data.SqlDbType;

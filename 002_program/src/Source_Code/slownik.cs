@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using MySql.Data;
 using System.Runtime.Serialization.Json;
 using Pechkin;
-using Pechkin.Synchronized;
 using System.ServiceModel;
 using Microsoft.Win32;
 using System.Linq;

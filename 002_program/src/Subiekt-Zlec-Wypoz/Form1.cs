@@ -19,9 +19,7 @@ using System.Data;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ServiceModel.Channels;
-using smsapi;
 using System.Web;
-using PosnetThermalLibrary;
 using Pechkin;
 
 

@@ -14,7 +14,6 @@ using DevComponents.DotNetBar.Schedule;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using MySql.Data.MySqlClient;
-using smsapi.api;
 using System.Drawing.Printing;
 
 namespace Program

@@ -18,14 +18,11 @@ using System.Drawing.Imaging; //flaga
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using MySql.Data.MySqlClient;
-using PosnetThermalLibrary;
 using DevComponents;
 using System.Xml.Serialization;
 using System.Security;
 using System.Xml.Linq;
 using System.CodeDom.Compiler;
-using smsapi;
-using smsapi.exception;
 
 namespace Program {
 	public partial class Form1 : Form {

@@ -9,8 +9,6 @@ using Microsoft.Win32;
 using System.IO;
 using System.Management;
 using DevComponents.DotNetBar;
-using SerwerSmsEu;
-using PosnetThermalLibrary;
 using System.Runtime.Serialization.Json;
 using System.ServiceModel.Web;
 

@@ -9,7 +9,6 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Diagnostics;
-using PosnetThermalLibrary;
 
 namespace Program
 {

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using DevComponents.DotNetBar.Schedule;
 using MySql.Data.MySqlClient;
-using PosnetThermalLibrary;
 using Timer = System.Windows.Forms.Timer;
 
 namespace Program

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO.Ports;
 using System.Windows.Forms;
-using PosnetThermalLibrary;
 
 namespace Program
 {
@@ -57,12 +56,12 @@ namespace Program
             if (oknoKh.DialogResult == DialogResult.OK)
             {
                 textKhId.Text = oknoKh.dgvKH["kh_id", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
-                lbSymbol.Text = oknoKh.dgvKH["symbol", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
-                lbNazwa.Text = oknoKh.dgvKH["nazwa", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
-                lbMiasto.Text = oknoKh.dgvKH["miejscowosc", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
-                lbUlica.Text = oknoKh.dgvKH["ulica", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
-                textTelefon.Text = oknoKh.dgvKH["telefon", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
-                textEmail.Text = oknoKh.dgvKH["e-mail", oknoKh.dgvKH.CurrentRow.Index].Value.ToString().Trim().Replace(Environment.NewLine, "; ").TrimEnd(';');
+                lbSymbol.Text = oknoKh.dgvKH["Symbol", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
+                lbNazwa.Text = oknoKh.dgvKH["Nazwa", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
+                lbMiasto.Text = oknoKh.dgvKH["Miejscowosc", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
+                lbUlica.Text = oknoKh.dgvKH["Ulica", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
+                textTelefon.Text = oknoKh.dgvKH["Telefon", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
+                textEmail.Text = oknoKh.dgvKH["E-mail", oknoKh.dgvKH.CurrentRow.Index].Value.ToString().Trim().Replace(Environment.NewLine, "; ").TrimEnd(';');
                 lbNip.Text = oknoKh.dgvKH["NIP", oknoKh.dgvKH.CurrentRow.Index].Value.ToString();
 
                 wczytajRabaty(textKhId.Text);

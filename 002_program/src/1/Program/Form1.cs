@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar;
 using MySql.Data.MySqlClient;
-using PosnetThermalLibrary;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -12,7 +12,6 @@ using System.Security.Cryptography;
 using System.Threading;
 using Microsoft.Win32;
 using System.Data.Sql;
-using smsapi.pl;
 
 
 

@@ -13,7 +13,6 @@ using DevComponents.DotNetBar;
 using MySql.Data.MySqlClient;
 using System.Diagnostics;
 using System.Security.Cryptography;
-using PosnetThermalLibrary;
 using DevComponents.DotNetBar.Schedule;
 using System.Drawing.Drawing2D;
 

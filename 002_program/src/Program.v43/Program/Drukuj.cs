@@ -13,7 +13,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.ServiceModel;
-using PosnetThermalLibrary;
 
 namespace Program
 {

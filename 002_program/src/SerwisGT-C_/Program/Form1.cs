@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Runtime.Serialization.Json;
-using smsapi;
 using System.Net.Mail;
 using DevComponents.DotNetBar.Schedule;
 using System.ServiceModel;

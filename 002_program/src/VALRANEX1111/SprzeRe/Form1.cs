@@ -7,7 +7,6 @@ using System.Net;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading;
-using PosnetThermalLibrary;
 namespace Program
 {
     public partial class Form1 : Form

@@ -6,9 +6,7 @@ using DevComponents.DotNetBar;
 using MySql.Data.MySqlClient;
 using System.Data.SqlClient;
 using System.IO.Ports;
-using PosnetThermalLibrary.Commands;
 using System.Net.Mail;
-using PosnetThermalLibrary;
 
 namespace Program
 {

@@ -9,7 +9,6 @@ using System.Net.Mail;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using DevComponents.DotNetBar;
-using PosnetThermalLibrary;
 using System.Globalization;
 using DevComponents.DotNetBar.Controls;
 using Pechkin;

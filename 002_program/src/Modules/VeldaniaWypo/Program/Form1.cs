@@ -14,10 +14,8 @@ using DevComponents.Schedule.Model;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Schedule;
 using Microsoft.Win32;
-using smsapi.org.api;
 using System.Xml.Linq;
 using Pechkin;
-using Pechkin.Synchronized;
 using System.Security;
 namespace Program
 {

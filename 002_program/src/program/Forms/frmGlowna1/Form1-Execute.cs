@@ -4,8 +4,6 @@ using System.Linq;
 using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
-using PosnetThermalLibrary;
-using smsapi;
 using System.Xml.Serialization;
 using MySql.Data.MySqlClient;
 using DevComponents.DotNetBar;

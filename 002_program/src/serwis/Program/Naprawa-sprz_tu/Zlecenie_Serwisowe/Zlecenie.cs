@@ -22,8 +22,6 @@ using System.Linq;
 
 
 
-using PosnetThermalLibrary.Posnet;
-using PosnetThermalLibrary.Posnet.Commands;
 
 
 
