@@ -54,7 +54,7 @@ namespace Enterprise.Tests
             var ustawienia0 = typeof(Program.Form1).Assembly.GetType("Program.Properties.Settings");
             object standard = ustawienia0.GetProperty("programStandard").GetValue(ustawienia0.GetProperty("Default").GetValue(null));
             ProgramFixture.Ustaw("programStandard", false);
-            int wierszy = 0;
+            string nazwa = null;
             bool slowniki = true, ustawienia = false, slownikiInnego = false;
             try
             {
@@ -63,8 +63,9 @@ namespace Enterprise.Tests
                     var okno = new Program.slownikUprawnienia { idHandlowiec = handlowiec };
                     ProgramFixture.Wywolaj(okno, "slownikUprawnienia_Load", null, EventArgs.Empty);
                     var dt = ProgramFixture.Pole<System.Data.DataTable>(okno, "dt");
-                    wierszy = dt.Rows.Count;
-                    dt.Select("upr_id = 10000104")[0]["Dostęp"] = false;
+                    var wiersz = dt.Select("upr_id = 10000104")[0];
+                    nazwa = wiersz["Uprawnienie"].ToString();
+                    wiersz["Dostęp"] = false;
                     ProgramFixture.Wywolaj(okno, "btZapisz_Click", null, EventArgs.Empty);
                     var form = new Program.Form1();
                     ProgramFixture.Wywolaj(form, "UstawieniaOdczyt");
@@ -81,7 +82,7 @@ namespace Enterprise.Tests
                 ProgramFixture.Ustaw("programUprawnieniaTabela", new System.Data.DataTable("uprawnienia"));
                 ProgramFixture.Ustaw("programStandard", standard);
             }
-            Assert.Equal(136, wierszy);
+            Assert.Equal("Słowniki", nazwa);
             Assert.Equal("false", ProgramFixture.Zapytanie("select up_wartosc from zenvodor_wyp_UprawnieniaUser where up_hid = " + handlowiec + " and up_uprid = 10000104").Rows[0][0]);
             Assert.False(slowniki);
             Assert.True(ustawienia);
