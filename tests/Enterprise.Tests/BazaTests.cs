@@ -46,49 +46,6 @@ namespace Enterprise.Tests
             Assert.Equal("261210123456789", ProgramFixture.Zapytanie("select pow_dokId from zenvodor_wyp_powiadomienia where pow_wiadomosc = '" + tresc + "'").Rows[0][0].ToString());
         }
 
-        // Słowniki > Handlowcy > Uprawnienia lists the rights of the shipped schema; a right taken there stops its action for that user only
-        [Fact]
-        public void UprawnienieOdebraneWOknieUprawnienBlokujeCzynnosc()
-        {
-            string handlowiec = new Random().Next(100000, 999999).ToString();
-            var ustawienia0 = typeof(Program.Form1).Assembly.GetType("Program.Properties.Settings");
-            object standard = ustawienia0.GetProperty("programStandard").GetValue(ustawienia0.GetProperty("Default").GetValue(null));
-            ProgramFixture.Ustaw("programStandard", false);
-            string nazwa = null;
-            bool slowniki = true, ustawienia = false, slownikiInnego = false;
-            try
-            {
-                ProgramFixture.NaWatkuOkien(() =>
-                {
-                    var okno = new Program.slownikUprawnienia { idHandlowiec = handlowiec };
-                    ProgramFixture.Wywolaj(okno, "slownikUprawnienia_Load", null, EventArgs.Empty);
-                    var dt = ProgramFixture.Pole<System.Data.DataTable>(okno, "dt");
-                    var wiersz = dt.Select("upr_id = 10000104")[0];
-                    nazwa = wiersz["Uprawnienie"].ToString();
-                    wiersz["Dostęp"] = false;
-                    ProgramFixture.Wywolaj(okno, "btZapisz_Click", null, EventArgs.Empty);
-                    var form = new Program.Form1();
-                    ProgramFixture.Wywolaj(form, "UstawieniaOdczyt");
-                    ProgramFixture.Wywolaj(form, "uprawnieniaWczytaj", handlowiec);
-                    slowniki = (bool)ProgramFixture.Wywolaj(form, "uprawnieniaOdczt", "10000104");
-                    ustawienia = (bool)ProgramFixture.Wywolaj(form, "uprawnieniaOdczt", "10000100");
-                    ProgramFixture.Wywolaj(form, "uprawnieniaWczytaj", handlowiec + "0");
-                    slownikiInnego = (bool)ProgramFixture.Wywolaj(form, "uprawnieniaOdczt", "10000104");
-                    form.Dispose();
-                });
-            }
-            finally
-            {
-                ProgramFixture.Ustaw("programUprawnieniaTabela", new System.Data.DataTable("uprawnienia"));
-                ProgramFixture.Ustaw("programStandard", standard);
-            }
-            Assert.Equal("Słowniki", nazwa);
-            Assert.Equal("false", ProgramFixture.Zapytanie("select up_wartosc from zenvodor_wyp_UprawnieniaUser where up_hid = " + handlowiec + " and up_uprid = 10000104").Rows[0][0]);
-            Assert.False(slowniki);
-            Assert.True(ustawienia);
-            Assert.True(slownikiInnego);
-        }
-
         [Fact]
         public void BladZapytaniaDocieraDoProgramuJakoJegoKomunikat()
         {

@@ -70,6 +70,96 @@ namespace Enterprise.Tests
             return o.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, argumenty);
         }
 
+        public static object Ustawienie(string nazwa)
+        {
+            return ustawienia.GetProperty(nazwa).GetValue(ustawienia.GetProperty("Default").GetValue(null));
+        }
+
+        public static void Wykonaj(string sql)
+        {
+            using (var c = new SqlConnection(Polaczenie))
+            {
+                c.Open();
+                new SqlCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+
+        // a button of the window pressed: its Click handler called as the button calls it
+        public static void Klik(object okno, string przycisk)
+        {
+            Wywolaj(okno, przycisk + "_Click", null, EventArgs.Empty);
+        }
+
+        // a window shown as its caller shows it, its Load done
+        public static T Pokaz<T>(T okno) where T : Form
+        {
+            okno.Show();
+            Application.DoEvents();
+            return okno;
+        }
+
+        // the first row of the grid whose cell `kolumna` holds `wartosc`, null if none
+        public static DataGridViewRow Wiersz(DataGridView dgv, string kolumna, string wartosc)
+        {
+            return dgv.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => !r.IsNewRow && Convert.ToString(r.Cells[kolumna].Value) == wartosc);
+        }
+
+        // a message box of the program answered as the user would (Yes / No ...), its text noted in `pytania` if given
+        public static Func<Form, bool> Odpowiedz(DialogResult odpowiedz, List<string> pytania = null)
+        {
+            return f =>
+            {
+                FieldInfo tekst = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (tekst == null) return false;
+                if (pytania != null) pytania.Add((string)tekst.GetValue(f));
+                f.DialogResult = odpowiedz;
+                f.Close();
+                return true;
+            };
+        }
+
+        // the first window of type T that opens (modal, as its caller shows it) gets the user's work `praca` once its Load is done,
+        // and is closed after it unless the work closed it
+        public static Func<Form, bool> Obsluz<T>(Action<T> praca) where T : Form
+        {
+            bool zrobione = false;
+            return f =>
+            {
+                var okno = f as T;
+                if (okno == null) return false;
+                if (!zrobione)
+                {
+                    zrobione = true;
+                    okno.BeginInvoke(new Action(() => { praca(okno); if (!okno.IsDisposed) okno.Close(); }));
+                }
+                return true;
+            };
+        }
+
+        // the program's open/save dialog (Mono's own window) answered with `plik`: the name typed in and Open/Save pressed
+        public static Func<Form, bool> WybierzPlik(string plik)
+        {
+            return f =>
+            {
+                FieldInfo wlasciciel = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                var dialog = wlasciciel == null ? null : wlasciciel.GetValue(f) as FileDialog;
+                if (dialog == null) return false;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = plik;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                return true;
+            };
+        }
+
+        // the culture of the Polish Windows the program is written for: decimal comma, dates as yyyy-MM-dd
+        public static readonly System.Globalization.CultureInfo Polska = PolskaKultura();
+
+        static System.Globalization.CultureInfo PolskaKultura()
+        {
+            var pl = (System.Globalization.CultureInfo)new System.Globalization.CultureInfo("pl-PL").Clone();
+            pl.DateTimeFormat.ShortDatePattern = "yyyy-MM-dd";
+            return pl;
+        }
+
         // Runs the work on its own STA thread, as the program's UI thread on a Polish system; every other window that opens meanwhile
         // (a message box, a dialog) goes to `okno` if given, else its text is noted and it is closed.
         public static List<string> NaWatkuOkien(Action praca, Func<Form, bool> okno = null)
@@ -95,7 +185,7 @@ namespace Enterprise.Tests
                 catch (Exception ex) { blad = ex; }
                 zegar.Stop();
             });
-            watek.CurrentCulture = watek.CurrentUICulture = new System.Globalization.CultureInfo("pl-PL");
+            watek.CurrentCulture = watek.CurrentUICulture = Polska;
             watek.SetApartmentState(ApartmentState.STA);
             watek.Start();
             Assert.True(watek.Join(120000), "okno nie skończyło pracy");

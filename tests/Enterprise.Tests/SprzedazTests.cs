@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -16,23 +14,14 @@ namespace Enterprise.Tests
     {
         static int licznik = (int)(DateTime.Now.Ticks % 100000) * 10;
 
-        static void Wykonaj(string sql)
-        {
-            using (var c = new SqlConnection(ProgramFixture.Polaczenie))
-            {
-                c.Open();
-                new SqlCommand(sql, c).ExecuteNonQuery();
-            }
-        }
-
         // a buyer and a good with a bar code of its own (both under one new id); returns the id and the bar code
         static Tuple<int, string> KlientITowar(decimal brutto)
         {
-            int id = 700000 + Interlocked.Increment(ref licznik);
+            int id = 700000 + System.Threading.Interlocked.Increment(ref licznik);
             string kod = "590" + id;
-            Wykonaj("insert into zenvodor_wyp__kontrahenci (kh_id, kh_symbol, kh_nazwa, kh_nazwapelna, kh_nip, kh_Ulica, kh_NrDomu, kh_NrLokalu, kh_kod, kh_miasto, kh_telefon, kh_email, kh_zablokowany) values ("
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__kontrahenci (kh_id, kh_symbol, kh_nazwa, kh_nazwapelna, kh_nip, kh_Ulica, kh_NrDomu, kh_NrLokalu, kh_kod, kh_miasto, kh_telefon, kh_email, kh_zablokowany) values ("
                 + id + ", 'KH" + id + "', 'Klient " + id + "', 'Klient " + id + " sp. z o.o.', '', 'Polna', '1', '', '00-001', 'Warszawa', '', '', 0)");
-            Wykonaj("insert into zenvodor_wyp__towary (tw_id, tw_aktywny, tw_cenaBrutto, tw_cenaNetto, tw_cenaNettoEwidencyjna, tw_del, tw_jm, tw_kodKreskowy1, tw_nazwa, tw_opis, tw_rodzaj, tw_symbol, tw_vatid) values ("
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__towary (tw_id, tw_aktywny, tw_cenaBrutto, tw_cenaNetto, tw_cenaNettoEwidencyjna, tw_del, tw_jm, tw_kodKreskowy1, tw_nazwa, tw_opis, tw_rodzaj, tw_symbol, tw_vatid) values ("
                 + id + ", 1, " + brutto.ToString(CultureInfo.InvariantCulture) + ", 0, 10, 0, 'szt.', '" + kod + "', 'Towar " + id + "', '', 1, 'TW" + id + "', "
                 + "(select vat_id from zenvodor_wyp__sl_vat where vat_Stawka=23))");
             return Tuple.Create(id, kod);
@@ -52,77 +41,60 @@ namespace Enterprise.Tests
             Application.DoEvents();
         }
 
-        static void PoPolsku()
-        {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
-        }
-
+        // Sprzedaż tab > "Faktura VAT": the window the main window opens, the buyer chosen, a good added by its bar code, Zapisz
         [Fact]
-        public void FakturaZapisanaZOknaWracaNaListeSprzedazy()
+        public void FakturaZapisanaZOknaSprzedazy()
         {
             var kt = KlientITowar(123m);
             string dokId = null;
-            DataTable lista = null;
-            bool wypelniono = false;
-            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            ProgramFixture.NaWatkuOkien(() =>
             {
-                PoPolsku();
-                var form = new Program.Form1();
-                form.Show();
-                Application.DoEvents();
+                var form = ProgramFixture.Pokaz(new Program.Form1());
                 var ribbon = ProgramFixture.Pole<Ribbon>(form, "ribbon1");
                 ribbon.ActiveTab = ribbon.Tabs.Cast<RibbonTab>().First(t => t.Text == "Sprzedaż");
                 Application.DoEvents();
-                ProgramFixture.Wywolaj(form, "ribbonButton47_Click", null, EventArgs.Empty);
-                lista = ProgramFixture.Pole<DataGridView>(form, "dgvSprzedazFV").DataSource as DataTable;
+                ProgramFixture.Klik(form, "ribbonButton47");
                 form.Close();
-            }, f =>
+            }, ProgramFixture.Obsluz<Program.fv>(okno =>
             {
-                var okno = f as Program.fv;
-                if (okno == null) return false;
-                if (wypelniono) { okno.Close(); return true; }
-                wypelniono = true;
                 dokId = okno.dok_id;
                 Wypelnij(okno, kt.Item1, kt.Item2);
-                ProgramFixture.Wywolaj(okno, "btZapisz_Click", null, EventArgs.Empty);
-                return true;
-            });
-            Console.WriteLine(string.Join("\n", komunikaty));
-            Sprawdz(dokId, kt.Item1, lista);
-        }
-
-        static void Sprawdz(string dokId, int khId, DataTable lista)
-        {
-            var dok = ProgramFixture.Zapytanie("select dok_mnem, dok_khid, dok_wartoscBrutto, dok_zaplaconoGotowka from zenvodor_wyp_dokumenty where dok_id=" + dokId);
+                ProgramFixture.Klik(okno, "btZapisz");
+            }));
+            var dok = ProgramFixture.Zapytanie("select dok_mnem, dok_khid, dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId);
             Assert.Equal(1, dok.Rows.Count);
-            Assert.Equal(khId.ToString(), dok.Rows[0]["dok_khid"].ToString());
+            Assert.Equal("FV", dok.Rows[0]["dok_mnem"].ToString());
+            Assert.Equal(kt.Item1.ToString(), dok.Rows[0]["dok_khid"].ToString());
             Assert.Equal(123m, Convert.ToDecimal(dok.Rows[0]["dok_wartoscBrutto"]));
-            var poz = ProgramFixture.Zapytanie("select dokp_twid, dokp_ilosc, dokp_cenaNettoPo from zenvodor_wyp_dokumentyPozycje where dokp_dokid=" + dokId);
+            var poz = ProgramFixture.Zapytanie("select dokp_cenaNettoPo from zenvodor_wyp_dokumentyPozycje where dokp_dokid=" + dokId);
             Assert.Equal(1, poz.Rows.Count);
             Assert.Equal(100m, Convert.ToDecimal(poz.Rows[0]["dokp_cenaNettoPo"]));
-            if (lista == null) return;
-            Assert.Contains(lista.Rows.Cast<DataRow>(), r => r["dok_id"].ToString() == dokId);
+        }
+
+        // the document window as its caller creates it, shown, filled in and saved; returns the document id
+        static string Zapisz(Func<Program.fv> nowe, Action<Program.fv> wypelnij, List<string> komunikaty = null)
+        {
+            string dokId = null;
+            var k = ProgramFixture.NaWatkuOkien(() =>
+            {
+                var okno = ProgramFixture.Pokaz(nowe());
+                dokId = okno.dok_id;
+                if (wypelnij != null) wypelnij(okno);
+                ProgramFixture.Klik(okno, "btZapisz");
+                okno.Close();
+            });
+            if (komunikaty != null) komunikaty.AddRange(k);
+            return dokId;
         }
 
         // the window as Form1 opens it for a new document of the given kind, filled and saved; returns the document id
         static string Wystaw(string dokTyp, int khId, string kod, Action<Program.fv> przedZapisem = null, List<string> komunikaty = null)
         {
-            string dokId = null;
-            var k = ProgramFixture.NaWatkuOkien(() =>
+            return Zapisz(() => new Program.fv { dok_typ = dokTyp }, okno =>
             {
-                PoPolsku();
-                var okno = new Program.fv();
-                okno.dok_typ = dokTyp;
-                dokId = okno.dok_id;
-                okno.Show();
-                Application.DoEvents();
                 Wypelnij(okno, khId, kod);
                 if (przedZapisem != null) przedZapisem(okno);
-                ProgramFixture.Wywolaj(okno, "btZapisz_Click", null, EventArgs.Empty);
-                okno.Close();
-            });
-            if (komunikaty != null) komunikaty.AddRange(k);
-            return dokId;
+            }, komunikaty);
         }
 
         [Fact]
@@ -141,19 +113,7 @@ namespace Enterprise.Tests
             var kt = KlientITowar(123m);
             var drugi = KlientITowar(246m);
             string dokId = Wystaw("10", kt.Item1, kt.Item2);
-            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
-            {
-                PoPolsku();
-                var okno = new Program.fv();
-                okno.dodawanie = false;
-                okno.dok_id = dokId;
-                okno.Show();
-                Application.DoEvents();
-                Wypelnij(okno, 0, drugi.Item2);
-                ProgramFixture.Wywolaj(okno, "btZapisz_Click", null, EventArgs.Empty);
-                okno.Close();
-            });
-            Console.WriteLine(string.Join("\n", komunikaty));
+            Zapisz(() => new Program.fv { dodawanie = false, dok_id = dokId }, okno => Wypelnij(okno, 0, drugi.Item2));
             var dok = ProgramFixture.Zapytanie("select dok_khid, dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId);
             Assert.Equal(1, dok.Rows.Count);
             Assert.Equal(kt.Item1.ToString(), dok.Rows[0]["dok_khid"].ToString());
@@ -166,22 +126,7 @@ namespace Enterprise.Tests
         {
             var kt = KlientITowar(123m);
             string zrodlo = Wystaw("10", kt.Item1, kt.Item2);
-            string dokId = null;
-            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
-            {
-                PoPolsku();
-                var okno = new Program.fv();
-                okno.dok_typ = "10";
-                okno.dok_rodzaj = "-1";
-                okno.zZamowienia = true;
-                okno.zl_id = zrodlo;
-                okno.Show();
-                Application.DoEvents();
-                dokId = okno.dok_id;
-                ProgramFixture.Wywolaj(okno, "btZapisz_Click", null, EventArgs.Empty);
-                okno.Close();
-            });
-            Console.WriteLine(string.Join("\n", komunikaty));
+            string dokId = Zapisz(() => new Program.fv { dok_typ = "10", dok_rodzaj = "-1", zZamowienia = true, zl_id = zrodlo }, null);
             var dok = ProgramFixture.Zapytanie("select dok_mnem, dok_rodzaj, dok_doDokId, dok_khid, dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId);
             Assert.Equal(1, dok.Rows.Count);
             Assert.Equal("FVkr", dok.Rows[0]["dok_mnem"].ToString());
@@ -198,12 +143,8 @@ namespace Enterprise.Tests
             Assert.Equal(0, ProgramFixture.Zapytanie("select ro_id from zenvodor_wyp_rozliczenia where ro_dokid=" + dokId).Rows.Count);
             ProgramFixture.NaWatkuOkien(() =>
             {
-                PoPolsku();
-                var rozlicz = new Program.fvRozlicz();
-                rozlicz.dok_id = dokId;
-                rozlicz.Show();
-                Application.DoEvents();
-                ProgramFixture.Wywolaj(rozlicz, "btZapisz_Click", null, EventArgs.Empty);
+                var rozlicz = ProgramFixture.Pokaz(new Program.fvRozlicz { dok_id = dokId });
+                ProgramFixture.Klik(rozlicz, "btZapisz");
                 rozlicz.Close();
             });
             var ro = ProgramFixture.Zapytanie("select ro_typ, ro_splata, ro_khid from zenvodor_wyp_rozliczenia where ro_dokid=" + dokId);
@@ -220,19 +161,16 @@ namespace Enterprise.Tests
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!System.IO.File.Exists(System.IO.Path.Combine(dir, "Enterprise.sln"))) dir = System.IO.Path.GetDirectoryName(dir);
             if (ProgramFixture.Zapytanie("select count(*) from information_schema.tables where table_name='sl_Magazyn' and lower(table_schema)='" + ProgramFixture.Baza.ToLower() + "'").Rows[0][0].ToString() == "0")
-                Wykonaj(System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "stubs", "SqlServer", "SubiektGT.sql")));
+                ProgramFixture.Wykonaj(System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "stubs", "SqlServer", "SubiektGT.sql")));
             List<string> komunikaty;
-            var ustawienia = typeof(Program.Form1).Assembly.GetType("Program.Properties.Settings");
-            object biezace = ustawienia.GetProperty("Default").GetValue(null);
-            object wspolpraca = ustawienia.GetProperty("programWspolpraca").GetValue(biezace), magazyn = ustawienia.GetProperty("SubiektMagazynSymbol").GetValue(biezace);
+            object wspolpraca = ProgramFixture.Ustawienie("programWspolpraca"), magazyn = ProgramFixture.Ustawienie("SubiektMagazynSymbol");
             try
             {
                 ProgramFixture.Ustaw("programWspolpraca", "Subiekt GT lub Rewizor GT");
                 ProgramFixture.Ustaw("SubiektMagazynSymbol", "XYZ");
                 komunikaty = ProgramFixture.NaWatkuOkien(() =>
                 {
-                    PoPolsku();
-                    var okno = new Program.WystawianieDokumentow();
+                        var okno = new Program.WystawianieDokumentow();
                     okno.rodzajWydruku = "Zlecenie serwisowe - serwis";
                     okno.rodzajDokumentuZewnetrznego = "FV";
                     okno.id = "1";

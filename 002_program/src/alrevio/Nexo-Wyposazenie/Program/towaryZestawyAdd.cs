@@ -40,7 +40,7 @@ namespace Program
 
             dgvZestawy.Columns["twzp_twzid"].Visible = false;
             dgvZestawy.Columns["twzp_twid"].Visible = false;
-            dgvZestawy.Columns["opis"].Visible = false;
+            dgvZestawy.Columns["Opis"].Visible = false;
 
             dgvZestawy.Columns["Lp"].Width = 25;
             dgvZestawy.Columns["Lp"].DefaultCellStyle.Format = "n0";

@@ -1,0 +1,273 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // Printing from templates (Drukuj), e-mail, fiscal receipt, SMS and exports, as the program's windows start them.
+    [Collection("Program")]
+    public class DrukujTests
+    {
+        static int licznik = Environment.TickCount % 100000 * 10 + 3000000;
+
+        // a sales invoice with one position and its VAT register, as the sales window saves it
+        static string Faktura(string nazwaTowaru)
+        {
+            int id = ++licznik;
+            ProgramFixture.Zapytanie("insert into zenvodor_wyp__kontrahenci (kh_id, kh_symbol, kh_nazwa, kh_nazwapelna, kh_kod, kh_miasto, kh_Ulica, kh_NrDomu, kh_NrLokalu, kh_telefon, kh_email, kh_nip, kh_zablokowany) values ("
+                + id + ", 'DR" + id + "', 'Nabywca " + id + "', 'Nabywca " + id + " sp. z o.o.', '30-001', 'Kraków', 'Długa', '1', '', '600100200', 'n" + id + "@example.com', '6762000000', 0)");
+            ProgramFixture.Zapytanie("insert into zenvodor_wyp_dokumenty (dok_id, dok_nrpelny, dok_khid, dok_typ, dok_dataWystawienia, dok_dataOtrzymania, dok_wartoscNetto, dok_wartoscBrutto, dok_wartoscTowaryN, dok_wartoscTowaryB, dok_wartoscUslugiN, dok_wartoscUslugiB, dok_wartoscKosztN, dok_zaplaconoForma, dok_DF) values ("
+                + id + ", 'FV " + id + "/2024', " + id + ", 10, '2024-05-06', '2024-05-06', 100, 123, 100, 123, 0, 0, 0, 'Gotówka', 0)");
+            ProgramFixture.Zapytanie("insert into zenvodor_wyp_dokumentyPozycje (dokp_id, dokp_dokid, dokp_lp, dokp_rodzaj, dokp_twid, dokp_Nazwa, dokp_Opis, dokp_ilosc, dokp_cenaNetto, dokp_cenaBrutto, dokp_cenaNettoPo, dokp_cenaBruttoPo, dokp_rabat, dokp_vat, dokp_vatid, dokp_wartoscNetto, dokp_wartoscBrutto, dokp_kosztNetto, dokp_material) values ("
+                + id + ", " + id + ", 1, 'J', 0, '" + nazwaTowaru + "', '', 2, 50, 61.5, 50, 61.5, 0, 23, 1, 100, 123, 0, '')");
+            ProgramFixture.Zapytanie("insert into zenvodor_wyp_rejVat (rvat_dokid, rvat_vatId, rvat_procent, rvat_netto, rvat_vat, rvat_brutto) values (" + id + ", 1, 23, 100, 23, 123)");
+            return id.ToString();
+        }
+
+        static string Plik(string nazwa)
+        {
+            return Path.Combine(Path.GetTempPath(), nazwa + "_" + (++licznik));
+        }
+
+        // the user's own choices: the default printer, no rights taken away, the vehicle line
+        static void Ustawienia()
+        {
+            ProgramFixture.Ustaw("oknoDrukujDrukarkaDomyslna", true);
+            ProgramFixture.Ustaw("programUprawnieniaTabela", new DataTable("uprawnienia"));
+            ProgramFixture.Ustaw("programWybranyPrzeznaczenie", "Samochody");
+        }
+
+        // the print window as the sales list opens it after a sale: the template of the kind picked, the document filled in
+        static Program.Drukuj Otworz(string rodzaj, string id)
+        {
+            return ProgramFixture.Pokaz(new Program.Drukuj { rodzajWydruku = rodzaj, id = id });
+        }
+
+        // the document the print window holds (its browser control's own DocumentText)
+        static string Dokument(Program.Drukuj d)
+        {
+            object przegladarka = ProgramFixture.Pole<WebBrowser>(d, "webBrowser1");
+            return (string)przegladarka.GetType().GetProperty("DocumentText", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly).GetValue(przegladarka);
+        }
+
+        [Fact]
+        public void FakturaZeWzorcaDrukowanaIPodgladana()
+        {
+            Ustawienia();
+            string id = Faktura("Olej silnikowy 5W30");
+            string wydrukiKatalog = Path.Combine(Path.GetTempPath(), "wydruki");
+            int przed = Directory.Exists(wydrukiKatalog) ? Directory.GetFiles(wydrukiKatalog).Length : 0;
+            string tekst = null, podglad = null, html = null;
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                var d = Otworz("Sprzedaż - Faktura VAT", id);
+                tekst = Dokument(d);
+                html = File.ReadAllText(Path.Combine(Path.GetTempPath(), "Sprzedaż - Faktura VAT.html"));
+                ProgramFixture.Klik(d, "btPodglad");
+                ProgramFixture.Klik(d, "btDrukuj");
+                d.Close();
+            }, f =>
+            {
+                if (f.Text != "Podgląd wydruku") return false;
+                podglad = f.Controls["textPodglad"].Text;
+                f.Close();
+                return true;
+            });
+            Assert.Contains("Olej silnikowy 5W30", tekst);
+            Assert.Contains("Nabywca " + id + " sp. z o.o.", tekst);
+            Assert.Contains("sto dwadzieścia trzy złote", tekst);
+            Assert.Equal(tekst, html);
+            Assert.Contains("Olej silnikowy 5W30", podglad);
+            string[] wydruki = Directory.GetFiles(wydrukiKatalog).OrderBy(File.GetLastWriteTime).ToArray();
+            Assert.Equal(przed + 1, wydruki.Length);
+            Assert.Equal(tekst, File.ReadAllText(wydruki.Last()));
+        }
+
+        // the invoice printed with "Fiskalizuj" ticked: the receipt goes to the fiscal printer of the settings
+        static System.Collections.Generic.List<string> Fiskalizuj(string id)
+        {
+            return ProgramFixture.NaWatkuOkien(() =>
+            {
+                var d = Otworz("Sprzedaż - Faktura VAT", id);
+                ProgramFixture.Pole<CheckBox>(d, "chFiskalizuj").Checked = true;
+                ProgramFixture.Klik(d, "btDrukuj");
+                d.Close();
+            });
+        }
+
+        [Fact]
+        public void ParagonFiskalnyNaDrukarceThermal()
+        {
+            Ustawienia();
+            ProgramFixture.Ustaw("DfDrukarka", "Posnet Thermal lub zgodne z protokołem Thermal");
+            ProgramFixture.Ustaw("DfVatA", "23");
+            ProgramFixture.Ustaw("DfCzasOpoznienia", 0);
+            string id = Faktura("Płyn do spryskiwaczy");
+            string log = Path.Combine(Path.GetTempPath(), "posnet_paragony.txt");
+            long dlugosc = File.Exists(log) ? new FileInfo(log).Length : 0;
+            Fiskalizuj(id);
+            string paragon;
+            using (var s = new FileStream(log, FileMode.Open, FileAccess.Read)) { s.Seek(dlugosc, SeekOrigin.Begin); paragon = new StreamReader(s).ReadToEnd(); }
+            Assert.Matches(@"1\. Płyn do spryskiwaczy 2 szt\. x 61\.50 [A-G] = 123\.00", paragon);
+            Assert.Contains("koniec paragonu", paragon);
+            Assert.Equal(true, ProgramFixture.Zapytanie("select dok_DF from zenvodor_wyp_dokumenty where dok_id=" + id).Rows[0][0]);
+        }
+
+        [Fact]
+        public void ParagonBezWybranejDrukarkiFiskalnejNieJestFiskalizowany()
+        {
+            Ustawienia();
+            ProgramFixture.Ustaw("DfDrukarka", "Wybierz drukarkę fiskalną");
+            string id = Faktura("Żarówka H7");
+            var komunikaty = Fiskalizuj(id);
+            Assert.Contains("Nie wybrano drukarki fiskalnej w ustawieniach programu", komunikaty);
+            Assert.Equal(false, ProgramFixture.Zapytanie("select dok_DF from zenvodor_wyp_dokumenty where dok_id=" + id).Rows[0][0]);
+        }
+
+        [Fact]
+        public void ListaDrukowanaJakoTabelaIZapisanaDoCsv()
+        {
+            Ustawienia();
+            var lista = new DataTable();
+            lista.Columns.Add("Numer");
+            lista.Columns.Add("Klient");
+            lista.Rows.Add("FV 1/2024", "Nowak; Jan");
+            lista.Rows.Add("FV 2/2024", "Kowalska Anna");
+            string plik = Plik("lista") + ".csv";
+            string tekst = null;
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                var d = new Program.Drukuj { rodzajWydruku = "Tabela" };
+                d.dgvNaglowek.DataSource = lista;
+                ProgramFixture.Pokaz(d);
+                tekst = Dokument(d);
+                Assert.True(ProgramFixture.Pole<Button>(d, "btCsv").Visible);
+                ProgramFixture.Klik(d, "btCsv");
+                d.Close();
+            }, ProgramFixture.WybierzPlik(plik));
+            Assert.Contains("Kowalska Anna", tekst);
+            string[] csv = File.ReadAllLines(plik, System.Text.Encoding.GetEncoding(1250));
+            Assert.Equal("Numer;Klient;", csv[0]);
+            Assert.Equal("FV 1/2024;Nowak, Jan;", csv[1]);
+        }
+
+        // the SMS window as a document's list opens it: the phone and the document filled in, the text typed, Wyślij pressed
+        static void Sms(string telefon, string id, string tekst)
+        {
+            var sms = new Program.SMSokno { zlecenieId = id };
+            sms.textTelefon.Text = telefon;
+            sms.textWiadomosc.Text = tekst;
+            ProgramFixture.Klik(ProgramFixture.Pokaz(sms), "btWyslij");
+            sms.Close();
+        }
+
+        [Fact]
+        public void SmsDoKlientaDokumentuWyslanyIZapisanyWHistorii()
+        {
+            ProgramFixture.Ustaw("SMScentrum", "0");
+            ProgramFixture.Ustaw("programWybrany", "Sprzedaż");
+            string id = Faktura("Opona zimowa");
+            string log = Path.Combine(Path.GetTempPath(), "sms_wyslane.txt");
+            ProgramFixture.NaWatkuOkien(() => Sms("600 100 200", id, "Faktura " + id + " do odbioru"));
+            Assert.Contains("-> 600100200 ", File.ReadAllLines(log).Last(l => l.Contains("Faktura " + id + " do odbioru")));
+            Assert.Contains("Faktura " + id + " do odbioru tel.:600100200", ProgramFixture.Zapytanie("select dok_smshist from zenvodor_wyp_dokumenty where dok_id=" + id).Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void SmsNaNumerStacjonarnyNieWyslany()
+        {
+            ProgramFixture.Ustaw("SMScentrum", "1");
+            ProgramFixture.Ustaw("programWybrany", "Sprzedaż");
+            string id = Faktura("Wycieraczki");
+            ProgramFixture.NaWatkuOkien(() => Sms("12 400 00 00", id, "Faktura " + id));
+            Assert.Equal("", ProgramFixture.Zapytanie("select isnull(dok_smshist,'') from zenvodor_wyp_dokumenty where dok_id=" + id).Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void ZlecenieSerwisoweDrukowaneDlaKlienta()
+        {
+            Ustawienia();
+            string id = Faktura("Wymiana oleju");
+            ProgramFixture.Zapytanie("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_nr, zl_nrpelny, zl_khid, zl_status, zl_rodzaj, zl_dataOtwarcia, zl_doknrpelny, zl_zgloszenieklienta, zl_telefon, zl_wartoscUslugiN, zl_wartoscUslugiB, zl_wartoscTowaryN, zl_wartoscTowaryB, zl_wartoscNetto, zl_wartoscBrutto, zl_wartoscKosztN) values ("
+                + id + ", 1, 'ZL " + id + "/2024', " + id + ", 1, 1, '2024-05-06', '', 'Stuki w zawieszeniu " + id + "', '600100200', 100, 123, 0, 0, 100, 123, 0)");
+            string tekst = null;
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                var d = Otworz("Zlecenie serwisowe - klient", id);
+                tekst = Dokument(d);
+                d.Close();
+            });
+            Assert.Contains("Stuki w zawieszeniu " + id, tekst);
+            Assert.Contains("Nabywca " + id + " sp. z o.o.", tekst);
+        }
+
+        // an option of the PRO edition pressed in the print window of the Standard edition (no licence): the program's refusal,
+        // and the window the option opens (`okno`) never shown
+        static void TylkoWPro(string przycisk, Func<Form, bool> okno)
+        {
+            Ustawienia();
+            string id = Faktura("Akumulator 74Ah");
+            bool otwarte = false;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                var d = Otworz("Sprzedaż - Faktura VAT", id);
+                d.email = "n" + id + "@example.com";
+                ProgramFixture.Klik(d, przycisk);
+                d.Close();
+            }, f => { otwarte |= okno(f); return false; });
+            Assert.Contains("Opcja dostępna tylko w wersji PRO.", komunikaty);
+            Assert.False(otwarte);
+        }
+
+        [Fact]
+        public void PdfWWersjiStandardNiedostepny()
+        {
+            TylkoWPro("btDoPdf", f => f.GetType().FullName.Contains("CommonDialog"));
+        }
+
+        [Fact]
+        public void EmailWWersjiStandardNiedostepny()
+        {
+            TylkoWPro("btEmail", f => f is Program.wyslijEmail);
+        }
+
+        // Program > Eksport do księgowości in the main window's menu: the documents of the warehouse as an EPP file
+        [Fact]
+        public void EksportDoKsiegowosciZMenuProgramuDoPlikuEpp()
+        {
+            Ustawienia();
+            string id = Faktura("Usługa lakiernicza");
+            string magazyn = "M" + id;
+            ProgramFixture.Zapytanie("update zenvodor_wyp_dokumenty set dok_nrroz='" + magazyn + "', dok_mnem='FV', dok_status=1, dok_podtyp=0, dok_rodzaj=1, dok_katid=1, dok_odNetto=0, dok_nrOryginalu='', dok_doDokNrPelny='', dok_zaplaconoGotowka=123, dok_wartoscKosztNtowary=0, dok_wartoscKosztNuslugi=0 where dok_id=" + id);
+            ProgramFixture.Ustaw("ProgramSymbolZlec", magazyn);
+            string plik = Plik("ksiegowosc") + ".epp";
+            string tekst = null;
+            ToolStripMenuItem pozycja = null;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                var f = new Program.Form1();
+                pozycja = ProgramFixture.Pole<ToolStripMenuItem>(f, "eksportDoKsięgowościToolStripMenuItem");
+                Assert.Contains(ProgramFixture.Pole<MenuStrip>(f, "menuStrip1"), f.Controls.Cast<Control>());
+                Assert.Same(ProgramFixture.Pole<ToolStripMenuItem>(f, "programToolStripMenuItem"), pozycja.OwnerItem);
+                pozycja.PerformClick();
+            }, f =>
+            {
+                if (!(f is Program.exportRach e)) return ProgramFixture.WybierzPlik(plik)(f);
+                if (tekst != null) return true;
+                ProgramFixture.Pole<ComboBox>(e, "cbZakresyDat").Text = "Dowolny";
+                ProgramFixture.Pole<CheckBox>(e, "chFV").Checked = true;
+                ProgramFixture.Klik(e, "btWylicz");
+                tekst = ProgramFixture.Pole<TextBox>(e, "textDokumenty").Text;
+                e.BeginInvoke(new Action(() => ProgramFixture.Klik(e, "btZapisz")));
+                return true;
+            });
+            Assert.Contains("Zapisano w:\r\n" + plik, komunikaty);
+            Assert.Contains("\"FS\"", tekst);
+            Assert.Contains("\"FV FV " + id + "/2024\"", tekst);
+            Assert.Equal(tekst, File.ReadAllText(plik, System.Text.Encoding.GetEncoding(1250)));
+        }
+    }
+}
