@@ -164,7 +164,7 @@ namespace Program
 
                         pkwiu.Text = dataGridView1.Rows[0].Cells["tw_pkwiu"].FormattedValue.ToString();
                         czyTowar = dataGridView1.Rows[0].Cells["tw_rodzaj"].FormattedValue.ToString();
-                        cbVat.SelectedValue = dataGridView1.Rows[0].Cells["tw_vatid"].FormattedValue.ToString();
+                        cbVat.SelectedValue = dataGridView1.Rows[0].Cells["tw_vatid"].Value;
 
                         nrCenaZakup.Value = Convert.ToDecimal(dataGridView1.Rows[0].Cells["tw_cenanettoewidencyjna"].FormattedValue.ToString());
                         nrKlient.Value = Convert.ToDecimal(dataGridView1.Rows[0].Cells["tw_pktKlient"].FormattedValue.ToString());

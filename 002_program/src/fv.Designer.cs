@@ -384,7 +384,7 @@ namespace Program
             this.lbZlecNrPelny.Location = new System.Drawing.Point(270, 8);
             this.lbZlecNrPelny.Name = "lbZlecNrPelny";
             this.lbZlecNrPelny.Size = new System.Drawing.Size(200, 17);
-            this.lbZlecNrPelny.Text = "Numer: (AUTO)";
+            this.lbZlecNrPelny.Text = "Nr: (AUTO)";
             this.lbZlecenie.Visible = false;
             this.lbZlecenie.Location = new System.Drawing.Point(476, 8);
             this.lbZlecenie.Name = "lbZlecenie";

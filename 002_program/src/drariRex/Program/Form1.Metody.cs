@@ -234,7 +234,7 @@ namespace Program
         #endregion
 
         #region TimeZENVODOR - terminarz pionowy
-        // kolumny: stanowiska (Name = zls_id), wiersze co 30 min (ToolTipText "yyyy-MM-dd HH:mm"), komórka "(zlk_id) klient"; zlk_start/zlk_stop: yyyyMMddHHmm
+        // kolumny: stanowiska (Name = zls_id), wiersze co 30 min (ToolTipText "yyyy-MM-dd HH.mm"), komórka "(zlk_id) klient"; zlk_start/zlk_stop: yyyyMMddHHmm
         private void tabelaRezerwacjeTimeZENVODORPion()
         {
             try
@@ -268,7 +268,7 @@ namespace Program
                 {
                     DataGridViewRow row = dgvTimeZENVODOR.Rows[dgvTimeZENVODOR.Rows.Add()];
                     row.HeaderCell.Value = d.ToString("HH:mm");
-                    row.HeaderCell.ToolTipText = d.ToString("yyyy-MM-dd HH:mm");
+                    row.HeaderCell.ToolTipText = d.ToString("yyyy-MM-dd HH.mm");
                     foreach (DataRow w in wizyty.Rows)
                     {
                         string st = w["zlk_stanowisko"].ToString();
