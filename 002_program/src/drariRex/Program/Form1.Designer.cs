@@ -672,6 +672,7 @@ namespace Program
             this.tZlecStatusWybrane = new System.Windows.Forms.TextBox();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage31 = new System.Windows.Forms.TabPage();
+            this.tabPage9 = new System.Windows.Forms.TabPage();
             this.tabZlecenia = new System.Windows.Forms.TabControl();
             this.tableDgvZlecenia = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
@@ -3148,6 +3149,8 @@ namespace Program
             this.tabControl1.Size = new System.Drawing.Size(360, 150);
             this.tabPage31.Name = "tabPage31";
             this.tabPage31.Text = "Pozycje";
+            this.tabPage9.Name = "tabPage9";
+            this.tabPage9.Text = "Pojazd";
             this.tabPageZlecenia1.Name = "tabPageZlecenia1";
             this.tabPageZlecenia1.Text = "Tab page zlecenia1";
             this.tabPageZlecenia2.Name = "tabPageZlecenia2";
@@ -3766,6 +3769,7 @@ namespace Program
             this.tableLayoutPanel12.Controls.Add(this.panelSala1, 0, 0);
             this.tableLayoutPanel12.Controls.Add(this.tableLayoutPanel11, 0, 0);
             this.tabControl1.Controls.Add(this.tabPage31);
+            this.tabControl1.Controls.Add(this.tabPage9);
             this.tableLayoutPanel1.Controls.Add(this.tableDgvZlecenia, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.flowRezerwacjeSzczegoly, 0, 3);
             this.panelRezerwacje.Controls.Add(this.tableLayoutPanel1);
@@ -5032,6 +5036,7 @@ namespace Program
         private System.Windows.Forms.TextBox tZlecStatusWybrane;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPage31;
+        private System.Windows.Forms.TabPage tabPage9;
         private System.Windows.Forms.TableLayoutPanel tableDgvZlecenia;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel15;
