@@ -271,47 +271,16 @@ and DATEDIFF(day,(ISNULL( dok_zaplaconoPrzelewTermin,GETDATE())),GETDATE()) >= k
 
         void przepiszTelOstatnieZlecenie()
         {
-            if ((textPojID.Text == "" || textPojID.Text == "0") && Properties.Settings.Default.programWybrany != "Optyk")
-            {
-                toolTip1.ToolTipTitle = "Uwaga";
-                toolTip1.ToolTipIcon = ToolTipIcon.Info;
-                toolTip1.Show("Wybierz " + btPojazd.Text, btPojazd, btPojazd.Width, 0, 5000);
-                return;
-            }
-
-            if (textKhId.Text == "" || textKhId.Text == "0")
-            {
-                toolTip1.ToolTipTitle = "Uwaga";
-                toolTip1.ToolTipIcon = ToolTipIcon.Info;
-                toolTip1.Show("Wybierz klienta", btOdbiorca, btOdbiorca.Width, 0, 5000);
-                return;
-            }
-
-            SqlConnection polaczenie = new SqlConnection(polacz);
-            polaczenie.Open();
-            string sql = "select zl_telefon, * from zenvodor_wyp_SerZlecenia where zl_khid=@khid and zl_pojid=@pojid and zl_telefon<>'' order by zl_nr desc";
-
-            if (Properties.Settings.Default.programWybrany == "Optyk")
-                sql = "select zl_telefon, * from zenvodor_wyp_SerZlecenia where zl_khid=@khid and zl_telefon<>'' order by zl_nr desc";
-            SqlDataAdapter adapter = new SqlDataAdapter(sql, polaczenie);
-            adapter.SelectCommand.Parameters.AddWithValue("@khid", textKhId.Text);
-            adapter.SelectCommand.Parameters.AddWithValue("@pojid", textPojID.Text);
-            DataTable dane = new DataTable();
-            adapter.Fill(dane);
-            polaczenie.Close();
-
-            if (dane.Rows.Count == 0)
-            {
-                toolTip1.ToolTipTitle = "Uwaga";
-                toolTip1.ToolTipIcon = ToolTipIcon.Info;
-                toolTip1.Show("To jest pierwsza wizyta", textZlTelefon, textZlTelefon.Width, 0, 5000);
-                return;
-            }
-
-            textZlTelefon.Text = dane.Rows[0]["zl_telefon"].ToString();
+            przepiszZOstatniegoZlecenia("zl_telefon", textZlTelefon);
         }
 
         void przepiszEmailOstatnieZlecenie()
+        {
+            przepiszZOstatniegoZlecenia("zl_email", textEmail);
+        }
+
+        // kolumna (zl_telefon / zl_email) z ostatniego zlecenia klienta i pojazdu do pola
+        void przepiszZOstatniegoZlecenia(string kolumna, TextBox pole)
         {
             if ((textPojID.Text == "" || textPojID.Text == "0") && Properties.Settings.Default.programWybrany != "Optyk")
             {
@@ -331,10 +300,10 @@ and DATEDIFF(day,(ISNULL( dok_zaplaconoPrzelewTermin,GETDATE())),GETDATE()) >= k
 
             SqlConnection polaczenie = new SqlConnection(polacz);
             polaczenie.Open();
-            string sql = "select zl_email, * from zenvodor_wyp_SerZlecenia where zl_khid=@khid and zl_pojid=@pojid and zl_email<>'' order by zl_nr desc";
+            string sql = "select " + kolumna + ", * from zenvodor_wyp_SerZlecenia where zl_khid=@khid and zl_pojid=@pojid and " + kolumna + "<>'' order by zl_nr desc";
 
             if (Properties.Settings.Default.programWybrany == "Optyk")
-                sql = "select zl_email, * from zenvodor_wyp_SerZlecenia where zl_khid=@khid and zl_email<>'' order by zl_nr desc";
+                sql = "select " + kolumna + ", * from zenvodor_wyp_SerZlecenia where zl_khid=@khid and " + kolumna + "<>'' order by zl_nr desc";
             SqlDataAdapter adapter = new SqlDataAdapter(sql, polaczenie);
             adapter.SelectCommand.Parameters.AddWithValue("@khid", textKhId.Text);
             adapter.SelectCommand.Parameters.AddWithValue("@pojid", textPojID.Text);
@@ -346,11 +315,11 @@ and DATEDIFF(day,(ISNULL( dok_zaplaconoPrzelewTermin,GETDATE())),GETDATE()) >= k
             {
                 toolTip1.ToolTipTitle = "Uwaga";
                 toolTip1.ToolTipIcon = ToolTipIcon.Info;
-                toolTip1.Show("To jest pierwsza wizyta", textEmail, textEmail.Width, 0, 5000);
+                toolTip1.Show("To jest pierwsza wizyta", pole, pole.Width, 0, 5000);
                 return;
             }
 
-            textEmail.Text = dane.Rows[0]["zl_email"].ToString();
+            pole.Text = dane.Rows[0][kolumna].ToString();
         }
 
         private void fvCenaNettoZmiana()
