@@ -41,12 +41,22 @@ namespace Enterprise.Tests
             Application.DoEvents();
         }
 
-        // Sprzedaż tab > "Faktura VAT": the window the main window opens, the buyer chosen, a good added by its bar code, Zapisz
+        // Sprzedaż tab > "Faktura VAT" in the started program, signed in: the window the main window opens, the buyer chosen,
+        // a good added by its bar code, Zapisz; the tab's list then shows the document
         [Fact]
-        public void FakturaZapisanaZOknaSprzedazy()
+        public void FakturaZapisanaZOknaSprzedazyWracaNaListe()
         {
             var kt = KlientITowar(123m);
+            ProgramFixture.Ustaw("programWybrany", "Sprzedaż");
             string dokId = null;
+            var lista = new List<string>();
+            var zaloguj = ProgramFixture.Obsluz<Program.logowanie>(okno => ProgramFixture.Klik(okno, "btZaloguj"));
+            var faktura = ProgramFixture.Obsluz<Program.fv>(okno =>
+            {
+                dokId = okno.dok_id;
+                Wypelnij(okno, kt.Item1, kt.Item2);
+                ProgramFixture.Klik(okno, "btZapisz");
+            });
             ProgramFixture.NaWatkuOkien(() =>
             {
                 var form = ProgramFixture.Pokaz(new Program.Form1());
@@ -54,13 +64,10 @@ namespace Enterprise.Tests
                 ribbon.ActiveTab = ribbon.Tabs.Cast<RibbonTab>().First(t => t.Text == "Sprzedaż");
                 Application.DoEvents();
                 ProgramFixture.Klik(form, "ribbonButton47");
+                foreach (DataGridViewRow w in ProgramFixture.Pole<DataGridView>(form, "dgvSprzedazFV").Rows)
+                    lista.Add(w.Cells["dok_id"].Value + "|" + Convert.ToDecimal(w.Cells["Razem Brutto"].Value).ToString("0.00", CultureInfo.InvariantCulture));
                 form.Close();
-            }, ProgramFixture.Obsluz<Program.fv>(okno =>
-            {
-                dokId = okno.dok_id;
-                Wypelnij(okno, kt.Item1, kt.Item2);
-                ProgramFixture.Klik(okno, "btZapisz");
-            }));
+            }, f => zaloguj(f) || faktura(f));
             var dok = ProgramFixture.Zapytanie("select dok_mnem, dok_khid, dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId);
             Assert.Equal(1, dok.Rows.Count);
             Assert.Equal("FV", dok.Rows[0]["dok_mnem"].ToString());
@@ -69,6 +76,7 @@ namespace Enterprise.Tests
             var poz = ProgramFixture.Zapytanie("select dokp_cenaNettoPo from zenvodor_wyp_dokumentyPozycje where dokp_dokid=" + dokId);
             Assert.Equal(1, poz.Rows.Count);
             Assert.Equal(100m, Convert.ToDecimal(poz.Rows[0]["dokp_cenaNettoPo"]));
+            Assert.Contains(dokId + "|123.00", lista);
         }
 
         // the document window as its caller creates it, shown, filled in and saved; returns the document id

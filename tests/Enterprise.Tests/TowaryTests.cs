@@ -117,6 +117,7 @@ namespace Enterprise.Tests
             string symbol = "PR" + Znacznik;
             string otwarty = null;
             int skladnikow = -1;
+            object wybrany = ProgramFixture.Ustawienie("programWybrany");
             var komunikaty = ProgramFixture.NaWatkuOkien(() =>
             {
                 ProgramFixture.Ustaw("programWybrany", "Produkcja");
@@ -140,7 +141,7 @@ namespace Enterprise.Tests
                     ProgramFixture.Wywolaj(zlecenie, "dgvTowary_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
                     zlecenie.Close();
                 }
-                finally { ProgramFixture.Ustaw("programWybrany", ""); }
+                finally { ProgramFixture.Ustaw("programWybrany", wybrany); }
             }, f =>
             {
                 var okno = f as Program.towarProdukcja;

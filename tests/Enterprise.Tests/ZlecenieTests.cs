@@ -106,6 +106,22 @@ namespace Enterprise.Tests
             Assert.Contains("Wymiana klocków", wiersz["Zgłoszenie"].ToString());
         }
 
+        // an order saved for a vehicle with its odometer reading: the vehicle's card takes the reading
+        [Fact]
+        public void PrzebiegZleceniaZapisanyPrzyPojezdzie()
+        {
+            string symbol = Klient();
+            int poj = ++licznik;
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_pojazdy (poj_id, poj_nrrej, poj_przebieg) values (" + poj + ", 'KR" + poj + "', 0)");
+            string zlId = NoweZlecenie(symbol, z =>
+            {
+                z.textPojID.Text = poj.ToString();
+                z.textPrzebieg.Text = "123456";
+            });
+            Assert.NotNull(zlId);
+            Assert.Equal(123456, Convert.ToInt32(ProgramFixture.Zapytanie("select poj_przebieg from zenvodor_wyp_pojazdy where poj_id=" + poj).Rows[0][0]));
+        }
+
         [Fact]
         public void ZlecenieBezKlientaNieJestZapisane()
         {

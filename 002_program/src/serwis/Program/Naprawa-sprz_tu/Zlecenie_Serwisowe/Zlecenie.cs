@@ -726,7 +726,7 @@ namespace Program
                         {
 
                             string tmpPliczPrzebieg =
-                            "update zenvodor_wyp_pojazdy set poj_przebieg=\r\n" +
+                            ("update zenvodor_wyp_pojazdy set poj_przebieg=\r\n" +
                             "(\r\n" +
                             "select cast(round(max(przebieg),0 ) as numeric(36,0))   przebieg from \r\n" +
                             "(\r\n" +
@@ -735,7 +735,7 @@ namespace Program
                             "select max( rez_licznikStop) from zenvodor_wyp__rezerwacje where rez_pojazd={poj_id}\r\n" +
                             "union all\r\n" +
                             "select max( rez_licznikStart) from zenvodor_wyp__rezerwacje where rez_pojazd={poj_id}\r\n" +
-                            ") as ppp  ) where poj_id={poj_id} ".Replace("{poj_id}", textPojID.Text);
+                            ") as ppp  ) where poj_id={poj_id} ").Replace("{poj_id}", textPojID.Text);
 
                             cm.CommandText = tmpPliczPrzebieg;
                             cm.ExecuteNonQuery();
