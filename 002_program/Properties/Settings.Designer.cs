@@ -4864,7 +4864,7 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("select dok_mnem Typ, tw_symbol Symbol, dokp_Nazwa Nazwa, sum(dokp_ilosc) [Ilość], sum(dokp_wartoscNetto) [Wartość netto], sum(dokp_wartoscBrutto) [Wartość brutto], max(dok_dataWystawienia) [Ostatni dokument] from zenvodor_wyp_dokumentyPozycje inner join zenvodor_wyp_dokumenty on dok_id = dokp_dokid left join zenvodor_wyp__towary on tw_id = dokp_twid where dok_khid = 99999999 group by dok_mnem, tw_symbol, dokp_Nazwa order by dok_mnem, dokp_Nazwa")]
         public string ZestawienieKontrahentTowary {
             get {
                 return ((string)(this["ZestawienieKontrahentTowary"]));
@@ -4876,7 +4876,7 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("select dok_mnem Typ, dok_NrPelny Numer, dok_dataWystawienia [Data wystawienia], dokp_ilosc [Ilość], dokp_cenaNetto [Cena netto przed rabatem], dokp_rabat Rabat, dokp_cenaNettoPo [Cena netto], dokp_cenaBruttoPo [Cena brutto] from zenvodor_wyp_dokumentyPozycje inner join zenvodor_wyp_dokumenty on dok_id = dokp_dokid where dok_khid = 99999999 and dokp_twid = 00000000 order by dok_dataWystawienia desc, dok_id desc")]
         public string ZestawienieTowarHistoriaCen {
             get {
                 return ((string)(this["ZestawienieTowarHistoriaCen"]));
@@ -4888,7 +4888,7 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("select dok_mnem Typ, dok_NrPelny Numer, dok_dataWystawienia [Data wystawienia], kh_nazwapelna Klient, dokp_ilosc [Ilość], dokp_cenaNettoPo [Cena netto], dokp_cenaBruttoPo [Cena brutto], dokp_wartoscBrutto [Wartość brutto] from zenvodor_wyp_dokumentyPozycje inner join zenvodor_wyp_dokumenty on dok_id = dokp_dokid left join zenvodor_wyp__kontrahenci on kh_id = dok_khid where dokp_twid = {tw_id} order by dok_dataWystawienia desc, dok_id desc")]
         public string ZestawienieTowarRuchTowaru {
             get {
                 return ((string)(this["ZestawienieTowarRuchTowaru"]));

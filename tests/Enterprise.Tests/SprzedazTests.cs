@@ -162,6 +162,33 @@ namespace Enterprise.Tests
             Assert.Equal(123m, Convert.ToDecimal(ProgramFixture.Zapytanie("select dok_zaplaconoPrzelew from zenvodor_wyp_dokumenty where dok_id=" + dokId).Rows[0][0]));
         }
 
+        // the document window's summaries (ZestawieniaWynik) of its good and its buyer: the good's movement, its price
+        // history for the buyer and the buyer's goods each find the saved document
+        [Fact]
+        public void ZestawieniaTowaruIKlientaZOknaDokumentu()
+        {
+            var kt = KlientITowar(123m);
+            string dokId = Wystaw("10", kt.Item1, kt.Item2);
+            var wyniki = new List<string>();
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                var okno = ProgramFixture.Pokaz(new Program.fv { dodawanie = false, dok_id = dokId });
+                var towary = ProgramFixture.Pole<DataGridView>(okno, "dgvTowary");
+                towary.CurrentCell = towary.Rows[0].Cells["nazwa"];
+                foreach (string menu in new[] { "ruchTowaruSprzedażToolStripMenuItem", "historiaCenToolStripMenuItem1", "sprzedażzakupKlientaToolStripMenuItem" })
+                    ProgramFixture.Klik(okno, menu);
+                okno.Close();
+            }, f =>
+            {
+                if (!(f is Program.ZestawieniaWynik z)) return false;
+                wyniki.Add(z.Text.Split(':')[0] + ": " + string.Join(";", ProgramFixture.Pole<DataGridView>(z, "dgvWynik").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["Typ"].Value + " " + Convert.ToDecimal(r.Cells["Ilość"].Value).ToString("0", CultureInfo.InvariantCulture))));
+                z.Close();
+                return true;
+            });
+            Assert.Equal(new[] { "Ruch towaru: FV 1", "Historia cen: FV 1", "Towary kontrahenta: FV 1" }, wyniki);
+        }
+
         // handing a service order to Subiekt GT stops with the program's message when the chosen warehouse is not in Subiekt
         [Fact]
         public void WystawienieDoSubiektaBezMagazynuZatrzymane()
