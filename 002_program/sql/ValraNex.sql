@@ -660,7 +660,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_MenStale] (
 	[czm_godzina200] decimal(18,4) NULL,
 	[czm_komornik1] decimal(18,4) NULL,
 	[czm_komornik2] decimal(18,4) NULL,
-	[czm_mechid] int NULL,
+	[czm_mechid] bigint NULL,
 	[czm_minimum] decimal(18,4) NULL,
 	[czm_nalInne1] decimal(18,4) NULL,
 	[czm_nalInne2] decimal(18,4) NULL,
@@ -770,10 +770,10 @@ CREATE TABLE [dbo].[zenvodor_wyp_pojazdy] (
 
 CREATE TABLE [dbo].[zenvodor_wyp_pojazdyCenaInna] (
 	[pci_cenaB] decimal(18,4) NULL,
-	[pci_ilosc] decimal(18,4) NULL,
+	[pci_ilosc] int NULL,
 	[pci_lp] int NULL,
 	[pci_pojId] int NULL,
-	[pci_typ] int NULL
+	[pci_typ] nvarchar(255) NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp_pojazdyFoto] (

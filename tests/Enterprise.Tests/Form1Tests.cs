@@ -43,6 +43,40 @@ namespace Enterprise.Tests
             Assert.Equal("panelMenadzer", panele["Menadżer"]);
         }
 
+        // Menadżer tab: a worker's day and the month's fixed rates, shown in the details when their cells are clicked
+        [Fact]
+        public void SzczegolyDniaIStawekPracownikaWMenadzerze()
+        {
+            int id = 3000 + Environment.TickCount % 1000;
+            DateTime dzien = DateTime.Today;
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__sl_mechnik (rezm_id, rezm_nazwisko, rezm_imie, rezm_oddzial, rezm_del, rezm_tel, rezm_email) values ("
+                + id + ", 'Nowak', 'Jan " + id + "', '', 0, '', '')");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_MenStale (czm_mechid, czm_godzina) values (" + id + dzien.ToString("yyyyMM") + ", 25)");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_MenCzas (cz_id, cz_data, cz_godziny, cz_stawka) values (" + id + dzien.ToString("yyyyMMdd") + ", '" + dzien.ToString("yyyy-MM-dd") + "', 8, 30)");
+            var szczegoly = new List<string>();
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                var form = new Program.Form1();
+                // the main window as its Load leaves it: connected, loading done
+                typeof(Program.Form1).GetField("polacz", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, ProgramFixture.Polaczenie);
+                typeof(Program.Form1).GetField("wczytuje", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, false);
+                ProgramFixture.Pole<TextBox>(form, "tMenOddzial").Text = "";
+                ProgramFixture.Pole<TextBox>(form, "tMenPracownik").Text = "Nowak Jan " + id;
+                ProgramFixture.Wywolaj(form, "TabelaMenadzer", "0", dzien.ToString("yyyyMM"));
+                var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvMenadzer");
+                var wiersz = ProgramFixture.Wiersz(dgv, "Id", id.ToString());
+                foreach (string kolumna in new[] { dzien.ToString("yyyy-MM-dd"), "Podstawowe" })
+                {
+                    dgv.CurrentCell = wiersz.Cells[kolumna];
+                    ProgramFixture.Wywolaj(form, "dgvMenadzer_CellClick", dgv, new DataGridViewCellEventArgs(dgv.CurrentCell.ColumnIndex, wiersz.Index));
+                    var wynik = (System.Data.DataTable)ProgramFixture.Pole<DataGridView>(form, "dgvMenSzczegoly").DataSource;
+                    szczegoly.Add(wynik == null || wynik.Rows.Count == 0 ? "" : wynik.Rows[0][0] + "=" + Convert.ToDecimal(wynik.Rows[0][1]).ToString("0"));
+                }
+                form.Dispose();
+            });
+            Assert.Equal(new[] { "Godziny=8", "Stawka godzinowa=25" }, szczegoly);
+        }
+
         static object Ustawienie(string nazwa)
         {
             var typ = typeof(Program.Form1).Assembly.GetType("Program.Properties.Settings");

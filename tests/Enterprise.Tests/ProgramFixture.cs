@@ -38,6 +38,7 @@ namespace Enterprise.Tests
             Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Tryb samodzielny ValraNex");
             Ustaw("connectString", Polaczenie);
             Ustaw("programWspolpraca", "Tryb samodzielny ValraNex");
+            Ustaw("programUprawnieniaTabela", new DataTable("uprawnienia")); // as signing in leaves it for a user with no denied permissions
         }
 
         static readonly Type ustawienia = typeof(Program.Form1).Assembly.GetType("Program.Properties.Settings");

@@ -233,6 +233,34 @@ namespace Enterprise.Tests
             Assert.Equal("Samochody", poj.Rows[0]["poj_przeznaczenie"].ToString());
         }
 
+        // A vehicle card opened from the list: another price (7 days for 600) added in its dialog and saved with the card,
+        // which reads it back when opened again.
+        [Fact]
+        public void VehicleCardKeepsItsOtherPrices()
+        {
+            Wypozyczalnia();
+            PojazdIKlient(91006);
+            var ceny = new List<string>();
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                Polski();
+                var karta = ProgramFixture.Pokaz(new Program.pojazdyAdd { dodawanie = false, id_pojazdu = "91006" });
+                ProgramFixture.Wywolaj(karta, "btInneCenyAdd_Click", null, null);
+                ProgramFixture.Wywolaj(karta, "bt_zapisz_Click", null, null);
+                karta.Close();
+                karta = ProgramFixture.Pokaz(new Program.pojazdyAdd { dodawanie = false, id_pojazdu = "91006" });
+                foreach (DataRow r in ProgramFixture.Pole<DataTable>(karta, "inneCeny").Rows)
+                    ceny.Add(r["Typ"] + "|" + r["Ilość"] + "|" + Convert.ToDecimal(r["Cena brutto"]).ToString("0"));
+                karta.Close();
+            }, ProgramFixture.Obsluz<Program.pojazdyAddCeny>(okno =>
+            {
+                okno.numericUpDown1.Value = 7;
+                okno.nrCenaBrutto.Value = 600;
+                ProgramFixture.Klik(okno, "btOK");
+            }));
+            Assert.Equal(new[] { "Doba|7|600" }, ceny);
+        }
+
         // A contract to a reservation as the rental tab writes it (Umowa, filled from the reservation and its kind),
         // then the contract list (Umowy, "umowy" mode) shows it.
         [Fact]

@@ -87,9 +87,9 @@ namespace Enterprise.Tests
             Assert.Equal(symbol, zapis.Rows[0]["zl_kontrahentSymbol"].ToString());
             Assert.Equal("SerwisGT", zapis.Rows[0]["zl_program"].ToString());
 
-            // the SerwisGT list of the main window, filters cleared ("Wyczyść"), reads it back
+            // the SerwisGT list of the main window, filters cleared ("Wyczyść"), reads it back; "Podsumowanie" sums it
             DataTable lista = null;
-            ProgramFixture.NaWatkuOkien(() =>
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
             {
                 Przygotuj();
                 var f = new Program.Form1();
@@ -99,8 +99,10 @@ namespace Enterprise.Tests
                 foreach (string n in new[] { "dtZlecOd", "dtZlecDo" }) { IntPtr uchwyt = ProgramFixture.Pole<DateTimePicker>(f, n).Handle; }
                 ProgramFixture.Wywolaj(f, "TabelaSerwisZlecenia", zlId);
                 lista = (DataTable)ProgramFixture.Pole<DataGridView>(f, "dgvSerwisGt").DataSource;
+                Klik(f, "ribbonButton37_Click");
                 f.Dispose();
             });
+            Assert.Contains(komunikaty, k => k.StartsWith("Usługi netto: ") && k.Contains("Razem Brutto: ") && !k.Contains("{"));
             DataRow wiersz = lista.Rows.Cast<DataRow>().Single(r => r["zl_id"].ToString() == zlId);
             Assert.StartsWith("Klient", wiersz["Klient"].ToString());
             Assert.Contains("Wymiana klocków", wiersz["Zgłoszenie"].ToString());

@@ -558,7 +558,7 @@ namespace Program
 
                 if (wynik31.Length > 8)
                 {
-                    zap = "declare @id numeric set @id = 999999999" +
+                    zap = ("declare @id numeric set @id = 999999999" +
                     "\r\nselect* from ( " +
                     "\r\nselect 'Godziny' [{opis}], cz_godziny Ilość,cz_stawka Stawka,cz_stawka*cz_godziny Razem from zenvodor_wyp_MenCzas where cz_id=@id " +
                     "\r\nunion all " +
@@ -572,7 +572,7 @@ namespace Program
                     "\r\nunion all " +
                     "\r\nselect ak_nazwa,ak_ilosc,ak_stawka,ak_ilosc*ak_stawka razem from  zenvodor_wyp_MenCzasAkord where ak_czid=@id" +
 
-                    "\r\n) as dzien where [{opis}] <>'' "
+                    "\r\n) as dzien where [{opis}] <>'' ")
 
 
                     .Replace("999999999", wynik31)
@@ -657,7 +657,7 @@ namespace Program
                 System.Convert.ToInt64(wynik31);
                 if (wynik31.Length > 6 && dgvMenadzer.Columns[e.ColumnIndex].HeaderText == "Podstawowe")
                 {
-                    zap = "declare @id numeric set @id = 999999999 " +
+                    zap = ("declare @id numeric set @id = 999999999 " +
 "\r\nselect 'Stawka godzinowa' Naliczenia, czm_godzina [Wartość],'Komornik1' [Potrącenia], czm_komornik1*-1 [-Wartość]  from zenvodor_wyp_MenStale where czm_mechid=@id " +
 "\r\nunion all " +
 "\r\nselect 'Stawka godz. nl.' Opis, czm_godzina100 [Wartość],'Komornik2' [Potrącenia], czm_komornik2*-1 [-Wartość]  from zenvodor_wyp_MenStale where czm_mechid=@id " +
@@ -672,7 +672,7 @@ namespace Program
 "\r\nunion all " +
 "\r\nselect 'Inne 2' Opis, czm_nalInne2 [Wartość],'Inne 2' [Potrącenia], czm_potrInne2*-1 [-Wartość]  from zenvodor_wyp_MenStale where czm_mechid=@id " +
 "\r\nunion all " +
-"\r\nselect 'Inne 3' Opis, czm_nalInne3 [Wartość],'Inne 3' [Potrącenia], czm_potrInne3*-1 [-Wartość]  from zenvodor_wyp_MenStale where czm_mechid=@id "
+"\r\nselect 'Inne 3' Opis, czm_nalInne3 [Wartość],'Inne 3' [Potrącenia], czm_potrInne3*-1 [-Wartość]  from zenvodor_wyp_MenStale where czm_mechid=@id ")
 
                     .Replace("999999999", wynik31);
 

@@ -1740,6 +1740,7 @@ namespace Program
             this.dgvFoto.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvFoto.Location = new System.Drawing.Point(8, 39);
             this.dgvFoto.Name = "dgvFoto";
+            this.dgvFoto.Columns.Add(new System.Windows.Forms.DataGridViewImageColumn { Name = "Zdjęcie", HeaderText = "Zdjęcie", DataPropertyName = "Zdjęcie" });
             this.dgvFoto.Size = new System.Drawing.Size(880, 480);
             this.dgvFoto.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvFoto_DataError);
             this.dgvFoto.RowHeightChanged += new System.Windows.Forms.DataGridViewRowEventHandler(this.dgvFoto_RowHeightChanged);

@@ -340,7 +340,7 @@ namespace Program
                                     foreach (DataGridViewRow r in dgvInneCeny.Rows)
                                     {
                                         updt3 = updt3 +
-                                        "INSERT INTO [zenvodor_wyp_pojazdyCenaInna]\r\n" +
+                                        ("INSERT INTO [zenvodor_wyp_pojazdyCenaInna]\r\n" +
                                         "           ([pci_lp]\r\n" +
                                         "           ,[pci_pojId]\r\n" +
                                         "           ,[pci_ilosc]\r\n" +
@@ -351,7 +351,7 @@ namespace Program
                                         "           ,{pojid}\r\n" +
                                         "           ,{ilosc}\r\n" +
                                         "           ,'{typ}'\r\n" +
-                                        "           ,{cenaBrutto})"
+                                        "           ,{cenaBrutto})")
                                             .Replace("{lp}", r.Cells["Lp"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", ""))
                                             .Replace("{pojid}", id_pojazdu)
                                             .Replace("{ilosc}", r.Cells["Ilość"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", ""))
@@ -370,7 +370,7 @@ namespace Program
                                         if (rpola.Cells["st"].FormattedValue.ToString() != "False")
                                         {
                                             updt3 = updt3 +
-                                                "INSERT INTO [zenvodor_wyp_polaWlasneWartosc]\r\n" +
+                                                ("INSERT INTO [zenvodor_wyp_polaWlasneWartosc]\r\n" +
                                                 "           ([pww_id]\r\n" +
                                                 "           ,[pww_pwsId]\r\n" +
                                                 "           ,[pww_idKartoteki]\r\n" +
@@ -383,7 +383,7 @@ namespace Program
                                                 "           ,{pww_idKartoteki}\r\n" +
                                                 "           ,'{pww_st}'\r\n" +
                                                 "           ,'{pww_text}'\r\n" +
-                                                "           ,{pww_bit})"
+                                                "           ,{pww_bit})")
                                                     .Replace("{pww_id}", "(select isnull(max(pww_id+1),1) from zenvodor_wyp_polaWlasneWartosc )")
                                                     .Replace("{pww_pwsId}", rpola.Cells["pws_id"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", ""))
                                                     .Replace("{pww_idKartoteki}", id_pojazdu)

@@ -455,10 +455,10 @@ namespace Program
                 razNetto += Convert.ToDecimal(row.Cells["Razem netto"].FormattedValue.ToString());
                 razBrutto += Convert.ToDecimal(row.Cells["Razem Brutto"].FormattedValue.ToString());
             }
-            System.Windows.Forms.MessageBox.Show("Usługi netto: {un} / Usługi Brutto: {ub}\r\n" +
+            System.Windows.Forms.MessageBox.Show(("Usługi netto: {un} / Usługi Brutto: {ub}\r\n" +
                 "Towary netto: {tn} / Towary Brutto: {tb}\r\n" +
                 "Razem netto: {rn} / Razem Brutto: {rb}\r\n\r\n" +
-                "Aby skopiować tabelę do Excela\r\nkliknij w lewy górny róg tabeli i naciścij Ctrl+C"
+                "Aby skopiować tabelę do Excela\r\nkliknij w lewy górny róg tabeli i naciścij Ctrl+C")
                 .Replace("{un}",usNetto.ToString("n2")).Replace("{ub}", usBrutto.ToString("n2")).Replace("{tn}", towNetto.ToString("n2")).Replace("{tb}", towBrutto.ToString("n2")).Replace("{rn}", razNetto.ToString("n2")).Replace("{rb}", razBrutto.ToString("n2")),"Podsumowanie tabeli zlecenia", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
