@@ -65,7 +65,7 @@ namespace Enterprise.Tests
                 Application.DoEvents();
                 ProgramFixture.Klik(form, "ribbonButton47");
                 foreach (DataGridViewRow w in ProgramFixture.Pole<DataGridView>(form, "dgvSprzedazFV").Rows)
-                    lista.Add(w.Cells["dok_id"].Value + "|" + Convert.ToDecimal(w.Cells["Razem Brutto"].Value).ToString("0.00", CultureInfo.InvariantCulture));
+                    lista.Add(w.Cells["dok_id"].Value + "|" + w.Cells["Typ"].Value + "|" + Convert.ToDecimal(w.Cells["Razem Brutto"].Value).ToString("0.00", CultureInfo.InvariantCulture));
                 form.Close();
             }, f => zaloguj(f) || faktura(f));
             var dok = ProgramFixture.Zapytanie("select dok_mnem, dok_khid, dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId);
@@ -76,7 +76,7 @@ namespace Enterprise.Tests
             var poz = ProgramFixture.Zapytanie("select dokp_cenaNettoPo from zenvodor_wyp_dokumentyPozycje where dokp_dokid=" + dokId);
             Assert.Equal(1, poz.Rows.Count);
             Assert.Equal(100m, Convert.ToDecimal(poz.Rows[0]["dokp_cenaNettoPo"]));
-            Assert.Contains(dokId + "|123.00", lista);
+            Assert.Contains(dokId + "|FV|123.00", lista);
         }
 
         // the document window as its caller creates it, shown, filled in and saved; returns the document id
