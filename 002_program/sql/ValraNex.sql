@@ -252,7 +252,7 @@ CREATE TABLE [dbo].[zenvodor_wyp__sl_mechnik] (
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp__sl_mechnikMenadzer] (
-	[czm_akord] decimal(18,4) NULL,
+	[czm_akord] int NULL,
 	[czm_godzina] decimal(18,4) NULL,
 	[czm_godzina100] decimal(18,4) NULL,
 	[czm_godzina200] decimal(18,4) NULL,
@@ -441,7 +441,7 @@ CREATE TABLE [dbo].[zenvodor_wyp__towary] (
 	[tw_kG] int NULL,
 	[tw_kodKreskowy1] nvarchar(255) NULL,
 	[tw_kR] int NULL,
-	[tw_marza] decimal(18,4) NULL,
+	[tw_marza] bit NULL,
 	[tw_MPP] bit NULL,
 	[tw_narzut] decimal(18,4) NULL,
 	[tw_nazwa] nvarchar(255) NULL,
@@ -490,7 +490,7 @@ CREATE TABLE [dbo].[zenvodor_wyp__towaryParametryMag] (
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp__towaryZamienniki] (
-	[zam_idtw] int NULL
+	[zam_idtw] nvarchar(max) NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp__towaryZestawy] (
@@ -654,7 +654,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_MenCzasAkord] (
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp_MenStale] (
-	[czm_akord] decimal(18,4) NULL,
+	[czm_akord] int NULL,
 	[czm_godzina] decimal(18,4) NULL,
 	[czm_godzina100] decimal(18,4) NULL,
 	[czm_godzina200] decimal(18,4) NULL,
@@ -733,7 +733,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_pojazdy] (
 	[poj_kredytRata] decimal(18,4) NULL,
 	[poj_kredytWykup] decimal(18,4) NULL,
 	[poj_marka] nvarchar(255) NULL,
-	[poj_mid] int NULL,
+	[poj_mid] nvarchar(255) NULL,
 	[poj_moc] nvarchar(255) NULL,
 	[poj_model] nvarchar(255) NULL,
 	[poj_nabycie] nvarchar(255) NULL,
@@ -915,7 +915,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_SerKalendarz] (
 	[zlk_w3] nvarchar(255) NULL,
 	[zlk_w4] nvarchar(255) NULL,
 	[zlk_w5] nvarchar(255) NULL,
-	[zlk_w6] nvarchar(255) NULL,
+	[zlk_w6] nvarchar(max) NULL,
 	[zlk_zadatek] decimal(18,4) NULL,
 	[zlk_zgloszenieKlienta] nvarchar(max) NULL,
 	[zlk_zlid] bigint NULL
@@ -969,8 +969,8 @@ CREATE TABLE [dbo].[zenvodor_wyp_SerOponyMagazyn] (
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp_SerOponyPoz] (
-	[zlop_id] int NOT NULL,
-	[zlop_bieznikGlebokosc] decimal(18,4) NULL,
+	[zlop_id] bigint NOT NULL,
+	[zlop_bieznikGlebokosc] nvarchar(255) NULL,
 	[zlop_dot] nvarchar(255) NULL,
 	[zlop_felgi] nvarchar(255) NULL,
 	[zlop_ilosc] decimal(18,4) NULL,
@@ -1048,7 +1048,6 @@ CREATE TABLE [dbo].[zenvodor_wyp_SerZlecenia] (
 	[zl_dostZamowioneDt] datetime NULL,
 	[zl_email] nvarchar(max) NULL,
 	[zl_handlowiec] nvarchar(max) NULL,
-	[zl_idpo] int NULL,
 	[zl_katalog] nvarchar(max) NULL,
 	[zl_katid] int NULL,
 	[zl_khid] int NULL,
@@ -1096,7 +1095,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_SerZlecenia] (
 	[zl_podtyp] int NULL,
 	[zl_pojid] int NULL,
 	[zl_program] nvarchar(max) NULL,
-	[zl_przebieg] int NULL,
+	[zl_przebieg] nvarchar(255) NULL,
 	[zl_przeznaczenie] nvarchar(max) NULL,
 	[zl_rezerwacja] nvarchar(max) NULL,
 	[zl_rodzaj] int NULL,
@@ -1346,7 +1345,7 @@ select dok_id pzId, dok_doDokNrPelny fvDoPzNrPelny from zenvodor_wyp_dokumenty w
 
 -- documents issued from another document
 CREATE VIEW [dbo].[v_dodokid] AS (
-select dok_doDokId dodokid, max(dok_nrpelny) dodokNrPelny from zenvodor_wyp_dokumenty where isnull(dok_doDokId, 0) <> 0 group by dok_doDokId
+select dok_doDokId dodokid, max(dok_nrpelny) dodoki from zenvodor_wyp_dokumenty where isnull(dok_doDokId, 0) <> 0 group by dok_doDokId
 )
 
 -- own firm (kh_id = 0): the name, address and tax number printed on documents; fill in from the program
@@ -1507,7 +1506,7 @@ INSERT INTO [dbo].[zenvodor_wyp__sl_kategorie] ([kat_id], [kat_nazwa], [kat_opis
 (1, N'Ogólna', N'', 1, 1, 1, 1)
 INSERT INTO [dbo].[zenvodor_wyp__sl_opoStatus] ([opos_id], [opos_symbol], [opos_nazwa], [opos_dom], [opos_del]) VALUES
 (1, N'P', N'Przyjęte', 1, 0),
-(2, N'M', N'Na magazynie', 2, 0),
+(2, N'WC', N'Wydane częściowo', 2, 0),
 (3, N'W', N'Wydane', 3, 0)
 -- the first user of the sign-in window (no password): the administrator who sets up the others
 INSERT INTO [dbo].[zenvodor_wyp__sl_handlowcy] ([rezh_id], [rezh_nazwisko], [rezh_imie], [rezh_haslo], [rezh_uprawnienia], [rezh_prowizjaU], [rezh_prowizjaT], [rezh_del], [rezh_email], [rezh_telefon], [rezh_stanPilnuj]) VALUES

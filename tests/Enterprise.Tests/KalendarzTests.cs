@@ -55,6 +55,27 @@ namespace Enterprise.Tests
             Assert.Equal(0, Wizyta(opis).Rows.Count);
         }
 
+        // an entry made for a service order, opened again from the calendar: its window knows the order
+        [Fact]
+        public void WizytaZleceniaOtwartaZeSwoimZleceniem()
+        {
+            Serwis();
+            string opis = "Zlecenie " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long zlId = 880000000 + DateTime.Now.Ticks % 1000000;
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_nrpelny) values (" + zlId + ", 'Z/" + zlId + "')");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerKalendarz (zlk_id, zlk_nr, zlk_przeznaczenie, zlk_stanowisko, zlk_start, zlk_stop, zlk_polowek, zlk_pojazd, zlk_status, zlk_rodzaj, zlk_platnikid, zlk_del, zlk_zgloszenieKlienta, zlk_typ, zlk_zlid, zlk_kR, zlk_kG, zlk_kB, zlk_trasa, zlk_data_wpisu) "
+                + "select isnull(max(zlk_id),0)+1, isnull(max(zlk_nr),0)+1, 'Samochody', 2, 203103101000, 203103101200, 0, -1, '', '', 0, 0, '" + opis + "', 'Wizyta', " + zlId + ", 255, 255, 255, 0, getdate() from zenvodor_wyp_SerKalendarz");
+            string id = Wizyta(opis).Rows[0]["zlk_id"].ToString();
+            string zlecenie = null;
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                var w = ProgramFixture.Pokaz(new Program.KalendarzSerwisAdd { dodawanie = false, rez_nr = id });
+                zlecenie = ProgramFixture.Pole<TextBox>(w, "textZlId").Text;
+                w.Close();
+            });
+            Assert.Equal(zlId.ToString(), zlecenie);
+        }
+
         [Fact]
         public void PrzesunietaIUsunietaWizyta()
         {
