@@ -47,7 +47,7 @@ namespace Enterprise.Tests
         }
 
         // the document the print window holds (its browser control's own DocumentText)
-        static string Dokument(Program.Drukuj d)
+        internal static string Dokument(Program.Drukuj d)
         {
             object przegladarka = ProgramFixture.Pole<WebBrowser>(d, "webBrowser1");
             return (string)przegladarka.GetType().GetProperty("DocumentText", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly).GetValue(przegladarka);
@@ -201,6 +201,25 @@ namespace Enterprise.Tests
                 d.Close();
             });
             Assert.Contains("Stuki w zawieszeniu " + id, tekst);
+            Assert.Contains("Nabywca " + id + " sp. z o.o.", tekst);
+        }
+
+        // a payment of a document, printed from the settlement window's history: the receipt names its client
+        [Fact]
+        public void RozliczenieDrukowaneDlaKlienta()
+        {
+            Ustawienia();
+            string id = Faktura("Klocki hamulcowe");
+            ProgramFixture.Zapytanie("insert into zenvodor_wyp_rozliczenia (ro_id, ro_dokid, ro_khid, ro_typ, ro_typ2, ro_kierunek, ro_nrpelny, ro_data, ro_tytulem, ro_splata, ro_wartoscPierwotna, ro_zadatek) values ("
+                + id + ", " + id + ", " + id + ", 100, 2, 1, 'KP " + id + "', '2024-05-06', 'Zapłata za FV " + id + "', 123, 123, 0)");
+            string tekst = null;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                var d = Otworz("Rozliczenie", id);
+                tekst = Dokument(d);
+                d.Close();
+            });
+            Assert.Equal(new[] { "Generuję wydruk" }, komunikaty);
             Assert.Contains("Nabywca " + id + " sp. z o.o.", tekst);
         }
 

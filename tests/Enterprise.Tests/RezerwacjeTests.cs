@@ -233,6 +233,30 @@ namespace Enterprise.Tests
             Assert.Equal("Samochody", poj.Rows[0]["poj_przeznaczenie"].ToString());
         }
 
+        // A reservation printed from the rental tab ("Drukuj rezerwację"): the print names its client.
+        [Fact]
+        public void ReservationIsPrinted()
+        {
+            Wypozyczalnia();
+            PojazdIKlient(91007);
+            OknoRezerwacji(true, "91007", r =>
+            {
+                ProgramFixture.Wywolaj(r, "btOdbiorca_Click", null, null);
+                Daty(r, DateTime.Today.AddDays(20), 1);
+            }, f => WybierzKlienta(f, 91007));
+            string nr = ProgramFixture.Zapytanie("select rez_nr from zenvodor_wyp__rezerwacje where rez_pojazd=91007").Rows[0][0].ToString();
+            string tekst = null;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                ProgramFixture.Ustaw("programUprawnieniaTabela", new DataTable("uprawnienia"));
+                var d = ProgramFixture.Pokaz(new Program.Drukuj { rodzajWydruku = "Rezerwacja", id = nr });
+                tekst = DrukujTests.Dokument(d);
+                d.Close();
+            });
+            Assert.Equal(new[] { "Generuję wydruk" }, komunikaty);
+            Assert.Contains("Klient 91007 sp. z o.o.", tekst);
+        }
+
         // A vehicle card opened from the list: another price (7 days for 600) added in its dialog and saved with the card,
         // which reads it back when opened again.
         [Fact]
