@@ -161,7 +161,7 @@ CREATE TABLE [dbo].[zenvodor_wyp__rezerwacje] (
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp__rezerwacjePozycje] (
-	[rezp_id] int NOT NULL,
+	[rezp_id] bigint NOT NULL,
 	[rezp_cenaBrutto] decimal(18,4) NULL,
 	[rezp_cenaBruttoPo] decimal(18,4) NULL,
 	[rezp_cenaNetto] decimal(18,4) NULL,
@@ -288,7 +288,7 @@ CREATE TABLE [dbo].[zenvodor_wyp__sl_opoStatus] (
 
 CREATE TABLE [dbo].[zenvodor_wyp__sl_polaWlasne] (
 	[pws_id] int NOT NULL,
-	[pws_kartotekowe] int NULL,
+	[pws_kartotekowe] bit NULL,
 	[pws_nazwa] nvarchar(255) NULL,
 	[pws_przeznaczenie] nvarchar(255) NULL,
 	[pws_typ] nvarchar(255) NULL
@@ -778,7 +778,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_pojazdyFoto] (
 	[pojf_id] int NOT NULL,
 	[pojf_del] int NULL,
 	[pojf_dodano] datetime NULL,
-	[pojf_idpoj] int NULL,
+	[pojf_idpoj] bigint NULL,
 	[pojf_image] varbinary(max) NULL,
 	[pojf_nazwa] nvarchar(255) NULL,
 	[pojf_opis] nvarchar(max) NULL,
@@ -788,10 +788,10 @@ CREATE TABLE [dbo].[zenvodor_wyp_pojazdyFoto] (
 
 CREATE TABLE [dbo].[zenvodor_wyp_polaWlasneWartosc] (
 	[pww_id] int NOT NULL,
-	[pww_bit] int NULL,
+	[pww_bit] bit NULL,
 	[pww_idKartoteki] int NULL,
 	[pww_pwsId] int NULL,
-	[pww_st] decimal(18,4) NULL,
+	[pww_st] bit NULL,
 	[pww_text] nvarchar(255) NULL
 )
 
@@ -811,7 +811,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_powiadomienia] (
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp_powiadomieniaOdczytane] (
-	[powo_odczytane] int NULL,
+	[powo_odczytane] datetime NULL,
 	[powo_powId] int NULL,
 	[powo_powUzytkownikId] int NULL
 )

@@ -19,6 +19,7 @@ namespace SqlServerStandIn
     class Session
     {
         static readonly ConcurrentDictionary<string, Dictionary<string, Kind>> columnKinds = new ConcurrentDictionary<string, Dictionary<string, Kind>>();
+        static readonly ConcurrentDictionary<string, HashSet<string>> bitColumns = new ConcurrentDictionary<string, HashSet<string>>();
         readonly string mysql;
         MySqlConnection db;
         string database;
@@ -26,7 +27,7 @@ namespace SqlServerStandIn
         long tranId;
         bool rpc;
 
-        public Session(string mysqlConnectionString) { mysql = mysqlConnectionString; tr.ColumnKind = ColumnKind; }
+        public Session(string mysqlConnectionString) { mysql = mysqlConnectionString; tr.ColumnKind = ColumnKind; tr.BitColumn = BitColumn; }
 
         // ---------- MariaDB ----------
         public void Open(string dbName)
@@ -64,6 +65,19 @@ namespace SqlServerStandIn
                 return m;
             });
             return map.TryGetValue(column, out var kind) ? kind : Kind.Unknown;
+        }
+
+        // the columns created as bit (tinyint(1) on MariaDB)
+        bool BitColumn(string column)
+        {
+            return bitColumns.GetOrAdd(database.ToLowerInvariant(), _ =>
+            {
+                var s = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                using (var c = new MySqlCommand("select column_name from information_schema.columns where table_schema = database() and column_type = 'tinyint(1)'", db))
+                using (var r = c.ExecuteReader())
+                    while (r.Read()) s.Add(r.GetString(0));
+                return s;
+            }).Contains(column);
         }
 
         // ---------- requests ----------
@@ -333,7 +347,10 @@ namespace SqlServerStandIn
             }
             if (first == "use" && tokens.Count > 1) database = tokens[1].T;
             if (first == "create" || first == "alter" || first == "drop" || first == "select" && tokens.Any(n => n.Is("into")))
+            {
                 columnKinds.TryRemove(database.ToLowerInvariant(), out _);
+                bitColumns.TryRemove(database.ToLowerInvariant(), out _);
+            }
         }
 
         // a failing statement is noted on the console with the database and the MariaDB text it ran

@@ -271,6 +271,7 @@ namespace SqlServerStandIn
     class Translator
     {
         public Func<string, Kind> ColumnKind = c => Kind.Unknown;
+        public Func<string, bool> BitColumn = c => false;
         public Dictionary<string, Kind> Vars = new Dictionary<string, Kind>(StringComparer.OrdinalIgnoreCase);
         public Dictionary<string, string> Params = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase); // name -> literal
 
@@ -482,7 +483,12 @@ namespace SqlServerStandIn
             string A(int k) => k < a.Count ? TSql.Text(a[k]) : "";
             switch (name)
             {
-                case "isnull": if (a.Count == 2) return P("ifnull(" + A(0) + ", " + A(1) + ")"); break;
+                case "isnull":
+                    if (a.Count != 2) break;
+                    // ISNULL has the type of its first argument: a bit column stays bit
+                    if ((a[0].Count == 1 || a[0].Count == 3 && a[0][1].Is(".")) && !a[0].Last().IsGroup && BitColumn(a[0].Last().T))
+                        return P("cast(ifnull(" + A(0) + ", " + A(1) + ") as decimal(1,0))");
+                    return P("ifnull(" + A(0) + ", " + A(1) + ")");
                 case "getdate": case "sysdatetime": return P("now()");
                 case "getutcdate": return P("utc_timestamp()");
                 case "len": return P("char_length(rtrim(" + A(0) + "))");

@@ -257,24 +257,33 @@ namespace Enterprise.Tests
             Assert.Contains("Klient 91007 sp. z o.o.", tekst);
         }
 
-        // A vehicle card opened from the list: another price (7 days for 600) added in its dialog and saved with the card,
-        // which reads it back when opened again.
+        // A vehicle card opened from the list: another price (7 days for 600) added in its dialog and an own field of
+        // vehicles ticked and filled, saved with the card, which reads both back when opened again.
         [Fact]
-        public void VehicleCardKeepsItsOtherPrices()
+        public void VehicleCardKeepsItsOtherPricesAndOwnFields()
         {
             Wypozyczalnia();
             PojazdIKlient(91006);
+            Sql("delete from zenvodor_wyp__sl_polaWlasne where pws_id=91006; insert into zenvodor_wyp__sl_polaWlasne (pws_id, pws_nazwa, pws_przeznaczenie, pws_typ, pws_kartotekowe) values (91006, 'Hak', 'Samochody', 'pojazd', 0)");
             var ceny = new List<string>();
+            var pola = new List<string>();
             ProgramFixture.NaWatkuOkien(() =>
             {
                 Polski();
                 var karta = ProgramFixture.Pokaz(new Program.pojazdyAdd { dodawanie = false, id_pojazdu = "91006" });
                 ProgramFixture.Wywolaj(karta, "btInneCenyAdd_Click", null, null);
+                // all own fields shown ("Wszystkie"), the field's row ticked and its value typed in
+                ProgramFixture.Pole<CheckBox>(karta, "chPolaWlasneAll").Checked = true;
+                var pole = ProgramFixture.Wiersz(ProgramFixture.Pole<DataGridView>(karta, "dgvPolaWlasne"), "pws_id", "91006");
+                pole.Cells["st"].Value = true;
+                pole.Cells["Wartość"].Value = "kulowy";
                 ProgramFixture.Wywolaj(karta, "bt_zapisz_Click", null, null);
                 karta.Close();
                 karta = ProgramFixture.Pokaz(new Program.pojazdyAdd { dodawanie = false, id_pojazdu = "91006" });
                 foreach (DataRow r in ProgramFixture.Pole<DataTable>(karta, "inneCeny").Rows)
                     ceny.Add(r["Typ"] + "|" + r["Ilość"] + "|" + Convert.ToDecimal(r["Cena brutto"]).ToString("0"));
+                foreach (DataRow r in ProgramFixture.Pole<DataTable>(karta, "polaWlasneDT").Select("pws_id = '91006'"))
+                    pola.Add(r["Nazwa"] + "|" + r["st"] + "|" + r["Wartość"]);
                 karta.Close();
             }, ProgramFixture.Obsluz<Program.pojazdyAddCeny>(okno =>
             {
@@ -283,6 +292,7 @@ namespace Enterprise.Tests
                 ProgramFixture.Klik(okno, "btOK");
             }));
             Assert.Equal(new[] { "Doba|7|600" }, ceny);
+            Assert.Equal(new[] { "Hak|True|kulowy" }, pola);
         }
 
         // A contract to a reservation as the rental tab writes it (Umowa, filled from the reservation and its kind),
