@@ -31,12 +31,12 @@ CREATE TABLE [dbo].[zenvodor_wyp__KantrahenciCena] (
 
 CREATE TABLE [dbo].[zenvodor_wyp__KantrahenciWydruki] (
 	[khw_id] int NOT NULL,
-	[khw_dodano] datetime NULL,
+	[khw_dodano] nvarchar(255) NULL,
 	[khw_khid] int NULL,
 	[khw_uwagi] nvarchar(max) NULL,
 	[khw_wydrukId] int NULL,
 	[khw_wydrukRodzaj] nvarchar(255) NULL,
-	[khw_wygasa] datetime NULL
+	[khw_wygasa] nvarchar(255) NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp__kontrahenci] (
@@ -199,7 +199,7 @@ CREATE TABLE [dbo].[zenvodor_wyp__sl_akord] (
 
 CREATE TABLE [dbo].[zenvodor_wyp__sl_handlowcy] (
 	[rezh_id] int NOT NULL,
-	[rezh_del] int NULL,
+	[rezh_del] bit NULL,
 	[rezh_email] nvarchar(255) NULL,
 	[rezh_haslo] nvarchar(255) NULL,
 	[rezh_imie] nvarchar(255) NULL,
@@ -208,7 +208,7 @@ CREATE TABLE [dbo].[zenvodor_wyp__sl_handlowcy] (
 	[rezh_nazwisko] nvarchar(255) NULL,
 	[rezh_prowizjaT] decimal(18,4) NULL,
 	[rezh_prowizjaU] decimal(18,4) NULL,
-	[rezh_stanPilnuj] nvarchar(255) NULL,
+	[rezh_stanPilnuj] bit NULL,
 	[rezh_telefon] nvarchar(255) NULL,
 	[rezh_uprawnienia] int NULL
 )
@@ -227,16 +227,16 @@ CREATE TABLE [dbo].[zenvodor_wyp__sl_kategorie] (
 	[kat_id] int NOT NULL,
 	[kat_nazwa] nvarchar(255) NULL,
 	[kat_opis] nvarchar(max) NULL,
-	[kat_rozliczenia] int NULL,
-	[kat_sprzed] int NULL,
-	[kat_zakup] int NULL,
-	[kat_zlecenia] int NULL
+	[kat_rozliczenia] bit NULL,
+	[kat_sprzed] bit NULL,
+	[kat_zakup] bit NULL,
+	[kat_zlecenia] bit NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp__sl_mechnik] (
 	[rezm_id] int NOT NULL,
 	[rezm_akronim] nvarchar(255) NULL,
-	[rezm_del] int NULL,
+	[rezm_del] bit NULL,
 	[rezm_email] nvarchar(255) NULL,
 	[rezm_haslo] nvarchar(255) NULL,
 	[rezm_imie] nvarchar(255) NULL,
@@ -296,8 +296,8 @@ CREATE TABLE [dbo].[zenvodor_wyp__sl_polaWlasne] (
 
 CREATE TABLE [dbo].[zenvodor_wyp__sl_rezrodzaj] (
 	[rezr_id] int NOT NULL,
-	[rezr_del] int NULL,
-	[rezr_fakturowanie] int NULL,
+	[rezr_del] bit NULL,
+	[rezr_fakturowanie] nvarchar(255) NULL,
 	[rezr_kB] int NULL,
 	[rezr_kG] int NULL,
 	[rezr_kR] int NULL,
@@ -307,7 +307,7 @@ CREATE TABLE [dbo].[zenvodor_wyp__sl_rezrodzaj] (
 
 CREATE TABLE [dbo].[zenvodor_wyp__sl_rezstatus] (
 	[rezs_id] int NOT NULL,
-	[rezs_del] int NULL,
+	[rezs_del] bit NULL,
 	[rezs_kB] int NULL,
 	[rezs_kG] int NULL,
 	[rezs_kolejnosc] int NULL,
@@ -343,14 +343,14 @@ CREATE TABLE [dbo].[zenvodor_wyp__sl_wypozyczalniaMiejsce] (
 CREATE TABLE [dbo].[zenvodor_wyp__sl_wzorceWydrukow] (
 	[rezw_id] int NOT NULL,
 	[rezw_del] int NULL,
-	[rezw_domyslny] int NULL,
+	[rezw_domyslny] bit NULL,
 	[rezw_innaDrukarka] bit NULL,
 	[rezw_innaDrukarkaNazwa] nvarchar(255) NULL,
 	[rezw_kopii] int NULL,
-	[rezw_marginesD] decimal(18,4) NULL,
-	[rezw_marginesG] decimal(18,4) NULL,
-	[rezw_marginesL] decimal(18,4) NULL,
-	[rezw_marginesP] decimal(18,4) NULL,
+	[rezw_marginesD] decimal(18,6) NULL,
+	[rezw_marginesG] decimal(18,6) NULL,
+	[rezw_marginesL] decimal(18,6) NULL,
+	[rezw_marginesP] decimal(18,6) NULL,
 	[rezw_nazwa] nvarchar(255) NULL,
 	[rezw_nazwaEmail] nvarchar(255) NULL,
 	[rezw_nazwaEmailTresc] nvarchar(max) NULL,
@@ -379,7 +379,7 @@ CREATE TABLE [dbo].[zenvodor_wyp__sl_wzorceWydrukowTabele] (
 
 CREATE TABLE [dbo].[zenvodor_wyp__sl_zlecRodzaj] (
 	[zlecr_id] int NOT NULL,
-	[zlecr_del] int NULL,
+	[zlecr_del] bit NULL,
 	[zlecr_dom] int NULL,
 	[zlecr_kB] int NULL,
 	[zlecr_kG] int NULL,
@@ -392,7 +392,7 @@ CREATE TABLE [dbo].[zenvodor_wyp__sl_zlecRodzaj] (
 
 CREATE TABLE [dbo].[zenvodor_wyp__sl_zlecRodzajPod] (
 	[zlecrp_id] int NOT NULL,
-	[zlecrp_del] int NULL,
+	[zlecrp_del] bit NULL,
 	[zlecrp_dom] int NULL,
 	[zlecrp_kB] int NULL,
 	[zlecrp_kG] int NULL,
@@ -414,7 +414,7 @@ CREATE TABLE [dbo].[zenvodor_wyp__sl_zlecStatus] (
 	[zlecs_nazwa2] nvarchar(255) NULL,
 	[zlecs_przeznaczenie] nvarchar(255) NULL,
 	[zlecs_symbol] nvarchar(255) NULL,
-	[zlecs_ukryj] int NULL
+	[zlecs_ukryj] bit NULL
 )
 
 CREATE TABLE [dbo].[zenvodor_wyp__Synchronizacja] (
@@ -474,8 +474,8 @@ CREATE TABLE [dbo].[zenvodor_wyp__towaryParametry] (
 	[twp_pole4] nvarchar(255) NULL,
 	[twp_pole5] nvarchar(255) NULL,
 	[twp_pole6] nvarchar(255) NULL,
-	[twp_prowHandlowiec] decimal(18,4) NULL,
-	[twp_prowMechanik] decimal(18,4) NULL,
+	[twp_prowHandlowiec] int NULL,
+	[twp_prowMechanik] int NULL,
 	[twp_twid] int NULL,
 	[twp_uwagi] nvarchar(max) NULL
 )
@@ -517,7 +517,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_dokumenty] (
 	[dok_cykliczna] nvarchar(255) NULL,
 	[dok_dataOtrzymania] datetime NULL,
 	[dok_dataWystawienia] datetime NULL,
-	[dok_DF] bit NULL,
+	[dok_DF] bit NULL DEFAULT 0,
 	[dok_doDokId] bigint NULL,
 	[dok_doDokNrPelny] nvarchar(255) NULL,
 	[dok_email] nvarchar(255) NULL,
@@ -626,10 +626,10 @@ CREATE TABLE [dbo].[zenvodor_wyp_kontrahenciFoto] (
 
 CREATE TABLE [dbo].[zenvodor_wyp_MenCzas] (
 	[cz_id] bigint NOT NULL,
-	[cz_absencja] decimal(18,4) NULL,
+	[cz_absencja] nvarchar(255) NULL,
 	[cz_absencjaStawka] decimal(18,4) NULL,
 	[cz_data] datetime NULL,
-	[cz_godziny] int NULL,
+	[cz_godziny] decimal(18,4) NULL,
 	[cz_godziny100] decimal(18,4) NULL,
 	[cz_godziny200] decimal(18,4) NULL,
 	[cz_stawka] decimal(18,4) NULL,
@@ -1252,7 +1252,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_ustawienia] (
 	[us_1opis] nvarchar(max) NULL,
 	[us_del] int NULL,
 	[us_przeznaczenie] nvarchar(255) NULL,
-	[us_wartosc1] nvarchar(255) NULL,
+	[us_wartosc1] nvarchar(max) NULL,
 	[us_wartosc2] nvarchar(255) NULL,
 	[us_wartosc3] nvarchar(255) NULL,
 	[us_wartosc4] nvarchar(255) NULL
@@ -1260,7 +1260,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_ustawienia] (
 
 CREATE TABLE [dbo].[zenvodor_wyp_zdok] (
 	[zd_czas] datetime NULL,
-	[zd_dokid] int NULL,
+	[zd_dokid] bigint NULL,
 	[zd_komp] nvarchar(255) NULL,
 	[zd_program] nvarchar(255) NULL,
 	[zd_uzytkownik] nvarchar(255) NULL
@@ -1317,6 +1317,7 @@ CREATE TABLE [dbo].[zenvodor_zl_wydruk] (
 
 -- stock and stock movements of the program's own documents: receipts (types 1000-1999: FZ, PZ, PW, MM+) add,
 -- issues (types below 1000: sales, RW, MM-) take away, orders (2000 and above) leave the stock as it is;
+-- only documents with a stock effect (dok_status 1, an MM's first half 10) and goods, not services (U) or one-off items (J);
 -- the warehouse is the document's numbering symbol (dok_nrroz)
 CREATE VIEW [dbo].[v_ruchtowaru] AS (
 select dok_id ru_dokid, dokp_id ru_dokpid, dokp_twid ru_twid, dok_nrroz ru_dokmag, dok_mnem ru_dokmnem, dok_nr ru_doknr, dok_nrpelny ru_doknrpelny,
@@ -1325,7 +1326,7 @@ select dok_id ru_dokid, dokp_id ru_dokpid, dokp_twid ru_twid, dok_nrroz ru_dokma
  dokp_cenaNettoPo ru_fifo, dokp_cenaNetto ru_dokpCenaNetto, dokp_cenaBrutto ru_dokpCenaBrutto, dokp_cenaNettoPo ru_dokpCenaNettoPo,
  dokp_cenaBruttoPo ru_dokpCenaBruttoPo, dokp_rabat ru_dokpRabar
 from zenvodor_wyp_dokumenty inner join zenvodor_wyp_dokumentyPozycje on dokp_dokid = dok_id
-where dok_typ < 2000 and isnull(dokp_rodzaj, '') <> 'Usługa'
+where dok_typ < 2000 and dok_status in (1, 10) and isnull(dokp_rodzaj, '') not in ('U', 'J')
 )
 
 CREATE VIEW [dbo].[v_stan] AS (
@@ -1380,10 +1381,10 @@ INSERT INTO [dbo].[zenvodor_wyp_ustawienia] ([us_id], [us_1opis], [us_wartosc1],
 (90020, N'Kalendarz - kolor wizyt (R, G, B)', N'200', N'230', N'255', N'', NULL, 0),
 (90030, N'Kalendarz - kolor paragonu (R, G, B)', N'255', N'230', N'200', N'', NULL, 0),
 (90040, N'VIP - dni, dokumentów, wartość', N'0', N'0', N'0', N'', NULL, 0),
-(90050, N'Materiały - aktualizacja', N'', N'', N'', N'', NULL, 0),
+(90050, N'Materiały - aktualizacja', N'(++) Zawsze', N'', N'', N'', NULL, 0),
 (90060, N'VAT materiałów w usłudze (vat_id)', N'1000', N'', N'', N'', NULL, 0),
 (90061, N'VAT wypożyczalni (vat_id)', N'1000', N'', N'', N'', NULL, 0),
-(90062, N'Wypożyczalnia - doliczanie', N'', N'', N'', N'', NULL, 0),
+(90062, N'Wypożyczalnia - doliczanie', N'osobno', N'', N'', N'', NULL, 0),
 (90063, N'Minimalna roboczogodzina, tylko usługi', N'0', N'False', N'', N'', NULL, 0),
 (90064, N'Minimalna marża', N'0', N'', N'', N'', NULL, 0),
 (90070, N'Publikuj zlecenia na www', N'False', N'', N'', N'', NULL, 0),
@@ -1508,36 +1509,38 @@ INSERT INTO [dbo].[zenvodor_wyp__sl_opoStatus] ([opos_id], [opos_symbol], [opos_
 (3, N'W', N'Wydane', 3, 0)
 -- the first user of the sign-in window (no password): the administrator who sets up the others
 INSERT INTO [dbo].[zenvodor_wyp__sl_handlowcy] ([rezh_id], [rezh_nazwisko], [rezh_imie], [rezh_haslo], [rezh_uprawnienia], [rezh_prowizjaU], [rezh_prowizjaT], [rezh_del], [rezh_email], [rezh_telefon], [rezh_stanPilnuj]) VALUES
-(1, N'Administrator', N'', N'', 10, 0, 0, 0, N'', N'', N'0')
+(1, N'Administrator', N'', N'', 10, 0, 0, 0, N'', N'', 0)
 INSERT INTO [dbo].[zenvodor_wyp__sl_mechnik] ([rezm_id], [rezm_nazwisko], [rezm_imie], [rezm_akronim], [rezm_oddzial], [rezm_uprawnienia], [rezm_prowizjaU], [rezm_prowizjaT], [rezm_del], [rezm_haslo], [rezm_tel], [rezm_email]) VALUES
-(0, N' ..........', N' ..........', N'', N'', 0, 0, 0, 0, N'', N'', N'')
+(1, N' ..........', N' ..........', N'', N'', 0, 0, 0, 0, N'', N'', N'')
+-- the last synchronisation with the web panel (none yet)
+INSERT INTO [dbo].[zenvodor_wyp__Synchronizacja] ([syn_id], [syn_pojazdy], [syn_rezerwacje]) VALUES (1, '19000101', '19000101')
 INSERT INTO [dbo].[zenvodor_wyp__sl_zlecStatus] ([zlecs_id], [zlecs_symbol], [zlecs_nazwa], [zlecs_nazwa2], [zlecs_kr], [zlecs_kg], [zlecs_kb], [zlecs_del], [zlecs_przeznaczenie], [zlecs_dom], [zlecs_ukryj]) VALUES
 (1, N'O', N'Otwarte', N'Otwarte', 255, 255, 255, 0, N'', 1, 0),
-(2, N'OS', N'Otwarte na serwisie', N'Otwarte na serwisie', 255, 255, 255, 0, N'', 2, 0),
+(2, N'O-S', N'Otwarte na serwisie', N'Otwarte na serwisie', 255, 255, 255, 0, N'', 2, 0),
 (3, N'W', N'Wykonane', N'Wykonane', 255, 255, 255, 0, N'', 3, 0),
 (4, N'Z', N'Zawieszone', N'Zawieszone', 255, 255, 255, 0, N'', 4, 0),
 (5, N'A', N'Anulowane', N'Anulowane', 255, 255, 255, 0, N'', 5, 0),
 (11, N'O', N'Otwarte', N'Otwarte', 255, 255, 255, 0, N'Samochody', 1, 0),
-(12, N'OS', N'Otwarte na serwisie', N'Otwarte na serwisie', 255, 255, 255, 0, N'Samochody', 2, 0),
+(12, N'O-S', N'Otwarte na serwisie', N'Otwarte na serwisie', 255, 255, 255, 0, N'Samochody', 2, 0),
 (13, N'W', N'Wykonane', N'Wykonane', 255, 255, 255, 0, N'Samochody', 3, 0),
 (14, N'Z', N'Zawieszone', N'Zawieszone', 255, 255, 255, 0, N'Samochody', 4, 0),
 (15, N'A', N'Anulowane', N'Anulowane', 255, 255, 255, 0, N'Samochody', 5, 0),
 (21, N'O', N'Otwarte', N'Otwarte', 255, 255, 255, 0, N'Urządzenia', 1, 0),
-(22, N'OS', N'Otwarte na serwisie', N'Otwarte na serwisie', 255, 255, 255, 0, N'Urządzenia', 2, 0),
+(22, N'O-S', N'Otwarte na serwisie', N'Otwarte na serwisie', 255, 255, 255, 0, N'Urządzenia', 2, 0),
 (23, N'W', N'Wykonane', N'Wykonane', 255, 255, 255, 0, N'Urządzenia', 3, 0),
 (24, N'Z', N'Zawieszone', N'Zawieszone', 255, 255, 255, 0, N'Urządzenia', 4, 0),
 (25, N'A', N'Anulowane', N'Anulowane', 255, 255, 255, 0, N'Urządzenia', 5, 0)
 INSERT INTO [dbo].[zenvodor_wyp__sl_zlecRodzaj] ([zlecr_id], [zlecr_symbol], [zlecr_nazwa], [zlecr_nazwa2], [zlecr_kR], [zlecr_kG], [zlecr_kB], [zlecr_del], [zlecr_przeznaczenie], [zlecr_dom]) VALUES
 (1, N'N', N'Naprawa', N'Naprawa', 255, 255, 255, 0, N'', 1),
-(2, N'P', N'Przegląd', N'Przegląd', 255, 255, 255, 0, N'', 2),
+(2, N'P', N'Płatne', N'Płatne', 255, 255, 255, 0, N'', 2),
 (11, N'N', N'Naprawa', N'Naprawa', 255, 255, 255, 0, N'Samochody', 1),
-(12, N'P', N'Przegląd', N'Przegląd', 255, 255, 255, 0, N'Samochody', 2),
+(12, N'P', N'Płatne', N'Płatne', 255, 255, 255, 0, N'Samochody', 2),
 (21, N'N', N'Naprawa', N'Naprawa', 255, 255, 255, 0, N'Urządzenia', 1),
-(22, N'P', N'Przegląd', N'Przegląd', 255, 255, 255, 0, N'Urządzenia', 2)
+(22, N'P', N'Płatne', N'Płatne', 255, 255, 255, 0, N'Urządzenia', 2)
 INSERT INTO [dbo].[zenvodor_wyp__sl_zlecRodzajPod] ([zlecrp_id], [zlecrp_symbol], [zlecrp_nazwa], [zlecrp_nazwa2], [zlecrp_kR], [zlecrp_kG], [zlecrp_kB], [zlecrp_del], [zlecrp_przeznaczenie], [zlecrp_dom]) VALUES
-(1, N'S', N'Standard', N'Standard', 255, 255, 255, 0, N'', 1),
-(11, N'S', N'Standard', N'Standard', 255, 255, 255, 0, N'Samochody', 1),
-(21, N'S', N'Standard', N'Standard', 255, 255, 255, 0, N'Urządzenia', 1)
+(1, N'B', N'Brak', N'Brak', 255, 255, 255, 0, N'', 1),
+(11, N'B', N'Brak', N'Brak', 255, 255, 255, 0, N'Samochody', 1),
+(21, N'B', N'Brak', N'Brak', 255, 255, 255, 0, N'Urządzenia', 1)
 INSERT INTO [dbo].[zenvodor_wyp__sl_rezstatus] ([rezs_id], [rezs_nazwa], [rezs_kR], [rezs_kG], [rezs_kB], [rezs_del], [rezs_statusglowny], [rezs_przeznaczenie], [rezs_kolejnosc]) VALUES
 (1, N'Rezerwacja', 255, 255, 255, 0, N'Rezerwacja', N'', 1),
 (2, N'Wydany', 255, 255, 255, 0, N'Wydany', N'', 2),
@@ -1549,9 +1552,9 @@ INSERT INTO [dbo].[zenvodor_wyp__sl_rezstatus] ([rezs_id], [rezs_nazwa], [rezs_k
 (22, N'Wydany', 255, 255, 255, 0, N'Wydany', N'Urządzenia', 2),
 (23, N'Zwrócony', 255, 255, 255, 0, N'Zwrócony', N'Urządzenia', 3)
 INSERT INTO [dbo].[zenvodor_wyp__sl_rezrodzaj] ([rezr_id], [rezr_nazwa], [rezr_kR], [rezr_kG], [rezr_kB], [rezr_del], [rezr_fakturowanie], [rezr_przeznaczenie]) VALUES
-(1, N'Doba', 255, 255, 255, 0, 0, N''),
-(11, N'Doba', 255, 255, 255, 0, 0, N'Samochody'),
-(21, N'Doba', 255, 255, 255, 0, 0, N'Urządzenia')
+(1, N'Doba', 255, 255, 255, 0, N'Doba', N''),
+(11, N'Doba', 255, 255, 255, 0, N'Doba', N'Samochody'),
+(21, N'Doba', 255, 255, 255, 0, N'Doba', N'Urządzenia')
 INSERT INTO [dbo].[zenvodor_wyp_SerStanowiska] ([zls_id], [zls_nazwa], [zls_oddzial], [zls_przeznaczenie], [zls_del], [zls_program]) VALUES
 (1, N'Stanowisko 1', N'', N'', 0, N'SerwisGT'),
 (2, N'Stanowisko 1', N'', N'Samochody', 0, N'SerwisGT'),
@@ -1559,30 +1562,30 @@ INSERT INTO [dbo].[zenvodor_wyp_SerStanowiska] ([zls_id], [zls_nazwa], [zls_oddz
 
 -- print templates: plain HTML with the placeholders that Drukuj fills in
 INSERT INTO [dbo].[zenvodor_wyp__sl_wzorceWydrukow] ([rezw_id], [rezw_nazwa], [rezw_rodzaj], [rezw_tresc], [rezw_domyslny], [rezw_przeznaczenie], [rezw_kopii], [rezw_del], [rezw_tabelaCzcionka], [rezw_tabelaSize], [rezw_twpw1], [rezw_twpw2], [rezw_innaDrukarka], [rezw_innaDrukarkaNazwa], [rezw_marginesL], [rezw_marginesP], [rezw_marginesG], [rezw_marginesD], [rezw_nazwaEmail], [rezw_nazwaEmailTresc]) VALUES
-(1, N'Zlecenie serwisowe - serwis', N'Zlecenie serwisowe - serwis', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}<br>Rodzaj: {zTypZlecenieNazwa}<br>Prowadzący: {zProwadzacy}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p><p>Opis serwisu: {zOpisSerwisu}</p>{zTabelaTowaryStandard}<p>Razem netto: {zRazemNetto}, brutto: {zRazemBrutto}</p><p>Uwagi: {zUwagi}<br>Uwagi ukryte: {zUwagiUkryte}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(2, N'Zlecenie serwisowe - klient', N'Zlecenie serwisowe - klient', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p>{zTabelaTowaryStandard}<p>Razem brutto: {zRazemBrutto} ({zRazemBruttoSlownie})</p><p>Uwagi: {zUwagi}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}{stopkaZleceniaRodo}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(3, N'Rezerwacja', N'Rezerwacja', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}</td></tr></table><h2>Rezerwacja {rNr}</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}</p><p>Wydanie: {rDataWydania} {rMiejsceWydania}<br>Zwrot: {rDataZwrotu} {rMiejsceZwrotu}<br>Dni: {rIloscDni}</p>{rPozostalePozycjeZcenami}<p>Razem brutto: {rWartoscBruttoPoRazem}<br>Kaucja: {rKaucja}</p><p>Uwagi: {rUwagi}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(4, N'Umowa najmu', N'Umowa najmu', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}</td></tr></table><h2>Umowa najmu {rNr}</h2><p>Najemca: {oNazwaOdbiorcyPelnaWieleLinii}<br>PESEL: {oPesel}, dowód: {oDowodOsobisty}</p><p>Od: {rDataWydania} do: {rDataZwrotu}</p><p>Do zapłaty: {rDoZaplaty} ({rDoZaplatySlownie})<br>Kaucja: {rKaucja}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}{stopkaRezerwacjeRodo}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(5, N'Sprzedaż - Faktura VAT', N'Sprzedaż - Faktura VAT', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Faktura VAT</h2><p>Nabywca: {oNazwaOdbiorcyPelnaWieleLinii}<br>NIP: {oNip}</p>{zTabelaTowaryStandard}{zTabelaVat}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}<br>Słownie: {fRazemBruttoSlownie}</p><p>Forma płatności: {fFormaPlatnosci}, termin: {fTerminZaplaty}</p><p>Uwagi: {fUwagi}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(6, N'Sprzedaż - Paragon', N'Sprzedaż - Paragon', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Paragon</h2>{zTabelaTowaryStandard}<p>Razem brutto: {fRazemBrutto}</p><p>Forma płatności: {fFormaPlatnosci}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(7, N'Sprzedaż - Sprzedaż inna', N'Sprzedaż - Sprzedaż inna', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Dokument sprzedaży</h2><p>Odbiorca: {oNazwaOdbiorcyPelnaWieleLinii}</p>{zTabelaTowaryStandard}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(8, N'Zlecenie serwisowe - serwis', N'Zlecenie serwisowe - serwis', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}<br>Rodzaj: {zTypZlecenieNazwa}<br>Prowadzący: {zProwadzacy}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p><p>Opis serwisu: {zOpisSerwisu}</p>{zTabelaTowaryStandard}<p>Razem netto: {zRazemNetto}, brutto: {zRazemBrutto}</p><p>Uwagi: {zUwagi}<br>Uwagi ukryte: {zUwagiUkryte}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(9, N'Zlecenie serwisowe - klient', N'Zlecenie serwisowe - klient', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p>{zTabelaTowaryStandard}<p>Razem brutto: {zRazemBrutto} ({zRazemBruttoSlownie})</p><p>Uwagi: {zUwagi}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}{stopkaZleceniaRodo}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(10, N'Rezerwacja', N'Rezerwacja', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}</td></tr></table><h2>Rezerwacja {rNr}</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}</p><p>Wydanie: {rDataWydania} {rMiejsceWydania}<br>Zwrot: {rDataZwrotu} {rMiejsceZwrotu}<br>Dni: {rIloscDni}</p>{rPozostalePozycjeZcenami}<p>Razem brutto: {rWartoscBruttoPoRazem}<br>Kaucja: {rKaucja}</p><p>Uwagi: {rUwagi}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(11, N'Umowa najmu', N'Umowa najmu', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}</td></tr></table><h2>Umowa najmu {rNr}</h2><p>Najemca: {oNazwaOdbiorcyPelnaWieleLinii}<br>PESEL: {oPesel}, dowód: {oDowodOsobisty}</p><p>Od: {rDataWydania} do: {rDataZwrotu}</p><p>Do zapłaty: {rDoZaplaty} ({rDoZaplatySlownie})<br>Kaucja: {rKaucja}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}{stopkaRezerwacjeRodo}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(12, N'Sprzedaż - Faktura VAT', N'Sprzedaż - Faktura VAT', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Faktura VAT</h2><p>Nabywca: {oNazwaOdbiorcyPelnaWieleLinii}<br>NIP: {oNip}</p>{zTabelaTowaryStandard}{zTabelaVat}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}<br>Słownie: {fRazemBruttoSlownie}</p><p>Forma płatności: {fFormaPlatnosci}, termin: {fTerminZaplaty}</p><p>Uwagi: {fUwagi}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(13, N'Sprzedaż - Paragon', N'Sprzedaż - Paragon', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Paragon</h2>{zTabelaTowaryStandard}<p>Razem brutto: {fRazemBrutto}</p><p>Forma płatności: {fFormaPlatnosci}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(14, N'Sprzedaż - Sprzedaż inna', N'Sprzedaż - Sprzedaż inna', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Dokument sprzedaży</h2><p>Odbiorca: {oNazwaOdbiorcyPelnaWieleLinii}</p>{zTabelaTowaryStandard}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(15, N'Zlecenie serwisowe - serwis', N'Zlecenie serwisowe - serwis', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}<br>Rodzaj: {zTypZlecenieNazwa}<br>Prowadzący: {zProwadzacy}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p><p>Opis serwisu: {zOpisSerwisu}</p>{zTabelaTowaryStandard}<p>Razem netto: {zRazemNetto}, brutto: {zRazemBrutto}</p><p>Uwagi: {zUwagi}<br>Uwagi ukryte: {zUwagiUkryte}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(16, N'Zlecenie serwisowe - klient', N'Zlecenie serwisowe - klient', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p>{zTabelaTowaryStandard}<p>Razem brutto: {zRazemBrutto} ({zRazemBruttoSlownie})</p><p>Uwagi: {zUwagi}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}{stopkaZleceniaRodo}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(17, N'Rezerwacja', N'Rezerwacja', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}</td></tr></table><h2>Rezerwacja {rNr}</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}</p><p>Wydanie: {rDataWydania} {rMiejsceWydania}<br>Zwrot: {rDataZwrotu} {rMiejsceZwrotu}<br>Dni: {rIloscDni}</p>{rPozostalePozycjeZcenami}<p>Razem brutto: {rWartoscBruttoPoRazem}<br>Kaucja: {rKaucja}</p><p>Uwagi: {rUwagi}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(18, N'Umowa najmu', N'Umowa najmu', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}</td></tr></table><h2>Umowa najmu {rNr}</h2><p>Najemca: {oNazwaOdbiorcyPelnaWieleLinii}<br>PESEL: {oPesel}, dowód: {oDowodOsobisty}</p><p>Od: {rDataWydania} do: {rDataZwrotu}</p><p>Do zapłaty: {rDoZaplaty} ({rDoZaplatySlownie})<br>Kaucja: {rKaucja}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}{stopkaRezerwacjeRodo}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(19, N'Sprzedaż - Faktura VAT', N'Sprzedaż - Faktura VAT', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Faktura VAT</h2><p>Nabywca: {oNazwaOdbiorcyPelnaWieleLinii}<br>NIP: {oNip}</p>{zTabelaTowaryStandard}{zTabelaVat}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}<br>Słownie: {fRazemBruttoSlownie}</p><p>Forma płatności: {fFormaPlatnosci}, termin: {fTerminZaplaty}</p><p>Uwagi: {fUwagi}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(20, N'Sprzedaż - Paragon', N'Sprzedaż - Paragon', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Paragon</h2>{zTabelaTowaryStandard}<p>Razem brutto: {fRazemBrutto}</p><p>Forma płatności: {fFormaPlatnosci}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(21, N'Sprzedaż - Sprzedaż inna', N'Sprzedaż - Sprzedaż inna', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Dokument sprzedaży</h2><p>Odbiorca: {oNazwaOdbiorcyPelnaWieleLinii}</p>{zTabelaTowaryStandard}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(22, N'Rozliczenie', N'Rozliczenie', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}, {rDataWystawienia}</td></tr></table><h2>{rNr}</h2><p>{wplacajacy}: {oNazwaOdbiorcyPelnaWieleLinii}<br>{oKod_i_miasto}, {oUlica_i_nr}</p><p>Tytułem: {kpTytulem}</p><p>Kwota: {fRazemBrutto} zł, słownie: {fRazemBruttoSlownie}</p><p>Wystawił: {fWystawil}</p></body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(23, N'Rozliczenie', N'Rozliczenie', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}, {rDataWystawienia}</td></tr></table><h2>{rNr}</h2><p>{wplacajacy}: {oNazwaOdbiorcyPelnaWieleLinii}<br>{oKod_i_miasto}, {oUlica_i_nr}</p><p>Tytułem: {kpTytulem}</p><p>Kwota: {fRazemBrutto} zł, słownie: {fRazemBruttoSlownie}</p><p>Wystawił: {fWystawil}</p></body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N''),
-(24, N'Rozliczenie', N'Rozliczenie', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}, {rDataWystawienia}</td></tr></table><h2>{rNr}</h2><p>{wplacajacy}: {oNazwaOdbiorcyPelnaWieleLinii}<br>{oKod_i_miasto}, {oUlica_i_nr}</p><p>Tytułem: {kpTytulem}</p><p>Kwota: {fRazemBrutto} zł, słownie: {fRazemBruttoSlownie}</p><p>Wystawił: {fWystawil}</p></body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 5, 5, 5, 5, N'', N'')
+(-1, N'Zlecenie serwisowe - serwis', N'Zlecenie serwisowe - serwis', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}<br>Rodzaj: {zTypZlecenieNazwa}<br>Prowadzący: {zProwadzacy}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p><p>Opis serwisu: {zOpisSerwisu}</p>{zTabelaTowaryStandard}<p>Razem netto: {zRazemNetto}, brutto: {zRazemBrutto}</p><p>Uwagi: {zUwagi}<br>Uwagi ukryte: {zUwagiUkryte}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-2, N'Zlecenie serwisowe - klient', N'Zlecenie serwisowe - klient', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p>{zTabelaTowaryStandard}<p>Razem brutto: {zRazemBrutto} ({zRazemBruttoSlownie})</p><p>Uwagi: {zUwagi}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}{stopkaZleceniaRodo}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-3, N'Rezerwacja', N'Rezerwacja', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}</td></tr></table><h2>Rezerwacja {rNr}</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}</p><p>Wydanie: {rDataWydania} {rMiejsceWydania}<br>Zwrot: {rDataZwrotu} {rMiejsceZwrotu}<br>Dni: {rIloscDni}</p>{rPozostalePozycjeZcenami}<p>Razem brutto: {rWartoscBruttoPoRazem}<br>Kaucja: {rKaucja}</p><p>Uwagi: {rUwagi}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-4, N'Umowa najmu', N'Umowa najmu', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}</td></tr></table><h2>Umowa najmu {rNr}</h2><p>Najemca: {oNazwaOdbiorcyPelnaWieleLinii}<br>PESEL: {oPesel}, dowód: {oDowodOsobisty}</p><p>Od: {rDataWydania} do: {rDataZwrotu}</p><p>Do zapłaty: {rDoZaplaty} ({rDoZaplatySlownie})<br>Kaucja: {rKaucja}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}{stopkaRezerwacjeRodo}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-5, N'Sprzedaż - Faktura VAT', N'Sprzedaż - Faktura VAT', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Faktura VAT</h2><p>Nabywca: {oNazwaOdbiorcyPelnaWieleLinii}<br>NIP: {oNip}</p>{zTabelaTowaryStandard}{zTabelaVat}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}<br>Słownie: {fRazemBruttoSlownie}</p><p>Forma płatności: {fFormaPlatnosci}, termin: {fTerminZaplaty}</p><p>Uwagi: {fUwagi}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-6, N'Sprzedaż - Paragon', N'Sprzedaż - Paragon', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Paragon</h2>{zTabelaTowaryStandard}<p>Razem brutto: {fRazemBrutto}</p><p>Forma płatności: {fFormaPlatnosci}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-7, N'Sprzedaż - Sprzedaż inna', N'Sprzedaż - Sprzedaż inna', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Dokument sprzedaży</h2><p>Odbiorca: {oNazwaOdbiorcyPelnaWieleLinii}</p>{zTabelaTowaryStandard}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-8, N'Zlecenie serwisowe - serwis', N'Zlecenie serwisowe - serwis', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}<br>Rodzaj: {zTypZlecenieNazwa}<br>Prowadzący: {zProwadzacy}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p><p>Opis serwisu: {zOpisSerwisu}</p>{zTabelaTowaryStandard}<p>Razem netto: {zRazemNetto}, brutto: {zRazemBrutto}</p><p>Uwagi: {zUwagi}<br>Uwagi ukryte: {zUwagiUkryte}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-9, N'Zlecenie serwisowe - klient', N'Zlecenie serwisowe - klient', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p>{zTabelaTowaryStandard}<p>Razem brutto: {zRazemBrutto} ({zRazemBruttoSlownie})</p><p>Uwagi: {zUwagi}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}{stopkaZleceniaRodo}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-10, N'Rezerwacja', N'Rezerwacja', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}</td></tr></table><h2>Rezerwacja {rNr}</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}</p><p>Wydanie: {rDataWydania} {rMiejsceWydania}<br>Zwrot: {rDataZwrotu} {rMiejsceZwrotu}<br>Dni: {rIloscDni}</p>{rPozostalePozycjeZcenami}<p>Razem brutto: {rWartoscBruttoPoRazem}<br>Kaucja: {rKaucja}</p><p>Uwagi: {rUwagi}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-11, N'Umowa najmu', N'Umowa najmu', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}</td></tr></table><h2>Umowa najmu {rNr}</h2><p>Najemca: {oNazwaOdbiorcyPelnaWieleLinii}<br>PESEL: {oPesel}, dowód: {oDowodOsobisty}</p><p>Od: {rDataWydania} do: {rDataZwrotu}</p><p>Do zapłaty: {rDoZaplaty} ({rDoZaplatySlownie})<br>Kaucja: {rKaucja}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}{stopkaRezerwacjeRodo}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-12, N'Sprzedaż - Faktura VAT', N'Sprzedaż - Faktura VAT', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Faktura VAT</h2><p>Nabywca: {oNazwaOdbiorcyPelnaWieleLinii}<br>NIP: {oNip}</p>{zTabelaTowaryStandard}{zTabelaVat}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}<br>Słownie: {fRazemBruttoSlownie}</p><p>Forma płatności: {fFormaPlatnosci}, termin: {fTerminZaplaty}</p><p>Uwagi: {fUwagi}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-13, N'Sprzedaż - Paragon', N'Sprzedaż - Paragon', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Paragon</h2>{zTabelaTowaryStandard}<p>Razem brutto: {fRazemBrutto}</p><p>Forma płatności: {fFormaPlatnosci}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-14, N'Sprzedaż - Sprzedaż inna', N'Sprzedaż - Sprzedaż inna', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Dokument sprzedaży</h2><p>Odbiorca: {oNazwaOdbiorcyPelnaWieleLinii}</p>{zTabelaTowaryStandard}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-15, N'Zlecenie serwisowe - serwis', N'Zlecenie serwisowe - serwis', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}<br>Rodzaj: {zTypZlecenieNazwa}<br>Prowadzący: {zProwadzacy}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p><p>Opis serwisu: {zOpisSerwisu}</p>{zTabelaTowaryStandard}<p>Razem netto: {zRazemNetto}, brutto: {zRazemBrutto}</p><p>Uwagi: {zUwagi}<br>Uwagi ukryte: {zUwagiUkryte}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-16, N'Zlecenie serwisowe - klient', N'Zlecenie serwisowe - klient', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Zlecenie serwisowe</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}<br>Telefon: {oTelefon}</p><p>Status: {zStatusZlecenieNazwa}</p><p>Zgłoszenie klienta: {zZgloszenieKlienta}</p>{zTabelaTowaryStandard}<p>Razem brutto: {zRazemBrutto} ({zRazemBruttoSlownie})</p><p>Uwagi: {zUwagi}</p><p>Wystawił: {zWystawil}</p>{zStopkaZlecenia}{stopkaZleceniaRodo}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-17, N'Rezerwacja', N'Rezerwacja', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}</td></tr></table><h2>Rezerwacja {rNr}</h2><p>Klient: {oNazwaOdbiorcyPelnaWieleLinii}</p><p>Wydanie: {rDataWydania} {rMiejsceWydania}<br>Zwrot: {rDataZwrotu} {rMiejsceZwrotu}<br>Dni: {rIloscDni}</p>{rPozostalePozycjeZcenami}<p>Razem brutto: {rWartoscBruttoPoRazem}<br>Kaucja: {rKaucja}</p><p>Uwagi: {rUwagi}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-18, N'Umowa najmu', N'Umowa najmu', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}</td></tr></table><h2>Umowa najmu {rNr}</h2><p>Najemca: {oNazwaOdbiorcyPelnaWieleLinii}<br>PESEL: {oPesel}, dowód: {oDowodOsobisty}</p><p>Od: {rDataWydania} do: {rDataZwrotu}</p><p>Do zapłaty: {rDoZaplaty} ({rDoZaplatySlownie})<br>Kaucja: {rKaucja}</p><p>Wystawił: {rWystawil}</p>{rStopkaRezerwacje}{stopkaRezerwacjeRodo}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-19, N'Sprzedaż - Faktura VAT', N'Sprzedaż - Faktura VAT', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Faktura VAT</h2><p>Nabywca: {oNazwaOdbiorcyPelnaWieleLinii}<br>NIP: {oNip}</p>{zTabelaTowaryStandard}{zTabelaVat}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}<br>Słownie: {fRazemBruttoSlownie}</p><p>Forma płatności: {fFormaPlatnosci}, termin: {fTerminZaplaty}</p><p>Uwagi: {fUwagi}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-20, N'Sprzedaż - Paragon', N'Sprzedaż - Paragon', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Paragon</h2>{zTabelaTowaryStandard}<p>Razem brutto: {fRazemBrutto}</p><p>Forma płatności: {fFormaPlatnosci}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-21, N'Sprzedaż - Sprzedaż inna', N'Sprzedaż - Sprzedaż inna', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{pPodmiotMiasto}</td></tr></table><h2>Dokument sprzedaży</h2><p>Odbiorca: {oNazwaOdbiorcyPelnaWieleLinii}</p>{zTabelaTowaryStandard}<p>Razem netto: {fRazemNetto}, brutto: {fRazemBrutto}</p><p>Wystawił: {fWystawil}</p>{fStopkaDokumenty}</body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-22, N'Rozliczenie', N'Rozliczenie', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}, {rDataWystawienia}</td></tr></table><h2>{rNr}</h2><p>{wplacajacy}: {oNazwaOdbiorcyPelnaWieleLinii}<br>{oKod_i_miasto}, {oUlica_i_nr}</p><p>Tytułem: {kpTytulem}</p><p>Kwota: {fRazemBrutto} zł, słownie: {fRazemBruttoSlownie}</p><p>Wystawił: {fWystawil}</p></body></html>', 1, N'', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-23, N'Rozliczenie', N'Rozliczenie', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}, {rDataWystawienia}</td></tr></table><h2>{rNr}</h2><p>{wplacajacy}: {oNazwaOdbiorcyPelnaWieleLinii}<br>{oKod_i_miasto}, {oUlica_i_nr}</p><p>Tytułem: {kpTytulem}</p><p>Kwota: {fRazemBrutto} zł, słownie: {fRazemBruttoSlownie}</p><p>Wystawił: {fWystawil}</p></body></html>', 1, N'Samochody', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N''),
+(-24, N'Rozliczenie', N'Rozliczenie', N'<html><body style="font-family:Arial;font-size:10pt"><table width="100%"><tr><td>{pNaglowek1}<br>{pNaglowek2}</td><td align="right">{rMiejsceWystawienia}, {rDataWystawienia}</td></tr></table><h2>{rNr}</h2><p>{wplacajacy}: {oNazwaOdbiorcyPelnaWieleLinii}<br>{oKod_i_miasto}, {oUlica_i_nr}</p><p>Tytułem: {kpTytulem}</p><p>Kwota: {fRazemBrutto} zł, słownie: {fRazemBruttoSlownie}</p><p>Wystawił: {fWystawil}</p></body></html>', 1, N'Urządzenia', 1, 0, N'Arial', 8, 0, 0, 0, N'', 0, 0, 0, 0, N'', N'')
 INSERT INTO [dbo].[zenvodor_wyp__sl_wzorceWydrukowTabele] ([wt_id], [wt_nazwa], [wt_tresc]) VALUES
 (1, N'Tabela własna 1', N''),
 (2, N'Tabela własna 2', N''),

@@ -113,11 +113,21 @@ namespace Enterprise.Tests
                 ProgramFixture.Pole<TextBox>(r, "textMWydania").Text = "Biuro";
             }, null);
             Console.WriteLine(string.Join("\n", komunikaty));
-            rez = ProgramFixture.Zapytanie("select rez_nr, rez_status, rez_mWydania, rez_start from zenvodor_wyp__rezerwacje where rez_pojazd=91001");
+            rez = ProgramFixture.Zapytanie("select rez_nr, rez_status, rez_mWydania, rez_start, rez_dni from zenvodor_wyp__rezerwacje where rez_pojazd=91001");
             Assert.Equal(1, rez.Rows.Count);
             Assert.Equal("12", rez.Rows[0]["rez_status"].ToString());
             Assert.Equal("Biuro", rez.Rows[0]["rez_mWydania"].ToString());
             Assert.Equal(od.ToString("yyyyMMdd") + "0900", rez.Rows[0]["rez_start"].ToString());
+            Assert.Equal(2m, Convert.ToDecimal(rez.Rows[0]["rez_dni"]));
+
+            // another reservation of the same vehicle for a day of that term is refused
+            komunikaty = OknoRezerwacji(true, "91001", r =>
+            {
+                ProgramFixture.Wywolaj(r, "btOdbiorca_Click", null, null);
+                Daty(r, od.AddDays(1), 1);
+            }, f => WybierzKlienta(f, 91001));
+            Assert.Contains(komunikaty, k => k.StartsWith("Termin zajęty przez rezerwację nr: " + rez.Rows[0]["rez_nr"]));
+            Assert.Equal(1, ProgramFixture.Zapytanie("select rez_nr from zenvodor_wyp__rezerwacje where rez_pojazd=91001").Rows.Count);
         }
 
         static bool WybierzPojazd(Form f, int id)

@@ -103,9 +103,6 @@ namespace Program
             cbUzytkownik.ValueMember = "id";
             cbUzytkownik.DisplayMember = "nazwa";
             cbUzytkownik.DataSource = dtHandlowcy;
-            cbOdebral.ValueMember = "id";
-            cbOdebral.DisplayMember = "nazwa";
-            cbOdebral.DataSource = dtHandlowcy.Copy();
 
             da = new SqlDataAdapter("select rezm_id id,rezm_nazwisko+' '+rezm_imie nazwa from zenvodor_wyp__sl_mechnik where (rezm_nazwisko+' '+rezm_imie =' ..........  ..........' or rezm_oddzial=@oddzial) and rezm_del=0  order by rezm_nazwisko+' '+rezm_imie ", cn);
             da.SelectCommand.Parameters.AddWithValue("@oddzial", Properties.Settings.Default.ProgramSymbolZlec ?? "");
@@ -485,7 +482,7 @@ and DATEDIFF(day,(ISNULL( dok_zaplaconoPrzelewTermin,GETDATE())),GETDATE()) >= k
             {
                 SqlConnection conn = new SqlConnection(polacz);
                 conn.Open();
-                SqlDataAdapter zapyta = new SqlDataAdapter("select pojf_id,pojf_nazwa Nazwa,pojf_opis Opis, pojf_plik Plik,pojf_dodano Dodano from zenvodor_wyp_pojazdyFoto where pojf_rodzaj='zl' and pojf_idpoj=@idpoj order by pojf_dodano", conn);
+                SqlDataAdapter zapyta = new SqlDataAdapter("select pojf_id,pojf_nazwa Nazwa,pojf_opis Opis, pojf_plik Plik,pojf_dodano Dodano from zenvodor_wyp_pojazdyFoto where pojf_rodzaj='zlecSerw' and pojf_idpoj=@idpoj order by pojf_dodano", conn);
                 zapyta.SelectCommand.Parameters.AddWithValue("@idpoj", (object)idZlecenia ?? DBNull.Value);
                 DataTable ds = new DataTable();
                 zapyta.Fill(ds);

@@ -86,7 +86,7 @@ namespace Program
         private void zmianaDaty()
         {
             if (!chInnaDataOdbioru.Checked) { dtRezOdbior.Value = dtRezDo.Value; dtKalDoGOdbior.Text = dtKalDoG.Text; }
-            if (odczytLoadForm) return;
+            if (odczyt) return;
             ZmianyDokonane = true;
             ustawDatyStartStop();
             nrDni.Value = Math.Min(nrDni.Maximum, jednostki(dataStart, dataStop));
@@ -266,7 +266,7 @@ namespace Program
                 if (pojId == "" || pojId == "0" || pojId == "-99") return true;
                 SqlConnection polaczenie = new SqlConnection(polacz);
                 polaczenie.Open();
-                SqlDataAdapter adapter = new SqlDataAdapter("select rez_id, rez_nrpelny, rez_start, rez_stopOdbior from zenvodor_wyp__rezerwacje where rez_pojazd=@pojazd and rez_id<>@rezId and rez_idOjca<>@rezId and rez_del=0 and rez_start<@odbior and rez_stopOdbior>@start", polaczenie);
+                SqlDataAdapter adapter = new SqlDataAdapter("select rez_id, rez_nrpelny, rez_start, rez_stopOdbior from zenvodor_wyp__rezerwacje where rez_pojazd=@pojazd and rez_id<>@rezId and (rez_idOjca=0 or rez_idOjca<>@rezId) and rez_del=0 and rez_start<@odbior and rez_stopOdbior>@start", polaczenie);
                 adapter.SelectCommand.Parameters.AddWithValue("@pojazd", pojId);
                 adapter.SelectCommand.Parameters.AddWithValue("@rezId", rezId ?? "0");
                 adapter.SelectCommand.Parameters.AddWithValue("@start", start);
