@@ -243,6 +243,29 @@ namespace Enterprise.Tests
             Assert.Equal("Samochody", poj.Rows[0]["poj_przeznaczenie"].ToString());
         }
 
+        // The vehicle's price for a longer rental (7 days: 600) is taken when the reservation reaches 7 days, and the card's
+        // day price again when it is shortened.
+        [Fact]
+        public void LongerRentalPriceFollowsTheDays()
+        {
+            Wypozyczalnia();
+            PojazdIKlient(91008);
+            Sql("delete from zenvodor_wyp_pojazdyCenaInna where pci_pojId=91008; insert into zenvodor_wyp_pojazdyCenaInna (pci_lp, pci_pojId, pci_ilosc, pci_typ, pci_cenaB) values (10007, 91008, 7, 'Doba', 600)");
+            var ceny = new List<decimal>();
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                Polski();
+                var r = ProgramFixture.Pokaz(new Program.Rezerwacja { dodawanie = true, rez_pojID = "91008" });
+                foreach (int dni in new[] { 7, 3 })
+                {
+                    Daty(r, DateTime.Today.AddDays(40), dni);
+                    ceny.Add(ProgramFixture.Pole<NumericUpDown>(r, "nrCenaBrutto").Value);
+                }
+                r.Close();
+            });
+            Assert.Equal(new[] { 600m, 123m }, ceny);
+        }
+
         // A reservation printed from the rental tab ("Drukuj rezerwację"): the print names its client.
         [Fact]
         public void ReservationIsPrinted()

@@ -247,7 +247,7 @@ namespace Program
                 sda.SelectCommand.Parameters.AddWithValue("@oddzial", Properties.Settings.Default.ProgramSymbolZlec);
                 DataTable stanowiska = new DataTable();
                 sda.Fill(stanowiska);
-                sda = new SqlDataAdapter("select zlk_id, zlk_start, zlk_stop, zlk_stanowisko, zlk_kontrahentNazwa from zenvodor_wyp_SerKalendarz where zlk_start <= @do and zlk_stop > @od", conn);
+                sda = new SqlDataAdapter("select zlk_id, zlk_start, zlk_stop, zlk_stanowisko, zlk_kontrahentNazwa, zlk_kR, zlk_kG, zlk_kB from zenvodor_wyp_SerKalendarz where zlk_start <= @do and zlk_stop > @od", conn);
                 sda.SelectCommand.Parameters.AddWithValue("@od", Convert.ToInt64(dtTimeZENVODOROdPion.Value.ToString("yyyyMMdd") + "0000"));
                 sda.SelectCommand.Parameters.AddWithValue("@do", Convert.ToInt64(dtTimeZENVODORDoPion.Value.ToString("yyyyMMdd") + "2359"));
                 DataTable wizyty = new DataTable();
@@ -276,7 +276,8 @@ namespace Program
                         if (dgvTimeZENVODOR.Columns.Contains(st) && Convert.ToInt64(w["zlk_start"]) <= teraz && Convert.ToInt64(w["zlk_stop"]) > teraz)
                         {
                             row.Cells[st].Value = "(" + w["zlk_id"] + ") " + w["zlk_kontrahentNazwa"];
-                            row.Cells[st].Style.BackColor = kolozWizytTimeZENVODOR;
+                            try { row.Cells[st].Style.BackColor = Color.FromArgb(Convert.ToInt16(w["zlk_kR"].ToString()), Convert.ToInt16(w["zlk_kG"].ToString()), Convert.ToInt16(w["zlk_kB"].ToString())); }
+                            catch { row.Cells[st].Style.BackColor = kolozWizytTimeZENVODOR; }
                         }
                     }
                 }
@@ -291,6 +292,8 @@ namespace Program
         #region Wypożyczalnia - ustawienia kalendarza
         private void ustawnieniaKalendarza()
         {
+            calendarView1.TimeLinePeriod = Properties.Settings.Default.oknoWypozyczalniaCzynneSkok == "skok: 24 godz." ? DevComponents.DotNetBar.Schedule.eTimeLinePeriod.Days : DevComponents.DotNetBar.Schedule.eTimeLinePeriod.Hours;
+            calendarView1.TimeLineInterval = 1;
             calendarView1.ShowOnlyWorkDayHours = chWypGodzRobocze.Checked;
             try
             {

@@ -345,6 +345,7 @@ namespace Program
                     toolTip1.ToolTipIcon = ToolTipIcon.Info;
                     toolTip1.Show("Cena dla okresu od " + dane.Rows[0]["pci_ilosc"].ToString() + ": " + nrCenaBrutto.Value.ToString("n2"), nrCenaBrutto, nrCenaBrutto.Width, 0, 4000);
                 }
+                else nrCenaBrutto.Value = cbGodziny.Text == "godz." ? nrCenaBruttoGodzina.Value : nrCenaBruttoDoba.Value;
             }
             catch
             {
