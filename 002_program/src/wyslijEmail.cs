@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
 using System.Net.Mail;
 using System.Windows.Forms;
 
@@ -49,9 +51,14 @@ namespace Program
         {
             try
             {
+                // serwer, konto i nadawca z ustawień poczty zalogowanego użytkownika (Słowniki > e-mail)
+                SqlDataAdapter da = new SqlDataAdapter("select * from zenvodor_wyp__sl_handlowcyEmail where rezhe_idh=@idh", Properties.Settings.Default.connectString);
+                da.SelectCommand.Parameters.AddWithValue("@idh", Properties.Settings.Default.programUzytkownikId);
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                DataRow r = dt.Rows[0];
                 MailMessage message = new MailMessage();
-                if (Properties.Settings.Default.programUzytkownikEmail != "")
-                    message.From = new MailAddress(Properties.Settings.Default.programUzytkownikEmail, Properties.Settings.Default.programUzytkownikNazwiskoImie);
+                message.From = new MailAddress(r["rezhe_nadawca"].ToString(), Properties.Settings.Default.programUzytkownikNazwiskoImie);
                 dodajAdresy(message.To, textDo.Text);
                 dodajAdresy(message.CC, textDw.Text);
                 dodajAdresy(message.Bcc, textUdw.Text);
@@ -63,10 +70,9 @@ namespace Program
                 foreach (string plik in zalaczniki)
                     message.Attachments.Add(new Attachment(plik));
 
-                // serwer, konto i nadawca domyślny z sekcji system.net/mailSettings pliku konfiguracyjnego programu
-                SmtpClient smtp = new SmtpClient();
-                if (Properties.Settings.Default.programSMTP > 0)
-                    smtp.Port = Properties.Settings.Default.programSMTP;
+                SmtpClient smtp = new SmtpClient(r["rezhe_smtp"].ToString(), Convert.ToInt32(r["rezhe_port"]));
+                smtp.EnableSsl = r["rezhe_ssl"].ToString() == "True" || r["rezhe_ssl"].ToString() == "1";
+                smtp.Credentials = new System.Net.NetworkCredential(r["rezhe_login"].ToString(), r["rezhe_haslo"].ToString());
                 smtp.Send(message);
                 message.Dispose();
                 return true;

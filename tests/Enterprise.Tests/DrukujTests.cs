@@ -223,6 +223,45 @@ namespace Enterprise.Tests
             Assert.Contains("Nabywca " + id + " sp. z o.o.", tekst);
         }
 
+        // a short e-mail sent as the order list sends it, through the mail server of the signed-in user's e-mail settings
+        // (a server on this machine that takes the message)
+        [Fact]
+        public void EmailWyslanyPrzezSerwerZUstawienUzytkownika()
+        {
+            int id = ++licznik;
+            var serwer = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            serwer.Start();
+            int port = ((System.Net.IPEndPoint)serwer.LocalEndpoint).Port;
+            var list = new System.Text.StringBuilder();
+            var odbior = System.Threading.Tasks.Task.Run(() =>
+            {
+                using (var klient = serwer.AcceptTcpClient())
+                using (var strumien = klient.GetStream())
+                {
+                    var czytaj = new StreamReader(strumien);
+                    var pisz = new StreamWriter(strumien) { AutoFlush = true, NewLine = "\r\n" };
+                    pisz.WriteLine("220 test");
+                    for (string linia; (linia = czytaj.ReadLine()) != null;)
+                    {
+                        list.AppendLine(linia);
+                        if (linia.StartsWith("DATA")) pisz.WriteLine("354 dalej");
+                        else if (linia == ".") pisz.WriteLine("250 przyjęto");
+                        else if (linia.StartsWith("QUIT")) { pisz.WriteLine("221 koniec"); break; }
+                        else if (linia.StartsWith("EHLO") || linia.StartsWith("HELO") || linia.StartsWith("MAIL") || linia.StartsWith("RCPT")) pisz.WriteLine("250 ok");
+                    }
+                }
+            });
+            ProgramFixture.Ustaw("programUzytkownikId", id.ToString());
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__sl_handlowcyEmail (rezhe_idh, rezhe_nadawca, rezhe_smtp, rezhe_port, rezhe_ssl, rezhe_login, rezhe_haslo) values ("
+                + id + ", 'serwis" + id + "@example.com', '127.0.0.1', " + port + ", 0, '', '')");
+            var komunikaty = ProgramFixture.NaWatkuOkien(() => new Program.wyslijEmail().wyslijemailKrotki("klient" + id + "@example.com", "", "", "Zlecenie " + id, "Gotowe do odbioru", false, false, false));
+            Assert.True(odbior.Wait(10000));
+            serwer.Stop();
+            Assert.Contains("Wysłano wiadomość e-mail do: klient" + id + "@example.com", komunikaty);
+            Assert.Contains("MAIL FROM:<serwis" + id + "@example.com>", list.ToString());
+            Assert.Contains("Subject: Zlecenie " + id, list.ToString());
+        }
+
         // an option of the PRO edition pressed in the print window of the Standard edition (no licence): the program's refusal,
         // and the window the option opens (`okno`) never shown
         static void TylkoWPro(string przycisk, Func<Form, bool> okno)
