@@ -71,7 +71,7 @@ namespace Program
             {
                 MessageBox.Show("Błąd odczytu czasu pracy: " + ex.Message);
             }
-            if (automat == "automatZapisz")
+            if (automat == "automatZapisz" || automat == "automatZapiszWstawGodziny")
             {
                 btZapisz_Click(null, null);
             }

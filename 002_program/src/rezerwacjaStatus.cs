@@ -50,7 +50,7 @@ namespace Program
             {
                 SqlConnection con = new SqlConnection(polacz);
                 con.Open();
-                SqlCommand cmd = new SqlCommand("update zenvodor_wyp__rezerwacje set rez_status=@status where rez_id=@id", con);
+                SqlCommand cmd = new SqlCommand("update zenvodor_wyp__rezerwacje set rez_status=@status where rez_id=@id or rez_idOjca=@id", con);
                 cmd.Parameters.AddWithValue("@status", cbStatus.SelectedValue);
                 cmd.Parameters.AddWithValue("@id", idRezerwacji);
                 cmd.ExecuteNonQuery();

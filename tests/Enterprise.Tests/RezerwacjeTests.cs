@@ -266,6 +266,26 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { 600m, 123m }, ceny);
         }
 
+        // "Zmień status" of the rental tab: the reservation and the rows saved under it (rez_idOjca) take the new status.
+        [Fact]
+        public void ReservationStatusChangedWithItsRows()
+        {
+            Wypozyczalnia();
+            PojazdIKlient(91009);
+            Sql("delete from zenvodor_wyp__rezerwacje where rez_id in (91009, 91010); insert into zenvodor_wyp__rezerwacje (rez_id, rez_nr, rez_idOjca, rez_pojazd, rez_platnikid, rez_status, rez_del) values (91009, 91009, 0, 91009, 91009, 1, 0), (91010, 91009, 91009, 91009, 91009, 1, 0)");
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                var okno = ProgramFixture.Pokaz(new Program.rezerwacjaStatus { idRezerwacji = "91009" });
+                var status = ProgramFixture.Pole<ComboBox>(okno, "cbStatus");
+                status.SelectedIndex = status.Items.Count - 1;
+                ProgramFixture.Klik(okno, "btZapisz");
+                okno.Close();
+            });
+            DataTable dt = ProgramFixture.Zapytanie("select distinct rez_status from zenvodor_wyp__rezerwacje where rez_id in (91009, 91010)");
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.NotEqual("1", dt.Rows[0][0].ToString());
+        }
+
         // A reservation printed from the rental tab ("Drukuj rezerwację"): the print names its client.
         [Fact]
         public void ReservationIsPrinted()
