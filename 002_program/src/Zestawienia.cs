@@ -30,7 +30,7 @@ namespace Program
                 case "Sprzedaż wg rodzaju dokumentu":
                     return "select dok_mnem Dokument, count(*) Ilość, sum(dok_wartoscNetto) [Wartość netto], sum(dok_wartoscBrutto) [Wartość brutto] from zenvodor_wyp_dokumenty where dok_dataWystawienia between @od and @do group by dok_mnem order by dok_mnem";
                 case "Rezerwacje wg statusu":
-                    return "select isnull(rezs_nazwa,'') Status, count(*) Ilość from zenvodor_wyp__rezerwacje left join zenvodor_wyp__sl_rezstatus on rezs_id=rez_status where rez_start between @od and @do and rez_przeznaczenie=@przeznaczenie group by rezs_nazwa order by rezs_nazwa";
+                    return "select isnull(rezs_nazwa,'') Status, count(*) Ilość from zenvodor_wyp__rezerwacje left join zenvodor_wyp__sl_rezstatus on rezs_id=rez_status where rez_start between @odL and @doL and rez_przeznaczenie=@przeznaczenie group by rezs_nazwa order by rezs_nazwa";
                 default:
                     return "select ro_typNazwa [Forma płatności], sum(case when ro_kierunek=1 then ro_splata else 0 end) Wpłaty, sum(case when ro_kierunek=-1 then ro_splata else 0 end) Wypłaty from zenvodor_wyp_rozliczenia where ro_data between @od and @do group by ro_typNazwa order by ro_typNazwa";
             }
@@ -45,6 +45,9 @@ namespace Program
                 SqlDataAdapter da = new SqlDataAdapter(zapytanie(), con);
                 da.SelectCommand.Parameters.AddWithValue("@od", dtOd.Value.Date);
                 da.SelectCommand.Parameters.AddWithValue("@do", dtDo.Value.Date.AddDays(1).AddSeconds(-1));
+                // terminy rezerwacji zapisane jako liczby yyyyMMddHHmm
+                da.SelectCommand.Parameters.AddWithValue("@odL", Convert.ToInt64(dtOd.Value.ToString("yyyyMMdd") + "0000"));
+                da.SelectCommand.Parameters.AddWithValue("@doL", Convert.ToInt64(dtDo.Value.ToString("yyyyMMdd") + "2359"));
                 da.SelectCommand.Parameters.AddWithValue("@przeznaczenie", Properties.Settings.Default.programWybranyPrzeznaczenie ?? "");
                 DataTable dt = new DataTable();
                 da.Fill(dt);

@@ -286,6 +286,29 @@ namespace Enterprise.Tests
             Assert.NotEqual("1", dt.Rows[0][0].ToString());
         }
 
+        // The summaries window, "Rezerwacje wg statusu" for a day: the reservations starting that day counted by status.
+        [Fact]
+        public void ReservationsCountedByStatusInSummaries()
+        {
+            Wypozyczalnia();
+            DateTime dzien = new DateTime(2030, 6, 3);
+            Sql("delete from zenvodor_wyp__rezerwacje where rez_id=91011; insert into zenvodor_wyp__rezerwacje (rez_id, rez_nr, rez_idOjca, rez_status, rez_del, rez_start, rez_przeznaczenie) values (91011, 91011, 0, 11, 0, " + dzien.ToString("yyyyMMdd") + "0900, 'Samochody')");
+            var wiersze = new List<string>();
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                var z = ProgramFixture.Pokaz(new Program.Zestawienia());
+                ProgramFixture.Pole<ComboBox>(z, "cbRodzaj").Text = "Rezerwacje wg statusu";
+                ProgramFixture.Pole<DateTimePicker>(z, "dtOd").Value = dzien;
+                ProgramFixture.Pole<DateTimePicker>(z, "dtDo").Value = dzien;
+                ProgramFixture.Klik(z, "btSzukaj");
+                foreach (DataRow r in ((DataTable)ProgramFixture.Pole<DataGridView>(z, "dgvZestawienie").DataSource).Rows)
+                    wiersze.Add(r["Status"] + "|" + r["Ilość"]);
+                z.Close();
+            });
+            Assert.Empty(komunikaty);
+            Assert.Equal(new[] { "Rezerwacja|1" }, wiersze);
+        }
+
         // A reservation printed from the rental tab ("Drukuj rezerwację"): the print names its client.
         [Fact]
         public void ReservationIsPrinted()

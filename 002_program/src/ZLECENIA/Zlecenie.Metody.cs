@@ -198,7 +198,7 @@ namespace Program
                 sdaCenyKh.Fill(dtCenyKh);
                 dgvCenyKh.DataSource = dtCenyKh;
                 dgvCenyKh.Columns["tw_id"].Visible = false;
-                dgvCenyKh.Columns["Cena Brutto"].DefaultCellStyle.Format = "n2";
+                dgvCenyKh.Columns["Cena brutto"].DefaultCellStyle.Format = "n2";
                 sqlPolaczenie.Close();
             }
             catch
