@@ -76,6 +76,17 @@ namespace Enterprise.Tests
                 File.ReadAllLines(Path.GetTempPath() + "auto_dane.aad"));
         }
 
+        // closed without choosing: no vehicle of an earlier run is left for 002 to read
+        [Fact]
+        public void Tryb1_ZamknietyBezWyboruNieZostawiaPlikow()
+        {
+            File.WriteAllText(Path.GetTempPath() + "auto.aad", "VWA00102");
+            File.WriteAllText(Path.GetTempPath() + "auto_dane.aad", "Volkswagen");
+            using (Form form = Otworz("1|1234567890")) { }
+            Assert.False(File.Exists(Path.GetTempPath() + "auto.aad"));
+            Assert.False(File.Exists(Path.GetTempPath() + "auto_dane.aad"));
+        }
+
         [Fact]
         public void Tryb3_ZaznaczaPojazdPodanegoMid()
         {
