@@ -95,6 +95,7 @@ namespace Enterprise.Tests
                 }
                 catch (Exception ex) { error = ex; }
             });
+            thread.CurrentCulture = ProgramFixture.Polska; // the Polish system the converter's users have: decimal comma
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             Assert.True(thread.Join(60000), "form did not finish");
@@ -133,7 +134,7 @@ namespace Enterprise.Tests
             string dbf = WriteDbf("fv1.dbf",
                 new[] { ("EINDEKS", 'C', 20, 0), ("ENAZWA", 'C', 40, 0), ("EOPIS", 'C', 20, 0), ("EILOSC", 'N', 10, 2), ("ECENAZAK", 'N', 12, 2), ("EVAT", 'N', 5, 0) },
                 new object[] { "AB 123", "Filtr oleju", "FO-1", 2, 10.5m, 23 },
-                new object[] { "XY9", "Klocki hamulcowe", "KH-7", 1, 100, 8 });
+                new object[] { "XY9", "Klocki hamulcowe", "KH-7", 1.5m, 100, 8 });
 
             var messages = RunForm(dbf, "INTERCARS", false, "btDBF", "btKonwersjaFV");
 
@@ -144,7 +145,7 @@ namespace Enterprise.Tests
             Assert.Equal(new[]
             {
                 "1,1,\"AB123\",1,0,0,0,0.0000,0.0000,\"szt.\",2,2,10.5,10.5,12.915,23,21.0,4.830,25.830,21.0,,",
-                "2,1,\"XY9\",1,0,0,0,0.0000,0.0000,\"szt.\",1,1,100,100,108.00,8,100,8.00,108.00,100,,"
+                "2,1,\"XY9\",1,0,0,0,0.0000,0.0000,\"szt.\",1.5,1.5,100,100,108.00,8,150.0,12.000,162.000,150.0,,"
             }, Section(epp, "\"FZ\""));
             Assert.Equal(new[]
             {

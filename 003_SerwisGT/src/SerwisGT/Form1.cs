@@ -191,7 +191,7 @@ namespace SerwisKonwersja
                 decimal wartVat = wartBru - wartNet;
                 string wartVatStr = wartVat.ToString().Replace(",", ".");
 
-                eppPoz = eppPoz + (i + 1) + ",1,\"" + symbol + "\",1,0,0,0,0.0000,0.0000,\"" + jm + "\"," + ilosc + "," + ilosc + "," + cenaNetStr + "," + cenaNetStr + "," + cenaBruStr + "," + vatStr + "," + wartNetStr + "," + wartVatStr + "," + wartBruStr + "," + wartNetStr + ",,\r\n";
+                eppPoz = eppPoz + (i + 1) + ",1,\"" + symbol + "\",1,0,0,0,0.0000,0.0000,\"" + jm + "\"," + ilosc.ToString().Replace(",", ".") + "," + ilosc.ToString().Replace(",", ".") + "," + cenaNetStr + "," + cenaNetStr + "," + cenaBruStr + "," + vatStr + "," + wartNetStr + "," + wartVatStr + "," + wartBruStr + "," + wartNetStr + ",,\r\n";
 
                 //TOWARY
                 poz2 = poz2 + "1,\"" + symbol + "\",,,\"" + nazwa + "\",\"" + nrKatHH + "\",,,,\"" + jm + "\",\"" + vatStr.Replace(".00", "") + "\"," + vatStr + ",\"" + vatStr.Replace(".00", "") + "\"," + vatStr + ",0.0000,0.0000,,0,,,,0.0000,0,,,0,\"" + jm + "\",0.0000,0.0000,,0,,0,0,,,,\"" + cenaNetStr + "\",,\"" + cenaNetStr + "\",\"" + cenaNetStr + "\",\"" + cenaNetStr + "\"\r\n";
@@ -258,7 +258,7 @@ namespace SerwisKonwersja
                 decimal wartVat = wartBru - wartNet;
                 string wartVatStr = wartVat.ToString().Replace(",", ".");
 
-                eppPoz = eppPoz + (i + 1) + ",1,\"" + symbol + "\",1,0,0,0,0.0000,0.0000,\"szt.\"," + ilosc + "," + ilosc + "," + cenaNetStr + "," + cenaNetStr + "," + cenaBruStr + "," + vatStr + "," + wartNetStr + "," + wartVatStr + "," + wartBruStr + "," + wartNetStr + ",,\r\n";
+                eppPoz = eppPoz + (i + 1) + ",1,\"" + symbol + "\",1,0,0,0,0.0000,0.0000,\"szt.\"," + ilosc.ToString().Replace(",", ".") + "," + ilosc.ToString().Replace(",", ".") + "," + cenaNetStr + "," + cenaNetStr + "," + cenaBruStr + "," + vatStr + "," + wartNetStr + "," + wartVatStr + "," + wartBruStr + "," + wartNetStr + ",,\r\n";
 
 
                 //TOWARY
@@ -329,7 +329,7 @@ namespace SerwisKonwersja
 
 
 
-                eppPoz = eppPoz + (i + 1) + ",1,\"" + symbol + "\",1,0,0,0,0.0000,0.0000,\"szt.\"," + ilosc + "," + ilosc + "," + cenaNetStr + "," + cenaNetStr + "," + cenaBruStr + "," + vatStr + "," + wartNetStr + "," + wartVatStr + "," + wartBruStr + "," + wartNetStr + ",,\r\n";
+                eppPoz = eppPoz + (i + 1) + ",1,\"" + symbol + "\",1,0,0,0,0.0000,0.0000,\"szt.\"," + ilosc.ToString().Replace(",", ".") + "," + ilosc.ToString().Replace(",", ".") + "," + cenaNetStr + "," + cenaNetStr + "," + cenaBruStr + "," + vatStr + "," + wartNetStr + "," + wartVatStr + "," + wartBruStr + "," + wartNetStr + ",,\r\n";
 
                 //TOWARY
                 poz2 = poz2 + "1,\"" + symbol + "\",,,\"" + nazwa + "\",\"" + nrKatHH + "\",,,,\"szt.\",\"" + vatStr.Replace(".00", "") + "\"," + vatStr + ",\"" + vatStr.Replace(".00", "") + "\"," + vatStr + ",0.0000,0.0000,,0,,,,0.0000,0,,,0,\"szt.\",0.0000,0.0000,,0,,0,0,,,,\"" + cenaNetStr + "\",,\"" + cenaNetStr + "\",\"" + cenaNetStr + "\",\"" + cenaNetStr + "\"\r\n";
