@@ -18,8 +18,13 @@ namespace SqlServerStandIn
 
     class Session
     {
-        static readonly ConcurrentDictionary<string, Dictionary<string, Kind>> columnKinds = new ConcurrentDictionary<string, Dictionary<string, Kind>>();
-        static readonly ConcurrentDictionary<string, HashSet<string>> bitColumns = new ConcurrentDictionary<string, HashSet<string>>();
+        // per database: the kind of each column name, and the names of the columns created as bit (tinyint(1) on MariaDB)
+        class ColumnTypes
+        {
+            public readonly Dictionary<string, Kind> Kinds = new Dictionary<string, Kind>(StringComparer.OrdinalIgnoreCase);
+            public readonly HashSet<string> Bits = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        }
+        static readonly ConcurrentDictionary<string, ColumnTypes> columnTypes = new ConcurrentDictionary<string, ColumnTypes>();
         readonly string mysql;
         MySqlConnection db;
         string database;
@@ -45,40 +50,31 @@ namespace SqlServerStandIn
 
         void Exec(string sql) { using (var c = new MySqlCommand(sql, db)) c.ExecuteNonQuery(); }
 
-        Kind ColumnKind(string column)
+        ColumnTypes Types()
         {
-            var map = columnKinds.GetOrAdd(database.ToLowerInvariant(), _ =>
+            return columnTypes.GetOrAdd(database.ToLowerInvariant(), _ =>
             {
-                var m = new Dictionary<string, Kind>(StringComparer.OrdinalIgnoreCase);
-                using (var c = new MySqlCommand("select column_name, data_type from information_schema.columns where table_schema = database()", db))
+                var m = new ColumnTypes();
+                using (var c = new MySqlCommand("select column_name, data_type, column_type from information_schema.columns where table_schema = database()", db))
                 using (var r = c.ExecuteReader())
                     while (r.Read())
                     {
                         string t = r.GetString(1).ToLowerInvariant();
                         Kind k = t.Contains("char") || t.Contains("text") || t == "enum" ? Kind.Str : t.Contains("date") || t.Contains("time") ? Kind.Date : t.Contains("blob") || t.Contains("binary") ? Kind.Unknown : Kind.Num;
                         string n = r.GetString(0);
-                        m[n] = m.TryGetValue(n, out var old) && old != k ? Kind.Unknown : k;
+                        m.Kinds[n] = m.Kinds.TryGetValue(n, out var old) && old != k ? Kind.Unknown : k;
+                        if (r.GetString(2).ToLowerInvariant() == "tinyint(1)") m.Bits.Add(n);
                     }
                 // the dates of the catalog views (sys.objects, sys.tables)
-                m.TryAdd("create_date", Kind.Date);
-                m.TryAdd("modify_date", Kind.Date);
+                m.Kinds.TryAdd("create_date", Kind.Date);
+                m.Kinds.TryAdd("modify_date", Kind.Date);
                 return m;
             });
-            return map.TryGetValue(column, out var kind) ? kind : Kind.Unknown;
         }
 
-        // the columns created as bit (tinyint(1) on MariaDB)
-        bool BitColumn(string column)
-        {
-            return bitColumns.GetOrAdd(database.ToLowerInvariant(), _ =>
-            {
-                var s = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-                using (var c = new MySqlCommand("select column_name from information_schema.columns where table_schema = database() and column_type = 'tinyint(1)'", db))
-                using (var r = c.ExecuteReader())
-                    while (r.Read()) s.Add(r.GetString(0));
-                return s;
-            }).Contains(column);
-        }
+        Kind ColumnKind(string column) => Types().Kinds.TryGetValue(column, out var kind) ? kind : Kind.Unknown;
+
+        bool BitColumn(string column) => Types().Bits.Contains(column);
 
         // ---------- requests ----------
         public void Serve(Stream stream)
@@ -347,10 +343,7 @@ namespace SqlServerStandIn
             }
             if (first == "use" && tokens.Count > 1) database = tokens[1].T;
             if (first == "create" || first == "alter" || first == "drop" || first == "select" && tokens.Any(n => n.Is("into")))
-            {
-                columnKinds.TryRemove(database.ToLowerInvariant(), out _);
-                bitColumns.TryRemove(database.ToLowerInvariant(), out _);
-            }
+                columnTypes.TryRemove(database.ToLowerInvariant(), out _);
         }
 
         // a failing statement is noted on the console with the database and the MariaDB text it ran
