@@ -77,12 +77,6 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "Godziny=8", "Stawka godzinowa=25" }, szczegoly);
         }
 
-        static object Ustawienie(string nazwa)
-        {
-            var typ = typeof(Program.Form1).Assembly.GetType("Program.Properties.Settings");
-            return typ.GetProperty(nazwa).GetValue(typ.GetProperty("Default").GetValue(null));
-        }
-
         // the SQL settings as the Ustawienia tab takes them: server, database, user, password, the cooperation mode
         // (its lists of branches, stores and prices come from the server), btTest, then btZapisz
         static List<string> UstawieniaSql(string symbolZlecen)
@@ -107,7 +101,7 @@ namespace Enterprise.Tests
         public void UstawieniaSqlZapisaneSaOdczytywane()
         {
             ProgramFixture.Ustaw("lic_zgoda", true);
-            object symbol = Ustawienie("ProgramSymbolZlec");
+            object symbol = ProgramFixture.Ustawienie("ProgramSymbolZlec");
             Program.AppSettingManager.SetApplicattionSettingActual("sqlBaza", "InnaBaza");
             Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "");
             try
@@ -120,9 +114,9 @@ namespace Enterprise.Tests
                 Assert.Equal("127.0.0.1,1433", Program.AppSettingManager.GetApplicationSettingActual("sqlSerwer"));
                 Assert.Equal("False", Program.AppSettingManager.GetApplicationSettingActual("sqlLogowanie"));
                 Assert.Equal("Tryb samodzielny ValraNex", Program.AppSettingManager.GetApplicationSettingActual("sqlProgram"));
-                Assert.Equal("Tryb samodzielny ValraNex", Ustawienie("programWspolpraca"));
-                Assert.Equal("-1", Ustawienie("SubiektOddzial"));
-                Assert.Equal("T1", Ustawienie("ProgramSymbolZlec"));
+                Assert.Equal("Tryb samodzielny ValraNex", ProgramFixture.Ustawienie("programWspolpraca"));
+                Assert.Equal("-1", ProgramFixture.Ustawienie("SubiektOddzial"));
+                Assert.Equal("T1", ProgramFixture.Ustawienie("ProgramSymbolZlec"));
             }
             finally
             {

@@ -11,19 +11,10 @@ namespace Enterprise.Tests
     [Collection("Program")]
     public class RezerwacjeTests
     {
-        static void Sql(string sql)
-        {
-            using (var c = new System.Data.SqlClient.SqlConnection(ProgramFixture.Polaczenie))
-            {
-                c.Open();
-                new System.Data.SqlClient.SqlCommand(sql, c).ExecuteNonQuery();
-            }
-        }
-
         // a vehicle and a client, as their cards save them
         static void PojazdIKlient(int id)
         {
-            Sql("delete from zenvodor_wyp_pojazdy where poj_id=" + id + "; delete from zenvodor_wyp__kontrahenci where kh_id=" + id
+            ProgramFixture.Wykonaj("delete from zenvodor_wyp_pojazdy where poj_id=" + id + "; delete from zenvodor_wyp__kontrahenci where kh_id=" + id
                 + "; insert into zenvodor_wyp_pojazdy (poj_id, poj_Aktywny, poj_symbol, poj_rodzaj, poj_nrrej, poj_marka, poj_model, poj_nadwozie, poj_pojemnosc, poj_dtprodukcja, poj_paliwo, poj_osob, poj_opis, poj_cenanetto, poj_cenabrutto, poj_cenabruttoGodz, poj_cenaBruttoMiesiac, poj_kaucja, poj_zbiornik, poj_przeznaczenie, poj_aktywnyWyposazenie)"
                 + " values (" + id + ", 1, 'P" + id + "', 'Osobowy', 'WX" + id + "', 'Skoda', 'Fabia', 'Hatchback', '1.2', '2019', 'Benzyna', 5, '', 100, 123, 20, 2000, 500, 45, 'Samochody', 0)"
                 + "; insert into zenvodor_wyp__kontrahenci (kh_id, kh_symbol, kh_nazwa, kh_nazwapelna, kh_nip, kh_Ulica, kh_NrDomu, kh_NrLokalu, kh_kod, kh_miasto, kh_telefon, kh_email, kh_zablokowany)"
@@ -250,7 +241,7 @@ namespace Enterprise.Tests
         {
             Wypozyczalnia();
             PojazdIKlient(91008);
-            Sql("delete from zenvodor_wyp_pojazdyCenaInna where pci_pojId=91008; insert into zenvodor_wyp_pojazdyCenaInna (pci_lp, pci_pojId, pci_ilosc, pci_typ, pci_cenaB) values (10007, 91008, 7, 'Doba', 600)");
+            ProgramFixture.Wykonaj("delete from zenvodor_wyp_pojazdyCenaInna where pci_pojId=91008; insert into zenvodor_wyp_pojazdyCenaInna (pci_lp, pci_pojId, pci_ilosc, pci_typ, pci_cenaB) values (10007, 91008, 7, 'Doba', 600)");
             var ceny = new List<decimal>();
             ProgramFixture.NaWatkuOkien(() =>
             {
@@ -272,7 +263,7 @@ namespace Enterprise.Tests
         {
             Wypozyczalnia();
             PojazdIKlient(91009);
-            Sql("delete from zenvodor_wyp__rezerwacje where rez_id in (91009, 91010); insert into zenvodor_wyp__rezerwacje (rez_id, rez_nr, rez_idOjca, rez_pojazd, rez_platnikid, rez_status, rez_del) values (91009, 91009, 0, 91009, 91009, 1, 0), (91010, 91009, 91009, 91009, 91009, 1, 0)");
+            ProgramFixture.Wykonaj("delete from zenvodor_wyp__rezerwacje where rez_id in (91009, 91010); insert into zenvodor_wyp__rezerwacje (rez_id, rez_nr, rez_idOjca, rez_pojazd, rez_platnikid, rez_status, rez_del) values (91009, 91009, 0, 91009, 91009, 1, 0), (91010, 91009, 91009, 91009, 91009, 1, 0)");
             ProgramFixture.NaWatkuOkien(() =>
             {
                 var okno = ProgramFixture.Pokaz(new Program.rezerwacjaStatus { idRezerwacji = "91009" });
@@ -292,7 +283,7 @@ namespace Enterprise.Tests
         {
             Wypozyczalnia();
             DateTime dzien = new DateTime(2030, 6, 3);
-            Sql("delete from zenvodor_wyp__rezerwacje where rez_id=91011; insert into zenvodor_wyp__rezerwacje (rez_id, rez_nr, rez_idOjca, rez_status, rez_del, rez_start, rez_przeznaczenie) values (91011, 91011, 0, 11, 0, " + dzien.ToString("yyyyMMdd") + "0900, 'Samochody')");
+            ProgramFixture.Wykonaj("delete from zenvodor_wyp__rezerwacje where rez_id=91011; insert into zenvodor_wyp__rezerwacje (rez_id, rez_nr, rez_idOjca, rez_status, rez_del, rez_start, rez_przeznaczenie) values (91011, 91011, 0, 11, 0, " + dzien.ToString("yyyyMMdd") + "0900, 'Samochody')");
             var wiersze = new List<string>();
             var komunikaty = ProgramFixture.NaWatkuOkien(() =>
             {
@@ -340,7 +331,7 @@ namespace Enterprise.Tests
         {
             Wypozyczalnia();
             PojazdIKlient(91006);
-            Sql("delete from zenvodor_wyp__sl_polaWlasne where pws_id=91006; insert into zenvodor_wyp__sl_polaWlasne (pws_id, pws_nazwa, pws_przeznaczenie, pws_typ, pws_kartotekowe) values (91006, 'Hak', 'Samochody', 'pojazd', 0)");
+            ProgramFixture.Wykonaj("delete from zenvodor_wyp__sl_polaWlasne where pws_id=91006; insert into zenvodor_wyp__sl_polaWlasne (pws_id, pws_nazwa, pws_przeznaczenie, pws_typ, pws_kartotekowe) values (91006, 'Hak', 'Samochody', 'pojazd', 0)");
             var ceny = new List<string>();
             var pola = new List<string>();
             ProgramFixture.NaWatkuOkien(() =>
