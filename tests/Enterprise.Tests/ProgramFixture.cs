@@ -173,7 +173,7 @@ namespace Enterprise.Tests
                 var zegar = new System.Windows.Forms.Timer { Interval = 200 };
                 zegar.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !otwarte.Contains(f) && !f.InvokeRequired && f.Modal).ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !otwarte.Contains(f) && !f.InvokeRequired && f.Modal && Pokazane(f)).ToList())
                     {
                         if (okno != null && okno(f)) continue;
                         FieldInfo tekst = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -192,6 +192,13 @@ namespace Enterprise.Tests
             Assert.True(watek.Join(120000), "okno nie skończyło pracy");
             if (blad != null) throw blad;
             return komunikaty;
+        }
+
+        // a dialog is answered once shown (its Load done): Mono's timer may tick while the dialog's window is still being mapped
+        static bool Pokazane(Form f)
+        {
+            FieldInfo pole = typeof(Form).GetField("shown_raised", BindingFlags.Instance | BindingFlags.NonPublic);
+            return pole == null || (bool)pole.GetValue(f);
         }
 
         public void Dispose()
