@@ -55,20 +55,11 @@ namespace Enterprise.Tests
             };
         }
 
-        // the regional settings the program is written for (Polish numbers, short date yyyy-MM-dd as on Polish Windows)
-        static void KulturaPolska()
-        {
-            var kultura = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.GetCultureInfo("pl-PL").Clone();
-            kultura.DateTimeFormat.ShortDatePattern = "yyyy-MM-dd";
-            System.Threading.Thread.CurrentThread.CurrentCulture = kultura;
-        }
-
         // a window shown the way its caller shows it, the work done on it, then closed
         static List<string> WOknie<T>(Func<T> nowe, Action<T> praca, Func<Form, bool> okna = null) where T : Form
         {
             return ProgramFixture.NaWatkuOkien(() =>
             {
-                KulturaPolska();
                 T f = nowe();
                 f.Show();
                 Application.DoEvents();
@@ -79,21 +70,11 @@ namespace Enterprise.Tests
         }
 
         static readonly Type ustawienia = typeof(Program.Form1).Assembly.GetType("Program.Properties.Settings");
-        static object Ustawienie(string nazwa) { return ustawienia.GetProperty(nazwa).GetValue(ustawienia.GetProperty("Default").GetValue(null)); }
 
         static T P<T>(object o, string nazwa) { return ProgramFixture.Pole<T>(o, nazwa); }
-        static void Klik(object o, string przycisk) { ProgramFixture.Wywolaj(o, przycisk + "_Click", null, EventArgs.Empty); }
+        static void Klik(object o, string przycisk) { ProgramFixture.Klik(o, przycisk); }
 
         static DataTable Z(string sql) { return ProgramFixture.Zapytanie(sql); }
-
-        static void Wykonaj(string sql)
-        {
-            using (var c = new System.Data.SqlClient.SqlConnection(ProgramFixture.Polaczenie))
-            {
-                c.Open();
-                new System.Data.SqlClient.SqlCommand(sql, c).ExecuteNonQuery();
-            }
-        }
 
         static void WypelnijKlienta(Form f, string symbol, string nazwa)
         {
@@ -202,7 +183,7 @@ namespace Enterprise.Tests
             string symbol = "KU" + znacznik, uzywany = "KZ" + znacznik;
             string id = DodajKlienta(symbol, "Do usunięcia");
             string idUzywany = DodajKlienta(uzywany, "W zleceniu");
-            Wykonaj("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_khid) values ((select isnull(max(zl_id),0)+1 from zenvodor_wyp_SerZlecenia), " + idUzywany + ")");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_khid) values ((select isnull(max(zl_id),0)+1 from zenvodor_wyp_SerZlecenia), " + idUzywany + ")");
             var pytania = new List<string>();
 
             UsunZListy(symbol, DialogResult.No, pytania);
@@ -243,7 +224,7 @@ namespace Enterprise.Tests
         public void RabatKlientaPokazanyAZapisZablokowanyWWersjiStandard()
         {
             string id = DodajKlienta("KR" + znacznik, "Z rabatem");
-            Wykonaj("insert into zenvodor_wyp_rabaty (rab_khid,rab_grupa,rab_wartosc,rab_ogolny) values (" + id + ",'_towary_',7,0); insert into zenvodor_wyp_rabaty (rab_khid,rab_grupa,rab_wartosc,rab_ogolny) values (" + id + ",'_uslugi_',3,0)");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_rabaty (rab_khid,rab_grupa,rab_wartosc,rab_ogolny) values (" + id + ",'_towary_',7,0); insert into zenvodor_wyp_rabaty (rab_khid,rab_grupa,rab_wartosc,rab_ogolny) values (" + id + ",'_uslugi_',3,0)");
             ProgramFixture.Ustaw("programStandard", true);
             decimal towary = -1, uslugi = -1;
             bool zapisz = true;
@@ -301,7 +282,7 @@ namespace Enterprise.Tests
         {
             ProgramFixture.Ustaw("programUzytkownikUpr", 10);
             string akronim = "U" + znacznik;
-            Wykonaj("insert into zenvodor_wyp__sl_mechnik (rezm_id,rezm_nazwisko,rezm_imie,rezm_oddzial,rezm_del,rezm_akronim) values ((select isnull(max(rezm_id),0)+1 from zenvodor_wyp__sl_mechnik),'Istniejący','Jan','S1',0,'" + akronim + "')");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__sl_mechnik (rezm_id,rezm_nazwisko,rezm_imie,rezm_oddzial,rezm_del,rezm_akronim) values ((select isnull(max(rezm_id),0)+1 from zenvodor_wyp__sl_mechnik),'Istniejący','Jan','S1',0,'" + akronim + "')");
             var komunikaty = WOknie(() => new Program.Slowniki(), f =>
             {
                 Klik(f, "btMechanicy");
@@ -359,11 +340,11 @@ namespace Enterprise.Tests
                 Klik(f, "btZaloguj");
             });
             Assert.Equal(new[] { "Błędne hasło" }, komunikaty);
-            Assert.Equal(id, Ustawienie("programUzytkownikId"));
+            Assert.Equal(id, ProgramFixture.Ustawienie("programUzytkownikId"));
         }
         static string DodajPracownika(string nazwisko)
         {
-            Wykonaj("insert into zenvodor_wyp__sl_mechnik (rezm_id,rezm_nazwisko,rezm_imie,rezm_oddzial,rezm_del,rezm_akronim,rezm_prowizjaT,rezm_prowizjaU) values ((select isnull(max(rezm_id),0)+1 from zenvodor_wyp__sl_mechnik),'" + nazwisko + "','Jan','M" + znacznik.Substring(0, 4) + "',0,'',5,5)");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__sl_mechnik (rezm_id,rezm_nazwisko,rezm_imie,rezm_oddzial,rezm_del,rezm_akronim,rezm_prowizjaT,rezm_prowizjaU) values ((select isnull(max(rezm_id),0)+1 from zenvodor_wyp__sl_mechnik),'" + nazwisko + "','Jan','M" + znacznik.Substring(0, 4) + "',0,'',5,5)");
             return Z("select rezm_id from zenvodor_wyp__sl_mechnik where rezm_nazwisko='" + nazwisko + "'").Rows[0][0].ToString();
         }
 
@@ -407,7 +388,7 @@ namespace Enterprise.Tests
         public void WykluczeniaTowarowZmieniajaProwizjePracownika()
         {
             string id = DodajPracownika("Wykluczenia" + znacznik);
-            Wykonaj("insert into zenvodor_wyp__towary (tw_id, tw_symbol, tw_nazwa, tw_grupa) values ((select isnull(max(tw_id),0)+1 from zenvodor_wyp__towary), 'TW" + znacznik + "', 'Opona', 'Opony" + znacznik + "')");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__towary (tw_id, tw_symbol, tw_nazwa, tw_grupa) values ((select isnull(max(tw_id),0)+1 from zenvodor_wyp__towary), 'TW" + znacznik + "', 'Opona', 'Opony" + znacznik + "')");
             WOknie(() => new Program.menadzerWylkuczeniaTowary { pracId = id }, f =>
             {
                 Assert.Equal(5m, P<NumericUpDown>(f, "nrTowary").Value);
@@ -430,7 +411,6 @@ namespace Enterprise.Tests
         // the piece-work window reads the day from its date box in the short date form (yyyy-MM-dd)
         static void Akord(string mechanik, string dokId, DateTime dzien)
         {
-            KulturaPolska();
             var f = new Program.menadzerPoprawAkord { mechanik = mechanik, akIlosc = 2, akCena = 100, dokId = dokId, dokTyp = "2", dokPozId = "1", dokPozTyp = "1" };
             f.laRodzaj.Text = "U";
             f.textNazwa.Text = "Wymiana opon";
@@ -449,7 +429,7 @@ namespace Enterprise.Tests
             Assert.StartsWith("Nie naniesiono prowizji.", komunikaty.Single());
             Assert.Equal(0, Z("select ak_id from zenvodor_wyp_MenCzasAkord where ak_dokId=7" + znacznik.Substring(3)).Rows.Count);
 
-            Wykonaj("insert into zenvodor_wyp_MenCzas (cz_id, cz_data, cz_godziny) values (" + id + dzien.ToString("yyyyMMdd") + ", '" + dzien.ToString("yyyy-MM-dd") + "', 8)");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_MenCzas (cz_id, cz_data, cz_godziny) values (" + id + dzien.ToString("yyyyMMdd") + ", '" + dzien.ToString("yyyy-MM-dd") + "', 8)");
             ProgramFixture.NaWatkuOkien(() => Akord("Akord" + znacznik + " Jan", "7" + znacznik.Substring(3), dzien),
                 Okna(("menadzerPoprawAkord", f => Klik(f, "btZapisz"))));
             var ak = Z("select ak_czid, ak_stawka, ak_ilosc from zenvodor_wyp_MenCzasAkord where ak_dokId=7" + znacznik.Substring(3));
@@ -496,8 +476,8 @@ namespace Enterprise.Tests
             string id = DodajKlienta("KX" + znacznik, "Z wydrukami");
             ProgramFixture.Ustaw("programStandard", true);
             ProgramFixture.Ustaw("programWybranyPrzeznaczenie", "Samochody");
-            Wykonaj("insert into zenvodor_wyp__sl_wzorceWydrukow (rezw_id, rezw_rodzaj, rezw_nazwa, rezw_przeznaczenie, rezw_del) values ((select isnull(max(rezw_id),0)+1 from zenvodor_wyp__sl_wzorceWydrukow), 'Faktura " + znacznik + "', 'Wzór A', 'Samochody', 0)");
-            Wykonaj("insert into zenvodor_wyp__sl_wzorceWydrukow (rezw_id, rezw_rodzaj, rezw_nazwa, rezw_przeznaczenie, rezw_del) values ((select isnull(max(rezw_id),0)+1 from zenvodor_wyp__sl_wzorceWydrukow), 'Faktura " + znacznik + "', 'Wzór B', 'Samochody', 0)");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__sl_wzorceWydrukow (rezw_id, rezw_rodzaj, rezw_nazwa, rezw_przeznaczenie, rezw_del) values ((select isnull(max(rezw_id),0)+1 from zenvodor_wyp__sl_wzorceWydrukow), 'Faktura " + znacznik + "', 'Wzór A', 'Samochody', 0)");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__sl_wzorceWydrukow (rezw_id, rezw_rodzaj, rezw_nazwa, rezw_przeznaczenie, rezw_del) values ((select isnull(max(rezw_id),0)+1 from zenvodor_wyp__sl_wzorceWydrukow), 'Faktura " + znacznik + "', 'Wzór B', 'Samochody', 0)");
             var nazwy = new List<string>();
             bool zapisz = true;
             var komunikaty = WOknie(() => new Program.kontrahenciWydruki { khId = id }, f =>
@@ -544,8 +524,8 @@ namespace Enterprise.Tests
                 Klik(f, "btZapisz");
             });
             Assert.Equal(panel, Z("select us_wartosc1 from zenvodor_wyp_ustawienia where us_id=8915").Rows[0][0]);
-            Assert.Equal(panel, Ustawienie("wwwPanelId"));
-            Assert.Equal(true, Ustawienie("wypozyczalniaSynchronizacjaAutomat"));
+            Assert.Equal(panel, ProgramFixture.Ustawienie("wwwPanelId"));
+            Assert.Equal(true, ProgramFixture.Ustawienie("wypozyczalniaSynchronizacjaAutomat"));
         }
 
         [Fact]
@@ -560,8 +540,8 @@ namespace Enterprise.Tests
                 Klik(f, "btOk");
             });
             Assert.Equal(new[] { "Zapisano klucz licencji. Zostanie sprawdzony przy następnym uruchomieniu programu." }, komunikaty);
-            Assert.Equal(true, Ustawienie("Demo"));
-            Assert.Equal(true, Ustawienie("programStandard"));
+            Assert.Equal(true, ProgramFixture.Ustawienie("Demo"));
+            Assert.Equal(true, ProgramFixture.Ustawienie("programStandard"));
         }
 
         [Fact]
@@ -637,7 +617,7 @@ namespace Enterprise.Tests
         {
             ProgramFixture.Ustaw("programUzytkownikUpr", 10);
             string nazwisko = "Uprawniony" + znacznik;
-            Wykonaj("insert into zenvodor_wyp__sl_handlowcy (rezh_id,rezh_nazwisko,rezh_imie,rezh_haslo,rezh_uprawnienia,rezh_prowizjaU,rezh_prowizjaT,rezh_del) values ((select isnull(max(rezh_id),0)+1 from zenvodor_wyp__sl_handlowcy),'" + nazwisko + "','Iza','',10,0,0,0)");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__sl_handlowcy (rezh_id,rezh_nazwisko,rezh_imie,rezh_haslo,rezh_uprawnienia,rezh_prowizjaU,rezh_prowizjaT,rezh_del) values ((select isnull(max(rezh_id),0)+1 from zenvodor_wyp__sl_handlowcy),'" + nazwisko + "','Iza','',10,0,0,0)");
             string id = Z("select rezh_id from zenvodor_wyp__sl_handlowcy where rezh_nazwisko='" + nazwisko + "'").Rows[0][0].ToString();
             int upr = 10100003;
             var komunikaty = WOknie(() => new Program.Slowniki(), f =>
@@ -673,7 +653,7 @@ namespace Enterprise.Tests
             ProgramFixture.Ustaw("programWybranyPrzeznaczenie", "Samochody");
             string wlasny = "Wzór własny " + znacznik, standard = "Wzór " + znacznik + " (standard)";
             foreach (string nazwa in new[] { wlasny, standard })
-                Wykonaj("insert into zenvodor_wyp__sl_wzorceWydrukow (rezw_id, rezw_rodzaj, rezw_nazwa, rezw_tresc, rezw_przeznaczenie, rezw_del) values ((select isnull(max(rezw_id),0)+1 from zenvodor_wyp__sl_wzorceWydrukow), 'Historia napraw', '" + nazwa + "', '<p>stary</p>', 'Samochody', 0)");
+                ProgramFixture.Wykonaj("insert into zenvodor_wyp__sl_wzorceWydrukow (rezw_id, rezw_rodzaj, rezw_nazwa, rezw_tresc, rezw_przeznaczenie, rezw_del) values ((select isnull(max(rezw_id),0)+1 from zenvodor_wyp__sl_wzorceWydrukow), 'Historia napraw', '" + nazwa + "', '<p>stary</p>', 'Samochody', 0)");
             string poEdycji = null;
             var komunikaty = WOknie(() => new Program.Slowniki(), f =>
             {
@@ -706,8 +686,8 @@ namespace Enterprise.Tests
                 Klik(f, "btZapisz");
             });
             Assert.StartsWith("To nie jest baza firmy Optima", komunikaty.Single());
-            Assert.Equal(ProgramFixture.Baza, Ustawienie("optimaPodmiot"));
-            Assert.Equal(-1, Ustawienie("optimaMagazynId"));
+            Assert.Equal(ProgramFixture.Baza, ProgramFixture.Ustawienie("optimaPodmiot"));
+            Assert.Equal(-1, ProgramFixture.Ustawienie("optimaMagazynId"));
         }
         [Fact]
         public void UstawieniaInneZapisaneWBazieIUstawieniachProgramu()
@@ -729,9 +709,9 @@ namespace Enterprise.Tests
             Assert.Equal("1001", Z("select us_wartosc1 from zenvodor_wyp_ustawienia where us_id=90060").Rows[0][0]);
             Assert.Equal("12", Z("select us_wartosc1 from zenvodor_wyp_ustawienia where us_id=90064").Rows[0][0]);
             Assert.Equal("12", Z("select us_wartosc2 from zenvodor_wyp_ustawienia where us_id=90080 and us_przeznaczenie='Samochody'").Rows[0][0]);
-            Assert.Equal(250, Ustawienie("MaxWierszyKlienci"));
-            Assert.Equal("1001", Ustawienie("vatMaterialwUsluge"));
-            Assert.Equal(12, Ustawienie("rezerwacjeStatusPoUmowa"));
+            Assert.Equal(250, ProgramFixture.Ustawienie("MaxWierszyKlienci"));
+            Assert.Equal("1001", ProgramFixture.Ustawienie("vatMaterialwUsluge"));
+            Assert.Equal(12, ProgramFixture.Ustawienie("rezerwacjeStatusPoUmowa"));
         }
 
         [Fact]
@@ -756,7 +736,6 @@ namespace Enterprise.Tests
             var dane = new Dictionary<string, string>();
             ProgramFixture.NaWatkuOkien(() =>
             {
-                KulturaPolska();
                 var oknoKh = new Program.kontrahenci();
                 oknoKh.symbol.Text = symbol;
                 oknoKh.ShowDialog();

@@ -51,11 +51,6 @@ namespace Enterprise.Tests
             };
         }
 
-        static void Klik(object okno, string handler)
-        {
-            ProgramFixture.Wywolaj(okno, handler, null, EventArgs.Empty);
-        }
-
         // a new order as Form1's "Nowe zlecenie" opens it: client picked, `wypelnij` fills the rest, "Zapisz"
         static string NoweZlecenie(string symbol, Action<Program.Zlecenie> wypelnij, List<string> komunikaty = null, Func<Form, bool> okna = null)
         {
@@ -66,9 +61,9 @@ namespace Enterprise.Tests
                 var z = new Program.Zlecenie();
                 z.Show();
                 Application.DoEvents();
-                if (symbol != null) Klik(z, "btOdbiorca_Click");
+                if (symbol != null) ProgramFixture.Klik(z, "btOdbiorca");
                 wypelnij?.Invoke(z);
-                Klik(z, "btZapisz_Click");
+                ProgramFixture.Klik(z, "btZapisz");
                 zlId = z.DialogResult == DialogResult.OK ? z.zl_id : null;
                 z.Dispose();
             }, f => symbol != null && WybierzKlienta(symbol)(f) || okna != null && okna(f));
@@ -95,11 +90,11 @@ namespace Enterprise.Tests
                 var f = new Program.Form1();
                 typeof(Program.Form1).GetField("polacz", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, ProgramFixture.Polaczenie);
                 ProgramFixture.Wywolaj(f, "filtryZlec");
-                Klik(f, "btSzukajZlecCzysc_Click");
+                ProgramFixture.Klik(f, "btSzukajZlecCzysc");
                 foreach (string n in new[] { "dtZlecOd", "dtZlecDo" }) { IntPtr uchwyt = ProgramFixture.Pole<DateTimePicker>(f, n).Handle; }
                 ProgramFixture.Wywolaj(f, "TabelaSerwisZlecenia", zlId);
                 lista = (DataTable)ProgramFixture.Pole<DataGridView>(f, "dgvSerwisGt").DataSource;
-                Klik(f, "ribbonButton37_Click");
+                ProgramFixture.Klik(f, "ribbonButton37");
                 f.Dispose();
             });
             Assert.Contains(komunikaty, k => k.StartsWith("Usługi netto: ") && k.Contains("Razem Brutto: ") && !k.Contains("{"));
@@ -150,7 +145,7 @@ namespace Enterprise.Tests
             string zlId = NoweZlecenie(Klient(), z =>
             {
                 // "Dodaj towar": the goods list, then the quantity and discount window
-                Klik(z, "btTowarDodaj_Click");
+                ProgramFixture.Klik(z, "btTowarDodaj");
             }, null, f =>
             {
                 if (f is Program.Towary t)
@@ -166,7 +161,7 @@ namespace Enterprise.Tests
                 {
                     w.ilosc.Value = 2;
                     w.rabat.Value = 10;
-                    Klik(w, "btZapisz_Click");
+                    ProgramFixture.Klik(w, "btZapisz");
                     return true;
                 }
                 return false;
@@ -224,7 +219,7 @@ namespace Enterprise.Tests
                 z.BeginInvoke(new Action(() =>
                 {
                     ProgramFixture.Pole<RichTextBox>(z, "rOpisSerwisu").Text = "Wymieniono łącznik stabilizatora";
-                    Klik(z, "btZapisz_Click");
+                    ProgramFixture.Klik(z, "btZapisz");
                     if (z.Visible) z.Close();
                 }));
                 return true;
@@ -283,7 +278,7 @@ namespace Enterprise.Tests
                 okno.Show();
                 Application.DoEvents();
                 ProgramFixture.Pole<ComboBox>(okno, "cbStatus").Text = "Wykonane";
-                Klik(okno, "btZapisz_Click");
+                ProgramFixture.Klik(okno, "btZapisz");
             });
             Assert.Empty(komunikaty);
             Assert.Equal("Wykonane", ProgramFixture.Zapytanie("select zlecs_nazwa from zenvodor_wyp_SerZlecenia inner join zenvodor_wyp__sl_zlecstatus on zl_status=zlecs_id where zl_id=" + zlId).Rows[0][0].ToString());
@@ -308,9 +303,9 @@ namespace Enterprise.Tests
                 ProgramFixture.Pole<TextBox>(okno, "textTyp").Text = "Naprawa";
                 ProgramFixture.Pole<DateTimePicker>(okno, "dtStart").Value = new DateTime(2024, 5, 6, 8, 0, 0);
                 ProgramFixture.Pole<DateTimePicker>(okno, "dtStop").Value = new DateTime(2024, 5, 6, 10, 30, 0);
-                Klik(okno, "btDodaj_Click");
+                ProgramFixture.Klik(okno, "btDodaj");
                 ProgramFixture.Pole<DateTimePicker>(okno, "dtStop").Value = new DateTime(2024, 5, 6, 7, 0, 0);
-                Klik(okno, "btDodaj_Click");
+                ProgramFixture.Klik(okno, "btDodaj");
                 razem = ProgramFixture.Pole<Label>(okno, "laRazem").Text;
             });
             Assert.Equal(new[] { "Czas zakończenia musi być późniejszy od rozpoczęcia" }, komunikaty);
