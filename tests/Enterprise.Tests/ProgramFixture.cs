@@ -29,6 +29,10 @@ namespace Enterprise.Tests
                 foreach (string plik in Directory.GetFiles(katalog, "*.sql"))
                     new SqlCommand(File.ReadAllText(plik), c).ExecuteNonQuery();
             }
+            // the run starts from the settings' defaults, as a first start does, not from what an earlier run saved
+            var domyslne = (System.Configuration.ApplicationSettingsBase)ustawienia.GetProperty("Default").GetValue(null);
+            foreach (System.Configuration.SettingsProperty p in domyslne.Properties)
+                domyslne[p.Name] = new System.Configuration.SettingsPropertyValue(p).PropertyValue;
             Program.AppSettingManager.InitAppSettingManager();
             Program.AppSettingManager.SetApplicattionSettingActual("sqlSerwer", "127.0.0.1,1433");
             Program.AppSettingManager.SetApplicattionSettingActual("sqlLogowanie", "False");
@@ -173,7 +177,7 @@ namespace Enterprise.Tests
                 var zegar = new System.Windows.Forms.Timer { Interval = 200 };
                 zegar.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !otwarte.Contains(f) && !f.InvokeRequired && f.Modal && Pokazane(f)).ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !otwarte.Contains(f) && !f.InvokeRequired && f.Modal).ToList())
                     {
                         if (okno != null && okno(f)) continue;
                         FieldInfo tekst = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -192,13 +196,6 @@ namespace Enterprise.Tests
             Assert.True(watek.Join(120000), "okno nie skończyło pracy");
             if (blad != null) throw blad;
             return komunikaty;
-        }
-
-        // a dialog is answered once shown (its Load done): Mono's timer may tick while the dialog's window is still being mapped
-        static bool Pokazane(Form f)
-        {
-            FieldInfo pole = typeof(Form).GetField("shown_raised", BindingFlags.Instance | BindingFlags.NonPublic);
-            return pole == null || (bool)pole.GetValue(f);
         }
 
         public void Dispose()

@@ -170,7 +170,7 @@ namespace Enterprise.Tests
             var kt = KlientITowar(123m);
             string dokId = Wystaw("10", kt.Item1, kt.Item2);
             var wyniki = new List<string>();
-            ProgramFixture.NaWatkuOkien(() =>
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
             {
                 var okno = ProgramFixture.Pokaz(new Program.fv { dodawanie = false, dok_id = dokId });
                 var towary = ProgramFixture.Pole<DataGridView>(okno, "dgvTowary");
@@ -186,6 +186,7 @@ namespace Enterprise.Tests
                 z.Close();
                 return true;
             });
+            Assert.Empty(komunikaty);
             Assert.Equal(new[] { "Ruch towaru: FV 1", "Historia cen: FV 1", "Towary kontrahenta: FV 1" }, wyniki);
         }
 
