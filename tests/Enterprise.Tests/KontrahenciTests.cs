@@ -132,12 +132,7 @@ namespace Enterprise.Tests
         {
             string symbol = "KP" + znacznik;
             string id = DodajKlienta(symbol, "Przed poprawą");
-            WOknie(() => new Program.kontrahenci { tryb = "klient" }, k =>
-            {
-                P<TextBox>(k, "symbol").Text = symbol;
-                Klik(k, "button3");
-                Klik(k, "tBtPopraw");
-            }, Okna(("klientAdd", f =>
+            ZListy(symbol, "tBtPopraw", Okna(("klientAdd", f =>
             {
                 Assert.Equal("Przed poprawą", P<TextBox>(f, "nazwapelna").Text);
                 P<TextBox>(f, "nazwapelna").Text = "Po poprawie";
@@ -167,14 +162,15 @@ namespace Enterprise.Tests
             Assert.Equal(1, Z("select kh_id from zenvodor_wyp__kontrahenci where kh_symbol='" + symbol + "'").Rows.Count);
         }
 
-        static void UsunZListy(string symbol, DialogResult odpowiedz, List<string> pytania)
+        // the client list: the client found by its symbol, then a button of the list's toolbar pressed
+        static List<string> ZListy(string symbol, string przycisk, Func<Form, bool> okna = null)
         {
-            WOknie(() => new Program.kontrahenci { tryb = "klient" }, k =>
+            return WOknie(() => new Program.kontrahenci { tryb = "klient" }, k =>
             {
                 P<TextBox>(k, "symbol").Text = symbol;
                 Klik(k, "button3");
-                Klik(k, "tBtUsun");
-            }, Odpowiedz(odpowiedz, pytania));
+                Klik(k, przycisk);
+            }, okna);
         }
 
         [Fact]
@@ -186,11 +182,11 @@ namespace Enterprise.Tests
             ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_khid) values ((select isnull(max(zl_id),0)+1 from zenvodor_wyp_SerZlecenia), " + idUzywany + ")");
             var pytania = new List<string>();
 
-            UsunZListy(symbol, DialogResult.No, pytania);
+            ZListy(symbol, "tBtUsun", Odpowiedz(DialogResult.No, pytania));
             Assert.Equal(1, Z("select kh_id from zenvodor_wyp__kontrahenci where kh_id=" + id).Rows.Count);
-            UsunZListy(symbol, DialogResult.Yes, pytania);
+            ZListy(symbol, "tBtUsun", Odpowiedz(DialogResult.Yes, pytania));
             Assert.Equal(0, Z("select kh_id from zenvodor_wyp__kontrahenci where kh_id=" + id).Rows.Count);
-            UsunZListy(uzywany, DialogResult.Yes, pytania);
+            ZListy(uzywany, "tBtUsun", Odpowiedz(DialogResult.Yes, pytania));
             Assert.Equal(1, Z("select kh_id from zenvodor_wyp__kontrahenci where kh_id=" + idUzywany).Rows.Count);
             Assert.Equal("Usunąć kontrahenta: " + symbol + "?", pytania[0]);
         }
@@ -200,12 +196,7 @@ namespace Enterprise.Tests
         {
             string symbol = "KW" + znacznik;
             string id = DodajKlienta(symbol, "Z pracownikami");
-            WOknie(() => new Program.kontrahenci { tryb = "klient" }, k =>
-            {
-                P<TextBox>(k, "symbol").Text = symbol;
-                Klik(k, "button3");
-                Klik(k, "tBtPracownicy");
-            }, Okna(("slownik1", f =>
+            ZListy(symbol, "tBtPracownicy", Okna(("slownik1", f =>
             {
                 var dt = (DataTable)P<DataGridView>(f, "dgvSlownik").DataSource;
                 var r = dt.NewRow();
@@ -446,12 +437,7 @@ namespace Enterprise.Tests
             string plik = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllBytes(plik, new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 });
             var lista = new List<string>();
-            WOknie(() => new Program.kontrahenci { tryb = "klient" }, k =>
-            {
-                P<TextBox>(k, "symbol").Text = symbol;
-                Klik(k, "button3");
-                Klik(k, "tBtPliki");
-            }, Okna(("bibliotekaPliki", f =>
+            ZListy(symbol, "tBtPliki", Okna(("bibliotekaPliki", f =>
             {
                 Klik(f, "btDodaj");
                 foreach (DataGridViewRow r in P<DataGridView>(f, "dgvPliki").Rows) lista.Add(r.Cells["Nazwa"].Value.ToString());
@@ -720,12 +706,7 @@ namespace Enterprise.Tests
             string symbol = "KV" + znacznik;
             DodajKlienta(symbol, "Sprawdzany VAT");
             ProgramFixture.Ustaw("programAbonamentData", 20200101L);
-            var komunikaty = WOknie(() => new Program.kontrahenci { tryb = "klient" }, k =>
-            {
-                P<TextBox>(k, "symbol").Text = symbol;
-                Klik(k, "button3");
-                Klik(k, "tBtVat");
-            });
+            var komunikaty = ZListy(symbol, "tBtVat");
             Assert.Equal(new[] { "Abonament na ulepszenia wygasł,\r\nopcja dostępna tylko dla posiadaczy aktywnego abonamentu." }, komunikaty);
         }
         [Fact]
