@@ -2644,6 +2644,18 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("8.8.8.8")]
+        public string programDostepDoInternetuAdres {
+            get {
+                return ((string)(this["programDostepDoInternetuAdres"]));
+            }
+            set {
+                this["programDostepDoInternetuAdres"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string programFreeWersja {
             get {

@@ -170,7 +170,7 @@ namespace Program
             try
             {
                 var ping = new System.Net.NetworkInformation.Ping();
-                var result = ping.Send("8.8.8.8");
+                var result = ping.Send(Properties.Settings.Default.programDostepDoInternetuAdres);
                 if (result.RoundtripTime > 0 && result.RoundtripTime < 5000)
                 {
                     return true;

@@ -156,7 +156,7 @@ namespace Program
     {
       try
       {
-        PingReply pingReply = new Ping().Send("8.8.8.8");
+        PingReply pingReply = new Ping().Send(Properties.Settings.Default.programDostepDoInternetuAdres);
         return pingReply.RoundtripTime > 0L && pingReply.RoundtripTime < 5000L;
       }
       catch (Exception)

@@ -15,7 +15,7 @@ namespace Program
             try
             {
                 Ping myPing = new Ping();
-                String host = "8.8.8.8";
+                String host = Properties.Settings.Default.programDostepDoInternetuAdres;
                 PingReply reply = myPing.Send(host);
                 if (reply.RoundtripTime > 0 && reply.RoundtripTime < 5000)
                 {

@@ -42,6 +42,7 @@ namespace Enterprise.Tests
             Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Tryb samodzielny ValraNex");
             Ustaw("connectString", Polaczenie);
             Ustaw("programWspolpraca", "Tryb samodzielny ValraNex");
+            Ustaw("programDostepDoInternetuAdres", "127.0.0.1"); // no test pings an outside address
             Ustaw("programUprawnieniaTabela", new DataTable("uprawnienia")); // as signing in leaves it for a user with no denied permissions
         }
 

@@ -401,7 +401,7 @@ namespace Program
             try
             {
                 Ping myPing = new Ping();
-                String host = "8.8.8.8";
+                String host = Properties.Settings.Default.programDostepDoInternetuAdres;
                 int timeout = 5500;
                 PingReply reply = myPing.Send(host, timeout);
                 if (reply.RoundtripTime > 0 && reply.RoundtripTime < 5000)

@@ -535,7 +535,7 @@ max(9999)kolejnosc
             try
             {
                 Ping ping = new Ping();
-                PingReply pingReply = ping.Send("8.8.8.8", 5500); // Google Public DNS server
+                PingReply pingReply = ping.Send(Properties.Settings.Default.programDostepDoInternetuAdres, 5500); // Google Public DNS server
                 if ((pingReply.RoundtripTime > 0) && (pingReply.RoundtripTime < 5000))
                     return true;
                 else

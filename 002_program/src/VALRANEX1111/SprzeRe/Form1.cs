@@ -96,7 +96,7 @@ namespace Program
             try
             {
                 System.Net.NetworkInformation.Ping myPing = new System.Net.NetworkInformation.Ping();
-                String host = "8.8.8.8";
+                String host = Properties.Settings.Default.programDostepDoInternetuAdres;
                 int timeout = 5500;
                 System.Net.NetworkInformation.PingReply reply = myPing.Send(host, timeout);
                 if (reply.RoundtripTime > 0 && reply.RoundtripTime < 5000)
