@@ -17,9 +17,9 @@ CREATE TABLE IF NOT EXISTS zl_pojazdy (poj_id int, poj_symbol varchar(255), poj_
   poj_nadwozie varchar(255), poj_OpisWWW text, poj_w1 varchar(255), poj_w2 varchar(255), poj_w3 varchar(255), poj_w4 varchar(255),
   poj_cenaBrutto decimal(18,4), poj_cenaBruttoGodz decimal(18,4), poj_email varchar(100));
 CREATE TABLE IF NOT EXISTS zl_zamowienia (zk_program varchar(60), zk_data varchar(30), zk_nip varchar(60), zk_oddzial varchar(60),
-  zk_dokid int, zk_dokpid int, zk_lp int, zk_zknrpelny varchar(60), zk_symbol varchar(255), zk_nazwa varchar(255), zk_opisNasz text,
+  zk_dokid bigint, zk_dokpid bigint, zk_lp int, zk_zknrpelny varchar(60), zk_symbol varchar(255), zk_nazwa varchar(255), zk_opisNasz text,
   zk_ilosc decimal(18,4), zk_stopka text);
-CREATE TABLE IF NOT EXISTS zl_zamowieniaWykonane (zlw_nip varchar(60), zlw_oddzial varchar(60), zlw_dokid int, zlw_dokpid int);
+CREATE TABLE IF NOT EXISTS zl_zamowieniaWykonane (zlw_nip varchar(60), zlw_oddzial varchar(60), zlw_dokid bigint, zlw_dokpid bigint);
 CREATE TABLE IF NOT EXISTS zl_zgloszenia (zg_id int AUTO_INCREMENT PRIMARY KEY, zg_Data datetime, zg_Nazwisko varchar(100),
   zg_email varchar(100), zg_telefon varchar(30), zg_nip varchar(20), zg_nazwa varchar(200), zg_Kodpocztowy varchar(10),
   zg_miasto varchar(60), zg_ulica varchar(100), zg_Nrrej varchar(30), zg_Marka varchar(60), zg_Model varchar(60), zg_usterka text,

@@ -51,7 +51,7 @@ namespace Enterprise.Tests
 
         static readonly string Znacznik = DateTime.Now.ToString("HHmmssff");
 
-        static object Www(string baza, string sql)
+        internal static object Www(string baza, string sql)
         {
             using (var c = new MySqlConnection(baza))
             {
@@ -133,6 +133,156 @@ namespace Enterprise.Tests
             Assert.Equal(1, pow.Rows.Count);
             Assert.Equal("Systemowa", pow.Rows[0]["pow_doktyp"]);
             Assert.Equal("ValraNex", pow.Rows[0]["pow_dodalNazwisko"]);
+        }
+
+        static string SymbolWww()
+        {
+            return ProgramFixture.Ustawienie("SubiektNIP") + "" + ProgramFixture.Ustawienie("ProgramSymbolZlec");
+        }
+
+        // a visit booked on the web: the start's balloon counts it; the left panel of its list is a PRO option, the
+        // Standard edition (this licence) shows none
+        [Fact]
+        public void WizytaZWwwWDymkuAPanelWizytTylkoWWersjiPro()
+        {
+            string klient = "Klient " + Znacznik;
+            string wizyta = "insert into zl_wizyty (wi_wSymbol, wi_wStatus, wi_wData, wi_wGodzina, wi_kNazwa, wi_kTelefon, wi_wNrrej, wi_wUsterka) values ('"
+                + SymbolWww() + "', 0, curdate(), '10:00', '" + klient + "', '600100200', 'KR12345', 'Stuki')";
+            Www(Baza1072, wizyta);
+            Www(Serwis, wizyta);
+            ProgramFixture.Ustaw("programWybrany", "SerwisGT");
+            ProgramFixture.Ustaw("programStandard", true);
+            string dymekStartu = null, dymekPanelu = null;
+            object lista = "";
+            try
+            {
+                ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var form = OknoGlowne();
+                    ProgramFixture.Wywolaj(form, "nowaWizytaInternet");
+                    dymekStartu = Dymek(form);
+                    ProgramFixture.Pole<ComboBox>(form, "cbLewaSerwis").Text = "Wizyty z www - NOWE";
+                    ProgramFixture.Wywolaj(form, "cbLewaSerwis_SelectedIndexChanged", null, EventArgs.Empty);
+                    lista = ProgramFixture.Pole<DataGridView>(form, "dgvSerwisGtLewa2").DataSource;
+                    dymekPanelu = Dymek(form);
+                    form.Dispose();
+                });
+            }
+            finally
+            {
+                Www(Baza1072, "delete from zl_wizyty where wi_kNazwa='" + klient + "'");
+                Www(Serwis, "delete from zl_wizyty where wi_kNazwa='" + klient + "'");
+            }
+            Assert.Equal("\r\nNowe wizyty z www: 1", dymekStartu);
+            Assert.Null(lista);
+            Assert.Equal("\r\nOpcja dostępna w wersji PRO", dymekPanelu);
+        }
+
+        // a web visit in the calendar's visit group, "Oznacz jako odczytaną" answered Yes: the web panel has it read
+        [Fact]
+        public void WizytaZWwwOznaczonaWKalendarzuJakoOdczytana()
+        {
+            string id = Www(Serwis, "insert into zl_wizyty (wi_wSymbol, wi_wStatus, wi_wData, wi_wGodzina, wi_kNazwa) values ('"
+                + SymbolWww() + "', 0, curdate(), '11:00', 'Klient " + Znacznik + "'); select last_insert_id()").ToString();
+            try
+            {
+                ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var k = ProgramFixture.Pokaz(new Program.KalendarzSerwis());
+                    // the visit as the calendar holds one taken from the web: its id, "Dodaj wizytę" on
+                    ProgramFixture.Pole<TextBox>(k, "textWizytaId").Text = id;
+                    ProgramFixture.Pole<Button>(k, "buWizytaDodaj").Enabled = true;
+                    ProgramFixture.Klik(k, "laWizytaOdczytana");
+                    k.Dispose();
+                }, ProgramFixture.Odpowiedz(DialogResult.Yes));
+                Assert.Equal(1, Convert.ToInt32(Www(Serwis, "select wi_wStatus from zl_wizyty where wi_wId=" + id)));
+            }
+            finally
+            {
+                Www(Serwis, "delete from zl_wizyty where wi_wId=" + id);
+            }
+        }
+
+        // "Wczytaj" of the service requests from the web and of the online rental bookings: both need an active subscription,
+        // which this licence has not (programAbonamentData): the status bar says so and no request or booking is listed
+        [Fact]
+        public void ZgloszeniaOnLineBezAbonamentuNieWczytane()
+        {
+            Assert.Equal(new[] { "Abonament wygasł |", "0" }, WczytajZWww("btZglWczytaj", "dgvZgloszeniaWww"));
+        }
+
+        [Fact]
+        public void RezerwacjeOnLineBezAbonamentuNieWczytane()
+        {
+            Assert.Equal(new[] { "Abonament wygasł |", "0" }, WczytajZWww("btWypOnlineWczytaj", "dgvWypOnline"));
+        }
+
+        static string[] WczytajZWww(string przycisk, string lista)
+        {
+            string[] wynik = null;
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                var form = OknoGlowne();
+                ProgramFixture.Klik(form, przycisk);
+                wynik = new[] { ProgramFixture.Pole<ToolStripStatusLabel>(form, "statusForm1Rezerwacje").Text, ProgramFixture.Pole<DataGridView>(form, lista).Rows.Count.ToString() };
+                form.Dispose();
+            });
+            return wynik;
+        }
+
+        // Wypożyczalnia "Synchronizuj rezerwacje z www": an option of an active subscription, refused; nothing reaches the web
+        [Fact]
+        public void SynchronizacjaRezerwacjiZWwwBezAbonamentuOdmowiona()
+        {
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                var form = OknoGlowne();
+                ProgramFixture.Klik(form, "synchronizyjRezerwacjeZWwwToolStripMenuItem");
+                form.Dispose();
+            });
+            Assert.Single(komunikaty);
+            Assert.StartsWith("Uwaga: Twój abonament na aktualizację wygasł: 0.", komunikaty[0]);
+            Assert.Equal(0L, Convert.ToInt64(Www(Serwis, "select count(*) from zl_pojazdyRezerwacja")));
+        }
+
+        // Resto: an order (ZK) saved with "Publikuj na WWW" (to the kitchen's web order panel): sending is an option of an
+        // active subscription, refused once the web is reached; the order itself is saved
+        [Fact]
+        public void ZamowienieNaWwwBezAbonamentuOdmowione()
+        {
+            ProgramFixture.Ustaw("programWybrany", "RestoZENVODOR");
+            var kt = SprzedazTests.KlientITowar(50m);
+            var komunikaty = new List<string>();
+            string dokId = SprzedazTests.Wystaw("2010", kt.Item1, kt.Item2, okno => ProgramFixture.Pole<CheckBox>(okno, "chPublikujWww").Checked = true, komunikaty);
+            Assert.Contains(komunikaty, k => k.StartsWith("Abonament na ulepszenia wygasł,\r\nOpcja wysyłania zamówień"));
+            Assert.Equal(1, ProgramFixture.Zapytanie("select dok_id from zenvodor_wyp_dokumenty where dok_id=" + dokId).Rows.Count);
+        }
+
+        // Towary, tab "Bazar ZENVODOR", Szukaj: another firm's offer on the Bazar exchange is listed
+        [Fact]
+        public void OfertaInnejFirmyNaBazarzeWOknieTowarow()
+        {
+            string symbol = "BZ" + Znacznik;
+            Www(Bazar, "insert into zl_bazar (baz_nip, baz_mag, baz_branza, baz_sprzedawca, baz_tel, baz_email, baz_przeznaczenie, baz_twBazarGrupa, baz_twId, baz_twRodzaj, baz_twSymbol, baz_twNazwa, baz_twOpis, baz_twStan, baz_twJm, baz_twCenaBrutto, baz_twVat) values "
+                + "('5260001246', 'MAG', 5100, 'Hurtownia Nowak', '600100200', '', '" + ProgramFixture.Ustawienie("programWybranyPrzeznaczenie") + "', 'Wszyscy', 7, 'T', '" + symbol + "', 'Filtr oleju', '', '5.000/(5.000)', 'szt.', 25.5, '23')");
+            string sprzedawca = null;
+            try
+            {
+                ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var towary = ProgramFixture.Pokaz(new Program.Towary { tryb = "towary" });
+                    ProgramFixture.Pole<TabControl>(towary, "tabTowary").SelectedIndex = 1;
+                    ProgramFixture.Pole<TextBox>(towary, "symbol").Text = symbol;
+                    ProgramFixture.Klik(towary, "button3");
+                    sprzedawca = ProgramFixture.Wiersz(ProgramFixture.Pole<DataGridView>(towary, "dgvTowaryBazar"), "Symbol", symbol)?.Cells["Sprzedawca"].Value.ToString();
+                    towary.Dispose();
+                });
+            }
+            finally
+            {
+                Www(Bazar, "delete from zl_bazar where baz_twSymbol='" + symbol + "'");
+            }
+            Assert.Equal("Hurtownia Nowak", sprzedawca);
         }
     }
 }

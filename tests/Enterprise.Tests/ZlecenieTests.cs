@@ -144,7 +144,8 @@ namespace Enterprise.Tests
             int tw = Towar("");
             string zlId = NoweZlecenie(Klient(), z =>
             {
-                // "Dodaj towar": the goods list, then the quantity and discount window
+                // "Dodaj towar": the goods list, then the quantity and discount window; "Wysyłaj do panelu zleceń" on
+                z.chZlecenieWwwPanel.Checked = true;
                 ProgramFixture.Klik(z, "btTowarDodaj");
             }, null, f =>
             {
@@ -175,6 +176,8 @@ namespace Enterprise.Tests
             Assert.Equal(110.70m, Convert.ToDecimal(poz.Rows[0]["zlp_cenaBruttoPo"]));
             Assert.Equal(221.40m, Convert.ToDecimal(poz.Rows[0]["zlp_wartoscBrutto"]));
             Assert.Equal(221.40m, Convert.ToDecimal(ProgramFixture.Zapytanie("select zl_wartoscTowaryB from zenvodor_wyp_SerZlecenia where zl_id=" + zlId).Rows[0][0]));
+            // the web order panel is a PRO option: the Standard edition (this licence) sends it no line
+            Assert.Equal(0L, Convert.ToInt64(WwwTests.Www("server=db.example;database=serwis_zlecenia;uid=serwis_user;password=<password>", "select count(*) from zl_zamowienia where zk_dokid=" + zlId)));
         }
 
         [Fact]
