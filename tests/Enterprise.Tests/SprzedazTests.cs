@@ -15,7 +15,7 @@ namespace Enterprise.Tests
         static int licznik = (int)(DateTime.Now.Ticks % 100000) * 10;
 
         // a buyer and a good with a bar code of its own (both under one new id); returns the id and the bar code
-        internal static Tuple<int, string> KlientITowar(decimal brutto)
+        static Tuple<int, string> KlientITowar(decimal brutto)
         {
             int id = 700000 + System.Threading.Interlocked.Increment(ref licznik);
             string kod = "590" + id;
@@ -96,7 +96,7 @@ namespace Enterprise.Tests
         }
 
         // the window as Form1 opens it for a new document of the given kind, filled and saved; returns the document id
-        internal static string Wystaw(string dokTyp, int khId, string kod, Action<Program.fv> przedZapisem = null, List<string> komunikaty = null)
+        static string Wystaw(string dokTyp, int khId, string kod, Action<Program.fv> przedZapisem = null, List<string> komunikaty = null)
         {
             return Zapisz(() => new Program.fv { dok_typ = dokTyp }, okno =>
             {

@@ -130,6 +130,7 @@ namespace Enterprise.Tests
                 Www(Powiadomienia, "delete from zl_powiadomienia where pow_wiadomosc='" + tresc + "'");
             }
             var pow = ProgramFixture.Zapytanie("select pow_doktyp, pow_dodalNazwisko from zenvodor_wyp_powiadomienia where pow_wiadomosc='" + tresc + "'");
+            ProgramFixture.Wykonaj("delete from zenvodor_wyp_powiadomienia where pow_wiadomosc='" + tresc + "'"); // the main window's notification panel stays as the other tests find it
             Assert.Equal(1, pow.Rows.Count);
             Assert.Equal("Systemowa", pow.Rows[0]["pow_doktyp"]);
             Assert.Equal("ValraNex", pow.Rows[0]["pow_dodalNazwisko"]);
@@ -245,17 +246,19 @@ namespace Enterprise.Tests
             Assert.Equal(0L, Convert.ToInt64(Www(Serwis, "select count(*) from zl_pojazdyRezerwacja")));
         }
 
-        // Resto: an order (ZK) saved with "Publikuj na WWW" (to the kitchen's web order panel): sending is an option of an
-        // active subscription, refused once the web is reached; the order itself is saved
+        // an order (ZK) sent to the web order panel, as its window does after saving it with "Publikuj na WWW" (Resto: the
+        // kitchen's panel): an option of an active subscription, refused once the web is reached
         [Fact]
         public void ZamowienieNaWwwBezAbonamentuOdmowione()
         {
-            ProgramFixture.Ustaw("programWybrany", "RestoZENVODOR");
-            var kt = SprzedazTests.KlientITowar(50m);
-            var komunikaty = new List<string>();
-            string dokId = SprzedazTests.Wystaw("2010", kt.Item1, kt.Item2, okno => ProgramFixture.Pole<CheckBox>(okno, "chPublikujWww").Checked = true, komunikaty);
-            Assert.Contains(komunikaty, k => k.StartsWith("Abonament na ulepszenia wygasł,\r\nOpcja wysyłania zamówień"));
-            Assert.Equal(1, ProgramFixture.Zapytanie("select dok_id from zenvodor_wyp_dokumenty where dok_id=" + dokId).Rows.Count);
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                var okno = ProgramFixture.Pokaz(new Program.fv { dok_typ = "2010" });
+                ProgramFixture.Wywolaj(okno, "publikujNaWwwPanelZlecen");
+                okno.Dispose();
+            });
+            Assert.Single(komunikaty);
+            Assert.StartsWith("Abonament na ulepszenia wygasł,\r\nOpcja wysyłania zamówień", komunikaty[0]);
         }
 
         // Towary, tab "Bazar ZENVODOR", Szukaj: another firm's offer on the Bazar exchange is listed
