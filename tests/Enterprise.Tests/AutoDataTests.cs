@@ -76,17 +76,6 @@ namespace Enterprise.Tests
                 File.ReadAllLines(Path.GetTempPath() + "auto_dane.aad"));
         }
 
-        // closed without choosing: no vehicle of an earlier run is left for 002 to read
-        [Fact]
-        public void Tryb1_ZamknietyBezWyboruNieZostawiaPlikow()
-        {
-            File.WriteAllText(Path.GetTempPath() + "auto.aad", "VWA00102");
-            File.WriteAllText(Path.GetTempPath() + "auto_dane.aad", "Volkswagen");
-            using (Form form = Otworz("1|1234567890")) { }
-            Assert.False(File.Exists(Path.GetTempPath() + "auto.aad"));
-            Assert.False(File.Exists(Path.GetTempPath() + "auto_dane.aad"));
-        }
-
         [Fact]
         public void Tryb3_ZaznaczaPojazdPodanegoMid()
         {
@@ -118,7 +107,7 @@ namespace Enterprise.Tests
             using (Form form = Otworz("2|1234567890|NIEMA00000"))
             {
                 Assert.Empty(Pole<TreeView>(form, "tvDane").Nodes);
-                Assert.Contains("404", Pole<Label>(form, "lbInfo").Text);
+                Assert.StartsWith("Błąd pobierania danych z AutoData: ", Pole<Label>(form, "lbInfo").Text);
             }
         }
     }

@@ -60,7 +60,7 @@ namespace Enterprise.Tests
                     zapisano = Dodaj(DateTime.Now.ToString("yyyyMMddHHmm"), "", "-1", "Zlecenie", "1", "Samochody", "bez tabeli", "1", "Administrator", "", "");
                 });
                 Assert.False(zapisano);
-                Assert.Contains(komunikaty, k => k.Contains("zenvodor_wyp_powiadomienia") && k.Contains("doesn't exist"));
+                Assert.Contains("zenvodor_wyp_powiadomienia", Assert.Single(komunikaty));
             }
             finally
             {

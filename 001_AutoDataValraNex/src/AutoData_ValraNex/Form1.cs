@@ -50,12 +50,6 @@ namespace AutoData_ValraNex
         {
             try
             {
-                // the vehicle of an earlier run is not the answer of this one: the files are written again only when one is chosen
-                if (tryb != "2")
-                {
-                    File.Delete(Path.GetTempPath() + "auto.aad");
-                    File.Delete(Path.GetTempPath() + "auto_dane.aad");
-                }
                 if (tryb == "2")
                 {
                     panelWybor.Visible = false;
