@@ -1351,7 +1351,7 @@ select dok_doDokId dodokid, max(dok_nrpelny) dodoki from zenvodor_wyp_dokumenty 
 INSERT INTO [dbo].[zenvodor_wyp__kontrahenci] ([kh_id], [kh_symbol], [kh_nazwa], [kh_nazwapelna], [kh_nip], [kh_Ulica], [kh_NrDomu], [kh_NrLokalu], [kh_kod], [kh_miasto], [kh_telefon], [kh_email], [kh_zablokowany]) VALUES
 (0, N'FIRMA', N'Moja firma', N'Moja firma', N'', N'', N'', N'', N'', N'', N'', N'', 0)
 
--- settings read by number at start (us_id); the licence and subscription rows are not here: the program keeps them
+-- settings read by number at start (us_id); the subscription rows are not here: the program keeps them
 INSERT INTO [dbo].[zenvodor_wyp_ustawienia] ([us_id], [us_1opis], [us_wartosc1], [us_wartosc2], [us_wartosc3], [us_wartosc4], [us_przeznaczenie], [us_del]) VALUES
 (1, N'Nagłówek wydruku 1', N'Moja firma', N'', N'', N'', NULL, 0),
 (2, N'Nagłówek wydruku 2', N'', N'', N'', N'', NULL, 0),
@@ -1493,6 +1493,59 @@ INSERT INTO [dbo].[zenvodor_wyp_ustawienia] ([us_id], [us_1opis], [us_wartosc1],
 (8627, N'SMS - zwrot', N'', N'', N'', N'', N'Urządzenia', 0),
 (90080, N'Wypożyczalnia - statusy po dodaniu, umowie, sprzedaży, powieleniu', N'0', N'0', N'0', N'0', N'Urządzenia', 0),
 (90081, N'Wypożyczalnia - statusy (cd.)', N'0', N'0', N'0', N'0', N'Urządzenia', 0)
+
+-- the licence key and workstation rows of each program, empty (no licence: the program runs as its demo), listed in
+-- Ustawienia > Ustawienia programu for the user to fill; the licence window and licencjaSprawdzenie find them by
+-- us_1opis like 'licencja%' + program and 'stanowiska%' + program, per purpose (us_przeznaczenie)
+INSERT INTO [dbo].[zenvodor_wyp_ustawienia] ([us_id], [us_1opis], [us_wartosc1], [us_wartosc2], [us_wartosc3], [us_wartosc4], [us_przeznaczenie], [us_del]) VALUES
+(9011, N'licencja Wypożyczalnia', N'', N'', N'', N'', N'', 0),
+(9012, N'licencja SerwisGT', N'', N'', N'', N'', N'', 0),
+(9013, N'licencja Sprzedaż', N'', N'', N'', N'', N'', 0),
+(9014, N'licencja Optyk', N'', N'', N'', N'', N'', 0),
+(9015, N'licencja TimeZENVODOR', N'', N'', N'', N'', N'', 0),
+(9016, N'licencja RestoZENVODOR', N'', N'', N'', N'', N'', 0),
+(9017, N'licencja Produkcja', N'', N'', N'', N'', N'', 0),
+(9018, N'licencja Menadżer', N'', N'', N'', N'', N'', 0),
+(9021, N'stanowiska Wypożyczalnia', N'', N'', N'', N'', N'', 0),
+(9022, N'stanowiska SerwisGT', N'', N'', N'', N'', N'', 0),
+(9023, N'stanowiska Sprzedaż', N'', N'', N'', N'', N'', 0),
+(9024, N'stanowiska Optyk', N'', N'', N'', N'', N'', 0),
+(9025, N'stanowiska TimeZENVODOR', N'', N'', N'', N'', N'', 0),
+(9026, N'stanowiska RestoZENVODOR', N'', N'', N'', N'', N'', 0),
+(9027, N'stanowiska Produkcja', N'', N'', N'', N'', N'', 0),
+(9028, N'stanowiska Menadżer', N'', N'', N'', N'', N'', 0),
+(9111, N'licencja Wypożyczalnia', N'', N'', N'', N'', N'Samochody', 0),
+(9112, N'licencja SerwisGT', N'', N'', N'', N'', N'Samochody', 0),
+(9113, N'licencja Sprzedaż', N'', N'', N'', N'', N'Samochody', 0),
+(9114, N'licencja Optyk', N'', N'', N'', N'', N'Samochody', 0),
+(9115, N'licencja TimeZENVODOR', N'', N'', N'', N'', N'Samochody', 0),
+(9116, N'licencja RestoZENVODOR', N'', N'', N'', N'', N'Samochody', 0),
+(9117, N'licencja Produkcja', N'', N'', N'', N'', N'Samochody', 0),
+(9118, N'licencja Menadżer', N'', N'', N'', N'', N'Samochody', 0),
+(9121, N'stanowiska Wypożyczalnia', N'', N'', N'', N'', N'Samochody', 0),
+(9122, N'stanowiska SerwisGT', N'', N'', N'', N'', N'Samochody', 0),
+(9123, N'stanowiska Sprzedaż', N'', N'', N'', N'', N'Samochody', 0),
+(9124, N'stanowiska Optyk', N'', N'', N'', N'', N'Samochody', 0),
+(9125, N'stanowiska TimeZENVODOR', N'', N'', N'', N'', N'Samochody', 0),
+(9126, N'stanowiska RestoZENVODOR', N'', N'', N'', N'', N'Samochody', 0),
+(9127, N'stanowiska Produkcja', N'', N'', N'', N'', N'Samochody', 0),
+(9128, N'stanowiska Menadżer', N'', N'', N'', N'', N'Samochody', 0),
+(9211, N'licencja Wypożyczalnia', N'', N'', N'', N'', N'Urządzenia', 0),
+(9212, N'licencja SerwisGT', N'', N'', N'', N'', N'Urządzenia', 0),
+(9213, N'licencja Sprzedaż', N'', N'', N'', N'', N'Urządzenia', 0),
+(9214, N'licencja Optyk', N'', N'', N'', N'', N'Urządzenia', 0),
+(9215, N'licencja TimeZENVODOR', N'', N'', N'', N'', N'Urządzenia', 0),
+(9216, N'licencja RestoZENVODOR', N'', N'', N'', N'', N'Urządzenia', 0),
+(9217, N'licencja Produkcja', N'', N'', N'', N'', N'Urządzenia', 0),
+(9218, N'licencja Menadżer', N'', N'', N'', N'', N'Urządzenia', 0),
+(9221, N'stanowiska Wypożyczalnia', N'', N'', N'', N'', N'Urządzenia', 0),
+(9222, N'stanowiska SerwisGT', N'', N'', N'', N'', N'Urządzenia', 0),
+(9223, N'stanowiska Sprzedaż', N'', N'', N'', N'', N'Urządzenia', 0),
+(9224, N'stanowiska Optyk', N'', N'', N'', N'', N'Urządzenia', 0),
+(9225, N'stanowiska TimeZENVODOR', N'', N'', N'', N'', N'Urządzenia', 0),
+(9226, N'stanowiska RestoZENVODOR', N'', N'', N'', N'', N'Urządzenia', 0),
+(9227, N'stanowiska Produkcja', N'', N'', N'', N'', N'Urządzenia', 0),
+(9228, N'stanowiska Menadżer', N'', N'', N'', N'', N'Urządzenia', 0)
 
 -- dictionaries
 INSERT INTO [dbo].[zenvodor_wyp__sl_vat] ([vat_id], [vat_symbol], [vat_nazwa], [vat_Stawka], [vat_CzyWidoczna], [vat_PozDomyslna]) VALUES

@@ -514,11 +514,16 @@ namespace Enterprise.Tests
             Assert.Equal(true, ProgramFixture.Ustawienie("wypozyczalniaSynchronizacjaAutomat"));
         }
 
+        // a key typed in the licence window is kept in the program's licence row; at the next start the licence check
+        // refuses it and the program runs as its demo
         [Fact]
-        public void KluczLicencjiNieZmieniaWersjiDoNastepnegoUruchomienia()
+        public void KluczLicencjiZapisanyAleProgramDzialaJakoDemo()
         {
             ProgramFixture.Ustaw("Demo", true);
             ProgramFixture.Ustaw("programStandard", true);
+            ProgramFixture.Ustaw("lic_zgoda", true);
+            ProgramFixture.Ustaw("programWybrany", "SerwisGT");
+            ProgramFixture.Ustaw("programWybranyPrzeznaczenie", "Samochody");
             var komunikaty = WOknie(() => new Program.licencja(), f =>
             {
                 Assert.Contains("Wersja DEMO", P<Label>(f, "laStan").Text);
@@ -526,7 +531,20 @@ namespace Enterprise.Tests
                 Klik(f, "btOk");
             });
             Assert.Equal(new[] { "Zapisano klucz licencji. Zostanie sprawdzony przy następnym uruchomieniu programu." }, komunikaty);
-            Assert.Equal(true, ProgramFixture.Ustawienie("Demo"));
+            Assert.Equal("KLUCZ-" + znacznik, Z("select us_wartosc1 from zenvodor_wyp_ustawienia where us_1opis='licencja SerwisGT' and us_przeznaczenie='Samochody'").Rows[0][0]);
+            string tytul = null;
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                var form = ProgramFixture.Pokaz(new Program.Form1());
+                tytul = form.Text;
+                form.Close();
+            }, f =>
+            {
+                if (!(f is Program.logowanie)) return false;
+                f.BeginInvoke(new Action(() => Klik(f, "btZaloguj")));
+                return true;
+            });
+            Assert.Contains(" - DEMO", tytul);
             Assert.Equal(true, ProgramFixture.Ustawienie("programStandard"));
         }
 
