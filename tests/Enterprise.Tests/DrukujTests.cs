@@ -154,14 +154,17 @@ namespace Enterprise.Tests
             Assert.Equal("FV 1/2024;Nowak, Jan;", csv[1]);
         }
 
-        // the SMS window as a document's list opens it: the phone and the document filled in, the text typed, Wyślij pressed
-        static void Sms(string telefon, string id, string tekst)
+        // the SMS window as a document's list opens it: the phone and the document filled in, the text typed, Wyślij pressed;
+        // returns the hint the window shows at the button (Mono's tool tip window)
+        static string Sms(string telefon, string id, string tekst)
         {
             var sms = new Program.SMSokno { zlecenieId = id };
             sms.textTelefon.Text = telefon;
             sms.textWiadomosc.Text = tekst;
             ProgramFixture.Klik(ProgramFixture.Pokaz(sms), "btWyslij");
+            string podpowiedz = ProgramFixture.Pole<Control>(ProgramFixture.Pole<ToolTip>(sms, "toolTip1"), "tooltip_window").Text;
             sms.Close();
+            return podpowiedz;
         }
 
         [Fact]
@@ -182,7 +185,10 @@ namespace Enterprise.Tests
             ProgramFixture.Ustaw("SMScentrum", "1");
             ProgramFixture.Ustaw("programWybrany", "Sprzedaż");
             string id = Faktura("Wycieraczki");
-            ProgramFixture.NaWatkuOkien(() => Sms("12 400 00 00", id, "Faktura " + id));
+            string podpowiedz = null;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() => podpowiedz = Sms("12 400 00 00", id, "Faktura " + id));
+            Assert.Equal("Zły numer telefonu, to nie jest telefon komórkowy.", podpowiedz);
+            Assert.Empty(komunikaty);
             Assert.Equal("", ProgramFixture.Zapytanie("select isnull(dok_smshist,'') from zenvodor_wyp_dokumenty where dok_id=" + id).Rows[0][0].ToString());
         }
 
