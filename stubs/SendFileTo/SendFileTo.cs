@@ -18,8 +18,6 @@ namespace SendFileTo
         const int MAPI_DIALOG = 0x00000008;
 
         public bool AddRecipientTo(string email) { return AddRecipient(email, 1); }
-        public bool AddRecipientCC(string email) { return AddRecipient(email, 2); }
-        public bool AddRecipientBCC(string email) { return AddRecipient(email, 3); }
 
         bool AddRecipient(string email, int typ)
         {
@@ -38,11 +36,6 @@ namespace SendFileTo
         public int SendMailPopup(string strSubject, string strBody)
         {
             return SendMail(strSubject, strBody, MAPI_LOGON_UI | MAPI_DIALOG);
-        }
-
-        public int SendMailDirect(string strSubject, string strBody)
-        {
-            return SendMail(strSubject, strBody, MAPI_LOGON_UI);
         }
 
         [DllImport("MAPI32.DLL")]

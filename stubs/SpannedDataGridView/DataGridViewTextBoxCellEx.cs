@@ -1,4 +1,4 @@
-// Stands in for the SpannedDataGridView library (a DataGridView text cell spanning several columns/rows):
+// Stands in for the SpannedDataGridView library (a DataGridView text cell spanning several columns):
 // the owner cell paints its value over the cells it spans, each spanned cell paints its part of the owner.
 using System;
 using System.Drawing;
@@ -9,59 +9,42 @@ namespace SpannedDataGridView
     public class DataGridViewTextBoxCellEx : DataGridViewTextBoxCell
     {
         private int m_ColumnSpan = 1;
-        private int m_RowSpan = 1;
         private DataGridViewTextBoxCellEx m_OwnerCell;
 
         public int ColumnSpan
         {
             get { return m_ColumnSpan; }
-            set { Zmien(value, m_RowSpan); }
+            set { Zmien(value); }
         }
 
-        public int RowSpan
-        {
-            get { return m_RowSpan; }
-            set { Zmien(m_ColumnSpan, value); }
-        }
-
-        public DataGridViewTextBoxCellEx OwnerCell
-        {
-            get { return m_OwnerCell; }
-        }
-
-        private void Zmien(int kolumny, int wiersze)
+        private void Zmien(int kolumny)
         {
             if (DataGridView == null || RowIndex < 0 || ColumnIndex < 0)
             {
                 m_ColumnSpan = kolumny;
-                m_RowSpan = wiersze;
                 return;
             }
             kolumny = Math.Max(1, Math.Min(kolumny, DataGridView.ColumnCount - ColumnIndex));
-            wiersze = Math.Max(1, Math.Min(wiersze, DataGridView.RowCount - RowIndex));
-            Ustaw(m_ColumnSpan, m_RowSpan, null);
+            Ustaw(m_ColumnSpan, null);
             m_ColumnSpan = kolumny;
-            m_RowSpan = wiersze;
-            Ustaw(m_ColumnSpan, m_RowSpan, this);
+            Ustaw(m_ColumnSpan, this);
             DataGridView.Invalidate();
         }
 
-        private void Ustaw(int kolumny, int wiersze, DataGridViewTextBoxCellEx owner)
+        private void Ustaw(int kolumny, DataGridViewTextBoxCellEx owner)
         {
-            for (int c = ColumnIndex; c < ColumnIndex + kolumny && c < DataGridView.ColumnCount; c++)
-                for (int r = RowIndex; r < RowIndex + wiersze && r < DataGridView.RowCount; r++)
-                {
-                    DataGridViewTextBoxCellEx cell = DataGridView[c, r] as DataGridViewTextBoxCellEx;
-                    if (cell != null && cell != this)
-                        cell.m_OwnerCell = owner;
-                }
+            for (int c = ColumnIndex + 1; c < ColumnIndex + kolumny && c < DataGridView.ColumnCount; c++)
+            {
+                DataGridViewTextBoxCellEx cell = DataGridView[c, RowIndex] as DataGridViewTextBoxCellEx;
+                if (cell != null)
+                    cell.m_OwnerCell = owner;
+            }
         }
 
         public override object Clone()
         {
             DataGridViewTextBoxCellEx cell = (DataGridViewTextBoxCellEx)base.Clone();
             cell.m_ColumnSpan = 1;
-            cell.m_RowSpan = 1;
             return cell;
         }
 
@@ -75,12 +58,10 @@ namespace SpannedDataGridView
                 Rectangle owner = cellBounds;
                 for (int c = m_OwnerCell.ColumnIndex; c < ColumnIndex; c++)
                     if (DataGridView.Columns[c].Visible) owner.X -= DataGridView.Columns[c].Width;
-                for (int r = m_OwnerCell.RowIndex; r < rowIndex; r++)
-                    owner.Y -= DataGridView.Rows[r].Height;
                 m_OwnerCell.PaintMerged(graphics, cellBounds, owner, cellState, advancedBorderStyle, paintParts);
                 return;
             }
-            if (m_ColumnSpan == 1 && m_RowSpan == 1)
+            if (m_ColumnSpan == 1)
             {
                 base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
                 return;
@@ -94,8 +75,6 @@ namespace SpannedDataGridView
             Rectangle bounds = cellBounds;
             for (int c = ColumnIndex + 1; c < ColumnIndex + m_ColumnSpan; c++)
                 if (DataGridView.Columns[c].Visible) bounds.Width += DataGridView.Columns[c].Width;
-            for (int r = RowIndex + 1; r < RowIndex + m_RowSpan; r++)
-                bounds.Height += DataGridView.Rows[r].Height;
             Region stary = graphics.Clip;
             graphics.SetClip(clip);
             base.Paint(graphics, bounds, bounds, RowIndex, cellState, Value, FormattedValue, ErrorText, InheritedStyle, advancedBorderStyle, paintParts);
