@@ -1,7 +1,7 @@
 namespace Program.Properties {
     
-    // Mono saves a setting that was never set as an empty value, which a DateTime or Color setting
-    // reads back as MinValue or Empty (a string as blank): setting each such value to itself before saving makes the real ones saved.
+    // Mono zapisuje ustawienie, którego nie ustawiono, jako pustą wartość, odczytywaną potem w ustawieniu DateTime lub Color
+    // jako MinValue lub Empty (w tekście jako puste): każda taka wartość przypisana sobie samej przed zapisem zapisuje się naprawdę.
     internal sealed partial class Settings {
         
         public Settings() {

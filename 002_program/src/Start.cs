@@ -12,7 +12,7 @@ namespace Program
         {
             if (Type.GetType("Mono.Runtime") != null)
             {
-                // the program is written for a Polish Windows (decimal comma, dates as yyyy-MM-dd), whose culture Mono lacks
+                // program pisany pod polski Windows (przecinek dziesiętny, daty yyyy-MM-dd); Mono nie ma takich ustawień regionalnych
                 CultureInfo pl = (CultureInfo)new CultureInfo("pl-PL").Clone();
                 pl.DateTimeFormat.ShortDatePattern = "yyyy-MM-dd";
                 Thread.CurrentThread.CurrentCulture = pl;

@@ -10,7 +10,7 @@ namespace Enterprise.Tests
     public class Form1Tests
     {
         [Fact]
-        public void RibbonTabShowsItsModulePanel()
+        public void ZakladkaWstazkiPokazujePanelSwojegoModulu()
         {
             var panele = new Dictionary<string, string>();
             var komunikaty = ProgramFixture.NaWatkuOkien(() =>

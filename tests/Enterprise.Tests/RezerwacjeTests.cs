@@ -75,7 +75,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void ReservationIsAddedAndEditedInItsWindow()
+        public void RezerwacjaDodanaIPoprawionaWSwoimOknie()
         {
             Wypozyczalnia();
             PojazdIKlient(91001);
@@ -133,7 +133,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void NewReservationFromTheRentalTabComesBackInItsList()
+        public void NowaRezerwacjaZZakladkiWypozyczalniaWracaNaListe()
         {
             Wypozyczalnia();
             PojazdIKlient(91002);
@@ -192,7 +192,7 @@ namespace Enterprise.Tests
         // The vehicle list as the tab's "Pojazdy" opens it: Dodaj opens an empty card, it is saved and the list finds it
         // by its plate.
         [Fact]
-        public void VehicleCardIsAddedFromTheList()
+        public void KartaPojazduDodanaZListy()
         {
             Wypozyczalnia();
             string rej = "WZ" + DateTime.Now.ToString("HHmmss");
@@ -237,7 +237,7 @@ namespace Enterprise.Tests
         // The vehicle's price for a longer rental (7 days: 600) is taken when the reservation reaches 7 days, and the card's
         // day price again when it is shortened.
         [Fact]
-        public void LongerRentalPriceFollowsTheDays()
+        public void CenaDluzszegoWynajmuWgLiczbyDni()
         {
             Wypozyczalnia();
             PojazdIKlient(91008);
@@ -259,7 +259,7 @@ namespace Enterprise.Tests
 
         // "Zmień status" of the rental tab: the reservation and the rows saved under it (rez_idOjca) take the new status.
         [Fact]
-        public void ReservationStatusChangedWithItsRows()
+        public void StatusRezerwacjiZmienionyRazemZJejWierszami()
         {
             Wypozyczalnia();
             PojazdIKlient(91009);
@@ -279,7 +279,7 @@ namespace Enterprise.Tests
 
         // The summaries window, "Rezerwacje wg statusu" for a day: the reservations starting that day counted by status.
         [Fact]
-        public void ReservationsCountedByStatusInSummaries()
+        public void RezerwacjePoliczoneWgStatusuWZestawieniach()
         {
             Wypozyczalnia();
             DateTime dzien = new DateTime(2030, 6, 3);
@@ -302,7 +302,7 @@ namespace Enterprise.Tests
 
         // A reservation printed from the rental tab ("Drukuj rezerwację"): the print names its client.
         [Fact]
-        public void ReservationIsPrinted()
+        public void RezerwacjaWydrukowana()
         {
             Wypozyczalnia();
             PojazdIKlient(91007);
@@ -327,7 +327,7 @@ namespace Enterprise.Tests
         // A vehicle card opened from the list: another price (7 days for 600) added in its dialog and an own field of
         // vehicles ticked and filled, saved with the card, which reads both back when opened again.
         [Fact]
-        public void VehicleCardKeepsItsOtherPricesAndOwnFields()
+        public void KartaPojazduZachowujeInneCenyIPolaWlasne()
         {
             Wypozyczalnia();
             PojazdIKlient(91006);
@@ -365,7 +365,7 @@ namespace Enterprise.Tests
         // A contract to a reservation as the rental tab writes it (Umowa, filled from the reservation and its kind),
         // then the contract list (Umowy, "umowy" mode) shows it.
         [Fact]
-        public void ContractIsWrittenForAReservationAndListed()
+        public void UmowaDoRezerwacjiZapisanaIWidocznaNaLiscie()
         {
             Wypozyczalnia();
             PojazdIKlient(91003);
@@ -408,7 +408,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void ReservationWithoutClientIsNotSaved()
+        public void RezerwacjaBezKlientaNieJestZapisana()
         {
             Wypozyczalnia();
             PojazdIKlient(91005);
@@ -418,7 +418,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void VehicleCardWithoutPlateIsNotSaved()
+        public void KartaPojazduBezNumeruRejestracyjnegoNieJestZapisana()
         {
             Wypozyczalnia();
             string symbol = "BEZ" + DateTime.Now.ToString("HHmmss");

@@ -12,8 +12,8 @@ namespace Enterprise.Tests
 {
     public class SerwisGTTests
     {
-        // Minimal dBASE III writer: fields are (name, type C/N, length, decimals), text in Windows-1250.
-        static string WriteDbf(string name, (string Name, char Type, int Length, int Decimals)[] fields, params object[][] rows)
+        // najprostszy zapis pliku dBASE III: pola (nazwa, typ C/N, długość, miejsca po przecinku), tekst w Windows-1250
+        static string ZapiszDbf(string name, (string Name, char Type, int Length, int Decimals)[] fields, params object[][] rows)
         {
             string dir = Path.Combine(Path.GetTempPath(), "serwisgt" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Directory.CreateDirectory(dir);
@@ -52,9 +52,9 @@ namespace Enterprise.Tests
             return path;
         }
 
-        // Runs the form on its own STA thread; open dialogs are answered as a user would:
-        // the file dialog gets the path typed in and confirmed, message boxes are read and closed.
-        static List<string> RunForm(string dbf, string supplier, bool keepSpacesUnchecked, params string[] buttons)
+        // okno konwertera na własnym wątku STA; otwarte okna obsłużone jak przez użytkownika:
+        // w oknie pliku wpisana i zatwierdzona ścieżka, komunikaty odczytane i zamknięte
+        static List<string> UruchomOkno(string dbf, string supplier, bool keepSpacesUnchecked, params string[] buttons)
         {
             var messages = new List<string>();
             Exception error = null;
@@ -129,14 +129,14 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void InterCarsInvoiceBecomesFzDocument()
+        public void FakturaInterCarsJakoDokumentFz()
         {
-            string dbf = WriteDbf("fv1.dbf",
+            string dbf = ZapiszDbf("fv1.dbf",
                 new[] { ("EINDEKS", 'C', 20, 0), ("ENAZWA", 'C', 40, 0), ("EOPIS", 'C', 20, 0), ("EILOSC", 'N', 10, 2), ("ECENAZAK", 'N', 12, 2), ("EVAT", 'N', 5, 0) },
                 new object[] { "AB 123", "Filtr oleju", "FO-1", 2, 10.5m, 23 },
                 new object[] { "XY9", "Klocki hamulcowe", "KH-7", 1.5m, 100, 8 });
 
-            var messages = RunForm(dbf, "INTERCARS", false, "btDBF", "btKonwersjaFV");
+            var messages = UruchomOkno(dbf, "INTERCARS", false, "btDBF", "btKonwersjaFV");
 
             string epp = ReadEpp(dbf);
             Assert.Equal(new[] { "Plik epp zapisanow w: " + Path.ChangeExtension(dbf, ".epp") }, messages);
@@ -155,13 +155,13 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void InterTeamInvoiceKeepsUnitProducerAndSpaces()
+        public void FakturaInterTeamZachowujeJednostkeProducentaISpacje()
         {
-            string dbf = WriteDbf("it1.dbf",
+            string dbf = ZapiszDbf("it1.dbf",
                 new[] { ("NRKAT", 'C', 20, 0), ("NAZWA", 'C', 40, 0), ("PRODUCENT", 'C', 15, 0), ("NRKATPROD", 'C', 20, 0), ("ILOSC", 'N', 10, 2), ("JM", 'C', 5, 0), ("CENA", 'N', 12, 2), ("VAT", 'N', 5, 0) },
                 new object[] { "IT 55", "Pasek klinowy", "GATES", "6PK1070", 3, "kpl", 12.34m, 23 });
 
-            var messages = RunForm(dbf, "INTERTEAM", true, "btDBF", "btKonwersjaFVinterteam");
+            var messages = UruchomOkno(dbf, "INTERTEAM", true, "btDBF", "btKonwersjaFVinterteam");
 
             string epp = ReadEpp(dbf);
             Assert.Equal(new[] { "Plik epp zapisanow w: " + Path.ChangeExtension(dbf, ".epp") }, messages);
@@ -172,14 +172,14 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void WzGetsVat23AndPolishLetters()
+        public void WzZVat23IPolskimiLiterami()
         {
-            string dbf = WriteDbf("wz1.dbf",
+            string dbf = ZapiszDbf("wz1.dbf",
                 new[] { ("EINDEKS", 'C', 20, 0), ("ENAZWA", 'C', 40, 0), ("EILOSC", 'N', 10, 2), ("ECENA", 'N', 12, 2) },
                 new object[] { "LZ1", "Łożysko koła", 4, 2.5m },
                 new object[] { "SW2", "Świeca żarowa ęóń", 1, 20 });
 
-            var messages = RunForm(dbf, "INTERCARS", false, "btDBF", "btKonwersjaWZ");
+            var messages = UruchomOkno(dbf, "INTERCARS", false, "btDBF", "btKonwersjaWZ");
 
             string epp = ReadEpp(dbf);
             Assert.Equal(new[] { "Plik epp zapisanow w: " + Path.ChangeExtension(dbf, ".epp") }, messages);
@@ -195,21 +195,21 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void ConversionWithoutFilesAsksForThem()
+        public void KonwersjaBezPlikowProsiOPliki()
         {
-            var messages = RunForm(null, "", false, "btKonwersjaFV", "btKonwersjaFVinterteam", "btKonwersjaWZ");
+            var messages = UruchomOkno(null, "", false, "btKonwersjaFV", "btKonwersjaFVinterteam", "btKonwersjaWZ");
 
             Assert.Equal(new[] { "Podaj plik dbf i epp", "Podaj plik dbf i epp", "Podaj plik dbf i epp" }, messages);
         }
 
         [Fact]
-        public void InvoiceOfOtherSupplierReportsError()
+        public void FakturaInnegoDostawcyZglaszaBlad()
         {
-            string dbf = WriteDbf("fv2.dbf",
+            string dbf = ZapiszDbf("fv2.dbf",
                 new[] { ("EINDEKS", 'C', 20, 0), ("ENAZWA", 'C', 40, 0), ("EILOSC", 'N', 10, 2), ("ECENA", 'N', 12, 2) },
                 new object[] { "LZ1", "Filtr", 1, 5 });
 
-            var messages = RunForm(dbf, "INTERTEAM", false, "btDBF", "btKonwersjaFVinterteam");
+            var messages = UruchomOkno(dbf, "INTERTEAM", false, "btDBF", "btKonwersjaFVinterteam");
 
             Assert.Equal(new[] { "Błąd wykonania pliku" }, messages);
             Assert.False(File.Exists(Path.ChangeExtension(dbf, ".epp")));
