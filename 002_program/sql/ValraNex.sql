@@ -1496,7 +1496,8 @@ INSERT INTO [dbo].[zenvodor_wyp_ustawienia] ([us_id], [us_1opis], [us_wartosc1],
 
 -- the licence key and workstation rows of each program, empty (no licence: the program runs as its demo), listed in
 -- Ustawienia > Ustawienia programu for the user to fill; the licence window and licencjaSprawdzenie find them by
--- us_1opis like 'licencja%' + program and 'stanowiska%' + program, per purpose (us_przeznaczenie)
+-- us_1opis like 'licencja%' + program / 'stanowiska%' + program and us_przeznaczenie like '%' + purpose + '%'
+-- (the purpose setting is empty, which takes any row: one row each, as licencjaSprawdzenie reads each as one value)
 INSERT INTO [dbo].[zenvodor_wyp_ustawienia] ([us_id], [us_1opis], [us_wartosc1], [us_wartosc2], [us_wartosc3], [us_wartosc4], [us_przeznaczenie], [us_del]) VALUES
 (9011, N'licencja Wypożyczalnia', N'', N'', N'', N'', N'', 0),
 (9012, N'licencja SerwisGT', N'', N'', N'', N'', N'', 0),
@@ -1513,39 +1514,7 @@ INSERT INTO [dbo].[zenvodor_wyp_ustawienia] ([us_id], [us_1opis], [us_wartosc1],
 (9025, N'stanowiska TimeZENVODOR', N'', N'', N'', N'', N'', 0),
 (9026, N'stanowiska RestoZENVODOR', N'', N'', N'', N'', N'', 0),
 (9027, N'stanowiska Produkcja', N'', N'', N'', N'', N'', 0),
-(9028, N'stanowiska Menadżer', N'', N'', N'', N'', N'', 0),
-(9111, N'licencja Wypożyczalnia', N'', N'', N'', N'', N'Samochody', 0),
-(9112, N'licencja SerwisGT', N'', N'', N'', N'', N'Samochody', 0),
-(9113, N'licencja Sprzedaż', N'', N'', N'', N'', N'Samochody', 0),
-(9114, N'licencja Optyk', N'', N'', N'', N'', N'Samochody', 0),
-(9115, N'licencja TimeZENVODOR', N'', N'', N'', N'', N'Samochody', 0),
-(9116, N'licencja RestoZENVODOR', N'', N'', N'', N'', N'Samochody', 0),
-(9117, N'licencja Produkcja', N'', N'', N'', N'', N'Samochody', 0),
-(9118, N'licencja Menadżer', N'', N'', N'', N'', N'Samochody', 0),
-(9121, N'stanowiska Wypożyczalnia', N'', N'', N'', N'', N'Samochody', 0),
-(9122, N'stanowiska SerwisGT', N'', N'', N'', N'', N'Samochody', 0),
-(9123, N'stanowiska Sprzedaż', N'', N'', N'', N'', N'Samochody', 0),
-(9124, N'stanowiska Optyk', N'', N'', N'', N'', N'Samochody', 0),
-(9125, N'stanowiska TimeZENVODOR', N'', N'', N'', N'', N'Samochody', 0),
-(9126, N'stanowiska RestoZENVODOR', N'', N'', N'', N'', N'Samochody', 0),
-(9127, N'stanowiska Produkcja', N'', N'', N'', N'', N'Samochody', 0),
-(9128, N'stanowiska Menadżer', N'', N'', N'', N'', N'Samochody', 0),
-(9211, N'licencja Wypożyczalnia', N'', N'', N'', N'', N'Urządzenia', 0),
-(9212, N'licencja SerwisGT', N'', N'', N'', N'', N'Urządzenia', 0),
-(9213, N'licencja Sprzedaż', N'', N'', N'', N'', N'Urządzenia', 0),
-(9214, N'licencja Optyk', N'', N'', N'', N'', N'Urządzenia', 0),
-(9215, N'licencja TimeZENVODOR', N'', N'', N'', N'', N'Urządzenia', 0),
-(9216, N'licencja RestoZENVODOR', N'', N'', N'', N'', N'Urządzenia', 0),
-(9217, N'licencja Produkcja', N'', N'', N'', N'', N'Urządzenia', 0),
-(9218, N'licencja Menadżer', N'', N'', N'', N'', N'Urządzenia', 0),
-(9221, N'stanowiska Wypożyczalnia', N'', N'', N'', N'', N'Urządzenia', 0),
-(9222, N'stanowiska SerwisGT', N'', N'', N'', N'', N'Urządzenia', 0),
-(9223, N'stanowiska Sprzedaż', N'', N'', N'', N'', N'Urządzenia', 0),
-(9224, N'stanowiska Optyk', N'', N'', N'', N'', N'Urządzenia', 0),
-(9225, N'stanowiska TimeZENVODOR', N'', N'', N'', N'', N'Urządzenia', 0),
-(9226, N'stanowiska RestoZENVODOR', N'', N'', N'', N'', N'Urządzenia', 0),
-(9227, N'stanowiska Produkcja', N'', N'', N'', N'', N'Urządzenia', 0),
-(9228, N'stanowiska Menadżer', N'', N'', N'', N'', N'Urządzenia', 0)
+(9028, N'stanowiska Menadżer', N'', N'', N'', N'', N'', 0)
 
 -- dictionaries
 INSERT INTO [dbo].[zenvodor_wyp__sl_vat] ([vat_id], [vat_symbol], [vat_nazwa], [vat_Stawka], [vat_CzyWidoczna], [vat_PozDomyslna]) VALUES

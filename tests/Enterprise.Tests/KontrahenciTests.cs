@@ -523,7 +523,7 @@ namespace Enterprise.Tests
             ProgramFixture.Ustaw("programStandard", true);
             ProgramFixture.Ustaw("lic_zgoda", true);
             ProgramFixture.Ustaw("programWybrany", "SerwisGT");
-            ProgramFixture.Ustaw("programWybranyPrzeznaczenie", "Samochody");
+            ProgramFixture.Ustaw("programWybranyPrzeznaczenie", "");
             var komunikaty = WOknie(() => new Program.licencja(), f =>
             {
                 Assert.Contains("Wersja DEMO", P<Label>(f, "laStan").Text);
@@ -531,7 +531,7 @@ namespace Enterprise.Tests
                 Klik(f, "btOk");
             });
             Assert.Equal(new[] { "Zapisano klucz licencji. Zostanie sprawdzony przy następnym uruchomieniu programu." }, komunikaty);
-            Assert.Equal("KLUCZ-" + znacznik, Z("select us_wartosc1 from zenvodor_wyp_ustawienia where us_1opis='licencja SerwisGT' and us_przeznaczenie='Samochody'").Rows[0][0]);
+            Assert.Equal("KLUCZ-" + znacznik, Z("select us_wartosc1 from zenvodor_wyp_ustawienia where us_1opis='licencja SerwisGT'").Rows[0][0]);
             string tytul = null;
             ProgramFixture.NaWatkuOkien(() =>
             {
