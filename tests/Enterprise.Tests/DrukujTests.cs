@@ -106,14 +106,68 @@ namespace Enterprise.Tests
             ProgramFixture.Ustaw("DfVatA", "23");
             ProgramFixture.Ustaw("DfCzasOpoznienia", 0);
             string id = Faktura("Płyn do spryskiwaczy");
-            string log = Path.Combine(Path.GetTempPath(), "posnet_paragony.txt");
-            long dlugosc = File.Exists(log) ? new FileInfo(log).Length : 0;
-            Fiskalizuj(id);
-            string paragon;
-            using (var s = new FileStream(log, FileMode.Open, FileAccess.Read)) { s.Seek(dlugosc, SeekOrigin.Begin); paragon = new StreamReader(s).ReadToEnd(); }
+            string paragon = Dopisane("posnet_paragony.txt", () => Fiskalizuj(id));
             Assert.Matches(@"1\. Płyn do spryskiwaczy 2 szt\. x 61\.50 [A-G] = 123\.00", paragon);
             Assert.Contains("koniec paragonu", paragon);
             Assert.Equal(true, ProgramFixture.Zapytanie("select dok_DF from zenvodor_wyp_dokumenty where dok_id=" + id).Rows[0][0]);
+        }
+
+        // what the work `praca` appends to the file `nazwa` in the temp folder
+        static string Dopisane(string nazwa, Action praca)
+        {
+            string plik = Path.Combine(Path.GetTempPath(), nazwa);
+            long dlugosc = File.Exists(plik) ? new FileInfo(plik).Length : 0;
+            praca();
+            using (var s = new FileStream(plik, FileMode.Open, FileAccess.Read)) { s.Seek(dlugosc, SeekOrigin.Begin); return new StreamReader(s).ReadToEnd(); }
+        }
+
+        // a printer on line chosen in the settings: the program starts its driver beside itself, the driver prints the
+        // document's receipt and the document is marked fiscalised
+        [Theory]
+        [InlineData("Elzab MERA/CUBE online", "elzab")]
+        [InlineData("Thermal sterownik zewnętrzny", "thermal")]
+        [InlineData("Novitus XML online", "novitus")]
+        [InlineData("Posnet online", "posnet")]
+        public void ParagonFiskalnyPrzezSterownikDrukarki(string drukarka, string sterownik)
+        {
+            Ustawienia();
+            ProgramFixture.Ustaw("DfDrukarka", drukarka);
+            ProgramFixture.Ustaw("programUzytkownikNazwiskoImie", "Nowak Jan");
+            string id = Faktura("Płyn do chłodnic");
+            string paragon = Dopisane(sterownik + "_paragony.txt", () => Fiskalizuj(id));
+            Assert.Contains(sterownik + " paragon FV " + id + "/2024, pozycji: 1, kasjer: NJ", paragon);
+            Assert.Contains(sterownik + " 1. Płyn do chłodnic 2 szt. x 61.50 23% = 123.00", paragon);
+            Assert.Contains(sterownik + " razem: 123.00", paragon);
+            Assert.Equal(true, ProgramFixture.Zapytanie("select dok_DF from zenvodor_wyp_dokumenty where dok_id=" + id).Rows[0][0]);
+        }
+
+        // Edytuj wzorzec in the print window: edit.exe beside the program lets the template be edited (here in the editor
+        // of EDITOR) and writes it back, and the window prints again from it
+        [Fact]
+        public void WzorzecPoprawionyWEdytorzeIOdczytanyPonownie()
+        {
+            Ustawienia();
+            string id = Faktura("Filtr powietrza");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__sl_wzorceWydrukow (rezw_id, rezw_nazwa, rezw_rodzaj, rezw_przeznaczenie, rezw_tresc, rezw_kopii, rezw_domyslny, rezw_del) values ("
+                + id + ", 'Własny " + id + "', 'Sprzedaż - Faktura VAT', 'Samochody', '<HTML><BODY>Szkic faktury " + id + "</BODY></HTML>', 1, 0, 0)");
+            string przed = null, po = null;
+            Environment.SetEnvironmentVariable("EDITOR", "sed -i s/Szkic/Poprawiony/");
+            try
+            {
+                ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var d = Otworz("Sprzedaż - Faktura VAT", id);
+                    ProgramFixture.Pole<ComboBox>(d, "cbWzorceWydrukow").SelectedValue = id;
+                    przed = Dokument(d);
+                    ProgramFixture.Klik(d, "btEdytujWzorzec");
+                    po = Dokument(d);
+                    d.Close();
+                });
+            }
+            finally { Environment.SetEnvironmentVariable("EDITOR", null); }
+            Assert.Contains("Szkic faktury " + id, przed);
+            Assert.Contains("Poprawiony faktury " + id, po);
+            Assert.Contains("Poprawiony faktury " + id, ProgramFixture.Zapytanie("select rezw_tresc from zenvodor_wyp__sl_wzorceWydrukow where rezw_id=" + id).Rows[0][0].ToString());
         }
 
         [Fact]
@@ -223,43 +277,56 @@ namespace Enterprise.Tests
             Assert.Contains("Nabywca " + id + " sp. z o.o.", tekst);
         }
 
-        // a short e-mail sent as the order list sends it, through the mail server of the signed-in user's e-mail settings
-        // (a server on this machine that takes the message)
-        [Fact]
-        public void EmailWyslanyPrzezSerwerZUstawienUzytkownika()
+        // the SMTP server stand-in (stubs/Smtp) on 127.0.0.1:`port`, keeping the messages it takes in `katalog`
+        static System.Diagnostics.Process SerwerSmtp(int port, string katalog)
         {
-            int id = ++licznik;
-            var serwer = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            serwer.Start();
-            int port = ((System.Net.IPEndPoint)serwer.LocalEndpoint).Port;
-            var list = new System.Text.StringBuilder();
-            var odbior = System.Threading.Tasks.Task.Run(() =>
-            {
-                using (var klient = serwer.AcceptTcpClient())
-                using (var strumien = klient.GetStream())
-                {
-                    var czytaj = new StreamReader(strumien);
-                    var pisz = new StreamWriter(strumien) { AutoFlush = true, NewLine = "\r\n" };
-                    pisz.WriteLine("220 test");
-                    for (string linia; (linia = czytaj.ReadLine()) != null;)
-                    {
-                        list.AppendLine(linia);
-                        if (linia.StartsWith("DATA")) pisz.WriteLine("354 dalej");
-                        else if (linia == ".") pisz.WriteLine("250 przyjęto");
-                        else if (linia.StartsWith("QUIT")) { pisz.WriteLine("221 koniec"); break; }
-                        else if (linia.StartsWith("EHLO") || linia.StartsWith("HELO") || linia.StartsWith("MAIL") || linia.StartsWith("RCPT")) pisz.WriteLine("250 ok");
-                    }
-                }
-            });
-            ProgramFixture.Ustaw("programUzytkownikId", id.ToString());
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "Enterprise.sln"))) dir = Path.GetDirectoryName(dir);
+            string projekt = Path.Combine(dir, "stubs", "Smtp");
+            string dll = Path.Combine(projekt, "bin", "Debug", "net10.0", "Smtp.dll");
+            if (!File.Exists(dll)) System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("dotnet", "build \"" + projekt + "\"") { UseShellExecute = false }).WaitForExit();
+            var serwer = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("dotnet", "\"" + dll + "\" --port " + port + " --katalog \"" + katalog + "\"") { UseShellExecute = false });
+            for (int i = 0; i < 100; i++, System.Threading.Thread.Sleep(200))
+                try { new System.Net.Sockets.TcpClient("127.0.0.1", port).Close(); break; } catch (System.Net.Sockets.SocketException) { }
+            return serwer;
+        }
+
+        // E-mail in the print window of an invoice: the print goes to the client's address through the mail server of the
+        // signed-in user's e-mail settings, which receives it
+        [Fact]
+        public void FakturaWyslanaEmailemPrzezSerwerZUstawienUzytkownika()
+        {
+            Ustawienia();
+            string id = Faktura("Pióra wycieraczek");
+            ProgramFixture.Wykonaj("update zenvodor_wyp_dokumenty set dok_email='n" + id + "@example.com' where dok_id=" + id);
+            var wolny = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            wolny.Start();
+            int port = ((System.Net.IPEndPoint)wolny.LocalEndpoint).Port;
+            wolny.Stop();
+            string katalog = Path.Combine(Path.GetTempPath(), "smtp_" + id);
+            ProgramFixture.Ustaw("programUzytkownikId", id);
             ProgramFixture.Wykonaj("insert into zenvodor_wyp__sl_handlowcyEmail (rezhe_idh, rezhe_nadawca, rezhe_smtp, rezhe_port, rezhe_ssl, rezhe_login, rezhe_haslo) values ("
-                + id + ", 'serwis" + id + "@example.com', '127.0.0.1', " + port + ", 0, '', '')");
-            var komunikaty = ProgramFixture.NaWatkuOkien(() => new Program.wyslijEmail().wyslijemailKrotki("klient" + id + "@example.com", "", "", "Zlecenie " + id, "Gotowe do odbioru", false, false, false));
-            Assert.True(odbior.Wait(10000));
-            serwer.Stop();
-            Assert.Contains("Wysłano wiadomość e-mail do: klient" + id + "@example.com", komunikaty);
-            Assert.Contains("MAIL FROM:<serwis" + id + "@example.com>", list.ToString());
-            Assert.Contains("Subject: Zlecenie " + id, list.ToString());
+                + id + ", 'serwis" + id + "@example.com', '127.0.0.1', " + port + ", 0, 'serwis', 'haslo')");
+            string tekst = null;
+            var serwer = SerwerSmtp(port, katalog);
+            try
+            {
+                ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var d = Otworz("Sprzedaż - Faktura VAT", id);
+                    tekst = Dokument(d);
+                    ProgramFixture.Klik(d, "btPotwierdz");
+                    d.Close();
+                }, ProgramFixture.Obsluz<Program.wyslijEmail>(w => ProgramFixture.Klik(w, "btWyslij")));
+            }
+            finally { serwer.Kill(); }
+            string list = File.ReadAllText(Directory.GetFiles(katalog, "*.eml").Single());
+            string tresc = string.Concat(System.Text.RegularExpressions.Regex.Matches(list, @"content-transfer-encoding: base64\r\n\r\n([A-Za-z0-9+/=\r\n]+)", System.Text.RegularExpressions.RegexOptions.IgnoreCase)
+                .Cast<System.Text.RegularExpressions.Match>().Select(m => System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(m.Groups[1].Value.Replace("\r\n", "")))));
+            Assert.Matches("From: .*serwis" + id + "@example.com", list);
+            Assert.Contains("To: n" + id + "@example.com", list);
+            Assert.Contains("Pióra wycieraczek", tresc);
+            Assert.Contains(tekst, tresc);
         }
 
         // an option of the PRO edition pressed in the print window of the Standard edition (no licence): the program's refusal,
@@ -290,6 +357,20 @@ namespace Enterprise.Tests
         public void EmailWWersjiStandardNiedostepny()
         {
             TylkoWPro("btEmail", f => f is Program.wyslijEmail);
+        }
+
+        // Eksport do księgowości > JPK_FA and JPK_VAT in the main window's menu of the Standard edition: refused, jpk.exe not started
+        [Fact]
+        public void JpkWWersjiStandardNiedostepny()
+        {
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                var f = new Program.Form1();
+                ProgramFixture.Pole<ToolStripMenuItem>(f, "jPKFAToolStripMenuItem").PerformClick();
+                ProgramFixture.Pole<ToolStripMenuItem>(f, "jPKVATToolStripMenuItem").PerformClick();
+                f.Dispose();
+            });
+            Assert.Equal(new[] { "Opcja dostępna tylko w wersji PRO.", "Opcja dostępna tylko w wersji PRO." }, komunikaty);
         }
 
         // Program > Eksport do księgowości in the main window's menu: the documents of the warehouse as an EPP file

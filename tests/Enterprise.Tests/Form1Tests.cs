@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -75,6 +76,36 @@ namespace Enterprise.Tests
                 form.Dispose();
             });
             Assert.Equal(new[] { "Godziny=8", "Stawka godzinowa=25" }, szczegoly);
+        }
+
+        // Program > Dearchiwizacja by the boss (user 1): the program starts archiwizator.exe beside itself for its database
+        [Fact]
+        public void DearchiwizacjaUruchomionaPrzezSzefa()
+        {
+            ProgramFixture.Ustaw("programUzytkownikId", "1");
+            string log = Path.Combine(Path.GetTempPath(), "archiwizator.txt");
+            long dlugosc = File.Exists(log) ? new FileInfo(log).Length : 0;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                var f = new Program.Form1();
+                ProgramFixture.Pole<ToolStripMenuItem>(f, "dearchiwizacjaToolStripMenuItem").PerformClick();
+                f.Dispose();
+            });
+            Assert.Empty(komunikaty);
+            Assert.EndsWith(" dearchiwizacja bazy " + ProgramFixture.Baza + Environment.NewLine, File.ReadAllText(log).Substring((int)dlugosc));
+        }
+
+        // Wysyłka SMS on the ribbon in the Standard edition: refused, the SMS centre (SMSwysylka\program.exe) not started
+        [Fact]
+        public void WysylkaSmsWWersjiStandardNiedostepna()
+        {
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                var f = new Program.Form1();
+                ProgramFixture.Pole<RibbonButton>(f, "ribbonButton95").PerformClick();
+                f.Dispose();
+            });
+            Assert.Equal(new[] { "Opcja dostępna tylko w wersji PRO." }, komunikaty);
         }
 
         // the SQL settings as the Ustawienia tab takes them: server, database, user, password, the cooperation mode

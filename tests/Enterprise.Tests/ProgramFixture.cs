@@ -19,8 +19,15 @@ namespace Enterprise.Tests
         public static readonly string Polaczenie = "Persist Security Info=True;User ID=sa;Password=x;Data Source=127.0.0.1,1433;Initial Catalog=" + Baza + ";Connect Timeout=22";
         readonly SqlServerStandInFixture serwer = new SqlServerStandInFixture();
 
+        // the program runs from its own folder (Application.StartupPath, where it starts its companions), not the test host's
+        [System.Runtime.InteropServices.DllImport("__Internal")]
+        static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
         public ProgramFixture()
         {
+            string[] argumenty = Environment.GetCommandLineArgs();
+            argumenty[0] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Program.exe");
+            mono_runtime_set_main_args(argumenty.Length, argumenty);
             using (var c = new SqlConnection(Polaczenie))
             {
                 c.Open();

@@ -417,6 +417,20 @@ namespace Enterprise.Tests
             Assert.Equal(0, ProgramFixture.Zapytanie("select rez_id from zenvodor_wyp__rezerwacje where rez_pojazd=91005").Rows.Count);
         }
 
+        // AutoData on the vehicle card in the Standard edition: refused, AutoData_ValraNex.exe not started
+        [Fact]
+        public void AutodataZKartyPojazduWWersjiStandardNiedostepna()
+        {
+            Wypozyczalnia();
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                var karta = ProgramFixture.Pokaz(new Program.pojazdyAdd { dodawanie = true });
+                ProgramFixture.Klik(karta, "btAutodata");
+                karta.Close();
+            });
+            Assert.Equal(new[] { "Opcja dostępna tylko w wersji PRO." }, komunikaty);
+        }
+
         [Fact]
         public void VehicleCardWithoutPlateIsNotSaved()
         {
