@@ -20,7 +20,7 @@ namespace Edit
             string polacz = args[0], id = args[2];
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("EDITOR")))
             {
-                Type edytor = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Program.exe")).GetType("Program.slownikiEdytorHtml");
+                Type edytor = Assembly.LoadFrom(Path.Combine(Path.GetDirectoryName(Environment.GetCommandLineArgs()[0].Replace('\\', '/')), "Program.exe")).GetType("Program.slownikiEdytorHtml");
                 Form okno = (Form)Activator.CreateInstance(edytor);
                 edytor.GetField("idWzorca").SetValue(okno, id);
                 edytor.GetField("polacz", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(okno, polacz);

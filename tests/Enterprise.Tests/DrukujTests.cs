@@ -156,8 +156,7 @@ namespace Enterprise.Tests
             {
                 ProgramFixture.NaWatkuOkien(() =>
                 {
-                    var d = Otworz("Sprzedaż - Faktura VAT", id);
-                    ProgramFixture.Pole<ComboBox>(d, "cbWzorceWydrukow").SelectedValue = id;
+                    var d = ProgramFixture.Pokaz(new Program.Drukuj { rodzajWydruku = "Sprzedaż - Faktura VAT", id = id, wzorzecLewa = id });
                     przed = Dokument(d);
                     ProgramFixture.Klik(d, "btEdytujWzorzec");
                     po = Dokument(d);
