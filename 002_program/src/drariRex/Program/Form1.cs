@@ -305,11 +305,11 @@ select zlp_zlid from zenvodor_wyp_SerZleceniaPozycjeMaterial where isnull(zlp_Sy
             if (Properties.Settings.Default.programWybrany == "Optyk"
                || Properties.Settings.Default.programWybrany == "Produkcja")
             {
-                this.dgvOptyk.Columns["pojazd"].Visible = false;
+                this.dgvOptyk.Columns["Pojazd"].Visible = false;
             }
             if(Properties.Settings.Default.programWybranyPrzeznaczenie == "Urządzenia")
             {
-                this.dgvOptyk.Columns["pojazd"].HeaderText = "Urządzenie";
+                this.dgvOptyk.Columns["Pojazd"].HeaderText = "Urządzenie";
                 this.dgvOptyk.Columns["Zgłoszenie"].HeaderText = "Uwagi klienta";
             }
 
