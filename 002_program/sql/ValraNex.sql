@@ -688,7 +688,7 @@ CREATE TABLE [dbo].[zenvodor_wyp_modele] (
 CREATE TABLE [dbo].[zenvodor_wyp_nexoZdarzenia] (
 	[nexo_connect] nvarchar(255) NULL,
 	[nexo_dfOpoznienie] nvarchar(255) NULL,
-	[nexo_idGlowne] int NULL,
+	[nexo_idGlowne] nvarchar(255) NULL,
 	[nexo_program] nvarchar(255) NULL,
 	[nexo_przeznaczenie] nvarchar(255) NULL,
 	[nexo_sqlBaza] nvarchar(255) NULL,

@@ -105,7 +105,7 @@ namespace Nexo
     {
         const string M = "[ModelDanychContainer].";
         readonly SqlConnection c;
-        TextReader wejscie;
+        static TextReader wejscie; // the console's input, read on by every card nexo shows while open
         int dokumentId;
 
         public Nexo(SqlConnection polaczenie) { c = polaczenie; }
@@ -308,7 +308,7 @@ namespace Nexo
         // the client card: a new one (symbol null) or the one with the symbol; a firm with its main address, phone and e-mail
         void Kontrahent(string symbol)
         {
-            DataTable dt = Tabela("select podm.Id, podm.Sygnatura_PelnaSygnatura, podm.NazwaSkrocona, firmy.Nazwa, podm.NIPSformatowany from " + M + "[Podmioty] podm"
+            DataTable dt = Tabela("select podm.Id, podm.Sygnatura_PelnaSygnatura, podm.NazwaSkrocona, firmy.Nazwa, case when isnull(podm.NIPSformatowany, '') = '' then podm.NIP else podm.NIPSformatowany end from " + M + "[Podmioty] podm"
                 + " left join " + M + "[Firmy] firmy on firmy.Firma_Podmiot_Id=podm.Id where podm.Sygnatura_PelnaSygnatura=@p0", symbol ?? "");
             if (symbol != null && dt.Rows.Count == 0) throw new Exception("Brak kontrahenta " + symbol);
             int id = symbol == null ? NoweId("Podmioty") : Convert.ToInt32(dt.Rows[0]["Id"]);
@@ -372,7 +372,7 @@ namespace Nexo
                 Wykonaj("insert into " + M + "[Asortymenty] (Id, Rodzaj_Id) values (@p0, @p1)", id, rodzaj);
                 Wykonaj("insert into " + M + "[JednostkiMiarAsortymentow] (Id, Asortyment_Id, AsortymentPodstawowej_Id, AsortymentSprzedazy_Id) values (@p0, @p1, @p1, @p1)", NoweId("JednostkiMiarAsortymentow"), id);
                 foreach (DataRow cennik in Tabela("select Id from " + M + "[Cenniki]").Rows)
-                    Wykonaj("insert into " + M + "[PozycjeCennika] (Id, Cennik_Id, Asortyment_Id) values (@p0, @p1, @p2)", NoweId("PozycjeCennika"), cennik["Id"], id);
+                    Wykonaj("insert into " + M + "[PozycjeCennika] (Id, Cennik_Id, Asortyment_Id, CenaKalkulacyjna) values (@p0, @p1, @p2, 0)", NoweId("PozycjeCennika"), cennik["Id"], id);
                 if (rodzaj != 1)
                     foreach (DataRow m in Tabela("select Id from " + M + "[Magazyny]").Rows)
                         Wykonaj("insert into " + M + "[StanyMagazynowe] (Id, Asortyment_Id, Magazyn_Id, IloscDostepna, IloscZarezerwowanaIlosciowo) values (@p0, @p1, @p2, 0, 0)", NoweId("StanyMagazynowe"), id, m["Id"]);

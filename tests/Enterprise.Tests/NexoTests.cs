@@ -32,6 +32,27 @@ namespace Enterprise.Tests
         }
 
         [DllImport("__Internal")] static extern int mono_runtime_set_main_args(int argc, string[] argv);
+        [DllImport("libc")] static extern int pipe(int[] fds);
+        [DllImport("libc")] static extern int dup(int fd);
+        [DllImport("libc")] static extern int dup2(int fd, int fd2);
+        [DllImport("libc")] static extern int close(int fd);
+        [DllImport("libc")] static extern IntPtr write(int fd, byte[] buf, IntPtr n);
+
+        // the card nexo's add-on shows, filled in by the user: `pola` (one line a field) are its console's input, which it
+        // takes from the program's standard input while `praca` runs
+        static void Karta(string pola, Action praca)
+        {
+            int[] rura = new int[2];
+            pipe(rura);
+            byte[] b = System.Text.Encoding.UTF8.GetBytes(pola);
+            write(rura[1], b, (IntPtr)b.Length);
+            close(rura[1]);
+            int wejscie = dup(0);
+            dup2(rura[0], 0);
+            close(rura[0]);
+            try { praca(); }
+            finally { dup2(wejscie, 0); close(wejscie); }
+        }
 
         public NexoTests()
         {
@@ -93,25 +114,33 @@ namespace Enterprise.Tests
             int id = ++licznik;
             W("insert into [ModelDanychContainer].[Asortymenty] (Id, Symbol, Nazwa, Opis, Rodzaj_Id, StawkaVatSprzedaz_Id) values (" + id + ", 'T" + id + "', '" + nazwa + "', '', 2, 1)");
             W("insert into [ModelDanychContainer].[JednostkiMiarAsortymentow] (Id, Asortyment_Id, JednostkaMiary_Id, AsortymentPodstawowej_Id, AsortymentSprzedazy_Id) values (" + id + ", " + id + ", 1, " + id + ", " + id + ")");
-            W("insert into [ModelDanychContainer].[PozycjeCennika] (Id, Cennik_Id, Asortyment_Id, CenaNetto, CenaBrutto, CenaBazowa) values (" + id + ", 1, " + id + ", " + netto + ", " + netto * 1.23m + ", " + netto + ")");
+            W("insert into [ModelDanychContainer].[PozycjeCennika] (Id, Cennik_Id, Asortyment_Id, CenaNetto, CenaBrutto, CenaBazowa, CenaKalkulacyjna) values (" + id + ", 1, " + id + ", " + netto + ", " + netto * 1.23m + ", " + netto + ", 0)");
             W("insert into [ModelDanychContainer].[StanyMagazynowe] (Id, Asortyment_Id, Magazyn_Id, IloscDostepna, IloscZarezerwowanaIlosciowo) values (" + id + ", " + id + ", 1, " + stan + ", 0)");
             return id;
         }
 
+        // the own firm in nexo has no NIP yet (a first start of nexo): the licence check finds no licence for it, the program
+        // runs as its demo, and with more orders than the demo allows it refuses the SerwisGT tab's work
         [Fact]
         public void ProgramStartujeLogujeSieIDzialaJakoDemo()
         {
             ProgramFixture.Ustaw("programWybrany", "SerwisGT");
+            for (int i = 0; i < 16; i++)
+                W("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_przeznaczenie, zl_program, zl_dokid, zl_doknrpelny) values (" + (++licznik) + ", 'Samochody', 'SerwisGT', '', '')");
             string tytul = null;
+            bool panel = true;
             var komunikaty = ProgramFixture.NaWatkuOkien(() =>
             {
                 var form = ProgramFixture.Pokaz(new Program.Form1());
                 tytul = form.Text;
+                panel = ProgramFixture.Pole<Panel>(form, "panelSerwis").Enabled;
                 form.Close();
             }, ProgramFixture.Obsluz<Program.logowanie>(okno => ProgramFixture.Klik(okno, "btZaloguj")));
             Console.WriteLine(string.Join("\n", komunikaty));
             Assert.Contains(" - DEMO", tytul);
             Assert.Equal("9991478523", ProgramFixture.Ustawienie("SubiektNIP"));
+            Assert.Contains(komunikaty, k => k.StartsWith("Przekroczono ilość Dokumentów.\r\nPracujesz w trybie DEMO"));
+            Assert.False(panel);
         }
 
         // a row of the list window T (client or goods list) whose cell `kolumna` holds `wartosc` picked and confirmed
@@ -339,6 +368,231 @@ namespace Enterprise.Tests
             Assert.Matches("^PW\\|PW \\d+/\\d{4}\\|" + wyrob + "×2$", Dokument("Zlecenie PWp: " + zlpId));
             Assert.Matches("^RW \\d+/\\d{4} koszt: 50,00$", rw);
             Assert.Matches("^PW \\d+/\\d{4} wartość: 50,00$", pw);
+        }
+
+        // a rental contract of a nexo client (reservation of a car for 3 days at 100 net, VAT 23%) with its first invoicing;
+        // returns the reservation's id
+        static string Umowa(int klient)
+        {
+            int id = ++licznik;
+            W("insert into zenvodor_wyp_pojazdy (poj_id, poj_Aktywny, poj_symbol, poj_nrrej, poj_marka, poj_model, poj_przeznaczenie) values (" + id + ", 1, 'P" + id + "', 'KR" + id + "', 'Skoda', 'Fabia', 'Samochody')");
+            W("insert into zenvodor_wyp__rezerwacje (rez_id, rez_nr, rez_nrpelny, rez_idOjca, rez_platnikid, rez_pojazd, rez_przeznaczenie, rez_godziny, rez_dni, rez_cenanetto, rez_cenabrutto, rez_rabat, rez_vat,"
+                + " rez_wartoscNettoPoRazem, rez_wartoscBruttoPoRazem, rez_licznikStart, rez_licznikStop, rez_limit, rez_limitcenabrutto, rez_paliwoZuzyte, rez_paliwoCena, rez_wyposazenieDolicz) values ("
+                + id + ", " + id + ", 'R " + id + "', 0, " + klient + ", " + id + ", 'Samochody', 0, 3, 100, 123, 0, 1.23, 300, 369, 1000, 1200, 0, 0, 0, 0, '')");
+            W("insert into zenvodor_wyp_umowy (umo_id, umo_idRez, umo_idKh, umo_nr, umo_nrpelny, umo_nrroz, umo_dataUmowy) values (" + id + ", " + id + ", " + klient + ", " + id + ", 'U " + id + "', '', getdate())");
+            W("insert into zenvodor_wyp_umowyFv (umof_id, umof_idumo, umof_FVdata) values (" + id + ", " + id + ", getdate())");
+            return id.ToString();
+        }
+
+        // "Wypisz FV" / "Wypisz PA" of the contract list: nexo's invoice or receipt for the rental, linked to the contract's
+        // invoicing, shown in the list's "nr fv"
+        [Theory]
+        [InlineData("tbtWypiszFV", "FS")]
+        [InlineData("tbtWypiszPA", "PA")]
+        public void DokumentDoUmowyWystawionyWNexo(string przycisk, string symbol)
+        {
+            ProgramFixture.Ustaw("programWybrany", "Wypożyczalnia");
+            string rezId = Umowa(Klient("Wynajem Sp"));
+            string nrFv = null;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                var lista = ProgramFixture.Pokaz(new Program.Umowy { tryb = "umowy", rezerwacjaId = rezId });
+                lista.dgvUmowy.CurrentCell = lista.dgvUmowy.Rows[0].Cells["Nr umowy"];
+                ProgramFixture.Klik(lista, przycisk);
+                ProgramFixture.Klik(lista, "button3");
+                nrFv = lista.dgvUmowy.Rows[0].Cells["nr fv"].Value.ToString();
+                lista.Dispose();
+            });
+            Console.WriteLine(string.Join("\n", komunikaty));
+            var dok = Z("select Symbol, NumerWewnetrzny_PelnaSygnatura, Wartosc_NettoPoRabacie from [ModelDanychContainer].[Dokumenty] where Id=(select umof_idfv from zenvodor_wyp_umowyFv where umof_id=" + rezId + ")");
+            Assert.Equal(1, dok.Rows.Count);
+            Assert.Equal(symbol, dok.Rows[0]["Symbol"]);
+            Assert.Equal(300m, Convert.ToDecimal(dok.Rows[0]["Wartosc_NettoPoRabacie"]));
+            Assert.Equal(dok.Rows[0]["NumerWewnetrzny_PelnaSygnatura"], nrFv);
+        }
+
+        // the client list searched for `szukaj`, its toolbar's `przycisk` pressed at the first row found (the card's fields
+        // given), then searched again: "Symbol|Nazwa|Nazwa pełna|Ulica|Miejscowosc" of its rows
+        static List<string> ListaKlientow(string szukaj, string przycisk, string pola)
+        {
+            var wiersze = new List<string>();
+            var komunikaty = ProgramFixture.NaWatkuOkien(() => Karta(pola, () =>
+            {
+                var lista = ProgramFixture.Pokaz(new Program.kontrahenci { tryb = "klient" });
+                ProgramFixture.Pole<TextBox>(lista, "symbol").Text = szukaj;
+                ProgramFixture.Klik(lista, "button3");
+                ProgramFixture.Klik(lista, przycisk);
+                foreach (DataGridViewRow r in ProgramFixture.Pole<DataGridView>(lista, "dgvKH").Rows)
+                    wiersze.Add(string.Join("|", new[] { "Symbol", "Nazwa", "Nazwa pełna", "Ulica", "Miejscowosc" }.Select(k => r.Cells[k].Value)));
+                lista.Close();
+            }));
+            Console.WriteLine(string.Join("\n", komunikaty));
+            return wiersze;
+        }
+
+        // "Dodaj" of the client list opens nexo's new client card: saved there, the client is on the list
+        [Fact]
+        public void KlientDodanyWNexoJestNaLiscie()
+        {
+            string symbol = "KN" + (++licznik);
+            var lista = ListaKlientow(symbol, "tBtDodaj", symbol + "\nBud-Mar\nBud-Mar Marek Nowak\n526-000-12-46\nLipowa\n7\n2\n31-100\nKraków\n600700800\nbiuro@example.com\n");
+            Assert.Equal(new[] { symbol + "|Bud-Mar|Bud-Mar Marek Nowak|Lipowa 7/2|31-100 Kraków" }, lista);
+            Assert.Equal("5260001246", Z("select NIP from [ModelDanychContainer].[Podmioty] where Sygnatura_PelnaSygnatura='" + symbol + "'").Rows[0][0].ToString());
+        }
+
+        // "Popraw" opens the client's card in nexo: the changed name and address are on the list
+        [Fact]
+        public void KlientPoprawionyWNexoMaNoweDaneNaLiscie()
+        {
+            int klient = Klient("Stara Nazwa");
+            var lista = ListaKlientow("K" + klient, "tBtPopraw", "\nNowa Nazwa\n\n\nKrótka\n5\n");
+            Assert.Equal(new[] { "K" + klient + "|Nowa Nazwa|Stara Nazwa sp. z o.o.|Krótka 5|30-001 Kraków" }, lista);
+        }
+
+        // the goods list searched for the symbol, its toolbar's `przycisk` pressed (the card's fields given), then searched
+        // again: "R|Symbol|Nazwa|JM|Netto|Brutto|VAT" of its row for the symbol
+        static string ListaTowarow(string symbol, string przycisk, string pola)
+        {
+            string wiersz = null;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() => Karta(pola, () =>
+            {
+                var towary = ProgramFixture.Pokaz(new Program.Towary { tryb = "towary" });
+                var dgv = ProgramFixture.Pole<DataGridView>(towary, "dgvKH");
+                ProgramFixture.Pole<TextBox>(towary, "symbol").Text = symbol;
+                ProgramFixture.Wywolaj(towary, "tabela", "");
+                if (dgv.Rows.Count > 0) dgv.CurrentCell = dgv.Rows[0].Cells["Symbol"];
+                ProgramFixture.Klik(towary, przycisk);
+                ProgramFixture.Wywolaj(towary, "tabela", "");
+                var r = ProgramFixture.Wiersz(dgv, "Symbol", symbol);
+                wiersz = r == null ? null : string.Join("|", new[] { "R", "Symbol", "Nazwa", "JM", "Netto", "Brutto", "VAT " }.Select(k => string.Format(ProgramFixture.Polska, "{0}", r.Cells[k].Value)));
+                towary.Close();
+            }));
+            Console.WriteLine(string.Join("\n", komunikaty));
+            return wiersz;
+        }
+
+        // "Dodaj usługę" of the goods list opens nexo's new service card: saved there, the service is on the list at its price
+        [Fact]
+        public void UslugaDodanaWNexoJestNaLiscieTowarow()
+        {
+            string symbol = "US" + (++licznik);
+            Assert.Equal("U|" + symbol + "|Wymiana oleju|godz.|80,00|98,40|23", ListaTowarow(symbol, "tBtDodajU", symbol + "\nWymiana oleju\n\ngodz.\n23\n80\n"));
+        }
+
+        // "Popraw" opens the good's card in nexo: its new name, VAT rate and price are on the list
+        [Fact]
+        public void TowarPoprawionyWNexoMaNoweDaneNaLiscie()
+        {
+            int towar = Towar("Filtr powietrza", 40m, 3);
+            Assert.Equal("T|T" + towar + "|Filtr powietrza MANN|szt.|50,00|54,00|8", ListaTowarow("T" + towar, "tBtPopraw", "\nFiltr powietrza MANN\n\n\n8\n50\n"));
+        }
+
+        static void Czekaj(Func<bool> warunek)
+        {
+            for (int i = 0; i < 100 && !warunek(); i++) System.Threading.Thread.Sleep(300);
+        }
+
+        // "Utrzymuj połączenie z NEXO": the add-on started for a good's card stays open; the next event the program queues
+        // for this computer (as it does while nexo runs: a good's symbol as its id) is taken from the queue by it
+        [Fact]
+        public void OtwarteNexoBierzeZdarzenieZKolejki()
+        {
+            ProgramFixture.Ustaw("SubiektUruchamianie", true);
+            int pierwszy = Towar("Wycieraczka", 20m, 1), drugi = Towar("Akumulator", 300m, 1);
+            Func<int, string> nazwa = id => Z("select Nazwa from [ModelDanychContainer].[Asortymenty] where Id=" + id).Rows[0][0].ToString();
+            var komunikaty = ProgramFixture.NaWatkuOkien(() => Karta("\nWycieraczka Bosch\n\n\n\n\n\nAkumulator Varta\n\n\n\n\n", () =>
+            {
+                var towary = ProgramFixture.Pokaz(new Program.Towary { tryb = "towary" });
+                var dgv = ProgramFixture.Pole<DataGridView>(towary, "dgvKH");
+                ProgramFixture.Pole<TextBox>(towary, "symbol").Text = "T" + pierwszy;
+                ProgramFixture.Wywolaj(towary, "tabela", "");
+                dgv.CurrentCell = dgv.Rows[0].Cells["Symbol"];
+                ProgramFixture.Klik(towary, "tBtPopraw");
+                Czekaj(() => nazwa(pierwszy) == "Wycieraczka Bosch");
+                ProgramFixture.Wywolaj(towary, "WpfZdrzenie", ProgramFixture.Polaczenie, "127.0.0.1,1433", ProgramFixture.Baza, "False", "sa", "x", "", "", "SerwisGT",
+                    "poprawtowar", "T" + drugi, "CENTRALA", "MAG", "Samochody", "0", "1");
+                towary.Close();
+            }));
+            Assert.Contains("Pierwsze uruchomienie NEXO może trwać długo.\r\nKliknij OK gdy zakończysz pracę z NEXO", komunikaty);
+            Assert.Equal("Wycieraczka Bosch", nazwa(pierwszy));
+            Czekaj(() => nazwa(drugi) == "Akumulator Varta");
+            Assert.Equal("Akumulator Varta", nazwa(drugi));
+            Assert.Equal(0, Z("select count(*) from zenvodor_wyp_nexoZdarzenia").Rows[0][0]);
+        }
+
+        // the reservation window of the rental tab: its client picked from nexo's list; opened again it shows nexo's client
+        [Fact]
+        public void RezerwacjaBierzeKlientaZListyNexo()
+        {
+            ProgramFixture.Ustaw("programWybrany", "Wypożyczalnia");
+            ProgramFixture.Ustaw("vatWypozyczalnia", "1"); // nexo's 23%, as the settings window offers nexo's rates in this mode
+            int klient = Klient("Najemca Sp"), poj = ++licznik;
+            W("insert into zenvodor_wyp_pojazdy (poj_id, poj_Aktywny, poj_symbol, poj_rodzaj, poj_nrrej, poj_marka, poj_model, poj_nadwozie, poj_pojemnosc, poj_dtprodukcja, poj_paliwo, poj_osob, poj_opis,"
+                + " poj_cenanetto, poj_cenabrutto, poj_cenabruttoGodz, poj_cenaBruttoMiesiac, poj_kaucja, poj_zbiornik, poj_przeznaczenie, poj_aktywnyWyposazenie) values ("
+                + poj + ", 1, 'P" + poj + "', 'Osobowy', 'KR" + poj + "', 'Skoda', 'Fabia', 'Hatchback', '1.2', '2019', 'Benzyna', 5, '', 100, 123, 20, 2000, 500, 45, 'Samochody', 0)");
+            string pokazany = null;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+                var r = ProgramFixture.Pokaz(new Program.Rezerwacja { dodawanie = true, rez_pojID = poj.ToString() });
+                ProgramFixture.Klik(r, "btOdbiorca");
+                r.dtRezOd.Value = DateTime.Today.AddDays(5);
+                r.dtKalOdG.Text = "09.00";
+                r.dtRezDo.Value = DateTime.Today.AddDays(7);
+                r.dtKalDoG.Text = "09.00";
+                r.dtKalDoGOdbior.Text = "09.00";
+                ProgramFixture.Klik(r, "btZapisz");
+                r.Close();
+            }, Wybierz<Program.kontrahenci>("Symbol", "K" + klient));
+            Console.WriteLine(string.Join("\n", komunikaty));
+            var rez = Z("select rez_nr, rez_platnikid from zenvodor_wyp__rezerwacje where rez_pojazd=" + poj);
+            Assert.Equal(1, rez.Rows.Count);
+            Assert.Equal(klient.ToString(), rez.Rows[0]["rez_platnikid"].ToString());
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                var r = ProgramFixture.Pokaz(new Program.Rezerwacja { dodawanie = false, rez_nr = rez.Rows[0]["rez_nr"].ToString() });
+                pokazany = string.Join("|", new[] { "lbSymbol", "lbNazwa", "lbMiasto" }.Select(n => ProgramFixture.Pole<Label>(r, n).Text));
+                r.Close();
+            });
+            Assert.Equal("K" + klient + "|Najemca Sp|30-001 Kraków", pokazany);
+        }
+
+        // Sprzedaż tab > "Faktura VAT" in the started program: the buyer and the good picked from nexo's lists, Zapisz; the
+        // tab's list shows the invoice with nexo's client
+        [Fact]
+        public void FakturaSprzedazyBierzeKlientaITowarZListNexo()
+        {
+            ProgramFixture.Ustaw("programWybrany", "Sprzedaż");
+            int klient = Klient("Kupiec Sp"), towar = Towar("Kanister", 50m, 10);
+            string dokId = null, klientNaLiscie = null;
+            var wstaw = new Queue<int>(new[] { towar });
+            var zaloguj = ProgramFixture.Obsluz<Program.logowanie>(okno => ProgramFixture.Klik(okno, "btZaloguj"));
+            var faktura = ProgramFixture.Obsluz<Program.fv>(okno =>
+            {
+                dokId = okno.dok_id;
+                ProgramFixture.Klik(okno, "btOdbiorca");
+                ProgramFixture.Klik(okno, "btTowarDodaj");
+                ProgramFixture.Klik(okno, "btZapisz");
+            });
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                var form = ProgramFixture.Pokaz(new Program.Form1());
+                var ribbon = ProgramFixture.Pole<Ribbon>(form, "ribbon1");
+                ribbon.ActiveTab = ribbon.Tabs.Cast<RibbonTab>().First(t => t.Text == "Sprzedaż");
+                Application.DoEvents();
+                ProgramFixture.Klik(form, "ribbonButton47");
+                klientNaLiscie = ProgramFixture.Wiersz(ProgramFixture.Pole<DataGridView>(form, "dgvSprzedazFV"), "dok_id", dokId)?.Cells["Klient"].Value.ToString();
+                form.Close();
+            }, f => zaloguj(f) || faktura(f)
+                || Wybierz<Program.kontrahenci>("Symbol", "K" + klient)(f)
+                || wstaw.Count > 0 && Wybierz<Program.Towary>("tw_id", towar.ToString())(f)
+                || f is Program.TowarWstaw w && wstaw.Count > 0 && wstaw.Dequeue() > 0 && Zatwierdz(w));
+            Console.WriteLine(string.Join("\n", komunikaty));
+            Assert.Equal(klient.ToString(), Z("select dok_khid from zenvodor_wyp_dokumenty where dok_id=" + dokId).Rows[0][0].ToString());
+            var poz = Z("select dokp_twid, dokp_ilosc, dokp_cenaNettoPo from zenvodor_wyp_dokumentyPozycje where dokp_dokid=" + dokId).Rows.Cast<DataRow>()
+                .Select(r => r[0] + "|" + Convert.ToDecimal(r[1]).ToString("0") + "|" + Convert.ToDecimal(r[2]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
+            Assert.Equal(new[] { towar + "|2|50.00" }, poz);
+            Assert.Equal("Kupiec Sp", klientNaLiscie);
         }
 
         [Fact]
