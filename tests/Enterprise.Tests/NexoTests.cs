@@ -9,9 +9,9 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // 002 cooperating with InsERT nexo ("Subiekt NEXO lub Rewizor NEXO"): nexo's tables as a first start of nexo leaves them
-    // (stubs/SqlServer/Nexo.sql in the database ModelDanychContainer) and nexo's add-on nexo\nexo004wpf.exe (stubs/Nexo),
-    // which the program starts beside itself
+    // 002 we współpracy z InsERT nexo ("Subiekt NEXO lub Rewizor NEXO"): tabele nexo takie, jak zostawia je pierwsze uruchomienie nexo
+    // (stubs/SqlServer/Nexo.sql w bazie ModelDanychContainer), i dodatek nexo nexo\nexo004wpf.exe (stubs/Nexo), który
+    // program uruchamia obok siebie
     [Collection("Program")]
     public class NexoTests : IDisposable
     {
@@ -38,8 +38,8 @@ namespace Enterprise.Tests
         [DllImport("libc")] static extern int close(int fd);
         [DllImport("libc")] static extern IntPtr write(int fd, byte[] buf, IntPtr n);
 
-        // the card nexo's add-on shows, filled in by the user: `pola` (one line a field) are its console's input, which it
-        // takes from the program's standard input while `praca` runs
+        // karta, którą pokazuje dodatek nexo, wypełniona przez użytkownika: `pola` (jedno w wierszu) to wejście jego konsoli,
+        // które bierze ze standardowego wejścia programu, gdy trwa `praca`
         static void Karta(string pola, Action praca)
         {
             int[] rura = new int[2];
@@ -69,7 +69,7 @@ namespace Enterprise.Tests
             var domyslne = ustawienia.GetProperty("Default").GetValue(null);
             foreach (var p in ustawienia.GetProperties(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly))
                 if (p.CanWrite) przed[p] = p.GetValue(domyslne);
-            // the program as set up for nexo on its Ustawienia tab: nexo's branch, warehouse and price list
+            // program ustawiony dla nexo na zakładce Ustawienia: oddział, magazyn i cennik z nexo
             Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", Nexo);
             ProgramFixture.Ustaw("programWspolpraca", Nexo);
             ProgramFixture.Ustaw("SubiektOddzial", "1");
@@ -79,7 +79,7 @@ namespace Enterprise.Tests
             ProgramFixture.Ustaw("SubiektCeny", "1");
             ProgramFixture.Ustaw("programWybranyPrzeznaczenie", "Samochody");
             ProgramFixture.Ustaw("ProgramSymbolZlec", "");
-            // the program started from its own folder, where its build put nexo\nexo004wpf.exe
+            // program uruchomiony z własnego katalogu, gdzie jego build położył nexo\nexo004wpf.exe
             string bin = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
             mono_runtime_set_main_args(1, new[] { Path.Combine(katalog, "002_program", "bin", Path.GetFileName(Path.GetDirectoryName(bin)), Path.GetFileName(bin), "Program.exe") });
         }
@@ -96,7 +96,7 @@ namespace Enterprise.Tests
 
         static DataTable Z(string sql) { return ProgramFixture.Zapytanie(sql); }
 
-        // a client of nexo: a firm with its main address (as nexo's add-on saves one)
+        // kontrahent nexo: firma z adresem głównym (tak, jak zapisuje go dodatek nexo)
         static int Klient(string nazwa)
         {
             int id = ++licznik;
@@ -108,7 +108,7 @@ namespace Enterprise.Tests
             return id;
         }
 
-        // a good of nexo in the main warehouse and the price list, VAT 23%
+        // towar nexo w magazynie głównym i w cenniku, VAT 23%
         static int Towar(string nazwa, decimal netto, decimal stan)
         {
             int id = ++licznik;
@@ -119,8 +119,8 @@ namespace Enterprise.Tests
             return id;
         }
 
-        // the own firm in nexo has no NIP yet (a first start of nexo): the licence check finds no licence for it, the program
-        // runs as its demo, and with more orders than the demo allows it refuses the SerwisGT tab's work
+        // własna firma w nexo nie ma jeszcze NIP (pierwsze uruchomienie nexo): sprawdzenie licencji nie znajduje dla niej licencji,
+        // program działa jako demo, a przy większej liczbie zleceń niż pozwala demo odmawia pracy zakładki SerwisGT
         [Fact]
         public void ProgramStartujeLogujeSieIDzialaJakoDemo()
         {
@@ -143,7 +143,7 @@ namespace Enterprise.Tests
             Assert.False(panel);
         }
 
-        // a row of the list window T (client or goods list) whose cell `kolumna` holds `wartosc` picked and confirmed
+        // wiersz okna listy T (kontrahenci lub towary), którego komórka `kolumna` ma `wartosc`, wybrany i zatwierdzony
         static Func<Form, bool> Wybierz<T>(string kolumna, string wartosc) where T : Form
         {
             return f =>
@@ -158,7 +158,7 @@ namespace Enterprise.Tests
             };
         }
 
-        // a new service order as the SerwisGT tab opens it, its client and goods picked from nexo's lists; returns its id
+        // nowe zlecenie serwisowe tak, jak otwiera je zakładka SerwisGT, klient i towary wybrane z list nexo; zwraca jego id
         static string Zlecenie(int klient, params int[] towary)
         {
             string zlId = null;
@@ -188,8 +188,8 @@ namespace Enterprise.Tests
             return true;
         }
 
-        // the order list of the SerwisGT (or Optyk) tab at the order, the tab's `przycisk` pressed; returns the row the
-        // refreshed list shows
+        // lista zleceń zakładki SerwisGT (lub Optyk) ustawiona na zleceniu, naciśnięty `przycisk` zakładki; zwraca wiersz
+        // odświeżonej listy
         static DataRow ZListy(string zlId, string przycisk, bool optyk = false)
         {
             DataRow wiersz = null;
@@ -213,7 +213,7 @@ namespace Enterprise.Tests
             return wiersz;
         }
 
-        // nexo's document saved by its add-on for the order's event: "Symbol|number|subtitle|items (good×quantity)"
+        // dokument nexo zapisany przez dodatek dla zdarzenia zlecenia: "Symbol|numer|pozycje (towar×ilość)"
         static string Dokument(string podtytul)
         {
             var d = Z("select Id, Symbol, NumerWewnetrzny_PelnaSygnatura from [ModelDanychContainer].[Dokumenty] where Podtytul='" + podtytul + "'");
@@ -248,7 +248,7 @@ namespace Enterprise.Tests
             Assert.Equal(dokument.Split('|')[1], wiersz["Dokument"].ToString());
         }
 
-        // "Wypisz RW" and "Wypisz WZv" of the order's menu: the warehouse document nexo saves becomes the order's document
+        // "Wypisz RW" i "Wypisz WZv" z menu zlecenia: dokument magazynowy zapisany w nexo staje się dokumentem zlecenia
         [Theory]
         [InlineData("wypiszRWZeZleceniaToolStripMenuItem_Click", "RW")]
         [InlineData("wypiszWZvZeZleceniaToolStripMenuItem_Click", "WZ")]
@@ -263,7 +263,7 @@ namespace Enterprise.Tests
             Assert.Equal(dokument.Split('|')[1], wiersz["Dokument"].ToString());
         }
 
-        // "RW niepowiązane" issues the order's goods without closing the order: its number goes in front of the order's remarks
+        // "RW niepowiązane" wydaje towary zlecenia bez zamykania go: numer RW trafia na początek uwag zlecenia
         [Fact]
         public void RwNiepowiazaneZapisaneWUwagachZlecenia()
         {
@@ -278,7 +278,7 @@ namespace Enterprise.Tests
             Assert.Equal("", wiersz["Dokument"].ToString());
         }
 
-        // a material the order uses (for its item `dla` in production), as the order window saves it, VAT 23%
+        // materiał zużyty w zleceniu (dla pozycji `dla` w produkcji), tak, jak zapisuje go okno zlecenia, VAT 23%
         static void Material(string zlId, int towar, decimal ilosc, decimal netto, string dla)
         {
             string n = netto.ToString(System.Globalization.CultureInfo.InvariantCulture), b = (netto * 1.23m).ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -288,7 +288,7 @@ namespace Enterprise.Tests
                 + ilosc + ", " + n + ", 1.23, " + b + ", 0, " + n + ", " + b + ", " + wn + ", " + wb + ", " + n + ", 1000, " + dla + ", '', '')");
         }
 
-        // "RW na materiały" issues the materials the order used (not its goods for sale)
+        // "RW na materiały" wydaje materiały zużyte w zleceniu (nie towary sprzedawane)
         [Fact]
         public void RwNaMaterialyZMaterialowZlecenia()
         {
@@ -303,7 +303,7 @@ namespace Enterprise.Tests
             Assert.StartsWith("(Materiały): " + dokument.Split('|')[1] + "\r\n", wiersz["Uwagi"].ToString());
         }
 
-        // the goods list (nexo's goods) searched for the symbol: the cell `kolumna` of its row
+        // lista towarów (towary nexo) szukająca symbolu: komórka `kolumna` jego wiersza
         static string ZListyTowarow(string symbol, string kolumna)
         {
             string wartosc = null;
@@ -318,7 +318,7 @@ namespace Enterprise.Tests
             return wartosc;
         }
 
-        // "Rezerwuj towar" of the SerwisGT tab: nexo's customer order (ZK) reserves the order's goods; pressed again it gives them back
+        // "Rezerwuj towar" zakładki SerwisGT: zamówienie od klienta (ZK) w nexo rezerwuje towary zlecenia; naciśnięte znów je zwalnia
         [Fact]
         public void RezerwacjaTowaruZamowieniemWNexoIJejUsuniecie()
         {
@@ -340,8 +340,8 @@ namespace Enterprise.Tests
             Assert.Equal("5.000/(5.000)", ZListyTowarow("T" + towar, "Stan/(Dostępne)"));
         }
 
-        // the components window of a production order's item in its panel mode (no window of the program opens it so): RW
-        // issues the materials from the chosen warehouse at their delivery cost, PW takes the made item in at that cost
+        // okno składników pozycji zlecenia produkcyjnego w trybie panelu (żadne okno programu tak go nie otwiera): RW wydaje
+        // materiały z wybranego magazynu po koszcie dostawy, PW przyjmuje wyrób po tym koszcie
         [Fact]
         public void ProdukcjaRwIPwZOknaSkladnikow()
         {
@@ -370,8 +370,8 @@ namespace Enterprise.Tests
             Assert.Matches("^PW \\d+/\\d{4} wartość: 50,00$", pw);
         }
 
-        // a rental contract of a nexo client (reservation of a car for 3 days at 100 net, VAT 23%) with its first invoicing;
-        // returns the reservation's id
+        // umowa najmu kontrahenta nexo (rezerwacja auta na 3 doby po 100 netto, VAT 23%) z pierwszym fakturowaniem;
+        // zwraca id rezerwacji
         static string Umowa(int klient)
         {
             int id = ++licznik;
@@ -384,8 +384,8 @@ namespace Enterprise.Tests
             return id.ToString();
         }
 
-        // "Wypisz FV" / "Wypisz PA" of the contract list: nexo's invoice or receipt for the rental, linked to the contract's
-        // invoicing, shown in the list's "nr fv"
+        // "Wypisz FV" / "Wypisz PA" z listy umów: faktura lub paragon nexo za najem, powiązane z fakturowaniem umowy,
+        // widoczne w kolumnie "nr fv" listy
         [Theory]
         [InlineData("tbtWypiszFV", "FS")]
         [InlineData("tbtWypiszPA", "PA")]
@@ -411,8 +411,8 @@ namespace Enterprise.Tests
             Assert.Equal(dok.Rows[0]["NumerWewnetrzny_PelnaSygnatura"], nrFv);
         }
 
-        // the client list searched for `szukaj`, its toolbar's `przycisk` pressed at the first row found (the card's fields
-        // given), then searched again: "Symbol|Nazwa|Nazwa pełna|Ulica|Miejscowosc" of its rows
+        // lista kontrahentów szukająca `szukaj`, naciśnięty `przycisk` jej paska przy pierwszym znalezionym wierszu (pola karty
+        // podane), potem szukanie ponowne: "Symbol|Nazwa|Nazwa pełna|Ulica|Miejscowosc" jej wierszy
         static List<string> ListaKlientow(string szukaj, string przycisk, string pola)
         {
             var wiersze = new List<string>();
@@ -430,7 +430,7 @@ namespace Enterprise.Tests
             return wiersze;
         }
 
-        // "Dodaj" of the client list opens nexo's new client card: saved there, the client is on the list
+        // "Dodaj" listy kontrahentów otwiera nową kartę kontrahenta w nexo: zapisany tam kontrahent jest na liście
         [Fact]
         public void KlientDodanyWNexoJestNaLiscie()
         {
@@ -440,7 +440,7 @@ namespace Enterprise.Tests
             Assert.Equal("5260001246", Z("select NIP from [ModelDanychContainer].[Podmioty] where Sygnatura_PelnaSygnatura='" + symbol + "'").Rows[0][0].ToString());
         }
 
-        // "Popraw" opens the client's card in nexo: the changed name and address are on the list
+        // "Popraw" otwiera kartę kontrahenta w nexo: zmieniona nazwa i adres są na liście
         [Fact]
         public void KlientPoprawionyWNexoMaNoweDaneNaLiscie()
         {
@@ -449,8 +449,8 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "K" + klient + "|Nowa Nazwa|Stara Nazwa sp. z o.o.|Krótka 5|30-001 Kraków" }, lista);
         }
 
-        // the goods list searched for the symbol, its toolbar's `przycisk` pressed (the card's fields given), then searched
-        // again: "R|Symbol|Nazwa|JM|Netto|Brutto|VAT" of its row for the symbol
+        // lista towarów szukająca symbolu, naciśnięty `przycisk` jej paska (pola karty podane), potem szukanie ponowne:
+        // "R|Symbol|Nazwa|JM|Netto|Brutto|VAT" wiersza tego symbolu
         static string ListaTowarow(string symbol, string przycisk, string pola)
         {
             string wiersz = null;
@@ -471,7 +471,7 @@ namespace Enterprise.Tests
             return wiersz;
         }
 
-        // "Dodaj usługę" of the goods list opens nexo's new service card: saved there, the service is on the list at its price
+        // "Dodaj usługę" listy towarów otwiera nową kartę usługi w nexo: zapisana tam usługa jest na liście w swojej cenie
         [Fact]
         public void UslugaDodanaWNexoJestNaLiscieTowarow()
         {
@@ -479,7 +479,7 @@ namespace Enterprise.Tests
             Assert.Equal("U|" + symbol + "|Wymiana oleju|godz.|80,00|98,40|23", ListaTowarow(symbol, "tBtDodajU", symbol + "\nWymiana oleju\n\ngodz.\n23\n80\n"));
         }
 
-        // "Popraw" opens the good's card in nexo: its new name, VAT rate and price are on the list
+        // "Popraw" otwiera kartę towaru w nexo: jego nowa nazwa, stawka VAT i cena są na liście
         [Fact]
         public void TowarPoprawionyWNexoMaNoweDaneNaLiscie()
         {
@@ -492,8 +492,8 @@ namespace Enterprise.Tests
             for (int i = 0; i < 100 && !warunek(); i++) System.Threading.Thread.Sleep(300);
         }
 
-        // "Utrzymuj połączenie z NEXO": the add-on started for a good's card stays open; the next event the program queues
-        // for this computer (as it does while nexo runs: a good's symbol as its id) is taken from the queue by it
+        // "Utrzymuj połączenie z NEXO": dodatek uruchomiony dla karty towaru zostaje otwarty; następne zdarzenie, które program
+        // kolejkuje dla tego komputera (jak wtedy, gdy nexo działa: symbol towaru jako id), dodatek bierze z kolejki
         [Fact]
         public void OtwarteNexoBierzeZdarzenieZKolejki()
         {
@@ -520,12 +520,12 @@ namespace Enterprise.Tests
             Assert.Equal(0, Z("select count(*) from zenvodor_wyp_nexoZdarzenia").Rows[0][0]);
         }
 
-        // the reservation window of the rental tab: its client picked from nexo's list; opened again it shows nexo's client
+        // okno rezerwacji zakładki Wypożyczalnia: klient wybrany z listy nexo; otwarte ponownie pokazuje kontrahenta nexo
         [Fact]
         public void RezerwacjaBierzeKlientaZListyNexo()
         {
             ProgramFixture.Ustaw("programWybrany", "Wypożyczalnia");
-            ProgramFixture.Ustaw("vatWypozyczalnia", "1"); // nexo's 23%, as the settings window offers nexo's rates in this mode
+            ProgramFixture.Ustaw("vatWypozyczalnia", "1"); // 23% z nexo, bo okno ustawień w tym trybie podaje stawki nexo
             int klient = Klient("Najemca Sp"), poj = ++licznik;
             W("insert into zenvodor_wyp_pojazdy (poj_id, poj_Aktywny, poj_symbol, poj_rodzaj, poj_nrrej, poj_marka, poj_model, poj_nadwozie, poj_pojemnosc, poj_dtprodukcja, poj_paliwo, poj_osob, poj_opis,"
                 + " poj_cenanetto, poj_cenabrutto, poj_cenabruttoGodz, poj_cenaBruttoMiesiac, poj_kaucja, poj_zbiornik, poj_przeznaczenie, poj_aktywnyWyposazenie) values ("
@@ -557,8 +557,8 @@ namespace Enterprise.Tests
             Assert.Equal("K" + klient + "|Najemca Sp|30-001 Kraków", pokazany);
         }
 
-        // Sprzedaż tab > "Faktura VAT" in the started program: the buyer and the good picked from nexo's lists, Zapisz; the
-        // tab's list shows the invoice with nexo's client
+        // zakładka Sprzedaż > "Faktura VAT" w uruchomionym programie: nabywca i towar wybrane z list nexo, Zapisz; lista
+        // zakładki pokazuje fakturę z kontrahentem nexo
         [Fact]
         public void FakturaSprzedazyBierzeKlientaITowarZListNexo()
         {
