@@ -105,6 +105,33 @@ namespace Enterprise.Tests
             }, komunikaty);
         }
 
+        // "Rabat na wszystko" w oknie dokumentu: 10 % z okna Rabat staje w pozycji i obniża zapisany dokument
+        [Fact]
+        public void RabatNaWszystkoObnizaPozycjeDokumentu()
+        {
+            var kt = KlientITowar(123m);
+            string dokId = null;
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                var okno = ProgramFixture.Pokaz(new Program.fv { dok_typ = "10" });
+                dokId = okno.dok_id;
+                Wypelnij(okno, kt.Item1, kt.Item2);
+                ProgramFixture.Pole<ComboBox>(okno, "cbRabatNanies").SelectedIndex = 1;
+                ProgramFixture.Klik(okno, "btZapisz");
+                okno.Close();
+            }, f =>
+            {
+                if (!(f is Program.Rabat r)) return false;
+                r.nrRabat.Value = 10;
+                r.DialogResult = DialogResult.OK;
+                return true;
+            });
+            var poz = ProgramFixture.Zapytanie("select dokp_rabat, dokp_cenaBruttoPo from zenvodor_wyp_dokumentyPozycje where dokp_dokid=" + dokId);
+            Assert.Equal(10m, Convert.ToDecimal(poz.Rows[0]["dokp_rabat"]));
+            Assert.Equal(110.7m, Convert.ToDecimal(poz.Rows[0]["dokp_cenaBruttoPo"]));
+            Assert.Equal(110.7m, Convert.ToDecimal(ProgramFixture.Zapytanie("select dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId).Rows[0][0]));
+        }
+
         [Fact]
         public void DokumentBezKlientaNieJestZapisany()
         {

@@ -324,10 +324,10 @@ namespace Program
                             dgvTowary.CurrentCell = null;
                             dgvTowary.CurrentCell = r4.Cells["Rabat"];
                             dgvTowary.BeginEdit(true);
+                            dgvTowary.EndEdit();
 
                             r4.Cells["Rabat"].Value = rabat.ToString("n2").Replace(".", ",").Replace("\u00A0", "");
 
-                            dgvTowary.EndEdit();
                             fvRabatZmiana();
                         }
                         else if (r.label1.Text == "Rabat na usługi")
@@ -345,10 +345,10 @@ namespace Program
                                 dgvTowary.CurrentCell = null;
                                 dgvTowary.CurrentCell = r4.Cells["Rabat"];
                                 dgvTowary.BeginEdit(true);
+                                dgvTowary.EndEdit();
 
                                 r4.Cells["Rabat"].Value = rabat.ToString("n2").Replace(".", ",").Replace("\u00A0", "");
 
-                                dgvTowary.EndEdit();
                                 fvRabatZmiana();
                             }
                         }
@@ -367,10 +367,10 @@ namespace Program
                                 dgvTowary.CurrentCell = null;
                                 dgvTowary.CurrentCell = r4.Cells["Rabat"];
                                 dgvTowary.BeginEdit(true);
+                                dgvTowary.EndEdit();
 
                                 r4.Cells["Rabat"].Value = rabat.ToString("n2").Replace(".", ",").Replace("\u00A0", "");
 
-                                dgvTowary.EndEdit();
                                 fvRabatZmiana();
                             }
                         }
