@@ -52,8 +52,8 @@ namespace Enterprise.Tests
             return path;
         }
 
-        // Runs the form on its own STA thread; open dialogs are answered as a user would:
-        // the file dialog gets the path typed in and confirmed, message boxes are read and closed.
+        // Konwerter uruchomiony od startu (Main) na własnym wątku STA; gdy jego okno się otworzy, pola są ustawiane i przyciski wciskane;
+        // otwarte dialogi dostają odpowiedź jak od użytkownika: okno pliku wpisaną ścieżkę i potwierdzenie, komunikaty są czytane i zamykane.
         static List<string> RunForm(string dbf, string supplier, bool keepSpacesUnchecked, params string[] buttons)
         {
             var messages = new List<string>();
@@ -63,12 +63,29 @@ namespace Enterprise.Tests
                 try
                 {
                     var earlier = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-                    var form = new SerwisKonwersja.Form1();
-                    form.Show();
-                    Application.DoEvents();
+                    SerwisKonwersja.Form1 form = null;
                     var timer = new System.Windows.Forms.Timer { Interval = 200 };
                     timer.Tick += (s, e) =>
                     {
+                        if (form == null)
+                        {
+                            form = Application.OpenForms.OfType<SerwisKonwersja.Form1>().FirstOrDefault(f => !earlier.Contains(f) && !f.InvokeRequired);
+                            if (form != null)
+                                form.BeginInvoke(new Action(() =>
+                                {
+                                    try
+                                    {
+                                        Field<TextBox>(form, "textIntercars").Text = supplier;
+                                        Field<CheckBox>(form, "checkBox1").Checked = !keepSpacesUnchecked;
+                                        Field<CheckBox>(form, "chSubiekt").Checked = false;
+                                        foreach (string button in buttons)
+                                            Field<Button>(form, button).PerformClick();
+                                    }
+                                    catch (Exception ex) { error = ex; }
+                                    form.Close();
+                                }));
+                            return;
+                        }
                         foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form && !earlier.Contains(f) && !f.InvokeRequired).ToList())
                         {
                             var combo = Controls(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
@@ -84,18 +101,11 @@ namespace Enterprise.Tests
                         }
                     };
                     timer.Start();
-                    Field<TextBox>(form, "textIntercars").Text = supplier;
-                    Field<CheckBox>(form, "checkBox1").Checked = !keepSpacesUnchecked;
-                    Field<CheckBox>(form, "chSubiekt").Checked = false;
-                    foreach (string button in buttons)
-                        Field<Button>(form, button).PerformClick();
+                    typeof(SerwisKonwersja.Form1).Assembly.EntryPoint.Invoke(null, null);
                     timer.Stop();
-                    form.Close();
-                    form.Dispose();
                 }
                 catch (Exception ex) { error = ex; }
             });
-            thread.CurrentCulture = ProgramFixture.Polska; // the Polish system the converter's users have: decimal comma
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             Assert.True(thread.Join(60000), "form did not finish");
@@ -142,6 +152,8 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "Plik epp zapisanow w: " + Path.ChangeExtension(dbf, ".epp") }, messages);
             Assert.StartsWith("[INFO]\r\n\"1.05\",3,1250,\"Subiekt GT\"", epp);
             Assert.Contains("[NAGLOWEK]\r\n\"FZ\",1,0,872,\"\",,\"fv1\",,,,,\"INTERCARS\",\"abc\",\"abc\"", epp);
+            string dzis = DateTime.Now.ToString("yyyyMMdd"); // daty nagłówka jak w polskim systemie: najpierw rok
+            Assert.Contains("\"ValraNex\",\"ValraNex\",," + dzis + "," + dzis + "," + dzis + ",", epp);
             Assert.Equal(new[]
             {
                 "1,1,\"AB123\",1,0,0,0,0.0000,0.0000,\"szt.\",2,2,10.5,10.5,12.915,23,21.0,4.830,25.830,21.0,,",
