@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -109,6 +110,32 @@ namespace Enterprise.Tests
                     new[] { drzewo.Nodes[0].Text, drzewo.Nodes[1].Text, drzewo.Nodes[2].Text });
                 Assert.Equal("Pasek rozrządu: wymiana co 150 000 km", drzewo.Nodes[1].Nodes[0].Text);
                 Assert.Contains("Passat B6", Pole<Label>(form, "lbPojazd").Text);
+            }
+        }
+
+        // adres API zmieniony w AutoData_ValraNex.exe.config, jak mówi README: 001 uruchomiony od startu pyta o marki pod tym adresem
+        [Fact]
+        public void AdresApiZPlikuKonfiguracji()
+        {
+            string katalog = Path.Combine(Path.GetTempPath(), "autodata" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(katalog);
+            foreach (string plik in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "AutoData_ValraNex.exe*"))
+                File.Copy(plik, Path.Combine(katalog, Path.GetFileName(plik)));
+            TcpListener api = new TcpListener(IPAddress.Loopback, 0);
+            api.Start();
+            string konfiguracja = Path.Combine(katalog, "AutoData_ValraNex.exe.config");
+            File.WriteAllText(konfiguracja, File.ReadAllText(konfiguracja).Replace("http://127.0.0.1:8090/", "http://127.0.0.1:" + ((IPEndPoint)api.LocalEndpoint).Port + "/"));
+            Process proces = Process.Start(new ProcessStartInfo("mono", "AutoData_ValraNex.exe \"1|1234567890\"") { WorkingDirectory = katalog, UseShellExecute = false });
+            try
+            {
+                var polaczenie = api.AcceptTcpClientAsync();
+                Assert.True(polaczenie.Wait(30000), "001 nie zapytał pod adresem z pliku konfiguracji");
+                Assert.Equal("GET /manufacturers?nip=1234567890 HTTP/1.1", new StreamReader(polaczenie.Result.GetStream()).ReadLine());
+            }
+            finally
+            {
+                proces.Kill();
+                api.Stop();
             }
         }
 

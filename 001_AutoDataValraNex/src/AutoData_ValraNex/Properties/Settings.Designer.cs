@@ -23,15 +23,12 @@ namespace AutoData_ValraNex.Properties {
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/")]
         public string adresApi {
             get {
                 return ((string)(this["adresApi"]));
-            }
-            set {
-                this["adresApi"] = value;
             }
         }
     }
