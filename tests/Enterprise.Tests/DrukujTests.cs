@@ -22,7 +22,7 @@ namespace Enterprise.Tests
             ProgramFixture.Zapytanie("insert into zenvodor_wyp_dokumenty (dok_id, dok_nrpelny, dok_khid, dok_typ, dok_dataWystawienia, dok_dataOtrzymania, dok_wartoscNetto, dok_wartoscBrutto, dok_wartoscTowaryN, dok_wartoscTowaryB, dok_wartoscUslugiN, dok_wartoscUslugiB, dok_wartoscKosztN, dok_zaplaconoForma, dok_DF) values ("
                 + id + ", 'FV " + id + "/2024', " + id + ", 10, '2024-05-06', '2024-05-06', 100, 123, 100, 123, 0, 0, 0, 'Gotówka', 0)");
             ProgramFixture.Zapytanie("insert into zenvodor_wyp_dokumentyPozycje (dokp_id, dokp_dokid, dokp_lp, dokp_rodzaj, dokp_twid, dokp_Nazwa, dokp_Opis, dokp_ilosc, dokp_cenaNetto, dokp_cenaBrutto, dokp_cenaNettoPo, dokp_cenaBruttoPo, dokp_rabat, dokp_vat, dokp_vatid, dokp_wartoscNetto, dokp_wartoscBrutto, dokp_kosztNetto, dokp_material) values ("
-                + id + ", " + id + ", 1, 'J', 0, '" + nazwaTowaru + "', '', 2, 50, 61.5, 50, 61.5, 0, 23, 1, 100, 123, 0, '')");
+                + id + ", " + id + ", 1, 'J', 0, '" + nazwaTowaru + "', '', 2, 50, 61.5, 50, 61.5, 0, 23, 1000, 100, 123, 0, '')");
             ProgramFixture.Zapytanie("insert into zenvodor_wyp_rejVat (rvat_dokid, rvat_vatId, rvat_procent, rvat_netto, rvat_vat, rvat_brutto) values (" + id + ", 1, 23, 100, 23, 123)");
             return id.ToString();
         }
@@ -103,7 +103,7 @@ namespace Enterprise.Tests
         {
             Ustawienia();
             ProgramFixture.Ustaw("DfDrukarka", "Posnet Thermal lub zgodne z protokołem Thermal");
-            ProgramFixture.Ustaw("DfVatA", "23");
+            ProgramFixture.Ustaw("DfVatA", ProgramFixture.Domyslne("DfVatA")); // stawka 23% na literze A, jak po pierwszym starcie
             ProgramFixture.Ustaw("DfCzasOpoznienia", 0);
             string id = Faktura("Płyn do spryskiwaczy");
             string log = Path.Combine(Path.GetTempPath(), "posnet_paragony.txt");
@@ -111,18 +111,30 @@ namespace Enterprise.Tests
             Fiskalizuj(id);
             string paragon;
             using (var s = new FileStream(log, FileMode.Open, FileAccess.Read)) { s.Seek(dlugosc, SeekOrigin.Begin); paragon = new StreamReader(s).ReadToEnd(); }
-            Assert.Matches(@"1\. Płyn do spryskiwaczy 2 szt\. x 61\.50 [A-G] = 123\.00", paragon);
+            Assert.Matches(@"1\. Płyn do spryskiwaczy 2 szt\. x 61\.50 A = 123\.00", paragon);
             Assert.Contains("koniec paragonu", paragon);
             Assert.Equal(true, ProgramFixture.Zapytanie("select dok_DF from zenvodor_wyp_dokumenty where dok_id=" + id).Rows[0][0]);
         }
 
+        // ustawienia drukarki fiskalnej z pierwszego startu: paragon da się fiskalizować, a program mówi, że drukarki nie wybrano
         [Fact]
         public void ParagonBezWybranejDrukarkiFiskalnejNieJestFiskalizowany()
         {
             Ustawienia();
-            ProgramFixture.Ustaw("DfDrukarka", "Wybierz drukarkę fiskalną");
+            foreach (string ustawienie in new[] { "DfDrukarka", "DfFiskalizujPA" })
+                ProgramFixture.Ustaw(ustawienie, ProgramFixture.Domyslne(ustawienie));
             string id = Faktura("Żarówka H7");
-            var komunikaty = Fiskalizuj(id);
+            bool dostepne = false;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                var d = Otworz("Sprzedaż - Paragon", id);
+                var fiskalizuj = ProgramFixture.Pole<CheckBox>(d, "chFiskalizuj");
+                dostepne = fiskalizuj.Enabled;
+                fiskalizuj.Checked = true;
+                ProgramFixture.Klik(d, "btDrukuj");
+                d.Close();
+            });
+            Assert.True(dostepne);
             Assert.Contains("Nie wybrano drukarki fiskalnej w ustawieniach programu", komunikaty);
             Assert.Equal(false, ProgramFixture.Zapytanie("select dok_DF from zenvodor_wyp_dokumenty where dok_id=" + id).Rows[0][0]);
         }
@@ -164,11 +176,13 @@ namespace Enterprise.Tests
             sms.Close();
         }
 
+        // centrum SMS z pierwszego startu: program uruchomiony i zalogowany bierze je z ustawień bazy (SMS - centrum)
         [Fact]
         public void SmsDoKlientaDokumentuWyslanyIZapisanyWHistorii()
         {
-            ProgramFixture.Ustaw("SMScentrum", "0");
+            ProgramFixture.Ustaw("SMScentrum", "");
             ProgramFixture.Ustaw("programWybrany", "Sprzedaż");
+            ProgramFixture.NaWatkuOkien(() => ProgramFixture.Pokaz(new Program.Form1()).Close(), ProgramFixture.Obsluz<Program.logowanie>(okno => ProgramFixture.Klik(okno, "btZaloguj")));
             string id = Faktura("Opona zimowa");
             string log = Path.Combine(Path.GetTempPath(), "sms_wyslane.txt");
             ProgramFixture.NaWatkuOkien(() => Sms("600 100 200", id, "Faktura " + id + " do odbioru"));

@@ -76,6 +76,13 @@ namespace Enterprise.Tests
             return o.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, argumenty);
         }
 
+        // the setting's value at a first start (its default)
+        public static object Domyslne(string nazwa)
+        {
+            var domyslne = (System.Configuration.ApplicationSettingsBase)ustawienia.GetProperty("Default").GetValue(null);
+            return new System.Configuration.SettingsPropertyValue(domyslne.Properties[nazwa]).PropertyValue;
+        }
+
         public static object Ustawienie(string nazwa)
         {
             return ustawienia.GetProperty(nazwa).GetValue(ustawienia.GetProperty("Default").GetValue(null));
