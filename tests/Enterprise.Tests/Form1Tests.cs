@@ -117,6 +117,17 @@ namespace Enterprise.Tests
                 Assert.Equal("Tryb samodzielny ValraNex", ProgramFixture.Ustawienie("programWspolpraca"));
                 Assert.Equal("-1", ProgramFixture.Ustawienie("SubiektOddzial"));
                 Assert.Equal("T1", ProgramFixture.Ustawienie("ProgramSymbolZlec"));
+                // następny start wczytuje je do zakładki (UstawieniaOdczyt): oddział i magazyn wybrane jak zapisano, wybrana cena, Zapisz
+                var ponownie = ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var form = new Program.Form1();
+                    ProgramFixture.Wywolaj(form, "UstawieniaOdczyt");
+                    ProgramFixture.Pole<ComboBox>(form, "cbCeny").SelectedIndex = 0;
+                    ProgramFixture.Wywolaj(form, "btZapisz_Click", null, EventArgs.Empty);
+                    form.Dispose();
+                });
+                Assert.Contains("Uruchom ponownie program", ponownie);
+                Assert.Equal("-1", ProgramFixture.Ustawienie("SubiektMagazyn"));
             }
             finally
             {

@@ -217,35 +217,115 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "Ruch towaru: FV 1", "Historia cen: FV 1", "Towary kontrahenta: FV 1" }, wyniki);
         }
 
-        // handing a service order to Subiekt GT stops with the program's message when the chosen warehouse is not in Subiekt
-        [Fact]
-        public void WystawienieDoSubiektaBezMagazynuZatrzymane()
+        // the Subiekt GT tables (the host's), once in the test database
+        static void TabeleSubiekta()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!System.IO.File.Exists(System.IO.Path.Combine(dir, "Enterprise.sln"))) dir = System.IO.Path.GetDirectoryName(dir);
             if (ProgramFixture.Zapytanie("select count(*) from information_schema.tables where table_name='sl_Magazyn' and lower(table_schema)='" + ProgramFixture.Baza.ToLower() + "'").Rows[0][0].ToString() == "0")
                 ProgramFixture.Wykonaj(System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "stubs", "SqlServer", "SubiektGT.sql")));
-            List<string> komunikaty;
-            object wspolpraca = ProgramFixture.Ustawienie("programWspolpraca"), magazyn = ProgramFixture.Ustawienie("SubiektMagazynSymbol");
+        }
+
+        // the work `praca` in Subiekt GT mode (store `magazyn`), the settings as they were afterwards
+        static List<string> WTrybieSubiekta(string magazyn, Action praca, Func<Form, bool> okno = null)
+        {
+            TabeleSubiekta();
+            object wspolpraca = ProgramFixture.Ustawienie("programWspolpraca"), symbol = ProgramFixture.Ustawienie("SubiektMagazynSymbol");
             try
             {
                 ProgramFixture.Ustaw("programWspolpraca", "Subiekt GT lub Rewizor GT");
-                ProgramFixture.Ustaw("SubiektMagazynSymbol", "XYZ");
-                komunikaty = ProgramFixture.NaWatkuOkien(() =>
-                {
-                        var okno = new Program.WystawianieDokumentow();
-                    okno.rodzajWydruku = "Zlecenie serwisowe - serwis";
-                    okno.rodzajDokumentuZewnetrznego = "FV";
-                    okno.id = "1";
-                    okno.ShowDialog();
-                });
+                ProgramFixture.Ustaw("SubiektMagazynSymbol", magazyn);
+                return ProgramFixture.NaWatkuOkien(praca, okno);
             }
             finally
             {
                 ProgramFixture.Ustaw("programWspolpraca", wspolpraca);
-                ProgramFixture.Ustaw("SubiektMagazynSymbol", magazyn);
+                ProgramFixture.Ustaw("SubiektMagazynSymbol", symbol);
             }
+        }
+
+        // handing a service order to Subiekt GT stops with the program's message when the chosen warehouse is not in Subiekt
+        [Fact]
+        public void WystawienieDoSubiektaBezMagazynuZatrzymane()
+        {
+            var komunikaty = WTrybieSubiekta("XYZ", () =>
+            {
+                var okno = new Program.WystawianieDokumentow();
+                okno.rodzajWydruku = "Zlecenie serwisowe - serwis";
+                okno.rodzajDokumentuZewnetrznego = "FV";
+                okno.id = "1";
+                okno.ShowDialog();
+            });
             Assert.Contains(komunikaty, k => k.StartsWith("Brak magazynu"));
+        }
+
+        // zlecenie w trybie Subiekt GT: klient i towar Subiekta (23 %, 123 zł) x2 z rabatem 10 % i usługa jednorazowa 50 zł (23 %)
+        static string ZlecenieSubiekta()
+        {
+            TabeleSubiekta();
+            int id = 800000 + System.Threading.Interlocked.Increment(ref licznik);
+            ProgramFixture.Wykonaj("insert into kh__Kontrahent (kh_Id, kh_Symbol, kh_Nazwa, kh_NazwaPelna, kh_NIP, kh_Telefon, kh_EMail, kh_Zablokowany) values ("
+                + id + ", 'GT" + id + "', 'Klient GT " + id + "', 'Klient GT " + id + " sp. z o.o.', '', '', '', 0)");
+            ProgramFixture.Wykonaj("insert into adr__Ewid (adr_Id, adr_IdObiektu, adr_TypAdresu, adr_Nazwa, adr_NazwaPelna, adr_Ulica, adr_NrDomu, adr_NrLokalu, adr_Kod, adr_Miejscowosc, adr_NIP, adr_Telefon) values ("
+                + id + ", " + id + ", 1, 'Klient GT " + id + "', 'Klient GT " + id + " sp. z o.o.', 'Polna', '1', '', '00-001', 'Warszawa', '', '')");
+            ProgramFixture.Wykonaj("insert into tw__Towar (tw_Id, tw_Symbol, tw_Nazwa, tw_Opis, tw_Rodzaj, tw_IdVatSp, tw_JednMiary) values (" + id + ", 'TW" + id + "', 'Olej " + id + "', '', 1, 100001, 'szt.')");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_nr, zl_nrpelny, zl_khid, zl_status, zl_rodzaj, zl_podtyp, zl_program, zl_przeznaczenie, zl_dataOtwarcia, zl_dataZamkniecia, zl_dokid, zl_doknrpelny, zl_uwagi, zl_przebieg, zl_Rezerwacja) values ("
+                + id + ", 1, 'ZL " + id + "', " + id + ", 11, 11, 11, 'SerwisGT', 'Samochody', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '', '', '', '', '')");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZleceniaPozycje (zlp_id, zlp_zlid, zlp_lp, zlp_rodzaj, zlp_twid, zlp_Nazwa, zlp_Opis, zlp_ilosc, zlp_cenaBrutto, zlp_rabat, zlp_vatid, zlp_mechanik) values ("
+                + id + "1, " + id + ", 1, 'T', " + id + ", 'Olej " + id + "', '', 2, 123, 10, 100001, ''), ("
+                + id + "2, " + id + ", 2, 'J', 0, 'Wymiana oleju', '', 1, 50, 0, 100001, '')");
+            return id.ToString();
+        }
+
+        // przycisk SerwisGT `przycisk` przy zaznaczonym zleceniu w trybie Subiekt GT; zwraca numer dokumentu, który potem pokazuje lista zleceń
+        static string WystawZeZlecenia(string zlId, string przycisk)
+        {
+            ProgramFixture.Ustaw("programWybrany", "SerwisGT");
+            ProgramFixture.Ustaw("programWybranyPrzeznaczenie", "Samochody");
+            string dokument = null;
+            var komunikaty = WTrybieSubiekta("MAG", () =>
+            {
+                var f = new Program.Form1();
+                typeof(Program.Form1).GetField("polacz", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, ProgramFixture.Polaczenie);
+                ProgramFixture.Wywolaj(f, "filtryZlec");
+                ProgramFixture.Klik(f, "btSzukajZlecCzysc");
+                foreach (string n in new[] { "dtZlecOd", "dtZlecDo" }) { IntPtr uchwyt = ProgramFixture.Pole<DateTimePicker>(f, n).Handle; }
+                ProgramFixture.Wywolaj(f, "TabelaSerwisZlecenia", zlId);
+                ProgramFixture.Klik(f, przycisk);
+                ProgramFixture.Wywolaj(f, "TabelaSerwisZlecenia", zlId);
+                dokument = ProgramFixture.Pole<DataGridView>(f, "dgvSerwisGt").CurrentRow.Cells["Dokument"].Value.ToString();
+                f.Dispose();
+            }, f => f is Program.WystawianieDokumentow);
+            Assert.Empty(komunikaty);
+            return dokument;
+        }
+
+        // SerwisGT > "Faktura VAT" do zaznaczonego zlecenia w trybie Subiekt GT: Subiekt zapisuje FS z numerem i pozycjami zlecenia,
+        // a lista zleceń pokazuje jej numer
+        [Fact]
+        public void FakturaSubiektaZeZleceniaWidocznaNaLiscieZlecen()
+        {
+            string zlId = ZlecenieSubiekta();
+            string dokument = WystawZeZlecenia(zlId, "ribbonButton33");
+            var dok = ProgramFixture.Zapytanie("select dok_Id, dok_NrPelny, dok_PlatnikId, dok_WartBrutto from dok__Dokument where dok_Podtytul='Zlecenie: " + zlId + "'");
+            Assert.Equal(1, dok.Rows.Count);
+            Assert.Matches(@"^FS \d+/" + DateTime.Today.Year + "$", dok.Rows[0]["dok_NrPelny"].ToString());
+            Assert.Equal(zlId, dok.Rows[0]["dok_PlatnikId"].ToString());
+            Assert.Equal(271.40m, Convert.ToDecimal(dok.Rows[0]["dok_WartBrutto"]));
+            Assert.Equal(2, ProgramFixture.Zapytanie("select ob_Id from dok_Pozycja where ob_DokHanId=" + dok.Rows[0]["dok_Id"]).Rows.Count);
+            var zl = ProgramFixture.Zapytanie("select zl_dokid, zl_doknrpelny from zenvodor_wyp_SerZlecenia where zl_id=" + zlId);
+            Assert.Equal(dok.Rows[0]["dok_Id"].ToString(), zl.Rows[0]["zl_dokid"].ToString());
+            Assert.Equal(dok.Rows[0]["dok_NrPelny"].ToString(), zl.Rows[0]["zl_doknrpelny"].ToString());
+            Assert.Equal(dok.Rows[0]["dok_NrPelny"].ToString(), dokument);
+        }
+
+        // SerwisGT > "Paragon" przy rodzaju paragonów z pierwszego startu: Subiekt zapisuje zwykły paragon PA
+        [Fact]
+        public void ParagonSubiektaZeZleceniaPoPierwszymStarcie()
+        {
+            string zlId = ZlecenieSubiekta();
+            ProgramFixture.Ustaw("SubiektParagony", ProgramFixture.Domyslne("SubiektParagony"));
+            Assert.Matches(@"^PA \d+/" + DateTime.Today.Year + "$", WystawZeZlecenia(zlId, "ribbonButton34"));
         }
     }
 }

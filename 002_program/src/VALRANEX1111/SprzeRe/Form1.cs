@@ -200,8 +200,8 @@ namespace Program
             #endregion loadVariables
             #region inserVariables
             chNavireo.Checked = Properties.Settings.Default.programWspolpracaNavireo;
-            cbMagazyn.Text = Properties.Settings.Default.SubiektMagazyn;
-            cbOdzial.Text = Properties.Settings.Default.SubiektOddzial;
+            cbMagazyn.Text = Properties.Settings.Default.SubiektMagazynSymbol;
+            cbOdzial.Text = Properties.Settings.Default.SubiektOdzialSymbol;
             textMiejsceWystDok.Text = Properties.Settings.Default.SubiektMiejsceWystawianiaDokumentow;
             textSymbolZlec.Text = Properties.Settings.Default.ProgramSymbolZlec;
             chSubiektUruchamianie.Checked = Properties.Settings.Default.SubiektUruchamianie;
