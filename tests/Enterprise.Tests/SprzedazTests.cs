@@ -259,22 +259,24 @@ namespace Enterprise.Tests
             Assert.Contains(komunikaty, k => k.StartsWith("Brak magazynu"));
         }
 
-        // zlecenie w trybie Subiekt GT: klient i towar Subiekta (23 %, 123 zł) x2 z rabatem 10 % i usługa jednorazowa 50 zł (23 %)
+        // zlecenie w trybie Subiekt GT, najnowsze na liście (numer jak nadaje program: data i czas): klient i towar Subiekta (23 %, 123 zł) x2
+        // z rabatem 10 % i usługa jednorazowa 50 zł (23 %)
         static string ZlecenieSubiekta()
         {
             TabeleSubiekta();
             int id = 800000 + System.Threading.Interlocked.Increment(ref licznik);
+            string zlId = DateTime.Now.ToString("yyMMddHHmmssfff");
             ProgramFixture.Wykonaj("insert into kh__Kontrahent (kh_Id, kh_Symbol, kh_Nazwa, kh_NazwaPelna, kh_NIP, kh_Telefon, kh_EMail, kh_Zablokowany) values ("
                 + id + ", 'GT" + id + "', 'Klient GT " + id + "', 'Klient GT " + id + " sp. z o.o.', '', '', '', 0)");
             ProgramFixture.Wykonaj("insert into adr__Ewid (adr_Id, adr_IdObiektu, adr_TypAdresu, adr_Nazwa, adr_NazwaPelna, adr_Ulica, adr_NrDomu, adr_NrLokalu, adr_Kod, adr_Miejscowosc, adr_NIP, adr_Telefon) values ("
                 + id + ", " + id + ", 1, 'Klient GT " + id + "', 'Klient GT " + id + " sp. z o.o.', 'Polna', '1', '', '00-001', 'Warszawa', '', '')");
             ProgramFixture.Wykonaj("insert into tw__Towar (tw_Id, tw_Symbol, tw_Nazwa, tw_Opis, tw_Rodzaj, tw_IdVatSp, tw_JednMiary) values (" + id + ", 'TW" + id + "', 'Olej " + id + "', '', 1, 100001, 'szt.')");
             ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_nr, zl_nrpelny, zl_khid, zl_status, zl_rodzaj, zl_podtyp, zl_program, zl_przeznaczenie, zl_dataOtwarcia, zl_dataZamkniecia, zl_dokid, zl_doknrpelny, zl_uwagi, zl_przebieg, zl_Rezerwacja) values ("
-                + id + ", 1, 'ZL " + id + "', " + id + ", 11, 11, 11, 'SerwisGT', 'Samochody', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '', '', '', '', '')");
+                + zlId + ", 1, 'ZL " + id + "', " + id + ", 11, 11, 11, 'SerwisGT', 'Samochody', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '', '', '', '', '')");
             ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZleceniaPozycje (zlp_id, zlp_zlid, zlp_lp, zlp_rodzaj, zlp_twid, zlp_Nazwa, zlp_Opis, zlp_ilosc, zlp_cenaBrutto, zlp_rabat, zlp_vatid, zlp_mechanik) values ("
-                + id + "1, " + id + ", 1, 'T', " + id + ", 'Olej " + id + "', '', 2, 123, 10, 100001, ''), ("
-                + id + "2, " + id + ", 2, 'J', 0, 'Wymiana oleju', '', 1, 50, 0, 100001, '')");
-            return id.ToString();
+                + zlId + "1, " + zlId + ", 1, 'T', " + id + ", 'Olej " + id + "', '', 2, 123, 10, 100001, ''), ("
+                + zlId + "2, " + zlId + ", 2, 'J', 0, 'Wymiana oleju', '', 1, 50, 0, 100001, '')");
+            return zlId;
         }
 
         // przycisk SerwisGT `przycisk` przy zaznaczonym zleceniu w trybie Subiekt GT; zwraca numer dokumentu, który potem pokazuje lista zleceń
@@ -283,7 +285,8 @@ namespace Enterprise.Tests
             ProgramFixture.Ustaw("programWybrany", "SerwisGT");
             ProgramFixture.Ustaw("programWybranyPrzeznaczenie", "Samochody");
             string dokument = null;
-            var komunikaty = WTrybieSubiekta("MAG", () =>
+            // lista zleceń okna głównego z wyczyszczonymi filtrami, zaznaczone zlecenie
+            Func<Program.Form1> lista = () =>
             {
                 var f = new Program.Form1();
                 typeof(Program.Form1).GetField("polacz", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, ProgramFixture.Polaczenie);
@@ -291,8 +294,14 @@ namespace Enterprise.Tests
                 ProgramFixture.Klik(f, "btSzukajZlecCzysc");
                 foreach (string n in new[] { "dtZlecOd", "dtZlecDo" }) { IntPtr uchwyt = ProgramFixture.Pole<DateTimePicker>(f, n).Handle; }
                 ProgramFixture.Wywolaj(f, "TabelaSerwisZlecenia", zlId);
+                return f;
+            };
+            var komunikaty = WTrybieSubiekta("MAG", () =>
+            {
+                var f = lista();
                 ProgramFixture.Klik(f, przycisk);
-                ProgramFixture.Wywolaj(f, "TabelaSerwisZlecenia", zlId);
+                f.Dispose();
+                f = lista();
                 dokument = ProgramFixture.Pole<DataGridView>(f, "dgvSerwisGt").CurrentRow.Cells["Dokument"].Value.ToString();
                 f.Dispose();
             }, f => f is Program.WystawianieDokumentow);
@@ -310,10 +319,10 @@ namespace Enterprise.Tests
             var dok = ProgramFixture.Zapytanie("select dok_Id, dok_NrPelny, dok_PlatnikId, dok_WartBrutto from dok__Dokument where dok_Podtytul='Zlecenie: " + zlId + "'");
             Assert.Equal(1, dok.Rows.Count);
             Assert.Matches(@"^FS \d+/" + DateTime.Today.Year + "$", dok.Rows[0]["dok_NrPelny"].ToString());
-            Assert.Equal(zlId, dok.Rows[0]["dok_PlatnikId"].ToString());
             Assert.Equal(271.40m, Convert.ToDecimal(dok.Rows[0]["dok_WartBrutto"]));
             Assert.Equal(2, ProgramFixture.Zapytanie("select ob_Id from dok_Pozycja where ob_DokHanId=" + dok.Rows[0]["dok_Id"]).Rows.Count);
-            var zl = ProgramFixture.Zapytanie("select zl_dokid, zl_doknrpelny from zenvodor_wyp_SerZlecenia where zl_id=" + zlId);
+            var zl = ProgramFixture.Zapytanie("select zl_khid, zl_dokid, zl_doknrpelny from zenvodor_wyp_SerZlecenia where zl_id=" + zlId);
+            Assert.Equal(zl.Rows[0]["zl_khid"].ToString(), dok.Rows[0]["dok_PlatnikId"].ToString());
             Assert.Equal(dok.Rows[0]["dok_Id"].ToString(), zl.Rows[0]["zl_dokid"].ToString());
             Assert.Equal(dok.Rows[0]["dok_NrPelny"].ToString(), zl.Rows[0]["zl_doknrpelny"].ToString());
             Assert.Equal(dok.Rows[0]["dok_NrPelny"].ToString(), dokument);
