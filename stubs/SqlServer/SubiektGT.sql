@@ -186,6 +186,10 @@ INSERT INTO [dbo].[sl_StawkaVAT] ([vat_Id], [vat_Nazwa], [vat_Stawka], [vat_Symb
 (100004, N'0%', 0, N'0', 1, 4),
 (100005, N'zw.', 0, N'zw', 1, 5)
 
+-- the own firm's address as a first start of Subiekt GT leaves it: no NIP (the licence check stays in demo)
+INSERT INTO [dbo].[adr__Ewid] ([adr_Id], [adr_IdObiektu], [adr_TypAdresu], [adr_Nazwa], [adr_NazwaPelna], [adr_Adres], [adr_Ulica], [adr_NrDomu], [adr_NrLokalu], [adr_Kod], [adr_Miejscowosc], [adr_NIP], [adr_Telefon])
+VALUES (1, 1, 8, N'', N'', N'', N'', N'', N'', N'', N'', N'', N'')
+
 INSERT INTO [dbo].[sl_Magazyn] ([mag_Id], [mag_Symbol], [mag_Nazwa]) VALUES (1, N'MAG', N'Magazyn główny')
 
 INSERT INTO [dbo].[tw_Parametr] ([twp_Id], [twp_Nazwa1], [twp_Nazwa2], [twp_Nazwa3], [twp_Nazwa4], [twp_Nazwa5], [twp_Nazwa6], [twp_Nazwa7], [twp_Nazwa8],

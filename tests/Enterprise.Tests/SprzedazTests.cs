@@ -244,6 +244,26 @@ namespace Enterprise.Tests
             }
         }
 
+        // start w trybie Subiekt GT: sprawdzenie licencji czyta własną firmę Subiekta (bez NIP po pierwszym starcie Subiekta), program działa jako demo bez błędu
+        [Fact]
+        public void StartWTrybieSubiektaDzialaJakoDemo()
+        {
+            string tytul = null;
+            Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Subiekt GT lub Rewizor GT");
+            try
+            {
+                var komunikaty = WTrybieSubiekta("MAG", () =>
+                {
+                    var form = ProgramFixture.Pokaz(new Program.Form1());
+                    tytul = form.Text;
+                    form.Close();
+                }, ProgramFixture.Obsluz<Program.logowanie>(okno => ProgramFixture.Klik(okno, "btZaloguj")));
+                Assert.DoesNotContain(komunikaty, k => k.StartsWith("Błąd"));
+            }
+            finally { Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Tryb samodzielny ValraNex"); }
+            Assert.Contains(" - DEMO", tytul);
+        }
+
         // handing a service order to Subiekt GT stops with the program's message when the chosen warehouse is not in Subiekt
         [Fact]
         public void WystawienieDoSubiektaBezMagazynuZatrzymane()
