@@ -1732,7 +1732,7 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("skok: 24 godz.")]
         public string oknoWypozyczalniaCzynneSkok {
             get {
                 return ((string)(this["oknoWypozyczalniaCzynneSkok"]));
@@ -2812,7 +2812,7 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("MAG")]
         public string ProgramSymbolZlec {
             get {
                 return ((string)(this["ProgramSymbolZlec"]));
@@ -3772,7 +3772,7 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Linia czasu")]
         public string tabelaRezerwacjeTypListaWidok {
             get {
                 return ((string)(this["tabelaRezerwacjeTypListaWidok"]));

@@ -531,6 +531,9 @@ namespace SqlServerStandIn
                             if (style == "1") return P("left(format(" + val + ", 2, 'en_US'), " + len + ")");
                             if (style == "2") return P("left(cast(round(" + val + ", 4) as char), " + len + ")");
                         }
+                        // a string in SQL Server's unseparated form (yyyyMMdd HH:mm[:ss]), read whatever the style, which MariaDB's cast leaves NULL
+                        if (type == "datetime" && KindOf(a[1]) == Kind.Str)
+                            return P("ifnull(cast(" + val + " as datetime), str_to_date(" + val + ", '%Y%m%d %H:%i:%s'))");
                         return P("cast(" + val + " as " + type + ")");
                     }
                 case "cast":

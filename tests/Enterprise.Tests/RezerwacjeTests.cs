@@ -156,7 +156,7 @@ namespace Enterprise.Tests
                 ProgramFixture.Wywolaj(form, "filtryRez"); // the list's filters and the list itself, as the tab fills them
                 ProgramFixture.Wywolaj(form, "tabela_rezerwacjeLista", "0");
                 foreach (DataGridViewRow w in dgv.Rows)
-                    lista.Add(w.Cells["poj_id"].Value + "|" + w.Cells["Klient"].Value + "|" + w.Cells["Rezerwacja"].Value);
+                    lista.Add(w.Cells["poj_id"].Value + "|" + w.Cells["Klient"].Value + "|" + w.Cells["Rezerwacja"].Value + "|" + (w.Cells["Wydanie"].Value as DateTime?)?.ToString("yyyyMMddHHmm"));
                 ProgramFixture.Ustaw("tabelaRezerwacjeTypLista", "Lista pojazdów"); // the vehicle view of the same tab (rWypListaValranex)
                 ProgramFixture.Wywolaj(form, "tabela_rezerwacjeLista", "0");
                 foreach (DataGridViewRow w in dgv.Rows)
@@ -185,6 +185,9 @@ namespace Enterprise.Tests
             Console.WriteLine(string.Join("\n", lista));
             Assert.Equal(1, ProgramFixture.Zapytanie("select rez_id from zenvodor_wyp__rezerwacje where rez_pojazd=91002 and rez_platnikid=91002").Rows.Count);
             Assert.Contains(lista, w => w.StartsWith("91002|Klient 91002 sp. z o.o.|"));
+            // the list's Wydanie column: the reservation's start as a date
+            string start = ProgramFixture.Zapytanie("select rez_start from zenvodor_wyp__rezerwacje where rez_pojazd=91002").Rows[0][0].ToString();
+            Assert.Contains(lista, w => w.StartsWith("91002|") && w.EndsWith("|" + start));
             Console.WriteLine(string.Join("\n", pojazdy));
             Assert.Contains("91002|WX91002", pojazdy);
         }
@@ -197,6 +200,13 @@ namespace Enterprise.Tests
             Wypozyczalnia();
             string rej = "WZ" + DateTime.Now.ToString("HHmmss");
             var znalezione = new List<string>();
+            // another price (7 days for 600) entered on the new card
+            var cena = ProgramFixture.Obsluz<Program.pojazdyAddCeny>(okno =>
+            {
+                okno.numericUpDown1.Value = 7;
+                okno.nrCenaBrutto.Value = 600;
+                ProgramFixture.Klik(okno, "btOK");
+            });
             var komunikaty = ProgramFixture.NaWatkuOkien(() =>
             {
                 Polski();
@@ -209,6 +219,7 @@ namespace Enterprise.Tests
                 lista.Close();
             }, f =>
             {
+                if (cena(f)) return true;
                 if (!(f is Program.pojazdyAdd)) return false;
                 var karta = (Program.pojazdyAdd)f;
                 if (karta.Tag != null) return true;
@@ -220,6 +231,7 @@ namespace Enterprise.Tests
                     karta.textMarka.Text = "Opel";
                     karta.textModel.Text = "Astra";
                     ProgramFixture.Pole<NumericUpDown>(karta, "nrCenaBrutto").Value = 150;
+                    ProgramFixture.Wywolaj(karta, "btInneCenyAdd_Click", null, null);
                     ProgramFixture.Wywolaj(karta, "bt_zapisz_Click", null, null);
                 }));
                 return true;
@@ -232,6 +244,10 @@ namespace Enterprise.Tests
             Assert.Equal("Astra", poj.Rows[0]["poj_model"].ToString());
             Assert.Equal(150m, Convert.ToDecimal(poj.Rows[0]["poj_cenabrutto"]));
             Assert.Equal("Samochody", poj.Rows[0]["poj_przeznaczenie"].ToString());
+            // a new card is no equipment (the reservation list and Widok dni leave equipment out) and keeps its other price
+            DataTable nowy = ProgramFixture.Zapytanie("select poj_aktywnyWyposazenie, pci_ilosc, pci_cenaB from zenvodor_wyp_pojazdy left join zenvodor_wyp_pojazdyCenaInna on pci_pojId=poj_id where poj_nrrej='" + rej + "'");
+            Assert.False(Convert.ToBoolean(nowy.Rows[0]["poj_aktywnyWyposazenie"]));
+            Assert.Equal("7|600", nowy.Rows[0]["pci_ilosc"] + "|" + Convert.ToDecimal(nowy.Rows[0]["pci_cenaB"]).ToString("0"));
         }
 
         // The vehicle's price for a longer rental (7 days: 600) is taken when the reservation reaches 7 days, and the card's
@@ -435,6 +451,120 @@ namespace Enterprise.Tests
             });
             Assert.Contains("Wypełnij pole", komunikaty);
             Assert.Equal(0, ProgramFixture.Zapytanie("select poj_id from zenvodor_wyp_pojazdy where poj_symbol='" + symbol + "'").Rows.Count);
+        }
+
+        // settings as a first start leaves them: their defaults
+        static void PierwszeUruchomienie(params string[] nazwy)
+        {
+            var ustawienia = (System.Configuration.ApplicationSettingsBase)typeof(Program.Form1).Assembly.GetType("Program.Properties.Settings").GetProperty("Default").GetValue(null);
+            foreach (string nazwa in nazwy)
+                ustawienia[nazwa] = new System.Configuration.SettingsPropertyValue(ustawienia.Properties[nazwa]).PropertyValue;
+        }
+
+        // the Wypożyczalnia tab of the started program, signed in; `praca` does there what the user does
+        static List<string> ZakladkaWypozyczalni(Action<Program.Form1> praca, Func<Form, bool> okno = null)
+        {
+            var zaloguj = ProgramFixture.Obsluz<Program.logowanie>(l => ProgramFixture.Klik(l, "btZaloguj"));
+            return ProgramFixture.NaWatkuOkien(() =>
+            {
+                var form = ProgramFixture.Pokaz(new Program.Form1());
+                var ribbon = ProgramFixture.Pole<Ribbon>(form, "ribbon1");
+                ribbon.ActiveTab = ribbon.Tabs.Cast<RibbonTab>().First(t => t.Text == "Wypożyczalnia");
+                Application.DoEvents();
+                praca(form);
+                form.Close();
+            }, f => zaloguj(f) || (okno != null && okno(f)));
+        }
+
+        // "Generuj umowę" for a reservation chosen in the list, saved with the branch symbol a first start leaves: the
+        // contract is written and the list shows it
+        [Fact]
+        public void UmowaGenerowanaDlaRezerwacjiPoPierwszymUruchomieniu()
+        {
+            Wypozyczalnia();
+            PierwszeUruchomienie("ProgramSymbolZlec");
+            PojazdIKlient(91012);
+            OknoRezerwacji(true, "91012", r =>
+            {
+                ProgramFixture.Wywolaj(r, "btOdbiorca_Click", null, null);
+                Daty(r, DateTime.Today.AddDays(50), 2);
+            }, f => WybierzKlienta(f, 91012));
+            string rezId = ProgramFixture.Zapytanie("select rez_id from zenvodor_wyp__rezerwacje where rez_pojazd=91012").Rows[0][0].ToString();
+            string naLiscie = null;
+            ZakladkaWypozyczalni(form =>
+            {
+                var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvZleceniaLista");
+                ProgramFixture.Pole<TextBox>(form, "textSymbolKH").Text = "Klient 91012"; // the list searched for the client
+                ProgramFixture.Wywolaj(form, "tabela_rezerwacjeLista", "0");
+                dgv.CurrentCell = ProgramFixture.Wiersz(dgv, "rez_id", rezId).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                ProgramFixture.Klik(form, "ribbonButton172");
+                ProgramFixture.Wywolaj(form, "tabela_rezerwacjeLista", "0");
+                naLiscie = Convert.ToString(ProgramFixture.Wiersz(dgv, "rez_id", rezId).Cells["Umowa"].Value);
+            }, ProgramFixture.Obsluz<Program.Umowa>(u => ProgramFixture.Klik(u, "btZapisz")));
+            DataTable umo = ProgramFixture.Zapytanie("select umo_nrpelny from zenvodor_wyp_umowy where umo_idRez=" + rezId);
+            Assert.Equal(1, umo.Rows.Count);
+            Assert.Equal(umo.Rows[0][0].ToString(), naLiscie);
+        }
+
+        // "Widok dni" as a first start leaves its view, searched for Od-Do: the calendar's time line over that range, in
+        // days, holds a reservation of the range; Od stands before Do
+        [Fact]
+        public void WidokDniPokazujeRezerwacjeZZakresu()
+        {
+            Wypozyczalnia();
+            PierwszeUruchomienie("tabelaRezerwacjeTypListaWidok", "oknoWypozyczalniaCzynneSkok");
+            PojazdIKlient(91013);
+            DateTime od = DateTime.Today.AddDays(5);
+            ProgramFixture.Wykonaj("delete from zenvodor_wyp__rezerwacje where rez_id=91013; insert into zenvodor_wyp__rezerwacje (rez_id, rez_nr, rez_idOjca, rez_pojazd, rez_platnikid, rez_status, rez_rodzaj, rez_del, rez_start, rez_stop, rez_stopOdbior)"
+                + " values (91013, 91013, 0, 91013, 91013, 11, 11, 0, " + od.ToString("yyyyMMdd") + "0900, " + od.AddDays(2).ToString("yyyyMMdd") + "0900, " + od.AddDays(2).ToString("yyyyMMdd") + "0900)");
+            string widok = null, rezerwacja = null;
+            bool odPrzedDo = false;
+            ZakladkaWypozyczalni(form =>
+            {
+                ProgramFixture.Klik(form, "ribbonButton174");
+                var dtOd = ProgramFixture.Pole<DateTimePicker>(form, "dtRezOd");
+                var dtDo = ProgramFixture.Pole<DateTimePicker>(form, "dtRezDo");
+                dtOd.Value = DateTime.Today.AddDays(1);
+                dtDo.Value = DateTime.Today.AddDays(20);
+                ProgramFixture.Klik(form, "btSzukaj");
+                var cal = ProgramFixture.Pole<DevComponents.DotNetBar.Schedule.CalendarView>(form, "calendarView1");
+                widok = cal.SelectedView + "|" + cal.TimeLinePeriod + "|" + cal.TimeLineViewStartDate.ToString("yyyyMMdd") + "-" + cal.TimeLineViewEndDate.ToString("yyyyMMdd");
+                var a = cal.CalendarModel.Appointments.FirstOrDefault(x => x.OwnerKey.EndsWith("*[91013]"));
+                if (a != null) rezerwacja = a.StartTime.ToString("yyyyMMdd");
+                odPrzedDo = dtOd.Parent.Controls.GetChildIndex(dtOd) < dtDo.Parent.Controls.GetChildIndex(dtDo);
+                ProgramFixture.Ustaw("tabelaRezerwacjeTypLista", "Lista rezerwacji");
+            });
+            Assert.Equal("TimeLine|Days|" + DateTime.Today.AddDays(1).ToString("yyyyMMdd") + "-" + DateTime.Today.AddDays(20).ToString("yyyyMMdd"), widok);
+            Assert.Equal(od.ToString("yyyyMMdd"), rezerwacja);
+            Assert.True(odPrzedDo);
+        }
+
+        // "Powiel rezerwację": the copy, opened as the tab opens it, starts at the original's return for the original's
+        // period, and Zapisz saves it
+        [Fact]
+        public void PowielonaRezerwacjaZaczynaSieOdZwrotuNaOkresOryginalu()
+        {
+            Wypozyczalnia();
+            PojazdIKlient(91014);
+            DateTime od = DateTime.Today.AddDays(60);
+            OknoRezerwacji(true, "91014", r =>
+            {
+                ProgramFixture.Wywolaj(r, "btOdbiorca_Click", null, null);
+                Daty(r, od, 2);
+            }, f => WybierzKlienta(f, 91014));
+            string nr = ProgramFixture.Zapytanie("select rez_nr from zenvodor_wyp__rezerwacje where rez_pojazd=91014").Rows[0][0].ToString();
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                Polski();
+                var r = ProgramFixture.Pokaz(new Program.Rezerwacja { dodawanie = false, rez_nr = nr, powiel = true });
+                ProgramFixture.Wywolaj(r, "btZapisz_Click", null, null);
+                r.Close();
+            });
+            Console.WriteLine(string.Join("\n", komunikaty));
+            var terminy = ProgramFixture.Zapytanie("select rez_start, rez_stopOdbior from zenvodor_wyp__rezerwacje where rez_pojazd=91014 order by rez_start")
+                .Rows.Cast<DataRow>().Select(w => w[0] + "-" + w[1]);
+            Func<int, string> dzien = d => od.AddDays(d).ToString("yyyyMMdd") + "0900";
+            Assert.Equal(new[] { dzien(0) + "-" + dzien(2), dzien(2) + "-" + dzien(4) }, terminy);
         }
     }
 }

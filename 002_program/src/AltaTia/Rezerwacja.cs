@@ -640,8 +640,12 @@ namespace Program
                     lbZlecNrPelny.Text = lbZlecNrPelny.Text.Replace("(AUTO)", lbZlecenie.Text + "/" + textSymbolZlec.Text + "/" + lbMc.Text + "/" + lbRok.Text);
                     dgvNaglowek.DataSource = null;
                     int dni = (int)nrDni.Value;
+                    TimeSpan okres = naDate(dataGodzina(dtRezDo, dtKalDoG)) - naDate(dataGodzina(dtRezOd, dtKalOdG));
                     dtRezOd.Value = dtRezOdbior.Value;
                     dtKalOdG.Text = dtKalDoGOdbior.Text;
+                    DateTime zwrot = naDate(dataGodzina(dtRezOd, dtKalOdG)) + okres; // kopia od zwrotu oryginału na jego okres
+                    dtRezDo.Value = zwrot.Date;
+                    dtKalDoG.Text = zwrot.ToString("HH.mm");
                     nrDni.Value = dni;
                     chInnaDataOdbioru.Checked = false;
 

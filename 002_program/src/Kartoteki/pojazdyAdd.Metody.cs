@@ -143,7 +143,6 @@ namespace Program
             {
                 this.Text = "Dodaj";
                 chAktywny.Checked = true;
-                chAktywnyWyposazenie.Checked = true;
                 dtGwarancja.Value = dtNabycia.Value.AddYears(2).AddDays(-1);
                 if (textKhId.Text == "") textKhId.Text = "0";
                 if (chGenerujSymbolPojazd.Checked && textSymbol.Text == "") laSymbolGeneruj_Click(null, null);

@@ -260,8 +260,9 @@ namespace Program
 
                                  SqlCommand myCommand = new SqlCommand(Nactive2, conn);
                                                  myCommand.ExecuteNonQuery();
+                                    id_pojazdu = new SqlCommand("select max(poj_id) from zenvodor_wyp_pojazdy", conn).ExecuteScalar().ToString();
                                 }
-                                else
+                                // a new card too: its other prices and own fields are written under its id as for a card opened again
                                 {
                                     //update
                            

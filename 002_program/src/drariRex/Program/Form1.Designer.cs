@@ -2310,6 +2310,7 @@ namespace Program
             this.button4.AutoSize = true;
             this.calendarView1.Name = "calendarView1";
             this.calendarView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.calendarView1.SelectedView = DevComponents.DotNetBar.Schedule.eCalendarView.TimeLine;
             this.cbCeny.Name = "cbCeny";
             this.cbCeny.Width = 150;
             this.cbLewaOptyk.Name = "cbLewaOptyk";
@@ -3435,8 +3436,8 @@ namespace Program
             this.flowRezerwacjeFiltry.Controls.Add(this.chWypSkokMiesiaca);
             this.flowRezerwacjeFiltry.Controls.Add(this.chWypWyposazenie);
             this.flowRezerwacjeFiltry.Controls.Add(this.cmdNew1);
-            this.flowRezerwacjeFiltry.Controls.Add(this.dtRezDo);
             this.flowRezerwacjeFiltry.Controls.Add(this.dtRezOd);
+            this.flowRezerwacjeFiltry.Controls.Add(this.dtRezDo);
             this.flowRezerwacjeFiltry.Controls.Add(this.dtWypGodzOd);
             this.flowRezerwacjeFiltry.Controls.Add(this.laPojZl);
             this.flowRezerwacjeFiltry.Controls.Add(this.laWypGodzOd);
