@@ -1581,6 +1581,7 @@ namespace Program
             this.dgvNaglowek.Location = new System.Drawing.Point(0, 0);
             this.dgvNaglowek.Name = "dgvNaglowek";
             this.dgvNaglowek.Size = new System.Drawing.Size(290, 60);
+            this.dgvNaglowekWyposazenie.AllowUserToAddRows = false;
             this.dgvNaglowekWyposazenie.Location = new System.Drawing.Point(0, 60);
             this.dgvNaglowekWyposazenie.Name = "dgvNaglowekWyposazenie";
             this.dgvNaglowekWyposazenie.Size = new System.Drawing.Size(290, 50);

@@ -539,6 +539,47 @@ namespace Enterprise.Tests
             Assert.True(odPrzedDo);
         }
 
+        // "Rozlicz umowę" for a contract whose reservation holds meter readings over the limit and used fuel: its invoice (FV in
+        // the Umowy window) bills the days, the extra kilometres and the fuel
+        [Fact]
+        public void RozliczenieUmowyFakturaZNadlimitemIPaliwem()
+        {
+            Wypozyczalnia();
+            PojazdIKlient(91015);
+            OknoRezerwacji(true, "91015", r =>
+            {
+                ProgramFixture.Wywolaj(r, "btOdbiorca_Click", null, null);
+                Daty(r, DateTime.Today.AddDays(70), 2);
+                ProgramFixture.Pole<NumericUpDown>(r, "nrPojPrzebiegStart").Value = 1000;
+                ProgramFixture.Pole<NumericUpDown>(r, "nrPojPrzebiegStop").Value = 1500;
+                ProgramFixture.Pole<NumericUpDown>(r, "nrLimitDzienny").Value = 100;
+                ProgramFixture.Pole<NumericUpDown>(r, "nrLimitCenaBrutto").Value = 2;
+                ProgramFixture.Pole<NumericUpDown>(r, "nrPaliwoZuzyte").Value = 10;
+                ProgramFixture.Pole<NumericUpDown>(r, "nrPaliwoCena").Value = 7;
+            }, f => WybierzKlienta(f, 91015));
+            string rezId = ProgramFixture.Zapytanie("select rez_id from zenvodor_wyp__rezerwacje where rez_pojazd=91015").Rows[0][0].ToString();
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                Polski();
+                // the contract as Generuj umowę writes it, then the contracts of the reservation as Rozlicz umowę opens them
+                var u = new Program.Umowa { dodawanie = true };
+                u.lbRodzajUmowy.Text = "Doba";
+                u.lbZlecNrPelny.Text = "Rezerwacja nr: " + rezId;
+                u.textIdRezerwacja.Text = rezId;
+                u.textKhId.Text = "91015";
+                ProgramFixture.Pokaz(u);
+                ProgramFixture.Klik(u, "btZapisz");
+                var umowy = ProgramFixture.Pokaz(new Program.Umowy { tryb = "umowy", rezerwacjaId = rezId });
+                umowy.dgvUmowy.CurrentCell = umowy.dgvUmowy.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                ProgramFixture.Klik(umowy, "tbtWypiszFV");
+                umowy.Close();
+            }, ProgramFixture.Obsluz<Program.fv>(fv => ProgramFixture.Klik(fv, "btZapisz")));
+            var pozycje = ProgramFixture.Zapytanie("select dokp_nazwa, dokp_ilosc, dokp_cenaBruttoPo from zenvodor_wyp_dokumentyPozycje where dokp_dokid ="
+                + " (select umof_idfv from zenvodor_wyp_umowyFv inner join zenvodor_wyp_umowy on umof_idumo=umo_id where umo_idRez=" + rezId + ") order by dokp_lp")
+                .Rows.Cast<DataRow>().Select(w => w[0] + "|" + Convert.ToDecimal(w[1]).ToString("0") + "|" + Convert.ToDecimal(w[2]).ToString("0"));
+            Assert.Equal(new[] { "Wynajem WX91015 Skoda Fabia|2|123", "Nadlimit licznika|300|2", "Paliwo zużyte|10|7" }, pozycje);
+        }
+
         // "Powiel rezerwację": the copy, opened as the tab opens it, starts at the original's return for the original's
         // period, and Zapisz saves it
         [Fact]
