@@ -185,7 +185,7 @@ namespace Enterprise.Tests
             Console.WriteLine(string.Join("\n", lista));
             Assert.Equal(1, ProgramFixture.Zapytanie("select rez_id from zenvodor_wyp__rezerwacje where rez_pojazd=91002 and rez_platnikid=91002").Rows.Count);
             Assert.Contains(lista, w => w.StartsWith("91002|Klient 91002 sp. z o.o.|"));
-            // the list's Wydanie column: the reservation's start as a date
+            // kolumna Wydanie listy: początek rezerwacji jako data
             string start = ProgramFixture.Zapytanie("select rez_start from zenvodor_wyp__rezerwacje where rez_pojazd=91002").Rows[0][0].ToString();
             Assert.Contains(lista, w => w.StartsWith("91002|") && w.EndsWith("|" + start));
             Console.WriteLine(string.Join("\n", pojazdy));
@@ -200,7 +200,7 @@ namespace Enterprise.Tests
             Wypozyczalnia();
             string rej = "WZ" + DateTime.Now.ToString("HHmmss");
             var znalezione = new List<string>();
-            // another price (7 days for 600) entered on the new card
+            // inna cena (7 dób za 600) wpisana na nowej karcie
             var cena = ProgramFixture.Obsluz<Program.pojazdyAddCeny>(okno =>
             {
                 okno.numericUpDown1.Value = 7;
@@ -244,7 +244,7 @@ namespace Enterprise.Tests
             Assert.Equal("Astra", poj.Rows[0]["poj_model"].ToString());
             Assert.Equal(150m, Convert.ToDecimal(poj.Rows[0]["poj_cenabrutto"]));
             Assert.Equal("Samochody", poj.Rows[0]["poj_przeznaczenie"].ToString());
-            // a new card is no equipment (the reservation list and Widok dni leave equipment out) and keeps its other price
+            // nowa karta nie jest wyposażeniem (lista rezerwacji i Widok dni pomijają wyposażenie) i zachowuje inną cenę
             DataTable nowy = ProgramFixture.Zapytanie("select poj_aktywnyWyposazenie, pci_ilosc, pci_cenaB from zenvodor_wyp_pojazdy left join zenvodor_wyp_pojazdyCenaInna on pci_pojId=poj_id where poj_nrrej='" + rej + "'");
             Assert.False(Convert.ToBoolean(nowy.Rows[0]["poj_aktywnyWyposazenie"]));
             Assert.Equal("7|600", nowy.Rows[0]["pci_ilosc"] + "|" + Convert.ToDecimal(nowy.Rows[0]["pci_cenaB"]).ToString("0"));
@@ -453,7 +453,7 @@ namespace Enterprise.Tests
             Assert.Equal(0, ProgramFixture.Zapytanie("select poj_id from zenvodor_wyp_pojazdy where poj_symbol='" + symbol + "'").Rows.Count);
         }
 
-        // settings as a first start leaves them: their defaults
+        // ustawienia jak po pierwszym uruchomieniu: ich wartości domyślne
         static void PierwszeUruchomienie(params string[] nazwy)
         {
             var ustawienia = (System.Configuration.ApplicationSettingsBase)typeof(Program.Form1).Assembly.GetType("Program.Properties.Settings").GetProperty("Default").GetValue(null);
@@ -461,7 +461,7 @@ namespace Enterprise.Tests
                 ustawienia[nazwa] = new System.Configuration.SettingsPropertyValue(ustawienia.Properties[nazwa]).PropertyValue;
         }
 
-        // the Wypożyczalnia tab of the started program, signed in; `praca` does there what the user does
+        // zakładka Wypożyczalnia uruchomionego programu po zalogowaniu; `praca` robi tam to, co użytkownik
         static List<string> ZakladkaWypozyczalni(Action<Program.Form1> praca, Func<Form, bool> okno = null)
         {
             var zaloguj = ProgramFixture.Obsluz<Program.logowanie>(l => ProgramFixture.Klik(l, "btZaloguj"));
@@ -476,8 +476,8 @@ namespace Enterprise.Tests
             }, f => zaloguj(f) || (okno != null && okno(f)));
         }
 
-        // "Generuj umowę" for a reservation chosen in the list, saved with the branch symbol a first start leaves: the
-        // contract is written and the list shows it
+        // "Generuj umowę" dla rezerwacji wybranej na liście, zapisanej z symbolem oddziału z pierwszego uruchomienia: umowa
+        // zapisana i widoczna na liście
         [Fact]
         public void UmowaGenerowanaDlaRezerwacjiPoPierwszymUruchomieniu()
         {
@@ -494,7 +494,7 @@ namespace Enterprise.Tests
             ZakladkaWypozyczalni(form =>
             {
                 var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvZleceniaLista");
-                ProgramFixture.Pole<TextBox>(form, "textSymbolKH").Text = "Klient 91012"; // the list searched for the client
+                ProgramFixture.Pole<TextBox>(form, "textSymbolKH").Text = "Klient 91012"; // lista zawężona do klienta
                 ProgramFixture.Wywolaj(form, "tabela_rezerwacjeLista", "0");
                 dgv.CurrentCell = ProgramFixture.Wiersz(dgv, "rez_id", rezId).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 ProgramFixture.Klik(form, "ribbonButton172");
@@ -506,8 +506,8 @@ namespace Enterprise.Tests
             Assert.Equal(umo.Rows[0][0].ToString(), naLiscie);
         }
 
-        // "Widok dni" as a first start leaves its view, searched for Od-Do: the calendar's time line over that range, in
-        // days, holds a reservation of the range; Od stands before Do
+        // "Widok dni" z widokiem z pierwszego uruchomienia, szukany dla Od-Do: linia czasu kalendarza w dniach na ten zakres
+        // zawiera rezerwację z zakresu; Od stoi przed Do
         [Fact]
         public void WidokDniPokazujeRezerwacjeZZakresu()
         {
@@ -539,8 +539,8 @@ namespace Enterprise.Tests
             Assert.True(odPrzedDo);
         }
 
-        // "Rozlicz umowę" for a contract whose reservation holds meter readings over the limit and used fuel: its invoice (FV in
-        // the Umowy window) bills the days, the extra kilometres and the fuel
+        // "Rozlicz umowę" dla umowy, której rezerwacja ma przebieg ponad limit i zużyte paliwo: faktura (FV w oknie Umowy)
+        // obejmuje doby, nadlimit kilometrów i paliwo
         [Fact]
         public void RozliczenieUmowyFakturaZNadlimitemIPaliwem()
         {
@@ -561,7 +561,7 @@ namespace Enterprise.Tests
             ProgramFixture.NaWatkuOkien(() =>
             {
                 Polski();
-                // the contract as Generuj umowę writes it, then the contracts of the reservation as Rozlicz umowę opens them
+                // umowa jak zapisuje ją Generuj umowę, potem umowy rezerwacji jak otwiera je Rozlicz umowę
                 var u = new Program.Umowa { dodawanie = true };
                 u.lbRodzajUmowy.Text = "Doba";
                 u.lbZlecNrPelny.Text = "Rezerwacja nr: " + rezId;
@@ -580,8 +580,8 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "Wynajem WX91015 Skoda Fabia|2|123", "Nadlimit licznika|300|2", "Paliwo zużyte|10|7" }, pozycje);
         }
 
-        // "Powiel rezerwację": the copy, opened as the tab opens it, starts at the original's return for the original's
-        // period, and Zapisz saves it
+        // "Powiel rezerwację": kopia otwarta jak otwiera ją zakładka zaczyna się od zwrotu oryginału na jego okres i Zapisz
+        // ją zapisuje
         [Fact]
         public void PowielonaRezerwacjaZaczynaSieOdZwrotuNaOkresOryginalu()
         {

@@ -262,7 +262,7 @@ namespace Program
                                                  myCommand.ExecuteNonQuery();
                                     id_pojazdu = new SqlCommand("select max(poj_id) from zenvodor_wyp_pojazdy", conn).ExecuteScalar().ToString();
                                 }
-                                // a new card too: its other prices and own fields are written under its id as for a card opened again
+                                // nowa karta też: jej inne ceny i pola własne zapisywane pod jej id jak przy poprawie
                                 {
                                     //update
                            
