@@ -260,8 +260,9 @@ namespace Program
 
                                  SqlCommand myCommand = new SqlCommand(Nactive2, conn);
                                                  myCommand.ExecuteNonQuery();
+                                    id_pojazdu = new SqlCommand("select max(poj_id) from zenvodor_wyp_pojazdy", conn).ExecuteScalar().ToString();
                                 }
-                                else
+                                // nowa karta też: jej inne ceny i pola własne zapisywane pod jej id jak przy poprawie
                                 {
                                     //update
                            
