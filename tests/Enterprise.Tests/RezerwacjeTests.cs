@@ -521,7 +521,7 @@ namespace Enterprise.Tests
         }
 
         // "Widok dni" z widokiem z pierwszego uruchomienia, szukany dla Od-Do: linia czasu kalendarza w dniach na ten zakres
-        // zawiera rezerwację z zakresu; Od stoi przed Do
+        // zawiera rezerwację z zakresu; Od stoi przed Do; kalendarz, a po "Lista rezerwacji" lista, stoją na ekranie w panelu
         [Fact]
         public void WidokDniPokazujeRezerwacjeZZakresu()
         {
@@ -532,7 +532,8 @@ namespace Enterprise.Tests
             ProgramFixture.Wykonaj("delete from zenvodor_wyp__rezerwacje where rez_id=91013; insert into zenvodor_wyp__rezerwacje (rez_id, rez_nr, rez_idOjca, rez_pojazd, rez_platnikid, rez_status, rez_rodzaj, rez_del, rez_start, rez_stop, rez_stopOdbior)"
                 + " values (91013, 91013, 0, 91013, 91013, 11, 11, 0, " + od.ToString("yyyyMMdd") + "0900, " + od.AddDays(2).ToString("yyyyMMdd") + "0900, " + od.AddDays(2).ToString("yyyyMMdd") + "0900)");
             string widok = null, rezerwacja = null;
-            bool odPrzedDo = false;
+            bool odPrzedDo = false, kalendarzNaEkranie = false, listaNaEkranie = false;
+            Func<Control, bool> naEkranie = c => c.Visible && c.Width > 0 && c.Height > 0;
             ZakladkaWypozyczalni(form =>
             {
                 ProgramFixture.Klik(form, "ribbonButton174");
@@ -546,11 +547,15 @@ namespace Enterprise.Tests
                 var a = cal.CalendarModel.Appointments.FirstOrDefault(x => x.OwnerKey.EndsWith("*[91013]"));
                 if (a != null) rezerwacja = a.StartTime.ToString("yyyyMMdd");
                 odPrzedDo = dtOd.Parent.Controls.GetChildIndex(dtOd) < dtDo.Parent.Controls.GetChildIndex(dtDo);
-                ProgramFixture.Ustaw("tabelaRezerwacjeTypLista", "Lista rezerwacji");
+                kalendarzNaEkranie = naEkranie(cal);
+                ProgramFixture.Klik(form, "ribbonButton176"); // "Lista rezerwacji"
+                listaNaEkranie = naEkranie(ProgramFixture.Pole<DataGridView>(form, "dgvZleceniaLista")) && !cal.Visible;
             });
             Assert.Equal("TimeLine|Days|" + DateTime.Today.AddDays(1).ToString("yyyyMMdd") + "-" + DateTime.Today.AddDays(20).ToString("yyyyMMdd"), widok);
             Assert.Equal(od.ToString("yyyyMMdd"), rezerwacja);
             Assert.True(odPrzedDo);
+            Assert.True(kalendarzNaEkranie);
+            Assert.True(listaNaEkranie);
         }
 
         // "Rozlicz umowę" dla umowy, której rezerwacja ma przebieg ponad limit i zużyte paliwo: faktura (FV w oknie Umowy)

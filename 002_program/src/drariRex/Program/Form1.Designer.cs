@@ -375,6 +375,8 @@ namespace Program
             this.panelPowiadomienia = new System.Windows.Forms.Panel();
             this.panelRestoZENVODOR = new System.Windows.Forms.Panel();
             this.panelRezerwacje = new System.Windows.Forms.Panel();
+            this.panelRezerwacjeWidok = new System.Windows.Forms.Panel();
+            this.panelRezerwacjeDni = new System.Windows.Forms.Panel();
             this.panelSala1 = new System.Windows.Forms.Panel();
             this.panelSala1X = new System.Windows.Forms.Panel();
             this.panelSala1Y = new System.Windows.Forms.Panel();
@@ -2992,6 +2994,10 @@ namespace Program
             this.panelRezerwacje.Size = new System.Drawing.Size(200, 100);
             this.panelRezerwacje.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelRezerwacje.Visible = false;
+            this.panelRezerwacjeWidok.Name = "panelRezerwacjeWidok";
+            this.panelRezerwacjeWidok.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelRezerwacjeDni.Name = "panelRezerwacjeDni";
+            this.panelRezerwacjeDni.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelSala1.Name = "panelSala1";
             this.panelSala1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelSala1X.Name = "panelSala1X";
@@ -3680,9 +3686,11 @@ namespace Program
             this.flowRezerwacjeSzczegoly.Controls.Add(this.wypSzczWypId);
             this.flowRezerwacjeSzczegoly.Controls.Add(this.wypSzczWypPojId);
             this.flowRezerwacjeSzczegoly.Controls.Add(this.wypSzczWypRezSymbol);
-            this.tableDgvZlecenia.Controls.Add(this.calendarView1, 0, 0);
-            this.tableDgvZlecenia.Controls.Add(this.dgvZlecenia, 0, 0);
-            this.tableDgvZlecenia.Controls.Add(this.dgvZleceniaLista, 0, 0);
+            this.tableDgvZlecenia.Controls.Add(this.panelRezerwacjeDni, 0, 0);
+            this.panelRezerwacjeDni.Controls.Add(this.calendarView1);
+            this.panelRezerwacjeDni.Controls.Add(this.dgvZlecenia);
+            this.panelRezerwacjeWidok.Controls.Add(this.tableDgvZlecenia);
+            this.panelRezerwacjeWidok.Controls.Add(this.dgvZleceniaLista);
             this.tableDgvZlecenia.Controls.Add(this.dgvZleceniaKopia, 0, 0);
             this.panelLewaOptyk2.Controls.Add(this.dgvOptykLewa2);
             this.panelLewaOptyk2.Controls.Add(this.cbLewaOptyk);
@@ -3771,7 +3779,7 @@ namespace Program
             this.tableLayoutPanel12.Controls.Add(this.tableLayoutPanel11, 0, 0);
             this.tabControl1.Controls.Add(this.tabPage31);
             this.tabControl1.Controls.Add(this.tabPage9);
-            this.tableLayoutPanel1.Controls.Add(this.tableDgvZlecenia, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.panelRezerwacjeWidok, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.flowRezerwacjeSzczegoly, 0, 3);
             this.panelRezerwacje.Controls.Add(this.tableLayoutPanel1);
             this.panelRezerwacje.Controls.Add(this.tableLayoutPanel1);
@@ -4744,6 +4752,8 @@ namespace Program
         private System.Windows.Forms.Panel panelPowiadomienia;
         private System.Windows.Forms.Panel panelRestoZENVODOR;
         private System.Windows.Forms.Panel panelRezerwacje;
+        private System.Windows.Forms.Panel panelRezerwacjeWidok;
+        private System.Windows.Forms.Panel panelRezerwacjeDni;
         private System.Windows.Forms.Panel panelSala1X;
         private System.Windows.Forms.Panel panelSala1Y;
         private System.Windows.Forms.Panel panelSerwis;
