@@ -32,7 +32,7 @@ namespace SqlServerStandIn
         long tranId;
         bool rpc;
 
-        public Session(string mysqlConnectionString) { mysql = mysqlConnectionString; tr.ColumnKind = ColumnKind; tr.BitColumn = BitColumn; }
+        public Session(string mysqlConnectionString) { mysql = mysqlConnectionString; tr.ColumnKind = ColumnKind; tr.BitColumn = BitColumn; tr.Database = () => database; }
 
         // ---------- MariaDB ----------
         public void Open(string dbName)

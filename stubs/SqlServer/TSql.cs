@@ -272,6 +272,7 @@ namespace SqlServerStandIn
     {
         public Func<string, Kind> ColumnKind = c => Kind.Unknown;
         public Func<string, bool> BitColumn = c => false;
+        public Func<string> Database = () => "";
         public Dictionary<string, Kind> Vars = new Dictionary<string, Kind>(StringComparer.OrdinalIgnoreCase);
         public Dictionary<string, string> Params = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase); // name -> literal
 
@@ -364,6 +365,14 @@ namespace SqlServerStandIn
                 var next = i + 1 < nodes.Count ? nodes[i + 1] : null;
                 // dbo.
                 if ((x.Is("dbo") || x.K == TokKind.Quoted && x.T.Equals("dbo", StringComparison.OrdinalIgnoreCase)) && next != null && next.Is(".")) { i++; continue; }
+                // [db].[CDN].[table]: the current database's schema is [CDN].[table] (the MariaDB database CDN), another's the MariaDB database db_CDN
+                if ((x.K == TokKind.Word || x.K == TokKind.Quoted) && next != null && next.Is(".") && i + 4 < nodes.Count && nodes[i + 3].Is(".")
+                    && (nodes[i + 2].K == TokKind.Word || nodes[i + 2].K == TokKind.Quoted) && !nodes[i + 2].T.Equals("dbo", StringComparison.OrdinalIgnoreCase))
+                {
+                    r.Add(x.T.Equals(Database(), StringComparison.OrdinalIgnoreCase) ? nodes[i + 2] : Node.Tok(TokKind.Quoted, x.T + "_" + nodes[i + 2].T));
+                    i += 2;
+                    continue;
+                }
                 // parameters of sp_executesql
                 if (x.K == TokKind.Var && Params.TryGetValue(x.T, out var lit)) { r.AddRange(TSql.Parse(lit)); continue; }
                 if (x.K == TokKind.Var && Vars.TryGetValue(x.T, out var vk) && vk == Kind.Date && !Params.ContainsKey(x.T) && !(next != null && (next.Is("=") || next.Is(":="))))
