@@ -64,8 +64,8 @@ namespace Program
                 long idZam = Convert.ToInt64(cmd.ExecuteScalar());
                 string numer = typDokumentu + " " + idZam.ToString() + "/" + DateTime.Now.ToString("yyyy");
 
-                cmd = new SqlCommand(@"insert into ZAMOWIENIE (ID_ZAMOWIENIA, ID_FIRMY, ID_MAGAZYNU, ID_KONTRAHENTA, TYP, NUMER, DATA, UWAGI)
- select @idZam, @firma, (select top 1 ID_MAGAZYNU from MAGAZYN where ID_FIRMY=@firma and SYMBOL=@mag), -zl_khid, @typ, @numer, @data, 'Zlecenie: ' + zl_nrpelny
+                cmd = new SqlCommand(@"insert into ZAMOWIENIE (ID_ZAMOWIENIA, ID_FIRMY, ID_MAGAZYNU, ID_KONTRAHENTA, TYP, NUMER, DATA, UWAGI, NR_ZAMOWIENIA_KLIENTA)
+ select @idZam, @firma, (select top 1 ID_MAGAZYNU from MAGAZYN where ID_FIRMY=@firma and SYMBOL=@mag), -zl_khid, @typ, @numer, @data, 'Zlecenie: ' + zl_nrpelny, @zlId
  from zenvodor_wyp_SerZlecenia where zl_id=@zlId", cn, tr);
                 cmd.Parameters.AddWithValue("@idZam", idZam);
                 cmd.Parameters.AddWithValue("@firma", Properties.Settings.Default.wfmagPodmiot);
