@@ -664,15 +664,17 @@ namespace Enterprise.Tests
         public void UstawieniaOptimaDlaBazySpozaOptimyBezMagazynu()
         {
             ProgramFixture.Ustaw("optimaPodmiot", "");
+            // a database that is no Optima company (the program's own one has the schema CDN once Optima's tables are loaded)
+            string baza = ProgramFixture.Baza + "_sklep";
             var komunikaty = WOknie(() => new Program.optima(), f =>
             {
-                P<TextBox>(f, "textPodmiot").Text = ProgramFixture.Baza;
+                P<TextBox>(f, "textPodmiot").Text = baza;
                 P<TextBox>(f, "textOperator").Text = "ADMIN";
                 Klik(f, "btMagazyny");
                 Klik(f, "btZapisz");
             });
             Assert.StartsWith("To nie jest baza firmy Optima", komunikaty.Single());
-            Assert.Equal(ProgramFixture.Baza, ProgramFixture.Ustawienie("optimaPodmiot"));
+            Assert.Equal(baza, ProgramFixture.Ustawienie("optimaPodmiot"));
             Assert.Equal(-1, ProgramFixture.Ustawienie("optimaMagazynId"));
         }
         [Fact]

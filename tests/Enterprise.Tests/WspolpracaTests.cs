@@ -1,0 +1,518 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // Współpraca 002 w "Tryb samodzielny ValraNex" z Comarch Optima i enova (ich tabele w stubs/SqlServer/Optima.sql
+    // i Enova.sql, ich dodatki optima\program.exe i enova\wypisz.exe zastępują stubs/Optima i stubs/Enova) oraz z WF-MAG
+    // (jego tabele, stubs/SqlServer/WfMag.sql, w bazie programu).
+    [Collection("Program")]
+    public class WspolpracaTests
+    {
+        static int licznik = Environment.TickCount % 100000 * 10;
+
+        static readonly string Repozytorium = KatalogRepozytorium();
+
+        static string KatalogRepozytorium()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "Enterprise.sln"))) dir = Path.GetDirectoryName(dir);
+            return dir;
+        }
+
+        // tabele programu księgowego tak, jak zastępczy SQL Server wczytuje jego skrypt (partie między liniami GO), raz
+        static void Skrypt(string plik, string baza, string tabela)
+        {
+            if (ProgramFixture.Zapytanie("select count(*) from information_schema.tables where lower(table_schema)='" + baza.ToLower() + "' and lower(table_name)='" + tabela + "'").Rows[0][0].ToString() != "0") return;
+            foreach (string partia in Regex.Split(File.ReadAllText(Path.Combine(Repozytorium, "stubs", "SqlServer", plik)), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+                if (partia.Trim() != "") ProgramFixture.Wykonaj(partia);
+        }
+
+        // Program uruchamia dodatki obok swojego exe (Application.StartupPath), gdzie kładzie je budowanie; w testach to katalog
+        // hosta testów, więc trafiają tam, jak instalacja kładzie je obok Program.exe.
+        static void Dodatki()
+        {
+            foreach (string dodatek in new[] { "optima", "enova" })
+            {
+                string zrodlo = Path.Combine(Repozytorium, "002_program", "bin", "Debug", "net48", dodatek), cel = Path.Combine(Application.StartupPath, dodatek);
+                Directory.CreateDirectory(cel);
+                foreach (string plik in Directory.GetFiles(zrodlo))
+                {
+                    string kopia = Path.Combine(cel, Path.GetFileName(plik));
+                    if (!File.Exists(kopia) || !File.ReadAllBytes(kopia).SequenceEqual(File.ReadAllBytes(plik))) File.Copy(plik, kopia, true);
+                }
+            }
+        }
+
+        static readonly string[] UstawieniaTrybu = { "optimaPodmiot", "optimaOperator", "optimaMagazynId", "optimaMagazynSymbol", "enovaBaza", "enovaPodmiot",
+            "enovaOperator", "enovaMagazynId", "enovaMagazynSymbol", "wfmagPodmiot", "wfmagMagazyn", "programWybrany", "programWybranyPrzeznaczenie",
+            "ProgramSymbolZlec", "programFreeWersja" };
+
+        // praca przy programie księgowym ustawionym tak, jak zapisuje go jego okno ustawień (null: praca ustawia go sama);
+        // ustawienia wracają potem do poprzednich
+        static void WTrybie(string host, Action praca)
+        {
+            var poprzednie = UstawieniaTrybu.ToDictionary(n => n, ProgramFixture.Ustawienie);
+            try
+            {
+                ProgramFixture.Ustaw("programWybranyPrzeznaczenie", "Samochody");
+                ProgramFixture.Ustaw("ProgramSymbolZlec", "");
+                if (host == "Optima")
+                {
+                    ProgramFixture.Ustaw("optimaPodmiot", ProgramFixture.Baza);
+                    ProgramFixture.Ustaw("optimaOperator", "ADMIN");
+                    ProgramFixture.Ustaw("optimaMagazynId", 1);
+                    ProgramFixture.Ustaw("optimaMagazynSymbol", "MAGAZYN");
+                }
+                if (host == "enova")
+                {
+                    ProgramFixture.Ustaw("enovaBaza", ProgramFixture.Baza);
+                    ProgramFixture.Ustaw("enovaPodmiot", "Firma");
+                    ProgramFixture.Ustaw("enovaOperator", "Administrator");
+                    ProgramFixture.Ustaw("enovaMagazynId", 1);
+                    ProgramFixture.Ustaw("enovaMagazynSymbol", "MAG");
+                }
+                if (host == "WF-MAG")
+                {
+                    ProgramFixture.Ustaw("wfmagPodmiot", 1);
+                    ProgramFixture.Ustaw("wfmagMagazyn", "MAG");
+                }
+                praca();
+            }
+            finally
+            {
+                foreach (var p in poprzednie) ProgramFixture.Ustaw(p.Key, p.Value);
+            }
+        }
+
+        // zlecenie serwisowe zakładki SerwisGT z jedną pozycją towaru programu księgowego (zsynchronizowany pod ujemnym id) albo bez
+        static string Zlecenie(int towarHosta)
+        {
+            int nr = ++licznik;
+            string zlId = DateTime.Now.ToString("yyMMddHHmm") + (nr % 100000).ToString("00000");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_nr, zl_nrpelny, zl_khid, zl_kontrahentNazwa, zl_przeznaczenie, zl_program, zl_status, zl_dataOtwarcia, zl_dataZamkniecia, zl_dokid, zl_uwagi, zl_rezerwacja, zl_nrroz)"
+                + " values (" + zlId + ", " + nr + ", '" + nr + "/ZL/2025', -" + nr + ", 'Klient " + nr + "', 'Samochody', 'SerwisGT', 11, '" + DateTime.Today.ToString("yyyyMMdd") + "', '" + DateTime.Today.ToString("yyyyMMdd") + "', '', '', '', '')");
+            if (towarHosta != 0)
+                ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZleceniaPozycje (zlp_id, zlp_zlid, zlp_twid, zlp_Symbol, zlp_Nazwa, zlp_ilosc, zlp_cenaNettoPo, zlp_cenaBruttoPo) values ("
+                    + zlId + "1, " + zlId + ", " + towarHosta + ", 'T" + nr + "', 'Olej " + nr + "', 2, 100, 123)");
+            return zlId;
+        }
+
+        // lista SerwisGT okna głównego ze zleceniem, `praca` naciska jej przyciski; zwraca komunikaty
+        static List<string> ListaZlecen(string zlId, Action<Program.Form1> praca, Func<Form, bool> okno = null)
+        {
+            return ProgramFixture.NaWatkuOkien(() =>
+            {
+                var pl = (System.Globalization.CultureInfo)ProgramFixture.Polska.Clone();
+                pl.DateTimeFormat.DateSeparator = "-";
+                System.Threading.Thread.CurrentThread.CurrentCulture = pl;
+                var f = new Program.Form1();
+                typeof(Program.Form1).GetField("polacz", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, ProgramFixture.Polaczenie);
+                ProgramFixture.Wywolaj(f, "filtryZlec");
+                ProgramFixture.Klik(f, "btSzukajZlecCzysc");
+                foreach (string n in new[] { "dtZlecOd", "dtZlecDo" }) { IntPtr uchwyt = ProgramFixture.Pole<DateTimePicker>(f, n).Handle; }
+                ProgramFixture.Wywolaj(f, "TabelaSerwisZlecenia", zlId);
+                praca(f);
+                f.Dispose();
+            }, okno);
+        }
+
+        // przycisk zakładki SerwisGT naciśnięty przy zleceniu zaznaczonym na liście
+        static void Klik(Program.Form1 f, string zlId, string przycisk)
+        {
+            Zaznacz(ProgramFixture.Pole<DataGridView>(f, "dgvSerwisGt"), "zl_id", zlId);
+            ProgramFixture.Klik(f, przycisk);
+        }
+
+        static void Zaznacz(DataGridView dgv, string kolumna, string wartosc)
+        {
+            dgv.CurrentCell = ProgramFixture.Wiersz(dgv, kolumna, wartosc).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        static string Klient(Program.Form1 f, string zlId)
+        {
+            return ProgramFixture.Wiersz(ProgramFixture.Pole<DataGridView>(f, "dgvSerwisGt"), "zl_id", zlId).Cells["Klient"].Value.ToString();
+        }
+
+        // umowa najmu z terminem fakturowania do rezerwacji na `dni` dni (rezerwacja, umowa i termin pod jednym id); zwraca id i nr umowy
+        static Tuple<string, string> Umowa(int dni)
+        {
+            int id = ++licznik;
+            string nr = id + "//08/2025";
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__rezerwacje (rez_id, rez_nr, rez_nrpelny, rez_przeznaczenie, rez_dni, rez_cenanetto, rez_cenabrutto, rez_platnikid, rez_status) values ("
+                + id + ", " + id + ", 'R" + id + "', 'Samochody', " + dni + ", 100, 123, 0, 1)");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_umowy (umo_id, umo_idRez, umo_idKh, umo_nr, umo_nrroz, umo_nrpelny, umo_dataUmowy) values ("
+                + id + ", " + id + ", 0, " + id + ", '', '" + nr + "', '" + DateTime.Today.ToString("yyyyMMdd") + "')");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_umowyFv (umof_id, umof_idumo, umof_FVdata, umof_idfv, umof_fvnumerpelny) values ("
+                + id + ", " + id + ", '" + DateTime.Today.ToString("yyyyMMdd") + "', '0', '')");
+            return Tuple.Create(id.ToString(), nr);
+        }
+
+        // lista umów rezerwacji (Umowy, tryb "umowy") z zaznaczoną umową, `praca` naciska jej przyciski
+        static List<string> ListaUmow(string rezId, Action<Program.Umowy> praca)
+        {
+            return ProgramFixture.NaWatkuOkien(() =>
+            {
+                var u = ProgramFixture.Pokaz(new Program.Umowy { tryb = "umowy", rezerwacjaId = rezId });
+                Zaznacz(u.dgvUmowy, "rez_id", rezId);
+                praca(u);
+                u.Close();
+            });
+        }
+
+        static string NumerFv(Program.Umowy u)
+        {
+            ProgramFixture.Klik(u, "button3");
+            return ProgramFixture.Wiersz(u.dgvUmowy, "rez_id", u.rezerwacjaId).Cells["nr fv"].Value.ToString();
+        }
+
+        // okno synchronizacji wykonuje zapytanie przy wczytaniu i samo się zamyka
+        static bool Synchronizacja(Form f)
+        {
+            return (f is Program.optimaSynchronizacja || f is Program.enovaSynchronizacja || f is Program.wfmagSynchronizacja) && f.DialogResult == DialogResult.OK;
+        }
+
+        // ---------- start ----------
+
+        // start programu i logowanie w każdym trybie: NIP własnej firmy niewypełniony, więc program działa jako DEMO
+        [Theory]
+        [InlineData("Optima")]
+        [InlineData("enova")]
+        [InlineData("WF-MAG")]
+        public void StartIZalogowanieWTrybieDemo(string host)
+        {
+            string tytul = null;
+            List<string> komunikaty = null;
+            WTrybie(host, () =>
+            {
+                ProgramFixture.Ustaw("programWybrany", "SerwisGT");
+                komunikaty = ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var form = ProgramFixture.Pokaz(new Program.Form1());
+                    tytul = form.Text;
+                    form.Close();
+                }, ProgramFixture.Obsluz<Program.logowanie>(okno => ProgramFixture.Klik(okno, "btZaloguj")));
+            });
+            Console.WriteLine(tytul + "\n" + string.Join("\n", komunikaty));
+            Assert.Contains(" - DEMO", tytul);
+            Assert.Equal("9991478523", ProgramFixture.Ustawienie("SubiektNIP"));
+            Assert.DoesNotContain(komunikaty, k => k.StartsWith("Błąd"));
+        }
+
+        // ---------- Optima ----------
+
+        // Ustawienia > Optima: magazyny odczytane z bazy firmy, zapisane firma, operator i magazyn; potem "Synchronizuj Optima"
+        // listy towarów kopiuje towary Optimy (cena nr 2 z VAT) i kontrahentów pod ujemnymi id
+        [Fact]
+        public void OptimaUstawionaWUstawieniachISynchronizacjaTowarowIKontrahentow()
+        {
+            Skrypt("Optima.sql", "cdn", "tranag");
+            int tw = ++licznik, kh = ++licznik;
+            ProgramFixture.Wykonaj("insert into [CDN].[Towary] (Twr_TwrId, Twr_Typ, Twr_Kod, Twr_Nazwa, Twr_Opis, Twr_JM, Twr_SWW, Twr_Stawka, Twr_EAN, Twr_NieAktywny) values ("
+                + tw + ", 1, 'OPT" + tw + "', 'Olej 5W30', '', 'l', '', 23, '590" + tw + "', 0)");
+            ProgramFixture.Wykonaj("insert into [CDN].[TwrCeny] (TwC_TwrID, TwC_TwCNumer, TwC_Wartosc) values (" + tw + ", 2, 100)");
+            ProgramFixture.Wykonaj("insert into [CDN].[Kontrahenci] (Knt_KntId, Knt_Kod, Knt_Nazwa1, Knt_Nip, Knt_Ulica, Knt_KodPocztowy, Knt_Miasto, Knt_Telefon1, Knt_Email) values ("
+                + kh + ", 'K" + kh + "', 'Warsztat " + kh + "', '1234567890', 'Polna 1', '00-001', 'Warszawa', '', '')");
+            List<string> magazyny = null, lista = null, komunikaty = null;
+            WTrybie(null, () =>
+            {
+                komunikaty = ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var o = ProgramFixture.Pokaz(new Program.optima());
+                    ProgramFixture.Pole<TextBox>(o, "textPodmiot").Text = ProgramFixture.Baza;
+                    ProgramFixture.Pole<TextBox>(o, "textOperator").Text = "ADMIN";
+                    ProgramFixture.Klik(o, "btMagazyny");
+                    var cb = ProgramFixture.Pole<ComboBox>(o, "cbMagazyn");
+                    magazyny = ((DataTable)cb.DataSource).Rows.Cast<DataRow>().Select(r => r["nazwa"].ToString()).ToList();
+                    cb.SelectedIndex = cb.FindStringExact("MAGAZYN");
+                    ProgramFixture.Klik(o, "btZapisz");
+
+                    var towary = ProgramFixture.Pokaz(new Program.Towary { tryb = "towary" });
+                    ProgramFixture.Klik(towary, "btSynchronizuj");
+                    lista = ProgramFixture.Pole<DataGridView>(towary, "dgvKH").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Symbol"].Value.ToString()).ToList();
+                    towary.Close();
+                }, Synchronizacja);
+                Assert.Equal(ProgramFixture.Baza, ProgramFixture.Ustawienie("optimaPodmiot"));
+                Assert.Equal(1, ProgramFixture.Ustawienie("optimaMagazynId"));
+                Assert.Equal("MAGAZYN", ProgramFixture.Ustawienie("optimaMagazynSymbol"));
+            });
+            Assert.Empty(komunikaty);
+            Assert.Contains("MAGAZYN", magazyny);
+            DataTable t = ProgramFixture.Zapytanie("select tw_symbol, tw_cenaNetto, tw_cenaBrutto from zenvodor_wyp__towary where tw_id=-" + tw);
+            Assert.Equal(1, t.Rows.Count);
+            Assert.Equal(100m, Convert.ToDecimal(t.Rows[0]["tw_cenaNetto"]));
+            Assert.Equal(123m, Convert.ToDecimal(t.Rows[0]["tw_cenaBrutto"]));
+            Assert.Contains("OPT" + tw, lista);
+            Assert.Equal("1234567890", ProgramFixture.Zapytanie("select kh_nip from zenvodor_wyp__kontrahenci where kh_id=-" + kh).Rows[0][0].ToString());
+        }
+
+        // faktura, paragon albo PW wystawione w Optimie ze zlecenia: dodatek zapisuje dokument, lista pokazuje zlecenie jako
+        // wypisane w Optimie, a kolejna próba podaje numer dokumentu
+        [Theory]
+        [InlineData("ribbonButton33", "FA/")]
+        [InlineData("ribbonButton34", "PA/")]
+        [InlineData("wypiszPWProdukcyjneZeZleceniaToolStripMenuItem", "PW/")]
+        public void OptimaDokumentZeZleceniaPotemWystawionoDokumentNr(string przycisk, string rodzaj)
+        {
+            Skrypt("Optima.sql", "cdn", "tranag");
+            Dodatki();
+            string klient = null;
+            List<string> komunikaty = null;
+            string zlId = Zlecenie(-(++licznik));
+            WTrybie("Optima", () =>
+            {
+                ProgramFixture.Ustaw("programWybrany", "SerwisGT");
+                komunikaty = ListaZlecen(zlId, f =>
+                {
+                    Klik(f, zlId, przycisk);
+                    klient = Klient(f, zlId);
+                    Klik(f, zlId, przycisk);
+                });
+            });
+            DataTable dok = ProgramFixture.Zapytanie("select TrN_NumerPelny from [CDN].[TraNag] where TrN_NrListuPrzewozowego='" + zlId + "'");
+            Assert.Equal(1, dok.Rows.Count);
+            string numer = dok.Rows[0][0].ToString();
+            Assert.StartsWith(rodzaj, numer);
+            Assert.Contains("***** Wypisano w Optimie", klient);
+            Assert.Equal(new[] { "Wystawiono dokument nr: " + numer }, komunikaty);
+        }
+
+        // faktura albo paragon wystawione w Optimie z umowy najmu: lista umów pokazuje numer, kolejna próba jest odrzucona
+        [Theory]
+        [InlineData("tbtWypiszFV", "FA/")]
+        [InlineData("tbtWypiszPA", "PA/")]
+        public void OptimaDokumentZUmowyPotemWystawionoJuz(string przycisk, string rodzaj)
+        {
+            Skrypt("Optima.sql", "cdn", "tranag");
+            Dodatki();
+            var umowa = Umowa(3);
+            string numer = null;
+            List<string> komunikaty = null;
+            WTrybie("Optima", () =>
+            {
+                ProgramFixture.Ustaw("programWybrany", "Wypożyczalnia");
+                komunikaty = ListaUmow(umowa.Item1, u =>
+                {
+                    ProgramFixture.Klik(u, przycisk);
+                    numer = NumerFv(u);
+                    Zaznacz(u.dgvUmowy, "rez_id", umowa.Item1);
+                    ProgramFixture.Klik(u, przycisk);
+                });
+            });
+            Assert.StartsWith(rodzaj, numer);
+            Assert.Contains(umowa.Item1, ProgramFixture.Zapytanie("select TrN_NrListuPrzewozowego from [CDN].[TraNag] where TrN_NumerPelny='" + numer + "'").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(new[] { "Wystawiono już fv nr: " + numer }, komunikaty);
+        }
+
+        // ---------- enova ----------
+
+        // Ustawienia > enova: magazyny odczytane z bazy enova, zapisane baza, podmiot, operator i magazyn; potem "Synchronizuj
+        // enova" listy towarów kopiuje towary i kontrahentów enova pod ujemnymi id
+        [Fact]
+        public void EnovaUstawionaWUstawieniachISynchronizacjaTowarowIKontrahentow()
+        {
+            Skrypt("Enova.sql", ProgramFixture.Baza, "dokhandlowe");
+            int tw = ++licznik, kh = ++licznik;
+            ProgramFixture.Wykonaj("insert into Towary (ID, Typ, Kod, Nazwa, PKWiU, EAN, Blokada) values (" + tw + ", 0, 'EN" + tw + "', 'Olej 5W40', '', '', 0)");
+            ProgramFixture.Wykonaj("insert into Kontrahenci (ID, Kod, Nazwa, NIP, AdresUlica, AdresKodPocztowy, AdresMiejscowosc, KontaktTelefon, KontaktEMAIL) values ("
+                + kh + ", 'K" + kh + "', 'Warsztat " + kh + "', '5213000000', 'Polna 1', '00-001', 'Warszawa', '', '')");
+            List<string> magazyny = null, lista = null, komunikaty = null;
+            WTrybie(null, () =>
+            {
+                komunikaty = ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var e = ProgramFixture.Pokaz(new Program.enova());
+                    ProgramFixture.Pole<TextBox>(e, "textBaza").Text = ProgramFixture.Baza;
+                    ProgramFixture.Pole<TextBox>(e, "textPodmiot").Text = "Firma";
+                    ProgramFixture.Pole<TextBox>(e, "textOperator").Text = "Administrator";
+                    ProgramFixture.Klik(e, "btMagazyny");
+                    var cb = ProgramFixture.Pole<ComboBox>(e, "cbMagazyn");
+                    magazyny = ((DataTable)cb.DataSource).Rows.Cast<DataRow>().Select(r => r["nazwa"].ToString()).ToList();
+                    cb.SelectedIndex = cb.FindStringExact("MAG");
+                    ProgramFixture.Klik(e, "btZapisz");
+
+                    var towary = ProgramFixture.Pokaz(new Program.Towary { tryb = "towary" });
+                    ProgramFixture.Klik(towary, "btSynchronizuj");
+                    lista = ProgramFixture.Pole<DataGridView>(towary, "dgvKH").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Symbol"].Value.ToString()).ToList();
+                    towary.Close();
+                }, Synchronizacja);
+                Assert.Equal(ProgramFixture.Baza, ProgramFixture.Ustawienie("enovaBaza"));
+                Assert.Equal(1, ProgramFixture.Ustawienie("enovaMagazynId"));
+            });
+            Assert.Empty(komunikaty);
+            Assert.Contains("MAG", magazyny);
+            Assert.Equal("1", ProgramFixture.Zapytanie("select tw_rodzaj from zenvodor_wyp__towary where tw_id=-" + tw).Rows[0][0].ToString());
+            Assert.Contains("EN" + tw, lista);
+            Assert.Equal("5213000000", ProgramFixture.Zapytanie("select kh_nip from zenvodor_wyp__kontrahenci where kh_id=-" + kh).Rows[0][0].ToString());
+        }
+
+        // faktura, paragon albo RW wystawione w enova ze zlecenia: dodatek zapisuje dokument, program wpisuje jego numer do
+        // zlecenia i oznacza je jako wykonane; przy drugiej próbie znajduje dokument w enova
+        [Theory]
+        [InlineData("ribbonButton33", "FV/")]
+        [InlineData("ribbonButton34", "PAR/")]
+        [InlineData("wypiszRWZeZleceniaToolStripMenuItem", "RW/")]
+        public void EnovaDokumentZeZleceniaDrugiRazWystawionoJuz(string przycisk, string rodzaj)
+        {
+            Skrypt("Enova.sql", ProgramFixture.Baza, "dokhandlowe");
+            Dodatki();
+            string zlId = Zlecenie(-(++licznik));
+            string nr = ProgramFixture.Zapytanie("select zl_nrpelny from zenvodor_wyp_SerZlecenia where zl_id=" + zlId).Rows[0][0].ToString();
+            List<string> komunikaty = null;
+            WTrybie("enova", () =>
+            {
+                ProgramFixture.Ustaw("programWybrany", "SerwisGT");
+                komunikaty = ListaZlecen(zlId, f =>
+                {
+                    Klik(f, zlId, przycisk);
+                    Klik(f, zlId, przycisk);
+                });
+            });
+            DataTable dok = ProgramFixture.Zapytanie("select NumerPelny from DokHandlowe where Opis='Zlecenie: " + nr + "'");
+            Assert.Equal(1, dok.Rows.Count);
+            string numer = dok.Rows[0][0].ToString();
+            Assert.StartsWith(rodzaj, numer);
+            Assert.Contains("Dodano dokument: " + numer, komunikaty);
+            Assert.Contains("Wystawiono już dokument handlowy: " + numer, komunikaty);
+            DataTable zl = ProgramFixture.Zapytanie("select zl_uwagi, zl_dokid, zl_status from zenvodor_wyp_SerZlecenia where zl_id=" + zlId);
+            Assert.StartsWith("***** Dokument: " + numer, zl.Rows[0]["zl_uwagi"].ToString());
+            Assert.Equal("-3", zl.Rows[0]["zl_dokid"].ToString());
+            Assert.Equal("13", zl.Rows[0]["zl_status"].ToString());
+        }
+
+        // faktura wystawiona w enova z umowy najmu: znaleziona po numerze umowy, wpisana do terminu fakturowania umowy
+        [Fact]
+        public void EnovaFakturaZUmowyZapisanaWUmowie()
+        {
+            Skrypt("Enova.sql", ProgramFixture.Baza, "dokhandlowe");
+            Dodatki();
+            var umowa = Umowa(3);
+            string numer = null;
+            List<string> komunikaty = null;
+            WTrybie("enova", () =>
+            {
+                ProgramFixture.Ustaw("programWybrany", "Wypożyczalnia");
+                komunikaty = ListaUmow(umowa.Item1, u =>
+                {
+                    ProgramFixture.Klik(u, "tbtWypiszFV");
+                    numer = NumerFv(u);
+                });
+            });
+            Assert.StartsWith("FV/", numer);
+            Assert.Equal(new[] { "Dodano dokument: " + numer }, komunikaty);
+            Assert.Equal(1, ProgramFixture.Zapytanie("select ID from DokHandlowe where Opis='Umowa: " + umowa.Item2 + "' and NumerPelny='" + numer + "'").Rows.Count);
+        }
+
+        // zlecenie bez towarów enova: enova nie wystawia dokumentu, program o tym mówi, zlecenie zostaje otwarte
+        [Fact]
+        public void EnovaBezTowarowEnovaNieWypisanoDokumentu()
+        {
+            Skrypt("Enova.sql", ProgramFixture.Baza, "dokhandlowe");
+            Dodatki();
+            string zlId = Zlecenie(0);
+            List<string> komunikaty = null;
+            WTrybie("enova", () =>
+            {
+                ProgramFixture.Ustaw("programWybrany", "SerwisGT");
+                komunikaty = ListaZlecen(zlId, f => Klik(f, zlId, "ribbonButton33"));
+            });
+            Assert.Equal(new[] { "Nie wypisano dokumentu." }, komunikaty);
+            Assert.Equal("", ProgramFixture.Zapytanie("select zl_dokid from zenvodor_wyp_SerZlecenia where zl_id=" + zlId).Rows[0][0].ToString());
+        }
+
+        // ---------- WF-MAG ----------
+
+        // Ustawienia > WF-MAG: wybrane firma i magazyn, "Synchronizuj" kopiuje towary WF-MAG (jednostka, stawka VAT, ceny)
+        // i kontrahentów firmy pod ujemnymi id
+        [Fact]
+        public void WfMagSynchronizacjaTowarowIKontrahentowZUstawien()
+        {
+            Skrypt("WfMag.sql", ProgramFixture.Baza, "firma");
+            int tw = ++licznik, kh = ++licznik;
+            ProgramFixture.Wykonaj("insert into ARTYKUL (ID_ARTYKULU, ID_MAGAZYNU, ID_JEDNOSTKI, INDEKS_KATALOGOWY, NAZWA, UWAGI, RODZAJ, STAWKA_VAT, PKWIU, CENA_NETTO, CENA_BRUTTO, CENA_ZAKUPU, KOD_KRESKOWY) values ("
+                + tw + ", 1, 1, 'WF" + tw + "', 'Filtr powietrza', '', 'T', '23%', '', 40, 49.2, 25, '')");
+            ProgramFixture.Wykonaj("insert into KONTRAHENT (ID_KONTRAHENTA, ID_FIRMY, NAZWA, NAZWA_PELNA, NIP, ULICA_LOKAL, KOD_POCZTOWY, MIEJSCOWOSC, TELEFON_FIRMOWY, ADRES_EMAIL) values ("
+                + kh + ", 1, 'Hurtownia " + kh + "', 'Hurtownia " + kh + " sp. z o.o.', '7770000000', 'Polna 1', '00-001', 'Warszawa', '', '')");
+            List<string> komunikaty = null;
+            WTrybie(null, () =>
+            {
+                komunikaty = ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var w = ProgramFixture.Pokaz(new Program.wfmag());
+                    ProgramFixture.Pole<ComboBox>(w, "cbPodmiot").SelectedValue = 1;
+                    ProgramFixture.Pole<ComboBox>(w, "cbMagazyn").Text = "MAG";
+                    ProgramFixture.Klik(w, "button1");
+                    w.Close();
+                }, Synchronizacja);
+                Assert.Equal(1, ProgramFixture.Ustawienie("wfmagPodmiot"));
+            });
+            Assert.Equal(new[] { "Wykonano synchronizację towarów, stanów i kontrahentów z WF-Mag." }, komunikaty);
+            DataTable t = ProgramFixture.Zapytanie("select tw_symbol, tw_jm, tw_vatid, tw_cenaBrutto from zenvodor_wyp__towary where tw_id=-" + tw);
+            Assert.Equal("WF" + tw, t.Rows[0]["tw_symbol"].ToString());
+            Assert.Equal("szt.", t.Rows[0]["tw_jm"].ToString());
+            Assert.Equal("1000", t.Rows[0]["tw_vatid"].ToString());
+            Assert.Equal(49.2m, Convert.ToDecimal(t.Rows[0]["tw_cenaBrutto"]));
+            Assert.Equal("Hurtownia " + kh + " sp. z o.o.", ProgramFixture.Zapytanie("select kh_nazwapelna from zenvodor_wyp__kontrahenci where kh_id=-" + kh).Rows[0][0].ToString());
+        }
+
+        // wersja free programu nie współpracuje z WF-MAG: synchronizacja odmawia i niczego nie kopiuje
+        [Fact]
+        public void WfMagSynchronizacjaWWersjiFreeOdmowiona()
+        {
+            Skrypt("WfMag.sql", ProgramFixture.Baza, "firma");
+            int tw = ++licznik;
+            ProgramFixture.Wykonaj("insert into ARTYKUL (ID_ARTYKULU, ID_MAGAZYNU, ID_JEDNOSTKI, INDEKS_KATALOGOWY, NAZWA, RODZAJ, STAWKA_VAT) values (" + tw + ", 1, 1, 'WF" + tw + "', 'Filtr', 'T', '23%')");
+            List<string> komunikaty = null;
+            WTrybie("WF-MAG", () =>
+            {
+                ProgramFixture.Ustaw("programFreeWersja", "free");
+                komunikaty = ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var w = ProgramFixture.Pokaz(new Program.wfmag());
+                    ProgramFixture.Klik(w, "button1");
+                    w.Close();
+                });
+            });
+            Assert.Contains("Współpraca z WF-MAG dostępna w wersjach płatnych.", komunikaty);
+            Assert.Equal("Błąd synchronizacji", komunikaty.Last());
+            Assert.Equal(0, ProgramFixture.Zapytanie("select tw_id from zenvodor_wyp__towary where tw_id=-" + tw).Rows.Count);
+        }
+
+        // "SI" na zleceniu przy ustawionym WF-MAG zapisuje w WF-MAG zamówienie od odbiorcy (ZO) z towarów WF-MAG zlecenia;
+        // okno zlecenia znajduje je potem po zleceniu i mówi, że wystawiono dokument
+        [Fact]
+        public void WfMagZamowienieZeZleceniaOdnalezioneWOknieZlecenia()
+        {
+            Skrypt("WfMag.sql", ProgramFixture.Baza, "firma");
+            int tw = ++licznik;
+            string zlId = Zlecenie(-tw);
+            List<string> komunikaty = null, okno = null;
+            WTrybie("WF-MAG", () =>
+            {
+                ProgramFixture.Ustaw("programWybrany", "SerwisGT");
+                komunikaty = ListaZlecen(zlId, f => Klik(f, zlId, "ribbonButton35"));
+                okno = ProgramFixture.NaWatkuOkien(() =>
+                {
+                    object edycja = Activator.CreateInstance(typeof(Program.Form1).Assembly.GetType("Program.classZlecenieEdytuj"));
+                    ProgramFixture.Wywolaj(edycja, "zleceniePopraw", zlId, false, false, false, false);
+                }, ProgramFixture.Obsluz<Program.Zlecenie>(z => { }));
+            });
+            DataTable zam = ProgramFixture.Zapytanie("select ID_ZAMOWIENIA, NUMER, TYP, UWAGI from ZAMOWIENIE where NR_ZAMOWIENIA_KLIENTA='" + zlId + "'");
+            Assert.Equal(1, zam.Rows.Count);
+            Assert.Equal("ZO", zam.Rows[0]["TYP"].ToString());
+            string nr = ProgramFixture.Zapytanie("select zl_nrpelny from zenvodor_wyp_SerZlecenia where zl_id=" + zlId).Rows[0][0].ToString();
+            Assert.Equal("Zlecenie: " + nr, zam.Rows[0]["UWAGI"].ToString());
+            Assert.Equal(new[] { "Dodano dokument WF-Mag: " + zam.Rows[0]["NUMER"] + " do zlecenia " + nr }, komunikaty);
+            DataTable poz = ProgramFixture.Zapytanie("select ID_ARTYKULU, ZAMOWIONO from POZYCJA_ZAMOWIENIA where ID_ZAMOWIENIA=" + zam.Rows[0]["ID_ZAMOWIENIA"]);
+            Assert.Equal(tw.ToString(), poz.Rows[0]["ID_ARTYKULU"].ToString());
+            Assert.Equal(2m, Convert.ToDecimal(poz.Rows[0]["ZAMOWIONO"]));
+            Assert.Contains("Wystawiono już dokument handlowy", okno);
+        }
+    }
+}
