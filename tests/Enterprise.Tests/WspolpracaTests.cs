@@ -91,11 +91,13 @@ namespace Enterprise.Tests
             }
         }
 
-        // zlecenie serwisowe zakładki SerwisGT z jedną pozycją towaru programu księgowego (zsynchronizowany pod ujemnym id) albo bez
+        // zlecenie serwisowe zakładki SerwisGT z jedną pozycją towaru programu księgowego (zsynchronizowany pod ujemnym id) albo bez;
+        // id z chwili zapisu, jak nadaje je okno zlecenia (najnowsze jest pierwsze na liście)
         static string Zlecenie(int towarHosta)
         {
             int nr = ++licznik;
-            string zlId = DateTime.Now.ToString("yyMMddHHmm") + (nr % 100000).ToString("00000");
+            System.Threading.Thread.Sleep(2);
+            string zlId = DateTime.Now.ToString("yyMMddHHmmssfff");
             ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_nr, zl_nrpelny, zl_khid, zl_kontrahentNazwa, zl_przeznaczenie, zl_program, zl_status, zl_dataOtwarcia, zl_dataZamkniecia, zl_dokid, zl_uwagi, zl_rezerwacja, zl_nrroz)"
                 + " values (" + zlId + ", " + nr + ", '" + nr + "/ZL/2025', -" + nr + ", 'Klient " + nr + "', 'Samochody', 'SerwisGT', 11, '" + DateTime.Today.ToString("yyyyMMdd") + "', '" + DateTime.Today.ToString("yyyyMMdd") + "', '', '', '', '')");
             if (towarHosta != 0)
@@ -104,7 +106,7 @@ namespace Enterprise.Tests
             return zlId;
         }
 
-        // lista SerwisGT okna głównego ze zleceniem, `praca` naciska jej przyciski; zwraca komunikaty
+        // lista SerwisGT okna głównego zaznaczona na zleceniu (tak ją odświeża program), `praca` naciska jej przyciski; zwraca komunikaty
         static List<string> ListaZlecen(string zlId, Action<Program.Form1> praca, Func<Form, bool> okno = null)
         {
             return ProgramFixture.NaWatkuOkien(() =>
@@ -121,13 +123,6 @@ namespace Enterprise.Tests
                 praca(f);
                 f.Dispose();
             }, okno);
-        }
-
-        // przycisk zakładki SerwisGT naciśnięty przy zleceniu zaznaczonym na liście
-        static void Klik(Program.Form1 f, string zlId, string przycisk)
-        {
-            Zaznacz(ProgramFixture.Pole<DataGridView>(f, "dgvSerwisGt"), "zl_id", zlId);
-            ProgramFixture.Klik(f, przycisk);
         }
 
         static void Zaznacz(DataGridView dgv, string kolumna, string wartosc)
@@ -270,9 +265,9 @@ namespace Enterprise.Tests
                 ProgramFixture.Ustaw("programWybrany", "SerwisGT");
                 komunikaty = ListaZlecen(zlId, f =>
                 {
-                    Klik(f, zlId, przycisk);
+                    ProgramFixture.Klik(f, przycisk);
                     klient = Klient(f, zlId);
-                    Klik(f, zlId, przycisk);
+                    ProgramFixture.Klik(f, przycisk);
                 });
             });
             DataTable dok = ProgramFixture.Zapytanie("select TrN_NumerPelny from [CDN].[TraNag] where TrN_NrListuPrzewozowego='" + zlId + "'");
@@ -370,8 +365,8 @@ namespace Enterprise.Tests
                 ProgramFixture.Ustaw("programWybrany", "SerwisGT");
                 komunikaty = ListaZlecen(zlId, f =>
                 {
-                    Klik(f, zlId, przycisk);
-                    Klik(f, zlId, przycisk);
+                    ProgramFixture.Klik(f, przycisk);
+                    ProgramFixture.Klik(f, przycisk);
                 });
             });
             DataTable dok = ProgramFixture.Zapytanie("select NumerPelny from DokHandlowe where Opis='Zlecenie: " + nr + "'");
@@ -420,7 +415,7 @@ namespace Enterprise.Tests
             WTrybie("enova", () =>
             {
                 ProgramFixture.Ustaw("programWybrany", "SerwisGT");
-                komunikaty = ListaZlecen(zlId, f => Klik(f, zlId, "ribbonButton33"));
+                komunikaty = ListaZlecen(zlId, f => ProgramFixture.Klik(f, "ribbonButton33"));
             });
             Assert.Equal(new[] { "Nie wypisano dokumentu." }, komunikaty);
             Assert.Equal("", ProgramFixture.Zapytanie("select zl_dokid from zenvodor_wyp_SerZlecenia where zl_id=" + zlId).Rows[0][0].ToString());
@@ -496,7 +491,7 @@ namespace Enterprise.Tests
             WTrybie("WF-MAG", () =>
             {
                 ProgramFixture.Ustaw("programWybrany", "SerwisGT");
-                komunikaty = ListaZlecen(zlId, f => Klik(f, zlId, "ribbonButton35"));
+                komunikaty = ListaZlecen(zlId, f => ProgramFixture.Klik(f, "ribbonButton35"));
                 okno = ProgramFixture.NaWatkuOkien(() =>
                 {
                     object edycja = Activator.CreateInstance(typeof(Program.Form1).Assembly.GetType("Program.classZlecenieEdytuj"));
