@@ -2,7 +2,8 @@
 -- works with in "Tryb samodzielny ValraNex" when an Optima company is set: the trade documents its add-on
 -- optima\program.exe writes (TraNag, found by the order id in TrN_NrListuPrzewozowego), goods and their prices and
 -- contractors (synchronisation) and warehouses (Optima settings window). Only the columns the program names.
--- Loaded by the SQL Server stand-in (--init); the schema CDN is the MariaDB database CDN, whichever database names it.
+-- Loaded by the SQL Server stand-in (--init) into the company's database, which is the program's own (the program reads
+-- Optima's documents there as [CDN].[TraNag]); the stand-in keeps the schema CDN in the MariaDB database CDN.
 
 CREATE SCHEMA [CDN]
 GO
