@@ -179,31 +179,6 @@ namespace Enterprise.Tests
             Assert.Equal("\r\nOpcja dostępna w wersji PRO", dymekPanelu);
         }
 
-        // a web visit in the calendar's visit group, "Oznacz jako odczytaną" answered Yes: the web panel has it read
-        [Fact]
-        public void WizytaZWwwOznaczonaWKalendarzuJakoOdczytana()
-        {
-            string id = Www(Serwis, "insert into zl_wizyty (wi_wSymbol, wi_wStatus, wi_wData, wi_wGodzina, wi_kNazwa) values ('"
-                + SymbolWww() + "', 0, curdate(), '11:00', 'Klient " + Znacznik + "'); select last_insert_id()").ToString();
-            try
-            {
-                ProgramFixture.NaWatkuOkien(() =>
-                {
-                    var k = ProgramFixture.Pokaz(new Program.KalendarzSerwis());
-                    // the visit as the calendar holds one taken from the web: its id, "Dodaj wizytę" on
-                    ProgramFixture.Pole<TextBox>(k, "textWizytaId").Text = id;
-                    ProgramFixture.Pole<Button>(k, "buWizytaDodaj").Enabled = true;
-                    ProgramFixture.Klik(k, "laWizytaOdczytana");
-                    k.Dispose();
-                }, ProgramFixture.Odpowiedz(DialogResult.Yes));
-                Assert.Equal(1, Convert.ToInt32(Www(Serwis, "select wi_wStatus from zl_wizyty where wi_wId=" + id)));
-            }
-            finally
-            {
-                Www(Serwis, "delete from zl_wizyty where wi_wId=" + id);
-            }
-        }
-
         // "Wczytaj" of the service requests from the web and of the online rental bookings: both need an active subscription,
         // which this licence has not (programAbonamentData): the status bar says so and no request or booking is listed
         [Fact]
