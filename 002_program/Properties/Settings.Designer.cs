@@ -3676,7 +3676,7 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("250")]
+        [global::System.Configuration.DefaultSettingValueAttribute("280")]
         public int tabelaRestoZENVODORLewa1Szerokosc {
             get {
                 return ((int)(this["tabelaRestoZENVODORLewa1Szerokosc"]));
@@ -4504,7 +4504,7 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1000")]
         public string vatMaterialwUsluge {
             get {
                 return ((string)(this["vatMaterialwUsluge"]));
@@ -4516,7 +4516,7 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1000")]
         public string vatWypozyczalnia {
             get {
                 return ((string)(this["vatWypozyczalnia"]));

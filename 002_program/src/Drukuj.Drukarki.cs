@@ -1,13 +1,15 @@
-using System.Runtime.InteropServices;
-
+// Stand-in for winspool.drv's SetDefaultPrinter (the Windows print spooler, which Mono has not): no printer is
+// switched here, the print engine stand-in (Drukuj.Przegladarka.cs) writes each print to a file.
 namespace Program
 {
     public partial class Drukuj
     {
         public static class myPrinters
         {
-            [DllImport("winspool.drv", CharSet = CharSet.Auto, SetLastError = true)]
-            public static extern bool SetDefaultPrinter(string Name);
+            public static bool SetDefaultPrinter(string Name)
+            {
+                return true;
+            }
         }
     }
 }

@@ -28,7 +28,9 @@ namespace Program
                 if (base.Document != null) { base.Print(); return; }
                 string katalog = Path.Combine(Path.GetTempPath(), "wydruki");
                 Directory.CreateDirectory(katalog);
-                File.WriteAllText(Path.Combine(katalog, DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + ".html"), tekst, Encoding.UTF8);
+                string nazwa = Path.Combine(katalog, DateTime.Now.ToString("yyyyMMdd_HHmmss_fff")), plik = nazwa + ".html";
+                for (int kopia = 2; File.Exists(plik); kopia++) plik = nazwa + "_" + kopia + ".html";
+                File.WriteAllText(plik, tekst, Encoding.UTF8);
             }
 
             public new void ShowPrintDialog()

@@ -44,7 +44,7 @@ namespace Program
             {
                 string sql = @"select zl_id, zl_nrpelny Numer, zl_dataOtwarcia Otwarcie, s.zlecs_nazwa Status, zl_uwagi Uwagi
  from zenvodor_wyp_SerZlecenia left join zenvodor_wyp__sl_zlecstatus s on zl_status=s.zlecs_id
- where zl_przeznaczenie=@przeznaczenie and zl_dataOtwarcia between @od and @do order by zl_id";
+ where zl_przeznaczenie=@przeznaczenie and zl_program='Produkcja' and zl_dataOtwarcia between @od and @do order by zl_id";
                 if (zlecenieId != "0")
                     sql = sql.Replace("and zl_dataOtwarcia between @od and @do", "and zl_id=@zlId");
                 SqlConnection cn = new SqlConnection(polacz);

@@ -111,7 +111,7 @@ namespace Program
             }
             else
                 {
-                cbVat.SelectedValue=textTwVatId.Text;
+                cbVat.SelectedValue=Convert.ToInt32(textTwVatId.Text);
                 cbVat2_SelectedIndexChanged(null, null);
                 if (cbVat.Text == "") { cbVat.Text = "23"; }
                 if (cbVat.Text == "") { cbVat.Text = "23%"; }

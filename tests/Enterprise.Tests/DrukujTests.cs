@@ -186,10 +186,14 @@ namespace Enterprise.Tests
             Assert.Equal("", ProgramFixture.Zapytanie("select isnull(dok_smshist,'') from zenvodor_wyp_dokumenty where dok_id=" + id).Rows[0][0].ToString());
         }
 
+        // printed as a first start has it ("Domyślna" not ticked: the print dialog), in two copies: a file each
         [Fact]
         public void ZlecenieSerwisoweDrukowaneDlaKlienta()
         {
             Ustawienia();
+            ProgramFixture.Ustaw("oknoDrukujDrukarkaDomyslna", false);
+            string wydrukiKatalog = Path.Combine(Path.GetTempPath(), "wydruki");
+            int przed = Directory.Exists(wydrukiKatalog) ? Directory.GetFiles(wydrukiKatalog).Length : 0;
             string id = Faktura("Wymiana oleju");
             ProgramFixture.Zapytanie("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_nr, zl_nrpelny, zl_khid, zl_status, zl_rodzaj, zl_dataOtwarcia, zl_doknrpelny, zl_zgloszenieklienta, zl_telefon, zl_wartoscUslugiN, zl_wartoscUslugiB, zl_wartoscTowaryN, zl_wartoscTowaryB, zl_wartoscNetto, zl_wartoscBrutto, zl_wartoscKosztN) values ("
                 + id + ", 1, 'ZL " + id + "/2024', " + id + ", 1, 1, '2024-05-06', '', 'Stuki w zawieszeniu " + id + "', '600100200', 100, 123, 0, 0, 100, 123, 0)");
@@ -198,10 +202,16 @@ namespace Enterprise.Tests
             {
                 var d = Otworz("Zlecenie serwisowe - klient", id);
                 tekst = Dokument(d);
+                ProgramFixture.Pole<NumericUpDown>(d, "nrWzorceKopii").Value = 2;
+                ProgramFixture.Klik(d, "btDrukuj");
                 d.Close();
             });
             Assert.Contains("Stuki w zawieszeniu " + id, tekst);
             Assert.Contains("Nabywca " + id + " sp. z o.o.", tekst);
+            Assert.DoesNotContain("{", tekst);
+            string[] wydruki = Directory.GetFiles(wydrukiKatalog).OrderBy(File.GetLastWriteTime).ToArray();
+            Assert.Equal(przed + 2, wydruki.Length);
+            Assert.All(wydruki.Skip(przed), w => Assert.Equal(tekst, File.ReadAllText(w)));
         }
 
         // a payment of a document, printed from the settlement window's history: the receipt names its client

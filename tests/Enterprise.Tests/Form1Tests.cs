@@ -143,5 +143,52 @@ namespace Enterprise.Tests
                 Program.AppSettingManager.SetApplicattionSettingActual("sqlBaza", ProgramFixture.Baza);
             }
         }
+
+        static string Zakladki(Program.Form1 form)
+        {
+            return string.Join(",", ProgramFixture.Pole<Ribbon>(form, "ribbon1").Tabs.Cast<RibbonTab>().Where(t => t.Visible).Select(t => t.Text));
+        }
+
+        // modules ticked as hidden in Ustawienia > Aktualizacja have no tab after the start; unticked, the window's reload
+        // shows them again
+        [Fact]
+        public void UkryteModulyBezZakladkiIPrzywroconePoOdznaczeniu()
+        {
+            ProgramFixture.Ustaw("programWybrany", "SerwisGT");
+            ProgramFixture.Ustaw("programUkryjOptyk", true);
+            ProgramFixture.Ustaw("programUkryjMenadzer", true);
+            ProgramFixture.Ustaw("lic_zgoda", true);
+            var zakladki = new List<string>();
+            try
+            {
+                var wersje = ProgramFixture.Obsluz<Program.ustawieniaWersje>(w =>
+                {
+                    ProgramFixture.Pole<CheckBox>(w, "chOptyk").Checked = false;
+                    ProgramFixture.Pole<CheckBox>(w, "chMenadzer").Checked = false;
+                    ProgramFixture.Klik(w, "btZapisz");
+                });
+                ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var form = ProgramFixture.Pokaz(new Program.Form1());
+                    zakladki.Add(Zakladki(form));
+                    ProgramFixture.Klik(form, "ribbonButton96");
+                    zakladki.Add(Zakladki(form));
+                    form.Close();
+                }, f =>
+                {
+                    // the sign-in of each start: Administrator
+                    if (!(f is Program.logowanie l)) return wersje(f);
+                    if (l.Tag == null) { l.Tag = ""; l.BeginInvoke(new Action(() => ProgramFixture.Klik(l, "btZaloguj"))); }
+                    return true;
+                });
+            }
+            finally
+            {
+                ProgramFixture.Ustaw("programUkryjOptyk", false);
+                ProgramFixture.Ustaw("programUkryjMenadzer", false);
+            }
+            Assert.Equal(new[] { "SerwisGT,Wypożyczalnia,TimeZENVODOR,RestoZENVODOR,Produkcja,Sprzedaż,Ustawienia",
+                "SerwisGT,Wypożyczalnia,Optyk,TimeZENVODOR,RestoZENVODOR,Produkcja,Sprzedaż,Menadżer,Ustawienia" }, zakladki);
+        }
     }
 }

@@ -700,6 +700,26 @@ namespace Enterprise.Tests
             Assert.Equal(12, ProgramFixture.Ustawienie("rezerwacjeStatusPoUmowa"));
         }
 
+        // the group saved as a first start shows it: the VAT rates of materials in a service and of rentals as the window
+        // lists them from the settings' first values, the minimal margin typed in
+        [Fact]
+        public void UstawieniaInneZapisaneZeStawkamiVatPierwszegoStartu()
+        {
+            ProgramFixture.Ustaw("programWybranyPrzeznaczenie", "Samochody");
+            var ustawienia = (System.Configuration.ApplicationSettingsBase)typeof(Program.Form1).Assembly.GetType("Program.Properties.Settings").GetProperty("Default").GetValue(null);
+            foreach (string n in new[] { "vatMaterialwUsluge", "vatWypozyczalnia" })
+                ProgramFixture.Ustaw(n, ustawienia.Properties[n].DefaultValue);
+            var komunikaty = WOknie(() => new Program.Ustawienia(), f =>
+            {
+                P<NumericUpDown>(f, "nrMarza").Value = 17;
+                Klik(f, "btZapiszInne");
+            });
+            Assert.Equal(new[] { "Zapisano. Uruchom ponownie program." }, komunikaty);
+            Assert.Equal("17", Z("select us_wartosc1 from zenvodor_wyp_ustawienia where us_id=90064").Rows[0][0]);
+            Assert.Equal("1000", Z("select us_wartosc1 from zenvodor_wyp_ustawienia where us_id=90060").Rows[0][0]);
+            Assert.Equal("1000", ProgramFixture.Ustawienie("vatWypozyczalnia"));
+        }
+
         [Fact]
         public void SprawdzenieVatKlientaTylkoZAktywnymAbonamentem()
         {

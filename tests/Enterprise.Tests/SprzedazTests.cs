@@ -220,5 +220,115 @@ namespace Enterprise.Tests
             }
             Assert.Contains(komunikaty, k => k.StartsWith("Brak magazynu"));
         }
+
+        // a good put on an invoice from the goods list ("Dodaj towar"): the quantity and price window takes the good's own
+        // VAT rate, and the invoice sums the position
+        [Fact]
+        public void TowarZListyTowarowNaFakturzeZeStawkaVatTowaru()
+        {
+            var kt = KlientITowar(108m);
+            ProgramFixture.Wykonaj("update zenvodor_wyp__towary set tw_vatid=(select vat_id from zenvodor_wyp__sl_vat where vat_Stawka=8) where tw_id=" + kt.Item1);
+            string dokId = null;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                var okno = ProgramFixture.Pokaz(new Program.fv { dok_typ = "10" });
+                dokId = okno.dok_id;
+                Wypelnij(okno, kt.Item1, "");
+                ProgramFixture.Klik(okno, "btTowarDodaj");
+                ProgramFixture.Klik(okno, "btZapisz");
+                okno.Close();
+            }, f =>
+            {
+                if (f is Program.Towary t)
+                {
+                    var dgv = ProgramFixture.Pole<DataGridView>(t, "dgvKH");
+                    DataGridViewRow r = ProgramFixture.Wiersz(dgv, "tw_id", kt.Item1.ToString());
+                    if (r == null) return false;
+                    dgv.CurrentCell = r.Cells["Symbol"];
+                    t.DialogResult = DialogResult.OK;
+                    return true;
+                }
+                if (!(f is Program.TowarWstaw w)) return false;
+                w.ilosc.Value = 2;
+                ProgramFixture.Klik(w, "btZapisz");
+                return true;
+            });
+            Assert.Empty(komunikaty);
+            Assert.Equal(216m, Convert.ToDecimal(ProgramFixture.Zapytanie("select dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId).Rows[0][0]));
+            var poz = ProgramFixture.Zapytanie("select dokp_vat, dokp_ilosc from zenvodor_wyp_dokumentyPozycje where dokp_dokid=" + dokId);
+            Assert.Equal(1, poz.Rows.Count);
+            Assert.Equal(1.08m, Convert.ToDecimal(poz.Rows[0]["dokp_vat"]));
+            Assert.Equal(2m, Convert.ToDecimal(poz.Rows[0]["dokp_ilosc"]));
+        }
+
+        // the program started and signed in (Administrator) on the Sprzedaż tab; `praca` on its main window
+        static List<string> NaZakladceSprzedaz(Action<Program.Form1> praca, Func<Form, bool> okna = null)
+        {
+            ProgramFixture.Ustaw("programWybrany", "Sprzedaż");
+            ProgramFixture.Ustaw("lic_zgoda", true);
+            var zaloguj = ProgramFixture.Obsluz<Program.logowanie>(okno => ProgramFixture.Klik(okno, "btZaloguj"));
+            return ProgramFixture.NaWatkuOkien(() =>
+            {
+                var form = ProgramFixture.Pokaz(new Program.Form1());
+                var ribbon = ProgramFixture.Pole<Ribbon>(form, "ribbon1");
+                ribbon.ActiveTab = ribbon.Tabs.Cast<RibbonTab>().First(t => t.Text == "Sprzedaż");
+                Application.DoEvents();
+                praca(form);
+                form.Close();
+            }, f => zaloguj(f) || okna != null && okna(f));
+        }
+
+        // an invoice paid partly by a deposit settled on it: the Sprzedaż list shows nothing left to pay, and its
+        // "Podsumowanie" sums services, goods, cost and profit of the list
+        [Fact]
+        public void ListaSprzedazyOdliczaZadatekIPodsumowujeUslugiTowaryIZysk()
+        {
+            var kt = KlientITowar(123m);
+            string dokId = Wystaw("10", kt.Item1, kt.Item2);
+            // 23 of the 123 paid by a deposit: the invoice keeps 100 in cash, the deposit points at the invoice
+            ProgramFixture.Wykonaj("update zenvodor_wyp_dokumenty set dok_zaplaconoGotowka=100 where dok_id=" + dokId);
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_rozliczenia (ro_id, ro_dokid, ro_khid, ro_typ, ro_typ2, ro_kierunek, ro_nrpelny, ro_data, ro_tytulem, ro_splata, ro_wartoscPierwotna, ro_zadatek) values ("
+                + (700000 + System.Threading.Interlocked.Increment(ref licznik)) + ", " + dokId + ", " + kt.Item1 + ", 100, 2, 1, 'KP zadatek', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', 'Zadatek', 23, 123, 1)");
+            object doZaplaty = null;
+            var komunikaty = NaZakladceSprzedaz(form =>
+            {
+                var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvSprzedazFV");
+                doZaplaty = ProgramFixture.Wiersz(dgv, "dok_id", dokId).Cells["Do zapłaty"].Value;
+                ProgramFixture.Klik(form, "ribbonButton61");
+            });
+            Assert.Equal(0m, Convert.ToDecimal(doZaplaty));
+            Assert.Contains(komunikaty, k => k.StartsWith("Usługi netto: ") && k.Contains("Towary Brutto: ") && k.Contains("Koszt: ") && !k.Contains("{"));
+        }
+
+        // the list's kind "Dokumenty magazynowe zewnętrzne" shows "PZv - przyjęcie zewnętrzne z VAT", the way to a purchase
+        // document; its EPP file import is an option of the PRO edition: the Standard edition refuses it and opens no file
+        [Fact]
+        public void ImportPlikuEppDoPrzyjeciaOdmowionyWWersjiStandard()
+        {
+            bool przycisk = false, plik = false;
+            int pozycje = -1;
+            var komunikaty = NaZakladceSprzedaz(form =>
+            {
+                ProgramFixture.Pole<ComboBox>(form, "cbSprzedazRodzaj").Text = "Dokumenty magazynowe zewnętrzne";
+                przycisk = ProgramFixture.Pole<RibbonButton>(form, "ribbonButton161").Visible;
+                ProgramFixture.Klik(form, "ribbonButton161");
+            }, f =>
+            {
+                plik |= f is FileDialog || f.GetType().FullName.Contains("FileDialog");
+                if (!(f is Program.fv okno) || okno.Tag != null) return f is Program.fv;
+                okno.Tag = "";
+                okno.BeginInvoke(new Action(() =>
+                {
+                    ProgramFixture.Pole<ComboBox>(okno, "cbWczytajDane").Text = "SubiektGT - plik epp";
+                    pozycje = ProgramFixture.Pole<DataGridView>(okno, "dgvTowary").Rows.Count;
+                    okno.Close();
+                }));
+                return true;
+            });
+            Assert.True(przycisk);
+            Assert.Contains("Opcja dostępna tylko w wersji PRO.", komunikaty);
+            Assert.False(plik);
+            Assert.Equal(0, pozycje);
+        }
     }
 }

@@ -71,6 +71,131 @@ namespace Enterprise.Tests
             return zlId;
         }
 
+        // an order of the module `program` (SerwisGT, Optyk, Produkcja) opened today, as the order window saves it
+        static string Zlecenie(string symbol, string program, string zgloszenie)
+        {
+            int id = ++licznik;
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_nr, zl_nrpelny, zl_nrroz, zl_khid, zl_kontrahentSymbol, zl_status, zl_rodzaj, zl_dataOtwarcia, zl_dataZamkniecia, zl_doknrpelny, zl_zgloszenieklienta, zl_telefon, zl_przeznaczenie, zl_program, zl_wartoscUslugiN, zl_wartoscUslugiB, zl_wartoscTowaryN, zl_wartoscTowaryB, zl_wartoscNetto, zl_wartoscBrutto, zl_wartoscKosztN) select "
+                + id + ", 1, 'ZL " + id + "', '', kh_id, kh_symbol, 1, 1, '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '', '" + zgloszenie + "', '600100200', 'Samochody', '" + program + "', 100, 123, 0, 0, 100, 123, 0 from zenvodor_wyp__kontrahenci where kh_symbol='" + symbol + "'");
+            return id.ToString();
+        }
+
+        // the program started and signed in (Administrator) with `program` as the last used module; `praca` on its main window
+        static List<string> Start(string program, Action<Program.Form1> praca, Func<Form, bool> okna)
+        {
+            var zaloguj = ProgramFixture.Obsluz<Program.logowanie>(okno => ProgramFixture.Klik(okno, "btZaloguj"));
+            return ProgramFixture.NaWatkuOkien(() =>
+            {
+                Przygotuj();
+                ProgramFixture.Ustaw("programWybrany", program);
+                ProgramFixture.Ustaw("lic_zgoda", true);
+                var form = ProgramFixture.Pokaz(new Program.Form1());
+                praca(form);
+                form.Close();
+            }, f => zaloguj(f) || okna(f));
+        }
+
+        // Optyk as the last used module: the next start lists the optician orders, and "Drukuj zlecenie" prints one for the
+        // client from the standard template
+        [Fact]
+        public void StartNaZakladceOptykListujeZleceniaIDrukujeDlaKlienta()
+        {
+            string symbol = Klient();
+            string zlId = Zlecenie(symbol, "Optyk", "Okulary do czytania " + symbol);
+            string plik = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Zlecenie optyk - klient.html");
+            System.IO.File.Delete(plik);
+            bool naLiscie = false, wydrukowane = false;
+            var komunikaty = Start("Optyk", form =>
+            {
+                var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvOptyk");
+                DataGridViewRow w = ProgramFixture.Wiersz(dgv, "zl_id", zlId);
+                naLiscie = w != null;
+                dgv.CurrentCell = w.Cells["Numer"];
+                ProgramFixture.Klik(form, "ribbonButton78");
+            }, f =>
+            {
+                // the print window (modal) closed once its Load has written the document
+                if (!(f is Program.Drukuj d)) return false;
+                if (!wydrukowane && DrukujTests.Dokument(d) != "") { wydrukowane = true; d.BeginInvoke(new Action(d.Close)); }
+                return true;
+            });
+            Assert.DoesNotContain(komunikaty, k => k.StartsWith("blad tabeli"));
+            Assert.True(naLiscie);
+            string tekst = System.IO.File.ReadAllText(plik);
+            Assert.Contains("Okulary do czytania " + symbol, tekst);
+            Assert.Contains("Klient " + symbol.Substring(2) + " sp. z o.o.", tekst);
+            Assert.DoesNotContain("{", tekst);
+        }
+
+        // Produkcja as the last used module: "Panel produkcji" lists the production orders, not the service orders, and the
+        // list comes back when it closes
+        [Fact]
+        public void PanelProdukcjiListujeZleceniaProdukcji()
+        {
+            string symbol = Klient();
+            string produkcja = Zlecenie(symbol, "Produkcja", "Regał " + symbol);
+            string serwis = Zlecenie(symbol, "SerwisGT", "Wymiana oleju " + symbol);
+            var panel = new List<string>();
+            int wiersze = -1;
+            var komunikaty = Start("Produkcja", form =>
+            {
+                ProgramFixture.Klik(form, "ribbonButton138");
+                wiersze = ProgramFixture.Pole<DataGridView>(form, "dgvOptyk").Rows.Count;
+            }, ProgramFixture.Obsluz<Program.produkcjaPanel>(p =>
+                panel.AddRange(ProgramFixture.Pole<DataGridView>(p, "dgvZlecenia").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["zl_id"].Value.ToString()))));
+            Assert.Empty(komunikaty);
+            Assert.Contains(produkcja, panel);
+            Assert.DoesNotContain(serwis, panel);
+            Assert.True(wiersze > 0);
+        }
+
+        // "Popraw zlecenie" on the SerwisGT list twice: the order window's lock is released when it closes, so the second
+        // edit opens it again; its "Pliki" lists the files kept for the order
+        [Fact]
+        public void PoprawaZleceniaZwalniaBlokadeIPokazujePlikiZlecenia()
+        {
+            string symbol = Klient();
+            string zlId = Zlecenie(symbol, "SerwisGT", "Blokada " + symbol);
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_pojazdyFoto (pojf_id, pojf_idpoj, pojf_rodzaj, pojf_nazwa, pojf_opis, pojf_plik, pojf_dodano, pojf_del) values ("
+                + (++licznik) + ", " + zlId + ", 'zlecSerw', 'Protokół " + symbol + "', '', 'protokol.pdf', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', 0)");
+            int otwarte = 0;
+            var pliki = new List<string>();
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                Przygotuj();
+                var f = new Program.Form1();
+                typeof(Program.Form1).GetField("polacz", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, ProgramFixture.Polaczenie);
+                ProgramFixture.Wywolaj(f, "filtryZlec");
+                ProgramFixture.Klik(f, "btSzukajZlecCzysc");
+                foreach (string n in new[] { "dtZlecOd", "dtZlecDo" }) { IntPtr uchwyt = ProgramFixture.Pole<DateTimePicker>(f, n).Handle; }
+                ProgramFixture.Wywolaj(f, "TabelaSerwisZlecenia", zlId);
+                var dgv = ProgramFixture.Pole<DataGridView>(f, "dgvSerwisGt");
+                dgv.CurrentCell = ProgramFixture.Wiersz(dgv, "zl_id", zlId).Cells["Numer"];
+                ProgramFixture.Klik(f, "ribbonButton25");
+                ProgramFixture.Klik(f, "ribbonButton25");
+                f.Dispose();
+            }, f =>
+            {
+                if (f is Program.bibliotekaPliki b)
+                {
+                    pliki.AddRange(ProgramFixture.Pole<DataGridView>(b, "dgvPliki").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nazwa"].Value.ToString()));
+                    b.Close();
+                    return true;
+                }
+                if (!(f is Program.Zlecenie z)) return false;
+                if (z.Tag == null)
+                {
+                    z.Tag = ++otwarte;
+                    z.BeginInvoke(new Action(() => { if (otwarte == 1) ProgramFixture.Klik(z, "btPlikiPozycja"); z.Close(); }));
+                }
+                return true;
+            });
+            Assert.DoesNotContain(komunikaty, k => k.Contains("zablokowany"));
+            Assert.Equal(2, otwarte);
+            Assert.Equal(new[] { "Protokół " + symbol }, pliki);
+            Assert.Equal(0, ProgramFixture.Zapytanie("select zd_dokid from zenvodor_wyp_zdok where zd_dokid=" + zlId).Rows.Count);
+        }
+
         [Fact]
         public void NoweZlecenieZapisaneZOknaWracaNaListeSerwisu()
         {

@@ -1638,6 +1638,7 @@ namespace Program
             this.chTrasa.MouseClick += new System.Windows.Forms.MouseEventHandler(this.chTrasa_MouseClick);
             this.btAkordZaznaczAll.Click += new System.EventHandler(this.btAkordZaznaczAll_Click);
             this.btProdukcja.Click += new System.EventHandler(this.btProdukcja_Click);
+            this.btPlikiPozycja.Click += new System.EventHandler(this.btPlikiPozycja_Click);
             // Zlecenie
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

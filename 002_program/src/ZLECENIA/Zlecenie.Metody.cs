@@ -660,6 +660,16 @@ and DATEDIFF(day,(ISNULL( dok_zaplaconoPrzelewTermin,GETDATE())),GETDATE()) >= k
             }
         }
 
+        // pliki zlecenia: biblioteka plików, które program trzyma dla zlecenia (zakładka Zdjęcia)
+        private void btPlikiPozycja_Click(object sender, EventArgs e)
+        {
+            bibliotekaPliki okno = new bibliotekaPliki();
+            okno.rodzajKartoteki = "zlecSerw";
+            okno.idKartoteki = zl_id;
+            okno.ShowDialog();
+            TabelaFoto(zl_id);
+        }
+
         // produkcja: składniki pozycji zlecenia
         private void dgvTowary_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {

@@ -360,6 +360,10 @@ namespace Program
             cmd.Parameters.AddWithValue("@zl_id", zl_id);
             conSQL.Open();
             cmd.ExecuteNonQuery();
+            cmd = new SqlCommand("delete from  [zenvodor_wyp_zdok] where zd_dokid=@dokId and zd_program = @program ", conSQL);
+            cmd.Parameters.AddWithValue("@dokId", zlecenieId);
+            cmd.Parameters.AddWithValue("@program", Program.Properties.Settings.Default.programWybrany);
+            cmd.ExecuteNonQuery();
             conSQL.Close();
 
             return zeniePopraw.DialogResult;

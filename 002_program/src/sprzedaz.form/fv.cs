@@ -300,7 +300,7 @@ group by  id ,kh_symbol, Nazwa,NIP,email ,Telefon, miasto , ulica
                 wstawTowar.textTwSymbol.Text = okTowary.dgvKH["Symbol", okTowary.dgvKH.CurrentRow.Index].Value.ToString();
                 wstawTowar.textTwNazwa.Text = okTowary.dgvKH["Nazwa", okTowary.dgvKH.CurrentRow.Index].Value.ToString();
                 wstawTowar.textTwOpis.Text = okTowary.dgvKH["Opis", okTowary.dgvKH.CurrentRow.Index].Value.ToString();                
-                wstawTowar.vat.Value = Convert.ToDecimal(okTowary.dgvKH["VAT", okTowary.dgvKH.CurrentRow.Index].FormattedValue.ToString());
+                wstawTowar.vat.Value = Convert.ToDecimal(okTowary.dgvKH["vat", okTowary.dgvKH.CurrentRow.Index].FormattedValue.ToString());
                 wstawTowar.textTwVatId.Text = okTowary.dgvKH["tw_vatid", okTowary.dgvKH.CurrentRow.Index].FormattedValue.ToString();
                 wstawTowar.laVatSymbol.Text = okTowary.dgvKH["VAT ", okTowary.dgvKH.CurrentRow.Index].FormattedValue.ToString();
                 

@@ -162,6 +162,7 @@ namespace Program
             ribbonTab8.Visible = true;
             ribbonTab5.Visible = true;
             ribbonTab3.Visible = true;
+            ribbonTab9.Visible = true;
             this.Refresh();
 
             UstawieniaOdczyt();

@@ -52,11 +52,11 @@ namespace Program
             //dane
             try
             {
-                cbVat.SelectedValue = Properties.Settings.Default.vatMaterialwUsluge;
+                cbVat.SelectedValue = Convert.ToInt32(Properties.Settings.Default.vatMaterialwUsluge);
             }
             catch { }
             try {
-                cbVatWypozyczalnia.SelectedValue = Properties.Settings.Default.vatWypozyczalnia;
+                cbVatWypozyczalnia.SelectedValue = Convert.ToInt32(Properties.Settings.Default.vatWypozyczalnia);
             }
             catch { }
             try

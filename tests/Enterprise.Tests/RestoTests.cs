@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    // RestoZENVODOR: the room's tables on the main window, an order taken on a table (ZK) and finished to a receipt
+    // ("Zakończ"), the room's settings window.
+    [Collection("Program")]
+    public class RestoTests
+    {
+        static int licznik = Environment.TickCount % 100000 * 10 + 5000000;
+
+        // the program started and signed in (Administrator) on the RestoZENVODOR tab, its orders under the branch `oddzial`
+        static List<string> NaSali(string oddzial, Action<Program.Form1> praca, Func<Form, bool> okna = null)
+        {
+            object symbol = ProgramFixture.Ustawienie("ProgramSymbolZlec");
+            ProgramFixture.Ustaw("programWybrany", "RestoZENVODOR");
+            ProgramFixture.Ustaw("lic_zgoda", true);
+            ProgramFixture.Ustaw("ProgramSymbolZlec", oddzial);
+            var zaloguj = ProgramFixture.Obsluz<Program.logowanie>(okno => ProgramFixture.Klik(okno, "btZaloguj"));
+            try
+            {
+                return ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var form = ProgramFixture.Pokaz(new Program.Form1());
+                    var ribbon = ProgramFixture.Pole<Ribbon>(form, "ribbon1");
+                    ribbon.ActiveTab = ribbon.Tabs.Cast<RibbonTab>().First(t => t.Text == "RestoZENVODOR");
+                    Application.DoEvents();
+                    praca(form);
+                    form.Close();
+                }, f => zaloguj(f) || okna != null && okna(f));
+            }
+            finally
+            {
+                ProgramFixture.Ustaw("ProgramSymbolZlec", symbol);
+            }
+        }
+
+        // table 2 clicked and double-clicked: an order with a good from the goods list, listed at the table; "Zakończ" to a
+        // receipt takes the order's goods and frees the table
+        [Fact]
+        public void ZamowienieNaStolikuZakonczoneParagonem()
+        {
+            int tw = ++licznik;
+            string oddzial = "R" + tw % 10000;
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__towary (tw_id, tw_aktywny, tw_cenaBrutto, tw_cenaNetto, tw_cenaNettoEwidencyjna, tw_del, tw_jm, tw_kodKreskowy1, tw_nazwa, tw_opis, tw_rodzaj, tw_symbol, tw_vatid) values ("
+                + tw + ", 1, 24.60, 20, 8, 0, 'szt.', '', 'Pizza " + tw + "', '', 1, 'PIZZA" + tw + "', (select vat_id from zenvodor_wyp__sl_vat where vat_Stawka=23))");
+            string stolik = null, nazwa = null, wolne = null, zk = null, pa = null;
+            int przyStoliku = -1, poZakonczeniu = -1;
+            var komunikaty = NaSali(oddzial, form =>
+            {
+                var panel = ProgramFixture.Pole<Panel>(form, "pS01s02");
+                wolne = ProgramFixture.Pole<TextBox>(form, "textRestoStolikIlosc").Text;
+                nazwa = panel.Controls[0].Text;
+                ProgramFixture.Wywolaj(form, "pS01s01_Click", panel, EventArgs.Empty);
+                stolik = ProgramFixture.Pole<TextBox>(form, "textRestoStolikID").Text;
+                ProgramFixture.Wywolaj(form, "pS01s01_MouseDoubleClick", panel, new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
+                przyStoliku = ProgramFixture.Pole<DataGridView>(form, "dgvRestoZENVODOR").Rows.Count;
+                ProgramFixture.Klik(form, "btRestoZenvodorZkZakoncz");
+                poZakonczeniu = ProgramFixture.Pole<DataGridView>(form, "dgvRestoZENVODOR").Rows.Count;
+            }, f =>
+            {
+                if (f is Program.Towary t)
+                {
+                    var dgv = ProgramFixture.Pole<DataGridView>(t, "dgvKH");
+                    DataGridViewRow r = ProgramFixture.Wiersz(dgv, "tw_id", tw.ToString());
+                    if (r == null) return false;
+                    dgv.CurrentCell = r.Cells["Symbol"];
+                    t.DialogResult = DialogResult.OK;
+                    return true;
+                }
+                if (f is Program.TowarWstaw w)
+                {
+                    w.ilosc.Value = 2;
+                    ProgramFixture.Klik(w, "btZapisz");
+                    return true;
+                }
+                if (f is Program.RestoZakoncz z)
+                {
+                    ProgramFixture.Pole<ComboBox>(z, "cbSprzedaz").Text = "Paragon";
+                    ProgramFixture.Klik(z, "btOk");
+                    return true;
+                }
+                if (!(f is Program.fv okno)) return false;
+                if (okno.Tag == null)
+                {
+                    okno.Tag = "";
+                    okno.BeginInvoke(new Action(() =>
+                    {
+                        if (okno.dok_typ == "2010") { zk = okno.dok_id; ProgramFixture.Klik(okno, "btTowarDodaj"); }
+                        else pa = okno.dok_id;
+                        ProgramFixture.Klik(okno, "btZapisz");
+                    }));
+                }
+                return true;
+            });
+            Console.WriteLine(string.Join("\n", komunikaty));
+            Assert.Equal("10", wolne);
+            Assert.StartsWith("Stolik 2 (os.4)", nazwa);
+            Assert.Equal("102", stolik);
+            Assert.Equal(1, przyStoliku);
+            Assert.Equal(0, poZakonczeniu);
+            var dok = ProgramFixture.Zapytanie("select dok_id, dok_mnem, dok_stolik, dok_doDokId, dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id in (" + zk + ", " + pa + ") order by dok_typ");
+            Assert.Equal(2, dok.Rows.Count);
+            Assert.Equal("PA", dok.Rows[0]["dok_mnem"].ToString());
+            Assert.Equal(zk, dok.Rows[0]["dok_doDokId"].ToString());
+            Assert.Equal(49.20m, Convert.ToDecimal(dok.Rows[0]["dok_wartoscBrutto"]));
+            Assert.Equal("ZK", dok.Rows[1]["dok_mnem"].ToString());
+            Assert.Equal("102", dok.Rows[1]["dok_stolik"].ToString());
+            Assert.Equal(49.20m, Convert.ToDecimal(dok.Rows[1]["dok_wartoscBrutto"]));
+        }
+
+        // "Ustawienia sali" opens with the width of the room's left panel that a first start has
+        [Fact]
+        public void UstawieniaSaliOtwarteZUstawieniemPierwszegoStartu()
+        {
+            decimal szerokosc = 0;
+            var komunikaty = NaSali("R" + (++licznik) % 10000, form => ProgramFixture.Klik(form, "ribbonButton115"),
+                ProgramFixture.Obsluz<Program.KalendzrzSerwisUstawienia>(u => szerokosc = ProgramFixture.Pole<NumericUpDown>(u, "nrLewaWstazka").Value));
+            Assert.Empty(komunikaty);
+            Assert.Equal(280m, szerokosc);
+        }
+    }
+}
