@@ -10,11 +10,11 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    public class AutodataApiFixture : IDisposable
+    public class SerwerApiAutodata : IDisposable
     {
         object serwer;
 
-        public AutodataApiFixture()
+        public SerwerApiAutodata()
         {
             TcpListener wolny = new TcpListener(IPAddress.Loopback, 0);
             wolny.Start();
@@ -34,7 +34,7 @@ namespace Enterprise.Tests
         }
     }
 
-    public class AutoDataTests : IClassFixture<AutodataApiFixture>
+    public class AutoDataTests : IClassFixture<SerwerApiAutodata>
     {
         public static readonly Type Form1 = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AutoData_ValraNex.exe")).GetType("AutoData_ValraNex.Form1");
 
@@ -43,9 +43,9 @@ namespace Enterprise.Tests
             return (T)Form1.GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
-        static void Wywolaj(Form form, string handler)
+        static void Wywolaj(Form form, string metoda)
         {
-            Form1.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+            Form1.GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
         static Form Otworz(string argument)

@@ -5,12 +5,12 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // The program's own database through the SQL Server stand-in: what the program writes it reads back in its lists,
-    // and a statement that fails reaches the program's code as an error it reports.
+    // Własna baza programu przez zastępczy SQL Server: co program zapisze, to odczytuje w swoich listach,
+    // a polecenie, które się nie uda, dociera do kodu programu jako błąd, który ten zgłasza.
     [Collection("Program")]
     public class BazaTests
     {
-        // classZlecenieEdytuj.powiadomienieDodaj (internal to 002), as the program's notification window calls it
+        // classZlecenieEdytuj.powiadomienieDodaj (wewnętrzne w 002), tak, jak wywołuje je okno powiadomień programu
         static bool Dodaj(params object[] argumenty)
         {
             object z = Activator.CreateInstance(typeof(Program.Form1).Assembly.GetType("Program.classZlecenieEdytuj"));
@@ -49,7 +49,7 @@ namespace Enterprise.Tests
         [Fact]
         public void BladZapytaniaDocieraDoProgramuJakoJegoKomunikat()
         {
-            // a database the schema was never loaded into: the insert fails on the server
+            // baza, do której nigdy nie wczytano schematu: insert nie udaje się na serwerze
             string pusta = ProgramFixture.Baza + "_pusta";
             ProgramFixture.Ustaw("connectString", ProgramFixture.Polaczenie.Replace("Initial Catalog=" + ProgramFixture.Baza, "Initial Catalog=" + pusta));
             bool zapisano = true;

@@ -7,13 +7,13 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Printing from templates (Drukuj), e-mail, fiscal receipt, SMS and exports, as the program's windows start them.
+    // Wydruki z wzorców (Drukuj), e-mail, paragon fiskalny, SMS i eksporty, tak, jak uruchamiają je okna programu.
     [Collection("Program")]
     public class DrukujTests
     {
         static int licznik = Environment.TickCount % 100000 * 10 + 3000000;
 
-        // a sales invoice with one position and its VAT register, as the sales window saves it
+        // faktura sprzedaży z jedną pozycją i jej rejestrem VAT, tak, jak zapisuje ją okno sprzedaży
         static string Faktura(string nazwaTowaru)
         {
             int id = ++licznik;
@@ -32,7 +32,7 @@ namespace Enterprise.Tests
             return Path.Combine(Path.GetTempPath(), nazwa + "_" + (++licznik));
         }
 
-        // the user's own choices: the default printer, no rights taken away, the vehicle line
+        // własne wybory użytkownika: drukarka domyślna, żadne uprawnienie nie odebrane, przeznaczenie samochody
         static void Ustawienia()
         {
             ProgramFixture.Ustaw("oknoDrukujDrukarkaDomyslna", true);
@@ -40,13 +40,13 @@ namespace Enterprise.Tests
             ProgramFixture.Ustaw("programWybranyPrzeznaczenie", "Samochody");
         }
 
-        // the print window as the sales list opens it after a sale: the template of the kind picked, the document filled in
+        // okno wydruku tak, jak otwiera je lista sprzedaży po sprzedaży: wzorzec wybranego rodzaju, dokument wypełniony
         static Program.Drukuj Otworz(string rodzaj, string id)
         {
             return ProgramFixture.Pokaz(new Program.Drukuj { rodzajWydruku = rodzaj, id = id });
         }
 
-        // the document the print window holds (its browser control's own DocumentText)
+        // dokument, który trzyma okno wydruku (własny DocumentText jego kontrolki przeglądarki)
         internal static string Dokument(Program.Drukuj d)
         {
             object przegladarka = ProgramFixture.Pole<WebBrowser>(d, "webBrowser1");
@@ -86,7 +86,7 @@ namespace Enterprise.Tests
             Assert.Equal(tekst, File.ReadAllText(wydruki.Last()));
         }
 
-        // the invoice printed with "Fiskalizuj" ticked: the receipt goes to the fiscal printer of the settings
+        // faktura drukowana z zaznaczonym "Fiskalizuj": paragon idzie na drukarkę fiskalną z ustawień
         static System.Collections.Generic.List<string> Fiskalizuj(string id)
         {
             return ProgramFixture.NaWatkuOkien(() =>
@@ -112,7 +112,7 @@ namespace Enterprise.Tests
             Assert.Equal(true, ProgramFixture.Zapytanie("select dok_DF from zenvodor_wyp_dokumenty where dok_id=" + id).Rows[0][0]);
         }
 
-        // what the work `praca` appends to the file `nazwa` in the temp folder
+        // to, co praca `praca` dopisuje do pliku `nazwa` w folderze tymczasowym
         static string Dopisane(string nazwa, Action praca)
         {
             string plik = Path.Combine(Path.GetTempPath(), nazwa);
@@ -121,8 +121,8 @@ namespace Enterprise.Tests
             using (var s = new FileStream(plik, FileMode.Open, FileAccess.Read)) { s.Seek(dlugosc, SeekOrigin.Begin); return new StreamReader(s).ReadToEnd(); }
         }
 
-        // a printer on line chosen in the settings: the program starts its driver beside itself, the driver prints the
-        // document's receipt and the document is marked fiscalised
+        // drukarka online wybrana w ustawieniach: program uruchamia obok siebie jej sterownik, sterownik drukuje paragon
+        // dokumentu, a dokument zostaje oznaczony jako fiskalizowany
         [Theory]
         [InlineData("Elzab MERA/CUBE online", "elzab")]
         [InlineData("Thermal sterownik zewnętrzny", "thermal")]
@@ -141,8 +141,8 @@ namespace Enterprise.Tests
             Assert.Equal(true, ProgramFixture.Zapytanie("select dok_DF from zenvodor_wyp_dokumenty where dok_id=" + id).Rows[0][0]);
         }
 
-        // Edytuj wzorzec in the print window: edit.exe beside the program lets the template be edited (here in the editor
-        // of EDITOR) and writes it back, and the window prints again from it
+        // Edytuj wzorzec w oknie wydruku: edit.exe obok programu daje poprawić wzorzec (tu w edytorze ze zmiennej
+        // EDITOR) i zapisuje go z powrotem, a okno drukuje z niego ponownie
         [Fact]
         public void WzorzecPoprawionyWEdytorzeIOdczytanyPonownie()
         {
@@ -219,8 +219,8 @@ namespace Enterprise.Tests
             Assert.Equal("FV 1/2024;Nowak, Jan;", csv[1]);
         }
 
-        // the SMS window as a document's list opens it: the phone and the document filled in, the text typed, Wyślij pressed;
-        // returns the hint the window shows at the button (Mono's tool tip window)
+        // okno SMS tak, jak otwiera je lista dokumentów: telefon i dokument wypełnione, tekst wpisany, naciśnięte Wyślij;
+        // zwraca podpowiedź, którą okno pokazuje przy przycisku (okno podpowiedzi Mono)
         static string Sms(string telefon, string id, string tekst)
         {
             var sms = new Program.SMSokno { zlecenieId = id };
@@ -259,7 +259,7 @@ namespace Enterprise.Tests
             Assert.Equal("", ProgramFixture.Zapytanie("select isnull(dok_smshist,'') from zenvodor_wyp_dokumenty where dok_id=" + id).Rows[0][0].ToString());
         }
 
-        // printed as a first start has it ("Domyślna" not ticked: the print dialog), in two copies: a file each
+        // drukowane tak, jak ma to pierwszy start ("Domyślna" nie zaznaczona: okno drukowania), w dwóch kopiach: plik na każdą
         [Fact]
         public void ZlecenieSerwisoweDrukowaneDlaKlienta()
         {
@@ -287,7 +287,7 @@ namespace Enterprise.Tests
             Assert.All(wydruki.Skip(przed), w => Assert.Equal(tekst, File.ReadAllText(w)));
         }
 
-        // a payment of a document, printed from the settlement window's history: the receipt names its client
+        // zapłata dokumentu drukowana z historii okna rozliczeń: pokwitowanie podaje jej klienta
         [Fact]
         public void RozliczenieDrukowaneDlaKlienta()
         {
@@ -306,7 +306,7 @@ namespace Enterprise.Tests
             Assert.Contains("Nabywca " + id + " sp. z o.o.", tekst);
         }
 
-        // the SMTP server stand-in (stubs/Smtp) on 127.0.0.1:`port`, keeping the messages it takes in `katalog`
+        // zastępczy serwer SMTP (stubs/Smtp) na 127.0.0.1:`port`, trzymający przyjęte wiadomości w `katalog`
         static System.Diagnostics.Process SerwerSmtp(int port, string katalog)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
@@ -320,8 +320,8 @@ namespace Enterprise.Tests
             return serwer;
         }
 
-        // E-mail in the print window of an invoice: the print goes to the client's address through the mail server of the
-        // signed-in user's e-mail settings, which receives it
+        // E-mail w oknie wydruku faktury: wydruk idzie na adres klienta przez serwer poczty z ustawień e-mail
+        // zalogowanego użytkownika, który go odbiera
         [Fact]
         public void FakturaWyslanaEmailemPrzezSerwerZUstawienUzytkownika()
         {
@@ -358,8 +358,8 @@ namespace Enterprise.Tests
             Assert.Contains(tekst, tresc);
         }
 
-        // an option of the PRO edition pressed in the print window of the Standard edition (no licence): the program's refusal,
-        // and the window the option opens (`okno`) never shown
+        // opcja wersji PRO naciśnięta w oknie wydruku wersji Standard (bez licencji): odmowa programu,
+        // a okno, które opcja otwiera (`okno`), nigdy nie pokazane
         static void TylkoWPro(string przycisk, Func<Form, bool> okno)
         {
             Ustawienia();
@@ -388,7 +388,7 @@ namespace Enterprise.Tests
             TylkoWPro("btEmail", f => f is Program.wyslijEmail);
         }
 
-        // Eksport do księgowości > JPK_FA and JPK_VAT in the main window's menu of the Standard edition: refused, jpk.exe not started
+        // Eksport do księgowości > JPK_FA i JPK_VAT w menu okna głównego wersji Standard: odmowa, jpk.exe nie uruchomiony
         [Fact]
         public void JpkWWersjiStandardNiedostepny()
         {
@@ -402,7 +402,7 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "Opcja dostępna tylko w wersji PRO.", "Opcja dostępna tylko w wersji PRO." }, komunikaty);
         }
 
-        // Program > Eksport do księgowości in the main window's menu: the documents of the warehouse as an EPP file
+        // Program > Eksport do księgowości w menu okna głównego: dokumenty magazynu jako plik EPP
         [Fact]
         public void EksportDoKsiegowosciZMenuProgramuDoPlikuEpp()
         {

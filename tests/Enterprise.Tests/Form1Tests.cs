@@ -29,7 +29,7 @@ namespace Enterprise.Tests
                 form.Close();
             }, f =>
             {
-                // the sign-in window left with no user chosen: the main window stays open without a user
+                // okno logowania zostawione bez wybranego użytkownika: okno główne zostaje otwarte bez użytkownika
                 if (!(f is Program.logowanie l)) return false;
                 l.cbUzytkownik.DataSource = null;
                 l.cbUzytkownik.Text = "";
@@ -44,7 +44,7 @@ namespace Enterprise.Tests
             Assert.Equal("panelMenadzer", panele["Menadżer"]);
         }
 
-        // Menadżer tab: a worker's day and the month's fixed rates, shown in the details when their cells are clicked
+        // zakładka Menadżer: dzień pracownika i stałe stawki miesiąca, pokazane w szczegółach po kliknięciu ich komórek
         [Fact]
         public void SzczegolyDniaIStawekPracownikaWMenadzerze()
         {
@@ -58,7 +58,7 @@ namespace Enterprise.Tests
             ProgramFixture.NaWatkuOkien(() =>
             {
                 var form = new Program.Form1();
-                // the main window as its Load leaves it: connected, loading done
+                // okno główne tak, jak zostawia je jego Load: połączone, wczytywanie skończone
                 typeof(Program.Form1).GetField("polacz", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, ProgramFixture.Polaczenie);
                 typeof(Program.Form1).GetField("wczytuje", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, false);
                 ProgramFixture.Pole<TextBox>(form, "tMenOddzial").Text = "";
@@ -78,7 +78,7 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "Godziny=8", "Stawka godzinowa=25" }, szczegoly);
         }
 
-        // Program > Dearchiwizacja by the boss (user 1): the program starts archiwizator.exe beside itself for its database
+        // Program > Dearchiwizacja przez szefa (użytkownik 1): program uruchamia obok siebie archiwizator.exe dla swojej bazy
         [Fact]
         public void DearchiwizacjaUruchomionaPrzezSzefa()
         {
@@ -95,7 +95,7 @@ namespace Enterprise.Tests
             Assert.EndsWith(" dearchiwizacja bazy " + ProgramFixture.Baza + Environment.NewLine, File.ReadAllText(log).Substring((int)dlugosc));
         }
 
-        // Wysyłka SMS on the ribbon in the Standard edition: refused, the SMS centre (SMSwysylka\program.exe) not started
+        // Wysyłka SMS na wstążce w wersji Standard: odmowa, centrum SMS (SMSwysylka\program.exe) nie uruchomione
         [Fact]
         public void WysylkaSmsWWersjiStandardNiedostepna()
         {
@@ -108,8 +108,8 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "Opcja dostępna tylko w wersji PRO." }, komunikaty);
         }
 
-        // the SQL settings as the Ustawienia tab takes them: server, database, user, password, the cooperation mode
-        // (its lists of branches, stores and prices come from the server), btTest, then btZapisz
+        // ustawienia SQL tak, jak bierze je zakładka Ustawienia: serwer, baza, użytkownik, hasło, tryb współpracy
+        // (jego listy oddziałów, magazynów i cen przychodzą z serwera), btTest, potem btZapisz
         static List<string> UstawieniaSql(string symbolZlecen)
         {
             return ProgramFixture.NaWatkuOkien(() =>
@@ -191,8 +191,8 @@ namespace Enterprise.Tests
             return string.Join(",", ProgramFixture.Pole<Ribbon>(form, "ribbon1").Tabs.Cast<RibbonTab>().Where(t => t.Visible).Select(t => t.Text));
         }
 
-        // modules ticked as hidden in Ustawienia > Aktualizacja have no tab after the start; unticked, the window's reload
-        // shows them again
+        // moduły zaznaczone jako ukryte w Ustawienia > Aktualizacja nie mają zakładki po starcie; odznaczone, przeładowanie
+        // okna pokazuje je znowu
         [Fact]
         public void UkryteModulyBezZakladkiIPrzywroconePoOdznaczeniu()
         {
@@ -218,7 +218,7 @@ namespace Enterprise.Tests
                     form.Close();
                 }, f =>
                 {
-                    // the sign-in of each start: Administrator
+                    // logowanie każdego startu: Administrator
                     if (!(f is Program.logowanie l)) return wersje(f);
                     if (l.Tag == null) { l.Tag = ""; l.BeginInvoke(new Action(() => ProgramFixture.Klik(l, "btZaloguj"))); }
                     return true;

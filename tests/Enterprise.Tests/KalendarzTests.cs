@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // The service calendar (SerwisGT tab, "Kalendarz"), its entries and settings.
+    // Kalendarz serwisu (zakładka SerwisGT, "Kalendarz"), jego wpisy i ustawienia.
     [Collection("Program")]
     public class KalendarzTests
     {
@@ -27,8 +27,8 @@ namespace Enterprise.Tests
             return ProgramFixture.Zapytanie("select * from zenvodor_wyp_SerKalendarz where zlk_zgloszenieKlienta='" + opis + "'");
         }
 
-        // the calendar on a day of its own, its free 10:00 slot of the station picked, then "Dodaj"; the entry window gets
-        // a leave of 10:00-12:00 and Zapisz: the Standard edition (no licence) refuses it
+        // kalendarz na własnym dniu, wybrane wolne miejsce stanowiska o 10:00, potem "Dodaj"; okno wpisu dostaje
+        // urlop 10:00-12:00 i Zapisz: wersja Standard (bez licencji) go odrzuca
         [Fact]
         public void WersjaStandardNieZapisujeWizyty()
         {
@@ -55,7 +55,7 @@ namespace Enterprise.Tests
             Assert.Equal(0, Wizyta(opis).Rows.Count);
         }
 
-        // an entry made for a service order, opened again from the calendar: its window knows the order
+        // wpis zrobiony dla zlecenia serwisowego, otwarty znowu z kalendarza: jego okno zna zlecenie
         [Fact]
         public void WizytaZleceniaOtwartaZeSwoimZleceniem()
         {
@@ -82,12 +82,12 @@ namespace Enterprise.Tests
             Serwis();
             DateTime dzien = new DateTime(2031, 3, 7);
             string opis = "Przesun " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            // a leave of 10:00-12:00 at the station of the calendar's first row, as the entry window writes it
+            // urlop 10:00-12:00 na stanowisku pierwszego wiersza kalendarza, tak, jak zapisuje go okno wpisu
             ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerKalendarz (zlk_id, zlk_nr, zlk_przeznaczenie, zlk_stanowisko, zlk_start, zlk_stop, zlk_polowek, zlk_pojazd, zlk_status, zlk_rodzaj, zlk_platnikid, zlk_del, zlk_zgloszenieKlienta, zlk_typ, zlk_kR, zlk_kG, zlk_kB, zlk_trasa, zlk_data_wpisu) "
                 + "select isnull(max(zlk_id),0)+1, isnull(max(zlk_nr),0)+1, 'Samochody', 2, 203103071000, 203103071200, 0, -1, '', '', -999999999, 0, '" + opis + "', 'Urlop', 255, 255, 255, 0, getdate() from zenvodor_wyp_SerKalendarz");
             string id = Wizyta(opis).Rows[0]["zlk_id"].ToString();
 
-            // dragged on the time line to 14:00-16:00 and the change confirmed
+            // przeciągnięty na osi czasu na 14:00-16:00 i zmiana potwierdzona
             ProgramFixture.NaWatkuOkien(() =>
             {
                 var k = new Program.KalendarzSerwis();
@@ -108,7 +108,7 @@ namespace Enterprise.Tests
             Assert.Equal("203103071400", dt.Rows[0]["zlk_start"].ToString());
             Assert.Equal("203103071600", dt.Rows[0]["zlk_stop"].ToString());
 
-            // picked in the table and deleted
+            // wybrany w tabeli i usunięty
             ProgramFixture.NaWatkuOkien(() =>
             {
                 var k = new Program.KalendarzSerwis();
@@ -138,7 +138,7 @@ namespace Enterprise.Tests
                 ProgramFixture.Wywolaj(u, "button1_Click", null, null);
                 u.Close();
 
-                // the calendar opened next steps its time line by them
+                // kalendarz otwarty potem dzieli nimi swoją oś czasu
                 var k = new Program.KalendarzSerwis();
                 k.Show();
                 interwal = ProgramFixture.Pole<CalendarView>(k, "calendarView1").TimeLineInterval;
@@ -150,7 +150,7 @@ namespace Enterprise.Tests
             Assert.Equal(30, interwal);
         }
 
-        // a tyre storage order added from the tyre list: the Standard edition (no licence) refuses to save it
+        // zlecenie przechowania opon dodane z listy opon: wersja Standard (bez licencji) odmawia jego zapisu
         [Fact]
         public void ZlecenieOponWWersjiStandardNiezapisane()
         {
@@ -163,7 +163,7 @@ namespace Enterprise.Tests
                 o.Close();
             }, ProgramFixture.Obsluz<Program.oponyZlecenieAdd>(w =>
             {
-                // client and vehicle as their lists hand them over, the shelf, kept for half a year
+                // klient i pojazd tak, jak podają je ich listy, półka, przechowanie na pół roku
                 ProgramFixture.Pole<TextBox>(w, "textKhId").Text = id.ToString();
                 ProgramFixture.Pole<TextBox>(w, "textPojID").Text = id.ToString();
                 ProgramFixture.Pole<ComboBox>(w, "Polka0").Text = "R" + id;
@@ -186,7 +186,7 @@ namespace Enterprise.Tests
             bool zapisano = false;
             var komunikaty = ProgramFixture.NaWatkuOkien(() =>
             {
-                // as the TimeZENVODOR tab opens it on a free slot: day, station, hours
+                // tak, jak otwiera je zakładka TimeZENVODOR na wolnym miejscu: dzień, stanowisko, godziny
                 var w = new Program.TimeZENVODORWizytaAdd();
                 w.kolozWizytTimeZENVODOR = System.Drawing.Color.LightSkyBlue;
                 w.dtKalOd.Value = new DateTime(2031, 4, 2);

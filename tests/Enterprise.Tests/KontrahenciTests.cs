@@ -7,14 +7,14 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // clients, dictionaries, manager and settings windows of 002, run the way their callers open them
+    // okna klientów, słowników, menadżera i ustawień 002, uruchamiane tak, jak otwierają je wywołujący
     [Collection("Program")]
     public class KontrahenciTests : IDisposable
     {
         static readonly string znacznik = DateTime.Now.ToString("HHmmssfff");
 
-        // the program's settings as they were before each test (its windows change and save them), given back afterwards
-        // and saved again only where the program saved them
+        // ustawienia programu sprzed każdego testu (jego okna je zmieniają i zapisują), przywracane potem
+        // i zapisywane znowu tylko tam, gdzie zapisał je program
         readonly Dictionary<System.Reflection.PropertyInfo, object> przed = new Dictionary<System.Reflection.PropertyInfo, object>();
 
         bool zapisane;
@@ -42,7 +42,7 @@ namespace Enterprise.Tests
             ProgramFixture.Ustaw("programWspolpraca", "Tryb samodzielny ValraNex");
         }
 
-        // a window its caller opens with ShowDialog gets `akcja` once (after its Load), message boxes are noted and closed
+        // okno, które wywołujący otwiera przez ShowDialog, dostaje `akcja` raz (po swoim Load), komunikaty są zapisywane i zamykane
         static Func<Form, bool> Okna(params (string typ, Action<Form> akcja)[] akcje)
         {
             var obsluzone = new HashSet<Form>();
@@ -55,7 +55,7 @@ namespace Enterprise.Tests
             };
         }
 
-        // a window shown the way its caller shows it, the work done on it, then closed
+        // okno pokazane tak, jak pokazuje je wywołujący, praca na nim wykonana, potem zamknięte
         static List<string> WOknie<T>(Func<T> nowe, Action<T> praca, Func<Form, bool> okna = null) where T : Form
         {
             return ProgramFixture.NaWatkuOkien(() =>
@@ -113,7 +113,7 @@ namespace Enterprise.Tests
             Assert.Contains(symbol, znalezione);
         }
 
-        // a message box of the program answered as the user would (Yes / No)
+        // okno komunikatu programu z odpowiedzią jak od użytkownika (Yes / No)
         static Func<Form, bool> Odpowiedz(DialogResult odpowiedz, List<string> pytania, Func<Form, bool> dalej = null)
         {
             return f =>
@@ -162,7 +162,7 @@ namespace Enterprise.Tests
             Assert.Equal(1, Z("select kh_id from zenvodor_wyp__kontrahenci where kh_symbol='" + symbol + "'").Rows.Count);
         }
 
-        // the client list: the client found by its symbol, then a button of the list's toolbar pressed
+        // lista klientów: klient znaleziony po symbolu, potem naciśnięty przycisk paska listy
         static List<string> ZListy(string symbol, string przycisk, Func<Form, bool> okna = null)
         {
             return WOknie(() => new Program.kontrahenci { tryb = "klient" }, k =>
@@ -399,7 +399,7 @@ namespace Enterprise.Tests
             Assert.Equal(15m, Convert.ToDecimal(wyk.Rows[0]["wyk_prowizja"]));
         }
 
-        // the piece-work window reads the day from its date box in the short date form (yyyy-MM-dd)
+        // okno akordu czyta dzień ze swojego pola daty w krótkiej postaci daty (yyyy-MM-dd)
         static void Akord(string mechanik, string dokId, DateTime dzien)
         {
             var f = new Program.menadzerPoprawAkord { mechanik = mechanik, akIlosc = 2, akCena = 100, dokId = dokId, dokTyp = "2", dokPozId = "1", dokPozTyp = "1" };
@@ -514,8 +514,8 @@ namespace Enterprise.Tests
             Assert.Equal(true, ProgramFixture.Ustawienie("wypozyczalniaSynchronizacjaAutomat"));
         }
 
-        // a key typed in the licence window is kept in the program's licence row; at the next start the licence check
-        // refuses it and the program runs as its demo
+        // klucz wpisany w oknie licencji zostaje w wierszu licencji programu; przy następnym starcie sprawdzenie licencji
+        // go odrzuca, a program działa jako demo
         [Fact]
         public void KluczLicencjiZapisanyAleProgramDzialaJakoDemo()
         {
@@ -682,7 +682,7 @@ namespace Enterprise.Tests
         public void UstawieniaOptimaDlaBazySpozaOptimyBezMagazynu()
         {
             ProgramFixture.Ustaw("optimaPodmiot", "");
-            // a database that is no Optima company (the program's own one has the schema CDN once Optima's tables are loaded)
+            // baza, która nie jest firmą Optimy (własna baza programu ma schemat CDN, gdy wczytano tabele Optimy)
             string baza = ProgramFixture.Baza + "_sklep";
             var komunikaty = WOknie(() => new Program.optima(), f =>
             {
@@ -720,8 +720,8 @@ namespace Enterprise.Tests
             Assert.Equal(12, ProgramFixture.Ustawienie("rezerwacjeStatusPoUmowa"));
         }
 
-        // the group saved as a first start shows it: the VAT rates of materials in a service and of rentals as the window
-        // lists them from the settings' first values, the minimal margin typed in
+        // grupa zapisana tak, jak pokazuje ją pierwszy start: stawki VAT materiałów w usłudze i wypożyczeń tak, jak okno
+        // podaje je z pierwszych wartości ustawień, wpisana marża minimalna
         [Fact]
         public void UstawieniaInneZapisaneZeStawkamiVatPierwszegoStartu()
         {

@@ -11,15 +11,15 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // 002 against the SQL Server stand-in: a database of its own, filled from the schema script that ships with
-    // the program the way Form1's tabele() runs it, and the program's SQL settings pointing at it.
+    // 002 z zastępczym SQL Server: własna baza wypełniona skryptem schematu, który idzie z programem tak,
+    // jak uruchamia go tabele() okna Form1, i ustawienia SQL programu wskazujące na nią.
     public class ProgramFixture : IDisposable
     {
         public static readonly string Baza = Environment.GetEnvironmentVariable("VALRANEX_TESTY_BAZA") ?? "ValraNexTesty";
         public static readonly string Polaczenie = "Persist Security Info=True;User ID=sa;Password=x;Data Source=127.0.0.1,1433;Initial Catalog=" + Baza + ";Connect Timeout=22";
         readonly SqlServerStandInFixture serwer = new SqlServerStandInFixture();
 
-        // the program runs from its own folder (Application.StartupPath, where it starts its companions), not the test host's
+        // program działa z własnego folderu (Application.StartupPath, skąd uruchamia swoje dodatki), nie z folderu testów
         [System.Runtime.InteropServices.DllImport("__Internal")]
         static extern int mono_runtime_set_main_args(int argc, string[] argv);
 
@@ -36,7 +36,7 @@ namespace Enterprise.Tests
                 foreach (string plik in Directory.GetFiles(katalog, "*.sql"))
                     new SqlCommand(File.ReadAllText(plik), c).ExecuteNonQuery();
             }
-            // the run starts from the settings' defaults, as a first start does, not from what an earlier run saved
+            // przebieg zaczyna od domyślnych ustawień, jak pierwszy start, nie od tego, co zapisał wcześniejszy przebieg
             var domyslne = (System.Configuration.ApplicationSettingsBase)ustawienia.GetProperty("Default").GetValue(null);
             foreach (System.Configuration.SettingsProperty p in domyslne.Properties)
                 domyslne[p.Name] = new System.Configuration.SettingsPropertyValue(p).PropertyValue;
@@ -49,13 +49,13 @@ namespace Enterprise.Tests
             Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Tryb samodzielny ValraNex");
             Ustaw("connectString", Polaczenie);
             Ustaw("programWspolpraca", "Tryb samodzielny ValraNex");
-            Ustaw("programDostepDoInternetuAdres", "127.0.0.1"); // no test pings an outside address
-            Ustaw("programUprawnieniaTabela", new DataTable("uprawnienia")); // as signing in leaves it for a user with no denied permissions
+            Ustaw("programDostepDoInternetuAdres", "127.0.0.1"); // żaden test nie pinguje adresu zewnętrznego
+            Ustaw("programUprawnieniaTabela", new DataTable("uprawnienia")); // tak, jak zostawia ją logowanie użytkownika bez odebranych uprawnień
         }
 
         static readonly Type ustawienia = typeof(Program.Form1).Assembly.GetType("Program.Properties.Settings");
 
-        // Program.Properties.Settings.Default is internal to 002: reached by name
+        // Program.Properties.Settings.Default jest wewnętrzne w 002: sięgane po nazwie
         public static void Ustaw(string nazwa, object wartosc)
         {
             ustawienia.GetProperty(nazwa).SetValue(ustawienia.GetProperty("Default").GetValue(null), wartosc);
@@ -83,7 +83,7 @@ namespace Enterprise.Tests
             return o.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, argumenty);
         }
 
-        // the setting's value at a first start (its default)
+        // wartość ustawienia przy pierwszym starcie (jego domyślna)
         public static object Domyslne(string nazwa)
         {
             var domyslne = (System.Configuration.ApplicationSettingsBase)ustawienia.GetProperty("Default").GetValue(null);
@@ -104,13 +104,13 @@ namespace Enterprise.Tests
             }
         }
 
-        // a button of the window pressed: its Click handler called as the button calls it
+        // przycisk okna naciśnięty: jego obsługa Click wywołana tak, jak wywołuje ją przycisk
         public static void Klik(object okno, string przycisk)
         {
             Wywolaj(okno, przycisk + "_Click", null, EventArgs.Empty);
         }
 
-        // a window shown as its caller shows it, its Load done
+        // okno pokazane tak, jak pokazuje je wywołujący, jego Load wykonany
         public static T Pokaz<T>(T okno) where T : Form
         {
             okno.Show();
@@ -118,13 +118,13 @@ namespace Enterprise.Tests
             return okno;
         }
 
-        // the first row of the grid whose cell `kolumna` holds `wartosc`, null if none
+        // pierwszy wiersz tabeli, którego komórka `kolumna` ma `wartosc`, null, gdy brak
         public static DataGridViewRow Wiersz(DataGridView dgv, string kolumna, string wartosc)
         {
             return dgv.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => !r.IsNewRow && Convert.ToString(r.Cells[kolumna].Value) == wartosc);
         }
 
-        // a message box of the program answered as the user would (Yes / No ...), its text noted in `pytania` if given
+        // okno komunikatu programu z odpowiedzią jak od użytkownika (Yes / No ...), jego tekst zapisany w `pytania`, gdy podano
         public static Func<Form, bool> Odpowiedz(DialogResult odpowiedz, List<string> pytania = null)
         {
             return f =>
@@ -138,8 +138,8 @@ namespace Enterprise.Tests
             };
         }
 
-        // the first window of type T that opens (modal, as its caller shows it) gets the user's work `praca` once its Load is done,
-        // and is closed after it unless the work closed it
+        // pierwsze okno typu T, które się otworzy (modalne, jak pokazuje je wywołujący), dostaje pracę użytkownika `praca` po swoim Load,
+        // a potem jest zamykane, chyba że praca je zamknęła
         public static Func<Form, bool> Obsluz<T>(Action<T> praca) where T : Form
         {
             bool zrobione = false;
@@ -156,7 +156,7 @@ namespace Enterprise.Tests
             };
         }
 
-        // the program's open/save dialog (Mono's own window) answered with `plik`: the name typed in and Open/Save pressed
+        // okno otwierania/zapisu programu (własne okno Mono) z odpowiedzią `plik`: nazwa wpisana i naciśnięte Open/Save
         public static Func<Form, bool> WybierzPlik(string plik)
         {
             return f =>
@@ -170,7 +170,7 @@ namespace Enterprise.Tests
             };
         }
 
-        // the culture of the Polish Windows the program is written for: decimal comma, dates as yyyy-MM-dd
+        // kultura polskiego Windows, dla którego napisano program: przecinek dziesiętny, daty jako yyyy-MM-dd
         public static readonly System.Globalization.CultureInfo Polska = PolskaKultura();
 
         static System.Globalization.CultureInfo PolskaKultura()
@@ -180,8 +180,8 @@ namespace Enterprise.Tests
             return pl;
         }
 
-        // Runs the work on its own STA thread, as the program's UI thread on a Polish system; every other window that opens meanwhile
-        // (a message box, a dialog) goes to `okno` if given, else its text is noted and it is closed.
+        // Wykonuje pracę na własnym wątku STA, jak wątek okien programu w polskim systemie; każde inne okno, które się w tym czasie
+        // otworzy (komunikat, dialog), trafia do `okno`, gdy podano, inaczej jego tekst jest zapisany, a ono zamknięte.
         public static List<string> NaWatkuOkien(Action praca, Func<Form, bool> okno = null)
         {
             var komunikaty = new List<string>();

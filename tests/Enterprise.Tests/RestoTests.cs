@@ -6,14 +6,14 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // RestoZENVODOR: the room's tables on the main window, an order taken on a table (ZK) and finished to a receipt
-    // ("Zakończ"), the room's settings window.
+    // RestoZENVODOR: stoliki sali w oknie głównym, zamówienie przyjęte na stoliku (ZK) i zakończone paragonem
+    // ("Zakończ"), okno ustawień sali.
     [Collection("Program")]
     public class RestoTests
     {
         static int licznik = Environment.TickCount % 100000 * 10 + 5000000;
 
-        // the program started and signed in (Administrator) on the RestoZENVODOR tab, its orders under the branch `oddzial`
+        // program uruchomiony i zalogowany (Administrator) na zakładce RestoZENVODOR, jego zamówienia w oddziale `oddzial`
         static List<string> NaSali(string oddzial, Action<Program.Form1> praca, Func<Form, bool> okna = null)
         {
             object symbol = ProgramFixture.Ustawienie("ProgramSymbolZlec");
@@ -39,8 +39,8 @@ namespace Enterprise.Tests
             }
         }
 
-        // table 2 clicked and double-clicked: an order with a good from the goods list, listed at the table; "Zakończ" to a
-        // receipt takes the order's goods and frees the table
+        // stolik 2 kliknięty i dwukliknięty: zamówienie z towarem z listy towarów, widoczne przy stoliku; "Zakończ" do
+        // paragonu bierze towary zamówienia i zwalnia stolik
         [Fact]
         public void ZamowienieNaStolikuZakonczoneParagonem()
         {
@@ -113,7 +113,7 @@ namespace Enterprise.Tests
             Assert.Equal(49.20m, Convert.ToDecimal(dok.Rows[1]["dok_wartoscBrutto"]));
         }
 
-        // "Ustawienia sali" opens with the width of the room's left panel that a first start has
+        // "Ustawienia sali" otwiera się z szerokością lewego panelu sali, jaką ma pierwszy start
         [Fact]
         public void UstawieniaSaliOtwarteZUstawieniemPierwszegoStartu()
         {

@@ -7,11 +7,11 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Rentals: reservations, contracts, the vehicle list and card, as the Wypożyczalnia tab opens them.
+    // Wypożyczalnia: rezerwacje, umowy, lista i karta pojazdów, tak, jak otwiera je zakładka Wypożyczalnia.
     [Collection("Program")]
     public class RezerwacjeTests
     {
-        // a vehicle and a client, as their cards save them
+        // pojazd i klient, tak, jak zapisują je ich karty
         static void PojazdIKlient(int id)
         {
             ProgramFixture.Wykonaj("delete from zenvodor_wyp_pojazdy where poj_id=" + id + "; delete from zenvodor_wyp__kontrahenci where kh_id=" + id
@@ -21,7 +21,7 @@ namespace Enterprise.Tests
                 + " values (" + id + ", 'K" + id + "', 'Klient " + id + "', 'Klient " + id + " sp. z o.o.', '', 'Polna', '1', '', '00-001', 'Warszawa', '600100200', 'k@example.com', 0)");
         }
 
-        // the program writes numbers into its SQL as a Polish system formats them ("2 000,00" -> "2000.00")
+        // program wpisuje liczby do swojego SQL tak, jak formatuje je polski system ("2 000,00" -> "2000.00")
         static void Polski()
         {
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
@@ -31,11 +31,11 @@ namespace Enterprise.Tests
         {
             ProgramFixture.Ustaw("programWybranyPrzeznaczenie", "Samochody");
             ProgramFixture.Ustaw("tabelaRezerwacjeTypLista", "Lista rezerwacji");
-            // read at start by Form1 from the settings table
+            // czytane przy starcie przez Form1 z tabeli ustawień
             ProgramFixture.Ustaw("vatWypozyczalnia", ProgramFixture.Zapytanie("select us_wartosc1 from zenvodor_wyp_ustawienia where us_id=90061").Rows[0][0].ToString());
         }
 
-        // the client chosen in the client list as the user does: its row, then OK
+        // klient wybrany na liście klientów tak, jak robi to użytkownik: jego wiersz, potem OK
         static bool WybierzKlienta(Form f, int id)
         {
             if (!(f is Program.kontrahenci)) return false;
@@ -47,8 +47,8 @@ namespace Enterprise.Tests
             return true;
         }
 
-        // The reservation window as the list opens it: new for a chosen vehicle (dodawanie, rez_pojID) or an existing one
-        // (rez_nr); `praca` does what the user does in it, then Zapisz.
+        // Okno rezerwacji tak, jak otwiera je lista: nowej dla wybranego pojazdu (dodawanie, rez_pojID) albo istniejącej
+        // (rez_nr); `praca` robi w nim to, co użytkownik, potem Zapisz.
         static List<string> OknoRezerwacji(bool dodawanie, string id, Action<Program.Rezerwacja> praca, Func<Form, bool> okno)
         {
             return ProgramFixture.NaWatkuOkien(() =>
@@ -95,7 +95,7 @@ namespace Enterprise.Tests
             Assert.Equal(od.AddDays(2).ToString("yyyyMMdd") + "0900", rez.Rows[0]["rez_stopOdbior"].ToString());
             Assert.Equal(2m, Convert.ToDecimal(rez.Rows[0]["rez_dni"]));
 
-            // edited: another status and place of issue
+            // poprawiona: inny status i miejsce wydania
             string nr = rez.Rows[0]["rez_nr"].ToString();
             komunikaty = OknoRezerwacji(false, nr, r =>
             {
@@ -111,7 +111,7 @@ namespace Enterprise.Tests
             Assert.Equal(od.ToString("yyyyMMdd") + "0900", rez.Rows[0]["rez_start"].ToString());
             Assert.Equal(2m, Convert.ToDecimal(rez.Rows[0]["rez_dni"]));
 
-            // another reservation of the same vehicle for a day of that term is refused
+            // kolejna rezerwacja tego samego pojazdu na dzień z tego terminu jest odrzucona
             komunikaty = OknoRezerwacji(true, "91001", r =>
             {
                 ProgramFixture.Wywolaj(r, "btOdbiorca_Click", null, null);
@@ -151,13 +151,13 @@ namespace Enterprise.Tests
                 Application.DoEvents();
                 var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvZleceniaLista");
                 dgv.CurrentCell = null;
-                ProgramFixture.Wywolaj(form, "ribbonButton8_Click", null, null); // "Popraw rezerwację" with none chosen: a new one
+                ProgramFixture.Wywolaj(form, "ribbonButton8_Click", null, null); // "Popraw rezerwację" bez wybranej: nowa
                 Application.DoEvents();
-                ProgramFixture.Wywolaj(form, "filtryRez"); // the list's filters and the list itself, as the tab fills them
+                ProgramFixture.Wywolaj(form, "filtryRez"); // filtry listy i sama lista, tak, jak wypełnia je zakładka
                 ProgramFixture.Wywolaj(form, "tabela_rezerwacjeLista", "0");
                 foreach (DataGridViewRow w in dgv.Rows)
                     lista.Add(w.Cells["poj_id"].Value + "|" + w.Cells["Klient"].Value + "|" + w.Cells["Rezerwacja"].Value + "|" + (w.Cells["Wydanie"].Value as DateTime?)?.ToString("yyyyMMddHHmm"));
-                ProgramFixture.Ustaw("tabelaRezerwacjeTypLista", "Lista pojazdów"); // the vehicle view of the same tab (rWypListaValranex)
+                ProgramFixture.Ustaw("tabelaRezerwacjeTypLista", "Lista pojazdów"); // widok pojazdów tej samej zakładki (rWypListaValranex)
                 ProgramFixture.Wywolaj(form, "tabela_rezerwacjeLista", "0");
                 foreach (DataGridViewRow w in dgv.Rows)
                     pojazdy.Add(w.Cells["poj_id"].Value + "|" + w.Cells["Nr rej."].Value);
@@ -172,7 +172,7 @@ namespace Enterprise.Tests
                 if (!wybrana)
                 {
                     wybrana = true;
-                    f.BeginInvoke(new Action(() => // outside the timer's tick: the client list is a dialog of its own
+                    f.BeginInvoke(new Action(() => // poza tickiem zegara: lista klientów to osobny dialog
                     {
                         ProgramFixture.Wywolaj(f, "btOdbiorca_Click", null, null);
                         ProgramFixture.Wywolaj(f, "btZapisz_Click", null, null);
@@ -192,8 +192,8 @@ namespace Enterprise.Tests
             Assert.Contains("91002|WX91002", pojazdy);
         }
 
-        // The vehicle list as the tab's "Pojazdy" opens it: Dodaj opens an empty card, it is saved and the list finds it
-        // by its plate.
+        // Lista pojazdów tak, jak otwiera ją "Pojazdy" zakładki: Dodaj otwiera pustą kartę, ta jest zapisana, a lista znajduje
+        // ją po numerze rejestracyjnym.
         [Fact]
         public void KartaPojazduDodanaZListy()
         {
@@ -250,8 +250,8 @@ namespace Enterprise.Tests
             Assert.Equal("7|600", nowy.Rows[0]["pci_ilosc"] + "|" + Convert.ToDecimal(nowy.Rows[0]["pci_cenaB"]).ToString("0"));
         }
 
-        // The vehicle's price for a longer rental (7 days: 600) is taken when the reservation reaches 7 days, and the card's
-        // day price again when it is shortened.
+        // Cena pojazdu za dłuższy wynajem (7 dób: 600) jest brana, gdy rezerwacja dochodzi do 7 dób, a cena doby z karty
+        // znowu, gdy zostaje skrócona.
         [Fact]
         public void CenaDluzszegoWynajmuWgLiczbyDni()
         {
@@ -273,7 +273,7 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { 600m, 123m }, ceny);
         }
 
-        // "Zmień status" of the rental tab: the reservation and the rows saved under it (rez_idOjca) take the new status.
+        // "Zmień status" zakładki wypożyczalni: rezerwacja i wiersze zapisane pod nią (rez_idOjca) dostają nowy status.
         [Fact]
         public void StatusRezerwacjiZmienionyRazemZJejWierszami()
         {
@@ -293,7 +293,7 @@ namespace Enterprise.Tests
             Assert.NotEqual("1", dt.Rows[0][0].ToString());
         }
 
-        // The summaries window, "Rezerwacje wg statusu" for a day: the reservations starting that day counted by status.
+        // Okno zestawień, "Rezerwacje wg statusu" dla dnia: rezerwacje zaczynające się tego dnia policzone wg statusu.
         [Fact]
         public void RezerwacjePoliczoneWgStatusuWZestawieniach()
         {
@@ -316,7 +316,7 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "Rezerwacja|1" }, wiersze);
         }
 
-        // A reservation printed from the rental tab ("Drukuj rezerwację"): the print names its client.
+        // Rezerwacja wydrukowana z zakładki wypożyczalni ("Drukuj rezerwację"): wydruk podaje jej klienta.
         [Fact]
         public void RezerwacjaWydrukowana()
         {
@@ -340,8 +340,8 @@ namespace Enterprise.Tests
             Assert.Contains("Klient 91007 sp. z o.o.", tekst);
         }
 
-        // A vehicle card opened from the list: another price (7 days for 600) added in its dialog and an own field of
-        // vehicles ticked and filled, saved with the card, which reads both back when opened again.
+        // Karta pojazdu otwarta z listy: inna cena (7 dób za 600) dodana w jej oknie i pole własne pojazdów
+        // zaznaczone i wypełnione, zapisane z kartą, która otwarta ponownie odczytuje oba.
         [Fact]
         public void KartaPojazduZachowujeInneCenyIPolaWlasne()
         {
@@ -355,7 +355,7 @@ namespace Enterprise.Tests
                 Polski();
                 var karta = ProgramFixture.Pokaz(new Program.pojazdyAdd { dodawanie = false, id_pojazdu = "91006" });
                 ProgramFixture.Wywolaj(karta, "btInneCenyAdd_Click", null, null);
-                // all own fields shown ("Wszystkie"), the field's row ticked and its value typed in
+                // wszystkie pola własne pokazane ("Wszystkie"), wiersz pola zaznaczony i wpisana jego wartość
                 ProgramFixture.Pole<CheckBox>(karta, "chPolaWlasneAll").Checked = true;
                 var pole = ProgramFixture.Wiersz(ProgramFixture.Pole<DataGridView>(karta, "dgvPolaWlasne"), "pws_id", "91006");
                 pole.Cells["st"].Value = true;
@@ -378,8 +378,8 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "Hak|True|kulowy" }, pola);
         }
 
-        // A contract to a reservation as the rental tab writes it (Umowa, filled from the reservation and its kind),
-        // then the contract list (Umowy, "umowy" mode) shows it.
+        // Umowa do rezerwacji tak, jak zapisuje ją zakładka wypożyczalni (Umowa, wypełniona z rezerwacji i jej rodzaju),
+        // potem lista umów (Umowy, tryb "umowy") ją pokazuje.
         [Fact]
         public void UmowaDoRezerwacjiZapisanaIWidocznaNaLiscie()
         {
@@ -433,7 +433,7 @@ namespace Enterprise.Tests
             Assert.Equal(0, ProgramFixture.Zapytanie("select rez_id from zenvodor_wyp__rezerwacje where rez_pojazd=91005").Rows.Count);
         }
 
-        // AutoData on the vehicle card in the Standard edition: refused, AutoData_ValraNex.exe not started
+        // AutoData na karcie pojazdu w wersji Standard: odmowa, AutoData_ValraNex.exe nie uruchomiony
         [Fact]
         public void AutodataZKartyPojazduWWersjiStandardNiedostepna()
         {

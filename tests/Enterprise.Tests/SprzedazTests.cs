@@ -8,13 +8,13 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Sales and warehouse documents (fv), their settlement (fvRozlicz) and handing them to Subiekt GT (WystawianieDokumentow)
+    // Dokumenty sprzedaży i magazynowe (fv), ich rozliczenie (fvRozlicz) i wystawianie ich w Subiekcie GT (WystawianieDokumentow)
     [Collection("Program")]
     public class SprzedazTests
     {
         static int licznik = (int)(DateTime.Now.Ticks % 100000) * 10;
 
-        // a buyer and a good with a bar code of its own (both under one new id); returns the id and the bar code
+        // nabywca i towar z własnym kodem kreskowym (oba pod jednym nowym id); zwraca id i kod kreskowy
         static Tuple<int, string> KlientITowar(decimal brutto)
         {
             int id = 700000 + System.Threading.Interlocked.Increment(ref licznik);
@@ -27,7 +27,7 @@ namespace Enterprise.Tests
             return Tuple.Create(id, kod);
         }
 
-        // the document window as the caller leaves it: buyer chosen, goods added by bar code
+        // okno dokumentu tak, jak zostawia je wywołujący: nabywca wybrany, towary dodane kodem kreskowym
         static void Wypelnij(Program.fv okno, int khId, string kod)
         {
             if (khId != 0)
@@ -41,8 +41,8 @@ namespace Enterprise.Tests
             Application.DoEvents();
         }
 
-        // Sprzedaż tab > "Faktura VAT" in the started program, signed in: the window the main window opens, the buyer chosen,
-        // a good added by its bar code, Zapisz; the tab's list then shows the document
+        // zakładka Sprzedaż > "Faktura VAT" w uruchomionym programie po zalogowaniu: okno, które otwiera okno główne, nabywca
+        // wybrany, towar dodany po kodzie kreskowym, Zapisz; lista zakładki pokazuje potem dokument
         [Fact]
         public void FakturaZapisanaZOknaSprzedazyWracaNaListe()
         {
@@ -79,7 +79,7 @@ namespace Enterprise.Tests
             Assert.Contains(dokId + "|FV|123.00", lista);
         }
 
-        // the document window as its caller creates it, shown, filled in and saved; returns the document id
+        // okno dokumentu tak, jak tworzy je wywołujący, pokazane, wypełnione i zapisane; zwraca id dokumentu
         static string Zapisz(Func<Program.fv> nowe, Action<Program.fv> wypelnij, List<string> komunikaty = null)
         {
             string dokId = null;
@@ -95,7 +95,7 @@ namespace Enterprise.Tests
             return dokId;
         }
 
-        // the window as Form1 opens it for a new document of the given kind, filled and saved; returns the document id
+        // okno tak, jak otwiera je Form1 dla nowego dokumentu danego rodzaju, wypełnione i zapisane; zwraca id dokumentu
         static string Wystaw(string dokTyp, int khId, string kod, Action<Program.fv> przedZapisem = null, List<string> komunikaty = null)
         {
             return Zapisz(() => new Program.fv { dok_typ = dokTyp }, okno =>
@@ -189,8 +189,8 @@ namespace Enterprise.Tests
             Assert.Equal(123m, Convert.ToDecimal(ProgramFixture.Zapytanie("select dok_zaplaconoPrzelew from zenvodor_wyp_dokumenty where dok_id=" + dokId).Rows[0][0]));
         }
 
-        // the document window's summaries (ZestawieniaWynik) of its good and its buyer: the good's movement, its price
-        // history for the buyer and the buyer's goods each find the saved document
+        // zestawienia okna dokumentu (ZestawieniaWynik) dla jego towaru i nabywcy: ruch towaru, historia jego cen
+        // dla nabywcy i towary nabywcy, każde znajduje zapisany dokument
         [Fact]
         public void ZestawieniaTowaruIKlientaZOknaDokumentu()
         {
@@ -217,7 +217,7 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "Ruch towaru: FV 1", "Historia cen: FV 1", "Towary kontrahenta: FV 1" }, wyniki);
         }
 
-        // the Subiekt GT tables (the host's), once in the test database
+        // tabele Subiekta GT (programu, z którym współpracuje), raz w bazie testów
         static void TabeleSubiekta()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
@@ -226,7 +226,7 @@ namespace Enterprise.Tests
                 ProgramFixture.Wykonaj(System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "stubs", "SqlServer", "SubiektGT.sql")));
         }
 
-        // the work `praca` in Subiekt GT mode (store `magazyn`), the settings as they were afterwards
+        // praca `praca` w trybie Subiekt GT (magazyn `magazyn`), potem ustawienia takie, jak były
         static List<string> WTrybieSubiekta(string magazyn, Action praca, Func<Form, bool> okno = null)
         {
             TabeleSubiekta();
@@ -264,7 +264,7 @@ namespace Enterprise.Tests
             Assert.Contains(" - DEMO", tytul);
         }
 
-        // handing a service order to Subiekt GT stops with the program's message when the chosen warehouse is not in Subiekt
+        // wystawienie zlecenia serwisowego w Subiekcie GT staje z komunikatem programu, gdy wybranego magazynu nie ma w Subiekcie
         [Fact]
         public void WystawienieDoSubiektaBezMagazynuZatrzymane()
         {
@@ -357,8 +357,8 @@ namespace Enterprise.Tests
             Assert.Matches(@"^PA \d+/" + DateTime.Today.Year + "$", WystawZeZlecenia(zlId, "ribbonButton34"));
         }
 
-        // a good put on an invoice from the goods list ("Dodaj towar"): the quantity and price window takes the good's own
-        // VAT rate, and the invoice sums the position
+        // towar wstawiony na fakturę z listy towarów ("Dodaj towar"): okno ilości i ceny bierze własną stawkę VAT
+        // towaru, a faktura sumuje pozycję
         [Fact]
         public void TowarZListyTowarowNaFakturzeZeStawkaVatTowaru()
         {
@@ -397,7 +397,7 @@ namespace Enterprise.Tests
             Assert.Equal(2m, Convert.ToDecimal(poz.Rows[0]["dokp_ilosc"]));
         }
 
-        // the program started and signed in (Administrator) on the Sprzedaż tab; `praca` on its main window
+        // program uruchomiony i zalogowany (Administrator) na zakładce Sprzedaż; `praca` na jego oknie głównym
         static List<string> NaZakladceSprzedaz(Action<Program.Form1> praca, Func<Form, bool> okna = null)
         {
             ProgramFixture.Ustaw("programWybrany", "Sprzedaż");
@@ -414,14 +414,14 @@ namespace Enterprise.Tests
             }, f => zaloguj(f) || okna != null && okna(f));
         }
 
-        // an invoice paid partly by a deposit settled on it: the Sprzedaż list shows nothing left to pay, and its
-        // "Podsumowanie" sums services, goods, cost and profit of the list
+        // faktura zapłacona częściowo zadatkiem rozliczonym na niej: lista Sprzedaż nie pokazuje nic do zapłaty, a jej
+        // "Podsumowanie" sumuje usługi, towary, koszt i zysk listy
         [Fact]
         public void ListaSprzedazyOdliczaZadatekIPodsumowujeUslugiTowaryIZysk()
         {
             var kt = KlientITowar(123m);
             string dokId = Wystaw("10", kt.Item1, kt.Item2);
-            // 23 of the 123 paid by a deposit: the invoice keeps 100 in cash, the deposit points at the invoice
+            // 23 ze 123 zapłacone zadatkiem: faktura ma 100 gotówką, zadatek wskazuje na fakturę
             ProgramFixture.Wykonaj("update zenvodor_wyp_dokumenty set dok_zaplaconoGotowka=100 where dok_id=" + dokId);
             ProgramFixture.Wykonaj("insert into zenvodor_wyp_rozliczenia (ro_id, ro_dokid, ro_khid, ro_typ, ro_typ2, ro_kierunek, ro_nrpelny, ro_data, ro_tytulem, ro_splata, ro_wartoscPierwotna, ro_zadatek) values ("
                 + (700000 + System.Threading.Interlocked.Increment(ref licznik)) + ", " + dokId + ", " + kt.Item1 + ", 100, 2, 1, 'KP zadatek', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', 'Zadatek', 23, 123, 1)");
@@ -436,8 +436,8 @@ namespace Enterprise.Tests
             Assert.Contains(komunikaty, k => k.StartsWith("Usługi netto: ") && k.Contains("Towary Brutto: ") && k.Contains("Koszt: ") && !k.Contains("{"));
         }
 
-        // the list's kind "Dokumenty magazynowe zewnętrzne" shows "PZv - przyjęcie zewnętrzne z VAT", the way to a purchase
-        // document; its EPP file import is an option of the PRO edition: the Standard edition refuses it and opens no file
+        // rodzaj listy "Dokumenty magazynowe zewnętrzne" pokazuje "PZv - przyjęcie zewnętrzne z VAT", drogę do dokumentu
+        // zakupu; wczytanie pliku EPP to opcja wersji PRO: wersja Standard odmawia i nie otwiera pliku
         [Fact]
         public void ImportPlikuEppDoPrzyjeciaOdmowionyWWersjiStandard()
         {

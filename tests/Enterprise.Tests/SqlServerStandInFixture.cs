@@ -6,31 +6,31 @@ using System.Threading;
 
 namespace Enterprise.Tests
 {
-    // starts stubs/SqlServer on 127.0.0.1:1433 unless it already runs (MariaDB must be running)
+    // uruchamia stubs/SqlServer na 127.0.0.1:1433, chyba że już działa (MariaDB musi działać)
     public class SqlServerStandInFixture : IDisposable
     {
-        Process server;
+        Process serwer;
 
         public SqlServerStandInFixture()
         {
-            if (Listening()) return;
+            if (Nasluchuje()) return;
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (dir != null && !File.Exists(Path.Combine(dir, "Enterprise.sln"))) dir = Path.GetDirectoryName(dir);
-            string project = Path.Combine(dir, "stubs", "SqlServer");
-            string dll = Path.Combine(project, "bin", "Debug", "net10.0", "SqlServer.dll");
-            if (!File.Exists(dll)) Run("build \"" + project + "\"", true);
-            server = Run("\"" + dll + "\"", false);
-            for (int i = 0; i < 100 && !Listening(); i++) Thread.Sleep(300);
+            string projekt = Path.Combine(dir, "stubs", "SqlServer");
+            string dll = Path.Combine(projekt, "bin", "Debug", "net10.0", "SqlServer.dll");
+            if (!File.Exists(dll)) Uruchom("build \"" + projekt + "\"", true);
+            serwer = Uruchom("\"" + dll + "\"", false);
+            for (int i = 0; i < 100 && !Nasluchuje(); i++) Thread.Sleep(300);
         }
 
-        static Process Run(string args, bool wait)
+        static Process Uruchom(string argumenty, bool czekaj)
         {
-            var p = Process.Start(new ProcessStartInfo("dotnet", args) { UseShellExecute = false, RedirectStandardOutput = wait });
-            if (wait) { p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
+            var p = Process.Start(new ProcessStartInfo("dotnet", argumenty) { UseShellExecute = false, RedirectStandardOutput = czekaj });
+            if (czekaj) { p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
             return p;
         }
 
-        static bool Listening()
+        static bool Nasluchuje()
         {
             try { using (var c = new TcpClient()) { c.Connect("127.0.0.1", 1433); return true; } }
             catch (SocketException) { return false; }
@@ -38,7 +38,7 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
-            if (server != null && !server.HasExited) server.Kill();
+            if (serwer != null && !serwer.HasExited) serwer.Kill();
         }
     }
 }

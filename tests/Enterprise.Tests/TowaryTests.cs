@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Goods: the list, the goods card, production of an order position and the supplier file imports of a purchase invoice.
+    // Towary: lista, karta towaru, produkcja pozycji zlecenia i wczytywanie plików dostawców do faktury zakupu.
     [Collection("Program")]
     public class TowaryTests
     {
@@ -25,7 +25,7 @@ namespace Enterprise.Tests
         public void TowarDodanyNaKarcieJestNaLiscieTowarow()
         {
             string symbol = "TW" + Znacznik;
-            // no warehouse program to synchronise with: goods are added here
+            // brak programu magazynowego do synchronizacji: towary dodaje się tutaj
             ProgramFixture.Ustaw("optimaPodmiot", "");
             ProgramFixture.Ustaw("enovaPodmiot", "");
             ProgramFixture.Ustaw("wfmagPodmiot", -1);
@@ -88,7 +88,7 @@ namespace Enterprise.Tests
             Assert.Equal("Pierwszy", dt.Rows[0]["tw_nazwa"]);
         }
 
-        // A purchase invoice reads a supplier's file (Hart, Inter Parts, Gordon, AD Polska, EPP): an option of the PRO edition only.
+        // Faktura zakupu wczytuje plik dostawcy (Hart, Inter Parts, Gordon, AD Polska, EPP): opcja tylko wersji PRO.
         [Fact]
         public void ImportWWersjiStandardJestNiedostepny()
         {
@@ -110,7 +110,7 @@ namespace Enterprise.Tests
             Assert.Equal("Wczytaj z pliku wymiany", wybrane);
         }
 
-        // Production: a position of an order in the Produkcja program opens its components window on double click.
+        // Produkcja: pozycja zlecenia w programie Produkcja otwiera po dwukliku swoje okno składników.
         [Fact]
         public void PozycjaZleceniaProdukcjiOtwieraSkladniki()
         {

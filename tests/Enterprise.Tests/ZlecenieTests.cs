@@ -8,8 +8,8 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Service orders: the order window (Zlecenie) as the SerwisGT tab opens it, its edit from the list, and the small
-    // order forms (status change, work time).
+    // Zlecenia serwisowe: okno zlecenia (Zlecenie) tak, jak otwiera je zakładka SerwisGT, jego poprawa z listy i małe
+    // okna zlecenia (zmiana statusu, czas pracy).
     [Collection("Program")]
     public class ZlecenieTests
     {
@@ -24,7 +24,7 @@ namespace Enterprise.Tests
             return symbol;
         }
 
-        // the program is made for Polish Windows: dates "yyyy-MM-dd", decimal comma (Mono's pl-PL writes dates dd.MM.yyyy)
+        // program jest zrobiony dla polskiego Windows: daty "yyyy-MM-dd", przecinek dziesiętny (pl-PL Mono pisze daty dd.MM.yyyy)
         static void Przygotuj()
         {
             var pl = (System.Globalization.CultureInfo)new System.Globalization.CultureInfo("pl-PL").Clone();
@@ -36,7 +36,7 @@ namespace Enterprise.Tests
             ProgramFixture.Ustaw("ProgramSymbolZlec", "");
         }
 
-        // the client list the order window opens: the client's row is picked and confirmed, as a user does
+        // lista klientów, którą otwiera okno zlecenia: wiersz klienta wybrany i zatwierdzony, jak robi to użytkownik
         static Func<Form, bool> WybierzKlienta(string symbol)
         {
             return f =>
@@ -51,7 +51,7 @@ namespace Enterprise.Tests
             };
         }
 
-        // a new order as Form1's "Nowe zlecenie" opens it: client picked, `wypelnij` fills the rest, "Zapisz"
+        // nowe zlecenie tak, jak otwiera je "Nowe zlecenie" okna Form1: klient wybrany, `wypelnij` wypełnia resztę, "Zapisz"
         static string NoweZlecenie(string symbol, Action<Program.Zlecenie> wypelnij, List<string> komunikaty = null, Func<Form, bool> okna = null)
         {
             string zlId = null;
@@ -71,7 +71,7 @@ namespace Enterprise.Tests
             return zlId;
         }
 
-        // an order of the module `program` (SerwisGT, Optyk, Produkcja) opened today, as the order window saves it
+        // zlecenie modułu `program` (SerwisGT, Optyk, Produkcja) otwarte dziś, tak, jak zapisuje je okno zlecenia
         static string Zlecenie(string symbol, string program, string zgloszenie)
         {
             int id = ++licznik;
@@ -80,7 +80,7 @@ namespace Enterprise.Tests
             return id.ToString();
         }
 
-        // the program started and signed in (Administrator) with `program` as the last used module; `praca` on its main window
+        // program uruchomiony i zalogowany (Administrator) z `program` jako ostatnio używanym modułem; `praca` na jego oknie głównym
         static List<string> Start(string program, Action<Program.Form1> praca, Func<Form, bool> okna)
         {
             var zaloguj = ProgramFixture.Obsluz<Program.logowanie>(okno => ProgramFixture.Klik(okno, "btZaloguj"));
@@ -95,8 +95,8 @@ namespace Enterprise.Tests
             }, f => zaloguj(f) || okna(f));
         }
 
-        // Optyk as the last used module: the next start lists the optician orders, and "Drukuj zlecenie" prints one for the
-        // client from the standard template
+        // Optyk jako ostatnio używany moduł: następny start pokazuje zlecenia optyka, a "Drukuj zlecenie" drukuje jedno dla
+        // klienta ze standardowego wzorca
         [Fact]
         public void StartNaZakladceOptykListujeZleceniaIDrukujeDlaKlienta()
         {
@@ -114,7 +114,7 @@ namespace Enterprise.Tests
                 ProgramFixture.Klik(form, "ribbonButton78");
             }, f =>
             {
-                // the print window (modal) closed once its Load has written the document
+                // okno wydruku (modalne) zamknięte, gdy jego Load zapisał dokument
                 if (!(f is Program.Drukuj d)) return false;
                 if (!wydrukowane && DrukujTests.Dokument(d) != "") { wydrukowane = true; d.BeginInvoke(new Action(d.Close)); }
                 return true;
@@ -127,8 +127,8 @@ namespace Enterprise.Tests
             Assert.DoesNotContain("{", tekst);
         }
 
-        // Produkcja as the last used module: "Panel produkcji" lists the production orders, not the service orders, and the
-        // list comes back when it closes
+        // Produkcja jako ostatnio używany moduł: "Panel produkcji" pokazuje zlecenia produkcji, nie zlecenia serwisowe, a
+        // lista wraca, gdy panel się zamknie
         [Fact]
         public void PanelProdukcjiListujeZleceniaProdukcji()
         {
@@ -149,8 +149,8 @@ namespace Enterprise.Tests
             Assert.True(wiersze > 0);
         }
 
-        // "Popraw zlecenie" on the SerwisGT list twice: the order window's lock is released when it closes, so the second
-        // edit opens it again; its "Pliki" lists the files kept for the order
+        // "Popraw zlecenie" na liście SerwisGT dwa razy: blokada okna zlecenia jest zwalniana przy jego zamknięciu, więc druga
+        // poprawa otwiera je znowu; jego "Pliki" pokazują pliki zachowane dla zlecenia
         [Fact]
         public void PoprawaZleceniaZwalniaBlokadeIPokazujePlikiZlecenia()
         {
@@ -207,7 +207,7 @@ namespace Enterprise.Tests
             Assert.Equal(symbol, zapis.Rows[0]["zl_kontrahentSymbol"].ToString());
             Assert.Equal("SerwisGT", zapis.Rows[0]["zl_program"].ToString());
 
-            // the SerwisGT list of the main window, filters cleared ("Wyczyść"), reads it back; "Podsumowanie" sums it
+            // lista SerwisGT okna głównego, filtry wyczyszczone ("Wyczyść"), odczytuje je; "Podsumowanie" je sumuje
             DataTable lista = null;
             var komunikaty = ProgramFixture.NaWatkuOkien(() =>
             {
@@ -228,7 +228,7 @@ namespace Enterprise.Tests
             Assert.Contains("Wymiana klocków", wiersz["Zgłoszenie"].ToString());
         }
 
-        // an order saved for a vehicle with its odometer reading: the vehicle's card takes the reading
+        // zlecenie zapisane dla pojazdu z jego przebiegiem: karta pojazdu bierze ten przebieg
         [Fact]
         public void PrzebiegZleceniaZapisanyPrzyPojezdzie()
         {
@@ -269,7 +269,7 @@ namespace Enterprise.Tests
             int tw = Towar("");
             string zlId = NoweZlecenie(Klient(), z =>
             {
-                // "Dodaj towar": the goods list, then the quantity and discount window; "Wysyłaj do panelu zleceń" on
+                // "Dodaj towar": lista towarów, potem okno ilości i rabatu; "Wysyłaj do panelu zleceń" włączone
                 z.chZlecenieWwwPanel.Checked = true;
                 ProgramFixture.Klik(z, "btTowarDodaj");
             }, null, f =>
@@ -301,7 +301,7 @@ namespace Enterprise.Tests
             Assert.Equal(110.70m, Convert.ToDecimal(poz.Rows[0]["zlp_cenaBruttoPo"]));
             Assert.Equal(221.40m, Convert.ToDecimal(poz.Rows[0]["zlp_wartoscBrutto"]));
             Assert.Equal(221.40m, Convert.ToDecimal(ProgramFixture.Zapytanie("select zl_wartoscTowaryB from zenvodor_wyp_SerZlecenia where zl_id=" + zlId).Rows[0][0]));
-            // the web order panel is a PRO option: the Standard edition (this licence) sends it no line
+            // panel zleceń www to opcja PRO: wersja Standard (ta licencja) nie wysyła mu żadnego wiersza
             Assert.Equal(0L, Convert.ToInt64(WwwTests.Www("server=db.example;database=serwis_zlecenia;uid=serwis_user;password=<password>", "select count(*) from zl_zamowienia where zk_dokid=" + zlId)));
         }
 
@@ -317,7 +317,7 @@ namespace Enterprise.Tests
                 ProgramFixture.Wywolaj(z, "textKodKreskowy_KeyDown", z.textKodKreskowy, new KeyEventArgs(Keys.Return));
                 wiersze = z.dgvTowary.Rows.Count;
             });
-            // reading a bar code is a PRO option: the Standard edition (this licence) adds nothing
+            // czytanie kodu kreskowego to opcja PRO: wersja Standard (ta licencja) nic nie dodaje
             Assert.Equal(0, wiersze);
             Assert.NotNull(zlId);
             Assert.Equal(0, ProgramFixture.Zapytanie("select zlp_id from zenvodor_wyp_SerZleceniaPozycje where zlp_zlid=" + zlId).Rows.Count);
@@ -335,7 +335,7 @@ namespace Enterprise.Tests
             var komunikaty = ProgramFixture.NaWatkuOkien(() =>
             {
                 Przygotuj();
-                // classZlecenieEdytuj is internal to the program: Form1's "Popraw" calls it so
+                // classZlecenieEdytuj jest wewnętrzna w programie: "Popraw" okna Form1 wywołuje ją tak
                 object edycja = Activator.CreateInstance(typeof(Program.Form1).Assembly.GetType("Program.classZlecenieEdytuj"));
                 wynik = (DialogResult)ProgramFixture.Wywolaj(edycja, "zleceniePopraw", zlId, false, false, false, false);
             }, f =>
@@ -343,7 +343,7 @@ namespace Enterprise.Tests
                 if (!(f is Program.Zlecenie z)) return false;
                 if (wczytane != null) return true;
                 wczytane = ProgramFixture.Pole<Label>(z, "lbSymbol").Text;
-                // the save runs after this tick, so the windows it opens are answered too
+                // zapis idzie po tym ticku, więc okna, które otwiera, też dostają odpowiedź
                 z.BeginInvoke(new Action(() =>
                 {
                     ProgramFixture.Pole<RichTextBox>(z, "rOpisSerwisu").Text = "Wymieniono łącznik stabilizatora";
@@ -369,7 +369,7 @@ namespace Enterprise.Tests
             var dzien = new DateTime(2025, 3, 14);
             string zlId = NoweZlecenie(Klient(), z =>
             {
-                // "Trasa": the order goes to a worker's route of the day, the address from the client
+                // "Trasa": zlecenie trafia na trasę pracownika w danym dniu, adres z klienta
                 z.chTrasa.Checked = true;
                 ProgramFixture.Wywolaj(z, "chTrasa_MouseClick", z.chTrasa, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 z.dtTrasa.Value = dzien;
