@@ -291,8 +291,9 @@ namespace Enterprise.Tests
             ProgramFixture.Wykonaj("insert into adr__Ewid (adr_Id, adr_IdObiektu, adr_TypAdresu, adr_Nazwa, adr_NazwaPelna, adr_Ulica, adr_NrDomu, adr_NrLokalu, adr_Kod, adr_Miejscowosc, adr_NIP, adr_Telefon) values ("
                 + id + ", " + id + ", 1, 'Klient GT " + id + "', 'Klient GT " + id + " sp. z o.o.', 'Polna', '1', '', '00-001', 'Warszawa', '', '')");
             ProgramFixture.Wykonaj("insert into tw__Towar (tw_Id, tw_Symbol, tw_Nazwa, tw_Opis, tw_Rodzaj, tw_IdVatSp, tw_JednMiary) values (" + id + ", 'TW" + id + "', 'Olej " + id + "', '', 1, 100001, 'szt.')");
-            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_nr, zl_nrpelny, zl_khid, zl_status, zl_rodzaj, zl_podtyp, zl_program, zl_przeznaczenie, zl_dataOtwarcia, zl_dataZamkniecia, zl_dokid, zl_doknrpelny, zl_uwagi, zl_przebieg, zl_Rezerwacja) values ("
-                + zlId + ", 1, 'ZL " + id + "', " + id + ", 11, 11, 11, 'SerwisGT', 'Samochody', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '', '', '', '', '')");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_nr, zl_nrpelny, zl_khid, zl_status, zl_rodzaj, zl_podtyp, zl_program, zl_przeznaczenie, zl_dataOtwarcia, zl_dataZamkniecia, zl_dokid, zl_doknrpelny, zl_uwagi, zl_przebieg, zl_Rezerwacja, zl_nrroz) values ("
+                + zlId + ", 1, 'ZL " + id + "', " + id + ", 11, 11, 11, 'SerwisGT', 'Samochody', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '', '', '', '', '', '"
+                + ProgramFixture.Ustawienie("ProgramSymbolZlec") + "')"); // oddział, w którym zapisuje je program
             ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZleceniaPozycje (zlp_id, zlp_zlid, zlp_lp, zlp_rodzaj, zlp_twid, zlp_Nazwa, zlp_Opis, zlp_ilosc, zlp_cenaBrutto, zlp_rabat, zlp_vatid, zlp_mechanik) values ("
                 + zlId + "1, " + zlId + ", 1, 'T', " + id + ", 'Olej " + id + "', '', 2, 123, 10, 100001, ''), ("
                 + zlId + "2, " + zlId + ", 2, 'J', 0, 'Wymiana oleju', '', 1, 50, 0, 100001, '')");
