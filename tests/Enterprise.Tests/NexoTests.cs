@@ -189,17 +189,11 @@ namespace Enterprise.Tests
             DataRow wiersz = null;
             var komunikaty = ProgramFixture.NaWatkuOkien(() =>
             {
-                var f = new Program.Form1();
-                typeof(Program.Form1).GetField("polacz", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, ProgramFixture.Polaczenie);
-                ProgramFixture.Wywolaj(f, optyk ? "filtryOptyk" : "filtryZlec");
-                ProgramFixture.Klik(f, optyk ? "btOptCzysc" : "btSzukajZlecCzysc");
-                foreach (string n in optyk ? new[] { "dtOptOd", "dtOptDo" } : new[] { "dtZlecOd", "dtZlecDo" }) { IntPtr uchwyt = ProgramFixture.Pole<DateTimePicker>(f, n).Handle; }
-                string tabela = optyk ? "TabelaOptykZlecenia" : "TabelaSerwisZlecenia";
-                ProgramFixture.Wywolaj(f, tabela, zlId);
+                var f = ProgramFixture.ListaZlecen(zlId, optyk);
                 var dgv = ProgramFixture.Pole<DataGridView>(f, optyk ? "dgvOptyk" : "dgvSerwisGt");
                 dgv.CurrentCell = ProgramFixture.Wiersz(dgv, "zl_id", zlId).Cells["Numer"];
                 ProgramFixture.Wywolaj(f, przycisk, null, EventArgs.Empty);
-                ProgramFixture.Wywolaj(f, tabela, zlId);
+                ProgramFixture.Wywolaj(f, optyk ? "TabelaOptykZlecenia" : "TabelaSerwisZlecenia", zlId);
                 wiersz = ((DataRowView)ProgramFixture.Wiersz(dgv, "zl_id", zlId).DataBoundItem).Row;
                 f.Dispose();
             });

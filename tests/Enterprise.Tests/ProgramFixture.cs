@@ -104,6 +104,18 @@ namespace Enterprise.Tests
             }
         }
 
+        // okno główne z listą zleceń zakładki SerwisGT (lub Optyk) po wyczyszczeniu filtrów, odświeżoną na zleceniu `zlId`, jak robi to program
+        public static Program.Form1 ListaZlecen(string zlId, bool optyk = false)
+        {
+            var f = new Program.Form1();
+            typeof(Program.Form1).GetField("polacz", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, Polaczenie);
+            Wywolaj(f, optyk ? "filtryOptyk" : "filtryZlec");
+            Klik(f, optyk ? "btOptCzysc" : "btSzukajZlecCzysc");
+            foreach (string n in optyk ? new[] { "dtOptOd", "dtOptDo" } : new[] { "dtZlecOd", "dtZlecDo" }) { IntPtr uchwyt = Pole<DateTimePicker>(f, n).Handle; }
+            Wywolaj(f, optyk ? "TabelaOptykZlecenia" : "TabelaSerwisZlecenia", zlId);
+            return f;
+        }
+
         // przycisk okna naciśnięty: jego obsługa Click wywołana tak, jak wywołuje ją przycisk
         public static void Klik(object okno, string przycisk)
         {

@@ -309,12 +309,7 @@ namespace Enterprise.Tests
             // lista zleceń okna głównego z wyczyszczonymi filtrami, zaznaczone zlecenie
             Func<Program.Form1> lista = () =>
             {
-                var f = new Program.Form1();
-                typeof(Program.Form1).GetField("polacz", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, ProgramFixture.Polaczenie);
-                ProgramFixture.Wywolaj(f, "filtryZlec");
-                ProgramFixture.Klik(f, "btSzukajZlecCzysc");
-                foreach (string n in new[] { "dtZlecOd", "dtZlecDo" }) { IntPtr uchwyt = ProgramFixture.Pole<DateTimePicker>(f, n).Handle; }
-                ProgramFixture.Wywolaj(f, "TabelaSerwisZlecenia", zlId);
+                var f = ProgramFixture.ListaZlecen(zlId);
                 return f;
             };
             var komunikaty = WTrybieSubiekta("MAG", () =>

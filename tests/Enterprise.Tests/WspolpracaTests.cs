@@ -98,12 +98,7 @@ namespace Enterprise.Tests
                 var pl = (System.Globalization.CultureInfo)ProgramFixture.Polska.Clone();
                 pl.DateTimeFormat.DateSeparator = "-";
                 System.Threading.Thread.CurrentThread.CurrentCulture = pl;
-                var f = new Program.Form1();
-                typeof(Program.Form1).GetField("polacz", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, ProgramFixture.Polaczenie);
-                ProgramFixture.Wywolaj(f, "filtryZlec");
-                ProgramFixture.Klik(f, "btSzukajZlecCzysc");
-                foreach (string n in new[] { "dtZlecOd", "dtZlecDo" }) { IntPtr uchwyt = ProgramFixture.Pole<DateTimePicker>(f, n).Handle; }
-                ProgramFixture.Wywolaj(f, "TabelaSerwisZlecenia", zlId);
+                var f = ProgramFixture.ListaZlecen(zlId);
                 praca(f);
                 f.Dispose();
             }, okno);

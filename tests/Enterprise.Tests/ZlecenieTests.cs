@@ -163,12 +163,7 @@ namespace Enterprise.Tests
             var komunikaty = ProgramFixture.NaWatkuOkien(() =>
             {
                 Przygotuj();
-                var f = new Program.Form1();
-                typeof(Program.Form1).GetField("polacz", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, ProgramFixture.Polaczenie);
-                ProgramFixture.Wywolaj(f, "filtryZlec");
-                ProgramFixture.Klik(f, "btSzukajZlecCzysc");
-                foreach (string n in new[] { "dtZlecOd", "dtZlecDo" }) { IntPtr uchwyt = ProgramFixture.Pole<DateTimePicker>(f, n).Handle; }
-                ProgramFixture.Wywolaj(f, "TabelaSerwisZlecenia", zlId);
+                var f = ProgramFixture.ListaZlecen(zlId);
                 var dgv = ProgramFixture.Pole<DataGridView>(f, "dgvSerwisGt");
                 dgv.CurrentCell = ProgramFixture.Wiersz(dgv, "zl_id", zlId).Cells["Numer"];
                 ProgramFixture.Klik(f, "ribbonButton25");
@@ -212,12 +207,7 @@ namespace Enterprise.Tests
             var komunikaty = ProgramFixture.NaWatkuOkien(() =>
             {
                 Przygotuj();
-                var f = new Program.Form1();
-                typeof(Program.Form1).GetField("polacz", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, ProgramFixture.Polaczenie);
-                ProgramFixture.Wywolaj(f, "filtryZlec");
-                ProgramFixture.Klik(f, "btSzukajZlecCzysc");
-                foreach (string n in new[] { "dtZlecOd", "dtZlecDo" }) { IntPtr uchwyt = ProgramFixture.Pole<DateTimePicker>(f, n).Handle; }
-                ProgramFixture.Wywolaj(f, "TabelaSerwisZlecenia", zlId);
+                var f = ProgramFixture.ListaZlecen(zlId);
                 lista = (DataTable)ProgramFixture.Pole<DataGridView>(f, "dgvSerwisGt").DataSource;
                 ProgramFixture.Klik(f, "ribbonButton37");
                 f.Dispose();
