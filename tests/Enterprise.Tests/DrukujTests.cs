@@ -309,14 +309,8 @@ namespace Enterprise.Tests
         // zastępczy serwer SMTP (stubs/Smtp) na 127.0.0.1:`port`, trzymający przyjęte wiadomości w `katalog`
         static System.Diagnostics.Process SerwerSmtp(int port, string katalog)
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "Enterprise.sln"))) dir = Path.GetDirectoryName(dir);
-            string projekt = Path.Combine(dir, "stubs", "Smtp");
-            string dll = Path.Combine(projekt, "bin", "Debug", "net10.0", "Smtp.dll");
-            if (!File.Exists(dll)) System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("dotnet", "build \"" + projekt + "\"") { UseShellExecute = false }).WaitForExit();
-            var serwer = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("dotnet", "\"" + dll + "\" --port " + port + " --katalog \"" + katalog + "\"") { UseShellExecute = false });
-            for (int i = 0; i < 100; i++, System.Threading.Thread.Sleep(200))
-                try { new System.Net.Sockets.TcpClient("127.0.0.1", port).Close(); break; } catch (System.Net.Sockets.SocketException) { }
+            var serwer = Zaslepka.Uruchom("Smtp", "--port " + port + " --katalog \"" + katalog + "\"");
+            Zaslepka.CzekajNaPort(port);
             return serwer;
         }
 

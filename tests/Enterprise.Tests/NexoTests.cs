@@ -16,19 +16,12 @@ namespace Enterprise.Tests
     public class NexoTests : IDisposable
     {
         const string Nexo = "Subiekt NEXO lub Rewizor NEXO";
-        static readonly string katalog = Katalog();
+        static readonly string katalog = Zaslepka.Repozytorium;
         static bool zaladowano;
         static int licznik = Environment.TickCount % 100000 * 10;
 
         readonly Dictionary<System.Reflection.PropertyInfo, object> przed = new Dictionary<System.Reflection.PropertyInfo, object>();
         static readonly Type ustawienia = typeof(Program.Form1).Assembly.GetType("Program.Properties.Settings");
-
-        static string Katalog()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "Enterprise.sln"))) dir = Path.GetDirectoryName(dir);
-            return dir;
-        }
 
         [DllImport("libc")] static extern int pipe(int[] fds);
         [DllImport("libc")] static extern int dup(int fd);

@@ -220,10 +220,8 @@ namespace Enterprise.Tests
         // tabele Subiekta GT (programu, z którym współpracuje), raz w bazie testów
         static void TabeleSubiekta()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!System.IO.File.Exists(System.IO.Path.Combine(dir, "Enterprise.sln"))) dir = System.IO.Path.GetDirectoryName(dir);
             if (ProgramFixture.Zapytanie("select count(*) from information_schema.tables where table_name='sl_Magazyn' and lower(table_schema)='" + ProgramFixture.Baza.ToLower() + "'").Rows[0][0].ToString() == "0")
-                ProgramFixture.Wykonaj(System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "stubs", "SqlServer", "SubiektGT.sql")));
+                ProgramFixture.Wykonaj(System.IO.File.ReadAllText(System.IO.Path.Combine(Zaslepka.Repozytorium, "stubs", "SqlServer", "SubiektGT.sql")));
         }
 
         // praca `praca` w trybie Subiekt GT (magazyn `magazyn`), potem ustawienia takie, jak były

@@ -6,6 +6,39 @@ using System.Threading;
 
 namespace Enterprise.Tests
 {
+    // zaślepka ze stubs/ zbudowana, jeśli jej jeszcze nie ma, i uruchomiona z argumentami; katalog repozytorium; port, na który się czeka
+    static class Zaslepka
+    {
+        public static readonly string Repozytorium = KatalogRepozytorium();
+
+        static string KatalogRepozytorium()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (dir != null && !File.Exists(Path.Combine(dir, "Enterprise.sln"))) dir = Path.GetDirectoryName(dir);
+            return dir;
+        }
+
+        public static Process Uruchom(string nazwa, string argumenty = "")
+        {
+            string projekt = Path.Combine(Repozytorium, "stubs", nazwa);
+            string dll = Path.Combine(projekt, "bin", "Debug", "net10.0", nazwa + ".dll");
+            if (!File.Exists(dll)) Process.Start(new ProcessStartInfo("dotnet", "build \"" + projekt + "\"") { UseShellExecute = false }).WaitForExit();
+            return Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" " + argumenty) { UseShellExecute = false });
+        }
+
+        public static bool Nasluchuje(int port)
+        {
+            try { using (var c = new TcpClient()) { c.Connect("127.0.0.1", port); return true; } }
+            catch (SocketException) { return false; }
+        }
+
+        // czeka, aż zaślepka przyjmie połączenie na `port` (najwyżej 30 s)
+        public static void CzekajNaPort(int port)
+        {
+            for (int i = 0; i < 100 && !Nasluchuje(port); i++) Thread.Sleep(300);
+        }
+    }
+
     // uruchamia stubs/SqlServer na 127.0.0.1:1433, chyba że już działa (MariaDB musi działać)
     public class SqlServerStandInFixture : IDisposable
     {
@@ -13,27 +46,9 @@ namespace Enterprise.Tests
 
         public SqlServerStandInFixture()
         {
-            if (Nasluchuje()) return;
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (dir != null && !File.Exists(Path.Combine(dir, "Enterprise.sln"))) dir = Path.GetDirectoryName(dir);
-            string projekt = Path.Combine(dir, "stubs", "SqlServer");
-            string dll = Path.Combine(projekt, "bin", "Debug", "net10.0", "SqlServer.dll");
-            if (!File.Exists(dll)) Uruchom("build \"" + projekt + "\"", true);
-            serwer = Uruchom("\"" + dll + "\"", false);
-            for (int i = 0; i < 100 && !Nasluchuje(); i++) Thread.Sleep(300);
-        }
-
-        static Process Uruchom(string argumenty, bool czekaj)
-        {
-            var p = Process.Start(new ProcessStartInfo("dotnet", argumenty) { UseShellExecute = false, RedirectStandardOutput = czekaj });
-            if (czekaj) { p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
-            return p;
-        }
-
-        static bool Nasluchuje()
-        {
-            try { using (var c = new TcpClient()) { c.Connect("127.0.0.1", 1433); return true; } }
-            catch (SocketException) { return false; }
+            if (Zaslepka.Nasluchuje(1433)) return;
+            serwer = Zaslepka.Uruchom("SqlServer");
+            Zaslepka.CzekajNaPort(1433);
         }
 
         public void Dispose()

@@ -17,14 +17,7 @@ namespace Enterprise.Tests
     {
         static int licznik = Environment.TickCount % 100000 * 10;
 
-        static readonly string Repozytorium = KatalogRepozytorium();
-
-        static string KatalogRepozytorium()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "Enterprise.sln"))) dir = Path.GetDirectoryName(dir);
-            return dir;
-        }
+        static readonly string Repozytorium = Zaslepka.Repozytorium;
 
         // tabele programu księgowego tak, jak zastępczy SQL Server wczytuje jego skrypt (partie między liniami GO), raz
         static void Skrypt(string plik, string baza, string tabela)

@@ -13,20 +13,6 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // zaślepka ze stubs/ zbudowana, jeśli jej jeszcze nie ma, i uruchomiona z argumentami
-    static class Zaslepka
-    {
-        public static Process Uruchom(string nazwa, string argumenty = "")
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (dir != null && !File.Exists(Path.Combine(dir, "Enterprise.sln"))) dir = Path.GetDirectoryName(dir);
-            string projekt = Path.Combine(dir, "stubs", nazwa);
-            string dll = Path.Combine(projekt, "bin", "Debug", "net10.0", nazwa + ".dll");
-            if (!File.Exists(dll)) Process.Start(new ProcessStartInfo("dotnet", "build \"" + projekt + "\"") { UseShellExecute = false }).WaitForExit();
-            return Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" " + argumenty) { UseShellExecute = false });
-        }
-    }
-
     // stubs/Ping odpowiada na ping programu (czyJestInternet) tak, jak host w internecie, póki trwają te testy; internetowe bazy
     // producenta to skrypty stubs/WebMySql w MariaDB, ich nazwy hostów wskazują ten komputer (.ci/run)
     public class PingFixture : IDisposable
@@ -56,11 +42,7 @@ namespace Enterprise.Tests
         public FtpFixture()
         {
             ftp = Zaslepka.Uruchom("Ftp", "\"" + Katalog + "\"");
-            for (int i = 0; i < 50; i++)
-            {
-                try { new System.Net.Sockets.TcpClient("127.0.0.1", 21).Close(); break; }
-                catch { Thread.Sleep(200); }
-            }
+            Zaslepka.CzekajNaPort(21);
         }
 
         public void Dispose()
