@@ -130,21 +130,6 @@ namespace Enterprise.Tests
             Assert.False(panel);
         }
 
-        // wiersz okna listy T (kontrahenci lub towary), którego komórka `kolumna` ma `wartosc`, wybrany i zatwierdzony
-        static Func<Form, bool> Wybierz<T>(string kolumna, string wartosc) where T : Form
-        {
-            return f =>
-            {
-                if (!(f is T)) return false;
-                var dgv = ProgramFixture.Pole<DataGridView>(f, "dgvKH");
-                var r = ProgramFixture.Wiersz(dgv, kolumna, wartosc);
-                if (r == null) return false;
-                dgv.CurrentCell = r.Cells[kolumna];
-                f.DialogResult = DialogResult.OK;
-                return true;
-            };
-        }
-
         // nowe zlecenie serwisowe tak, jak otwiera je zakładka SerwisGT, klient i towary wybrane z list nexo; zwraca jego id
         static string Zlecenie(int klient, params int[] towary)
         {
@@ -158,8 +143,8 @@ namespace Enterprise.Tests
                 ProgramFixture.Klik(z, "btZapisz");
                 zlId = z.DialogResult == DialogResult.OK ? z.zl_id : null;
                 z.Dispose();
-            }, f => Wybierz<Program.kontrahenci>("Symbol", "K" + klient)(f)
-                || wstaw.Count > 0 && Wybierz<Program.Towary>("tw_id", wstaw.Peek().ToString())(f)
+            }, f => ProgramFixture.Wybierz<Program.kontrahenci>("Symbol", "K" + klient)(f)
+                || wstaw.Count > 0 && ProgramFixture.Wybierz<Program.Towary>("tw_id", wstaw.Peek().ToString())(f)
                 || f is Program.TowarWstaw w && wstaw.Dequeue() > 0 && Zatwierdz(w));
             Console.WriteLine(string.Join("\n", komunikaty));
             return zlId;
@@ -524,7 +509,7 @@ namespace Enterprise.Tests
                 r.dtKalDoGOdbior.Text = "09.00";
                 ProgramFixture.Klik(r, "btZapisz");
                 r.Close();
-            }, Wybierz<Program.kontrahenci>("Symbol", "K" + klient));
+            }, ProgramFixture.Wybierz<Program.kontrahenci>("Symbol", "K" + klient));
             Console.WriteLine(string.Join("\n", komunikaty));
             var rez = Z("select rez_nr, rez_platnikid from zenvodor_wyp__rezerwacje where rez_pojazd=" + poj);
             Assert.Equal(1, rez.Rows.Count);
@@ -565,8 +550,8 @@ namespace Enterprise.Tests
                 klientNaLiscie = ProgramFixture.Wiersz(ProgramFixture.Pole<DataGridView>(form, "dgvSprzedazFV"), "dok_id", dokId)?.Cells["Klient"].Value.ToString();
                 form.Close();
             }, f => zaloguj(f) || faktura(f)
-                || Wybierz<Program.kontrahenci>("Symbol", "K" + klient)(f)
-                || wstaw.Count > 0 && Wybierz<Program.Towary>("tw_id", towar.ToString())(f)
+                || ProgramFixture.Wybierz<Program.kontrahenci>("Symbol", "K" + klient)(f)
+                || wstaw.Count > 0 && ProgramFixture.Wybierz<Program.Towary>("tw_id", towar.ToString())(f)
                 || f is Program.TowarWstaw w && wstaw.Count > 0 && wstaw.Dequeue() > 0 && Zatwierdz(w));
             Console.WriteLine(string.Join("\n", komunikaty));
             Assert.Equal(klient.ToString(), Z("select dok_khid from zenvodor_wyp_dokumenty where dok_id=" + dokId).Rows[0][0].ToString());

@@ -136,6 +136,22 @@ namespace Enterprise.Tests
             return dgv.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => !r.IsNewRow && Convert.ToString(r.Cells[kolumna].Value) == wartosc);
         }
 
+        // lista T (kontrahenci, towary), którą otwiera okno programu: wiersz, którego komórka `kolumna` ma `wartosc`, wybrany
+        // i zatwierdzony (OK), jak robi to użytkownik
+        public static Func<Form, bool> Wybierz<T>(string kolumna, string wartosc) where T : Form
+        {
+            return f =>
+            {
+                if (!(f is T)) return false;
+                var dgv = Pole<DataGridView>(f, "dgvKH");
+                var r = Wiersz(dgv, kolumna, wartosc);
+                if (r == null) return false;
+                dgv.CurrentCell = r.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                f.DialogResult = DialogResult.OK;
+                return true;
+            };
+        }
+
         // okno komunikatu programu z odpowiedzią jak od użytkownika (Yes / No ...), jego tekst zapisany w `pytania`, gdy podano
         public static Func<Form, bool> Odpowiedz(DialogResult odpowiedz, List<string> pytania = null)
         {

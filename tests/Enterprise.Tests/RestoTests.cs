@@ -63,15 +63,7 @@ namespace Enterprise.Tests
                 poZakonczeniu = ProgramFixture.Pole<DataGridView>(form, "dgvRestoZENVODOR").Rows.Count;
             }, f =>
             {
-                if (f is Program.Towary t)
-                {
-                    var dgv = ProgramFixture.Pole<DataGridView>(t, "dgvKH");
-                    DataGridViewRow r = ProgramFixture.Wiersz(dgv, "tw_id", tw.ToString());
-                    if (r == null) return false;
-                    dgv.CurrentCell = r.Cells["Symbol"];
-                    t.DialogResult = DialogResult.OK;
-                    return true;
-                }
+                if (ProgramFixture.Wybierz<Program.Towary>("tw_id", tw.ToString())(f)) return true;
                 if (f is Program.TowarWstaw w)
                 {
                     w.ilosc.Value = 2;

@@ -35,18 +35,6 @@ namespace Enterprise.Tests
             ProgramFixture.Ustaw("vatWypozyczalnia", ProgramFixture.Zapytanie("select us_wartosc1 from zenvodor_wyp_ustawienia where us_id=90061").Rows[0][0].ToString());
         }
 
-        // klient wybrany na liście klientów tak, jak robi to użytkownik: jego wiersz, potem OK
-        static bool WybierzKlienta(Form f, int id)
-        {
-            if (!(f is Program.kontrahenci)) return false;
-            var dgv = ((Program.kontrahenci)f).dgvKH;
-            var wiersz = dgv.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["kh_id"].Value.ToString() == id.ToString());
-            if (wiersz == null) return false;
-            dgv.CurrentCell = wiersz.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-            f.DialogResult = DialogResult.OK;
-            return true;
-        }
-
         // Okno rezerwacji tak, jak otwiera je lista: nowej dla wybranego pojazdu (dodawanie, rez_pojID) albo istniejącej
         // (rez_nr); `praca` robi w nim to, co użytkownik, potem Zapisz.
         static List<string> OknoRezerwacji(bool dodawanie, string id, Action<Program.Rezerwacja> praca, Func<Form, bool> okno)
@@ -85,7 +73,7 @@ namespace Enterprise.Tests
                 ProgramFixture.Wywolaj(r, "btOdbiorca_Click", null, null);
                 Daty(r, od, 2);
                 r.textUwagi.Text = "rez 91001";
-            }, f => WybierzKlienta(f, 91001));
+            }, ProgramFixture.Wybierz<Program.kontrahenci>("kh_id", "91001"));
             Console.WriteLine(string.Join("\n", komunikaty));
             DataTable rez = ProgramFixture.Zapytanie("select rez_nr, rez_platnikid, rez_status, rez_start, rez_stopOdbior, rez_dni, rez_opis, rez_tel, rez_mWydania from zenvodor_wyp__rezerwacje where rez_pojazd=91001");
             Assert.Equal(1, rez.Rows.Count);
@@ -116,7 +104,7 @@ namespace Enterprise.Tests
             {
                 ProgramFixture.Wywolaj(r, "btOdbiorca_Click", null, null);
                 Daty(r, od.AddDays(1), 1);
-            }, f => WybierzKlienta(f, 91001));
+            }, ProgramFixture.Wybierz<Program.kontrahenci>("kh_id", "91001"));
             Assert.Contains(komunikaty, k => k.StartsWith("Termin zajęty przez rezerwację nr: " + rez.Rows[0]["rez_nr"]));
             Assert.Equal(1, ProgramFixture.Zapytanie("select rez_nr from zenvodor_wyp__rezerwacje where rez_pojazd=91001").Rows.Count);
         }
@@ -166,7 +154,7 @@ namespace Enterprise.Tests
             }, f =>
             {
                 Console.WriteLine("okno " + f.GetType().Name + " " + f.Text);
-                if (WybierzPojazd(f, 91002) || WybierzKlienta(f, 91002)) return true;
+                if (WybierzPojazd(f, 91002) || ProgramFixture.Wybierz<Program.kontrahenci>("kh_id", "91002")(f)) return true;
                 if (f is Program.logowanie) { f.BeginInvoke(new Action(() => ProgramFixture.Wywolaj(f, "btZaloguj_Click", null, null))); return true; }
                 if (!(f is Program.Rezerwacja) || zapisana) return false;
                 if (!wybrana)
@@ -326,7 +314,7 @@ namespace Enterprise.Tests
             {
                 ProgramFixture.Wywolaj(r, "btOdbiorca_Click", null, null);
                 Daty(r, DateTime.Today.AddDays(20), 1);
-            }, f => WybierzKlienta(f, 91007));
+            }, ProgramFixture.Wybierz<Program.kontrahenci>("kh_id", "91007"));
             string nr = ProgramFixture.Zapytanie("select rez_nr from zenvodor_wyp__rezerwacje where rez_pojazd=91007").Rows[0][0].ToString();
             string tekst = null;
             var komunikaty = ProgramFixture.NaWatkuOkien(() =>
@@ -389,7 +377,7 @@ namespace Enterprise.Tests
             {
                 ProgramFixture.Wywolaj(r, "btOdbiorca_Click", null, null);
                 Daty(r, DateTime.Today.AddDays(10), 1);
-            }, f => WybierzKlienta(f, 91003))));
+            }, ProgramFixture.Wybierz<Program.kontrahenci>("kh_id", "91003"))));
             DataTable rez = ProgramFixture.Zapytanie("select rez_id, rez_nrpelny from zenvodor_wyp__rezerwacje where rez_pojazd=91003");
             Assert.Equal(1, rez.Rows.Count);
             string rezId = rez.Rows[0]["rez_id"].ToString();
@@ -502,7 +490,7 @@ namespace Enterprise.Tests
             {
                 ProgramFixture.Wywolaj(r, "btOdbiorca_Click", null, null);
                 Daty(r, DateTime.Today.AddDays(50), 2);
-            }, f => WybierzKlienta(f, 91012));
+            }, ProgramFixture.Wybierz<Program.kontrahenci>("kh_id", "91012"));
             string rezId = ProgramFixture.Zapytanie("select rez_id from zenvodor_wyp__rezerwacje where rez_pojazd=91012").Rows[0][0].ToString();
             string naLiscie = null;
             ZakladkaWypozyczalni(form =>
@@ -575,7 +563,7 @@ namespace Enterprise.Tests
                 ProgramFixture.Pole<NumericUpDown>(r, "nrLimitCenaBrutto").Value = 2;
                 ProgramFixture.Pole<NumericUpDown>(r, "nrPaliwoZuzyte").Value = 10;
                 ProgramFixture.Pole<NumericUpDown>(r, "nrPaliwoCena").Value = 7;
-            }, f => WybierzKlienta(f, 91015));
+            }, ProgramFixture.Wybierz<Program.kontrahenci>("kh_id", "91015"));
             string rezId = ProgramFixture.Zapytanie("select rez_id from zenvodor_wyp__rezerwacje where rez_pojazd=91015").Rows[0][0].ToString();
             ProgramFixture.NaWatkuOkien(() =>
             {
@@ -611,7 +599,7 @@ namespace Enterprise.Tests
             {
                 ProgramFixture.Wywolaj(r, "btOdbiorca_Click", null, null);
                 Daty(r, od, 2);
-            }, f => WybierzKlienta(f, 91014));
+            }, ProgramFixture.Wybierz<Program.kontrahenci>("kh_id", "91014"));
             string nr = ProgramFixture.Zapytanie("select rez_nr from zenvodor_wyp__rezerwacje where rez_pojazd=91014").Rows[0][0].ToString();
             var komunikaty = ProgramFixture.NaWatkuOkien(() =>
             {

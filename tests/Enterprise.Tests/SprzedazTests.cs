@@ -369,15 +369,7 @@ namespace Enterprise.Tests
                 okno.Close();
             }, f =>
             {
-                if (f is Program.Towary t)
-                {
-                    var dgv = ProgramFixture.Pole<DataGridView>(t, "dgvKH");
-                    DataGridViewRow r = ProgramFixture.Wiersz(dgv, "tw_id", kt.Item1.ToString());
-                    if (r == null) return false;
-                    dgv.CurrentCell = r.Cells["Symbol"];
-                    t.DialogResult = DialogResult.OK;
-                    return true;
-                }
+                if (ProgramFixture.Wybierz<Program.Towary>("tw_id", kt.Item1.ToString())(f)) return true;
                 if (!(f is Program.TowarWstaw w)) return false;
                 w.ilosc.Value = 2;
                 ProgramFixture.Klik(w, "btZapisz");

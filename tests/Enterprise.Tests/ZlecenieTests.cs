@@ -36,21 +36,6 @@ namespace Enterprise.Tests
             ProgramFixture.Ustaw("ProgramSymbolZlec", "");
         }
 
-        // lista klientów, którą otwiera okno zlecenia: wiersz klienta wybrany i zatwierdzony, jak robi to użytkownik
-        static Func<Form, bool> WybierzKlienta(string symbol)
-        {
-            return f =>
-            {
-                if (!(f is Program.kontrahenci k)) return false;
-                var dgv = ProgramFixture.Pole<DataGridView>(k, "dgvKH");
-                DataGridViewRow r = dgv.Rows.Cast<DataGridViewRow>().FirstOrDefault(w => w.Cells["Symbol"].Value?.ToString() == symbol);
-                if (r == null) return false;
-                dgv.CurrentCell = r.Cells["Symbol"];
-                k.DialogResult = DialogResult.OK;
-                return true;
-            };
-        }
-
         // nowe zlecenie tak, jak otwiera je "Nowe zlecenie" okna Form1: klient wybrany, `wypelnij` wypełnia resztę, "Zapisz"
         static string NoweZlecenie(string symbol, Action<Program.Zlecenie> wypelnij, List<string> komunikaty = null, Func<Form, bool> okna = null)
         {
@@ -66,7 +51,7 @@ namespace Enterprise.Tests
                 ProgramFixture.Klik(z, "btZapisz");
                 zlId = z.DialogResult == DialogResult.OK ? z.zl_id : null;
                 z.Dispose();
-            }, f => symbol != null && WybierzKlienta(symbol)(f) || okna != null && okna(f));
+            }, f => symbol != null && ProgramFixture.Wybierz<Program.kontrahenci>("Symbol", symbol)(f) || okna != null && okna(f));
             komunikaty?.AddRange(k);
             return zlId;
         }
@@ -264,15 +249,7 @@ namespace Enterprise.Tests
                 ProgramFixture.Klik(z, "btTowarDodaj");
             }, null, f =>
             {
-                if (f is Program.Towary t)
-                {
-                    var dgv = ProgramFixture.Pole<DataGridView>(t, "dgvKH");
-                    DataGridViewRow r = dgv.Rows.Cast<DataGridViewRow>().FirstOrDefault(w => w.Cells["tw_id"].Value?.ToString() == tw.ToString());
-                    if (r == null) return false;
-                    dgv.CurrentCell = r.Cells["Symbol"];
-                    t.DialogResult = DialogResult.OK;
-                    return true;
-                }
+                if (ProgramFixture.Wybierz<Program.Towary>("tw_id", tw.ToString())(f)) return true;
                 if (f is Program.TowarWstaw w)
                 {
                     w.ilosc.Value = 2;
