@@ -57,10 +57,7 @@ namespace Enterprise.Tests
             var szczegoly = new List<string>();
             ProgramFixture.NaWatkuOkien(() =>
             {
-                var form = new Program.Form1();
-                // okno główne tak, jak zostawia je jego Load: połączone, wczytywanie skończone
-                typeof(Program.Form1).GetField("polacz", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, ProgramFixture.Polaczenie);
-                typeof(Program.Form1).GetField("wczytuje", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, false);
+                var form = ProgramFixture.OknoGlowne();
                 ProgramFixture.Pole<TextBox>(form, "tMenOddzial").Text = "";
                 ProgramFixture.Pole<TextBox>(form, "tMenPracownik").Text = "Nowak Jan " + id;
                 ProgramFixture.Wywolaj(form, "TabelaMenadzer", "0", dzien.ToString("yyyyMM"));

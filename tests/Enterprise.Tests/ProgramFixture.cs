@@ -104,6 +104,15 @@ namespace Enterprise.Tests
             }
         }
 
+        // okno główne tak, jak zostawia je jego Load: połączone, wczytywanie skończone
+        public static Program.Form1 OknoGlowne()
+        {
+            var form = new Program.Form1();
+            typeof(Program.Form1).GetField("polacz", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, Polaczenie);
+            typeof(Program.Form1).GetField("wczytuje", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, false);
+            return form;
+        }
+
         // okno główne z listą zleceń zakładki SerwisGT (lub Optyk) po wyczyszczeniu filtrów, odświeżoną na zleceniu `zlId`, jak robi to program
         public static Program.Form1 ListaZlecen(string zlId, bool optyk = false)
         {

@@ -101,15 +101,6 @@ namespace Enterprise.Tests
             }
         }
 
-        // okno główne tak, jak zostawia je jego Load: połączone, wczytywanie skończone
-        static Program.Form1 OknoGlowne()
-        {
-            var form = new Program.Form1();
-            typeof(Program.Form1).GetField("polacz", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, ProgramFixture.Polaczenie);
-            typeof(Program.Form1).GetField("wczytuje", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, false);
-            return form;
-        }
-
         // tekst dymka, który pokazuje toolTip11 okna
         static string Dymek(Program.Form1 form)
         {
@@ -137,7 +128,7 @@ namespace Enterprise.Tests
             {
                 ProgramFixture.NaWatkuOkien(() =>
                 {
-                    var form = OknoGlowne();
+                    var form = ProgramFixture.OknoGlowne();
                     ProgramFixture.Pole<ComboBox>(form, "cbLewaSerwis").Text = "Komunikator - nowe wiadomości";
                     ProgramFixture.Wywolaj(form, "cbLewaSerwis_SelectedIndexChanged", null, EventArgs.Empty);
                     foreach (DataGridViewRow w in ProgramFixture.Pole<DataGridView>(form, "dgvSerwisGtLewa2").Rows)
@@ -167,7 +158,7 @@ namespace Enterprise.Tests
             {
                 ProgramFixture.NaWatkuOkien(() =>
                 {
-                    var form = OknoGlowne();
+                    var form = ProgramFixture.OknoGlowne();
                     ProgramFixture.Wywolaj(form, "powiadomieniaOnLine");
                     form.Dispose();
                 });
@@ -205,7 +196,7 @@ namespace Enterprise.Tests
             {
                 ProgramFixture.NaWatkuOkien(() =>
                 {
-                    var form = OknoGlowne();
+                    var form = ProgramFixture.OknoGlowne();
                     ProgramFixture.Wywolaj(form, "nowaWizytaInternet");
                     dymekStartu = Dymek(form);
                     ProgramFixture.Pole<ComboBox>(form, "cbLewaSerwis").Text = "Wizyty z www - NOWE";
@@ -240,7 +231,7 @@ namespace Enterprise.Tests
             {
                 ProgramFixture.NaWatkuOkien(() =>
                 {
-                    var form = OknoGlowne();
+                    var form = ProgramFixture.OknoGlowne();
                     var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvZgloszeniaWww");
                     ProgramFixture.Klik(form, "btZglWczytaj");
                     naLiscie.Add(ProgramFixture.Wiersz(dgv, "zg_id", id.ToString()) != null && ProgramFixture.Pole<Button>(form, "btZglPrzeczytane").Enabled);
@@ -275,7 +266,7 @@ namespace Enterprise.Tests
             {
                 ProgramFixture.NaWatkuOkien(() =>
                 {
-                    var form = OknoGlowne();
+                    var form = ProgramFixture.OknoGlowne();
                     var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvWypOnline");
                     ProgramFixture.Klik(form, "btWypOnlineWczytaj");
                     naLiscie.Add(ProgramFixture.Wiersz(dgv, "buf_id", id.ToString()) != null);
@@ -348,7 +339,7 @@ namespace Enterprise.Tests
             {
                 ProgramFixture.NaWatkuOkien(() =>
                 {
-                    var form = OknoGlowne();
+                    var form = ProgramFixture.OknoGlowne();
                     ProgramFixture.Klik(form, "synchronizyjRezerwacjeZWwwToolStripMenuItem");
                     dymek = Dymek(form);
                     form.Dispose();
