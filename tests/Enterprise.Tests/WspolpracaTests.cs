@@ -28,8 +28,8 @@ namespace Enterprise.Tests
         }
 
         static readonly string[] UstawieniaTrybu = { "optimaPodmiot", "optimaOperator", "optimaMagazynId", "optimaMagazynSymbol", "enovaBaza", "enovaPodmiot",
-            "enovaOperator", "enovaMagazynId", "enovaMagazynSymbol", "wfmagPodmiot", "wfmagMagazyn", "programWybrany", "programWybranyPrzeznaczenie",
-            "ProgramSymbolZlec", "programFreeWersja" };
+            "enovaOperator", "enovaMagazynId", "enovaMagazynSymbol", "enovaCenaSprzedazyNazwa", "wfmagPodmiot", "wfmagMagazyn", "programWybrany",
+            "programWybranyPrzeznaczenie", "ProgramSymbolZlec", "programFreeWersja" };
 
         // praca przy programie księgowym ustawionym tak, jak zapisuje go jego okno ustawień (null: praca ustawia go sama);
         // ustawienia wracają potem do poprzednich
@@ -277,17 +277,19 @@ namespace Enterprise.Tests
 
         // ---------- enova ----------
 
-        // Ustawienia > enova: magazyny odczytane z bazy enova, zapisane baza, podmiot, operator i magazyn; potem "Synchronizuj
-        // enova" listy towarów kopiuje towary i kontrahentów enova pod ujemnymi id
+        // Ustawienia > enova: magazyny odczytane z bazy enova, zapisane baza, podmiot, operator, magazyn i cena; potem "Synchronizuj
+        // enova" listy towarów kopiuje towary (z ceną o tej nazwie i stawką VAT towaru) i kontrahentów enova pod ujemnymi id
         [Fact]
         public void EnovaUstawionaWUstawieniachISynchronizacjaTowarowIKontrahentow()
         {
             Skrypt("Enova.sql", ProgramFixture.Baza, "dokhandlowe");
             int tw = ++licznik, kh = ++licznik;
-            ProgramFixture.Wykonaj("insert into Towary (ID, Typ, Kod, Nazwa, PKWiU, EAN, Blokada) values (" + tw + ", 0, 'EN" + tw + "', 'Olej 5W40', '', '', 0)");
+            ProgramFixture.Wykonaj("insert into Towary (ID, Typ, Kod, Nazwa, PKWiU, EAN, Blokada, DefinicjaStawki) values (" + tw + ", 0, 'EN" + tw + "', 'Olej 5W40', '', '', 0, 2)");
+            ProgramFixture.Wykonaj("insert into Ceny (Towar, Definicja, NettoValue, BruttoValue) values (" + tw + ", 1, 50, 54)");
             ProgramFixture.Wykonaj("insert into Kontrahenci (ID, Kod, Nazwa, NIP, AdresUlica, AdresKodPocztowy, AdresMiejscowosc, KontaktTelefon, KontaktEMAIL) values ("
                 + kh + ", 'K" + kh + "', 'Warsztat " + kh + "', '5213000000', 'Polna 1', '00-001', 'Warszawa', '', '')");
-            List<string> magazyny = null, lista = null, komunikaty = null;
+            List<string> magazyny = null, komunikaty = null;
+            string[] towar = null;
             WTrybie(null, () =>
             {
                 komunikaty = ProgramFixture.NaWatkuOkien(() =>
@@ -296,6 +298,7 @@ namespace Enterprise.Tests
                     ProgramFixture.Pole<TextBox>(e, "textBaza").Text = ProgramFixture.Baza;
                     ProgramFixture.Pole<TextBox>(e, "textPodmiot").Text = "Firma";
                     ProgramFixture.Pole<TextBox>(e, "textOperator").Text = "Administrator";
+                    ProgramFixture.Pole<TextBox>(e, "textCena").Text = "Podstawowa";
                     ProgramFixture.Klik(e, "btMagazyny");
                     var cb = ProgramFixture.Pole<ComboBox>(e, "cbMagazyn");
                     magazyny = ((DataTable)cb.DataSource).Rows.Cast<DataRow>().Select(r => r["nazwa"].ToString()).ToList();
@@ -304,7 +307,8 @@ namespace Enterprise.Tests
 
                     var towary = ProgramFixture.Pokaz(new Program.Towary { tryb = "towary" });
                     ProgramFixture.Klik(towary, "btSynchronizuj");
-                    lista = ProgramFixture.Pole<DataGridView>(towary, "dgvKH").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Symbol"].Value.ToString()).ToList();
+                    var w = ProgramFixture.Wiersz(ProgramFixture.Pole<DataGridView>(towary, "dgvKH"), "Symbol", "EN" + tw);
+                    towar = new[] { "Netto", "Brutto", "VAT " }.Select(k => Convert.ToString(w.Cells[k].Value, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
                     towary.Close();
                 }, Synchronizacja);
                 Assert.Equal(ProgramFixture.Baza, ProgramFixture.Ustawienie("enovaBaza"));
@@ -313,7 +317,7 @@ namespace Enterprise.Tests
             Assert.Empty(komunikaty);
             Assert.Contains("MAG", magazyny);
             Assert.Equal("1", ProgramFixture.Zapytanie("select tw_rodzaj from zenvodor_wyp__towary where tw_id=-" + tw).Rows[0][0].ToString());
-            Assert.Contains("EN" + tw, lista);
+            Assert.Equal(new[] { "50.0000", "54.0000", "8%" }, towar);
             Assert.Equal("5213000000", ProgramFixture.Zapytanie("select kh_nip from zenvodor_wyp__kontrahenci where kh_id=-" + kh).Rows[0][0].ToString());
         }
 

@@ -17,7 +17,8 @@ namespace Program
         private void enovaSynchronizacja_Load(object sender, EventArgs e)
         {
             string zapytanie = richTextBox1.Text.
-                  Replace("{baza}", Properties.Settings.Default.enovaBaza.Replace("]", "]]"));
+                  Replace("{baza}", Properties.Settings.Default.enovaBaza.Replace("]", "]]")).
+                  Replace("{cena}", Properties.Settings.Default.enovaCenaSprzedazyNazwa.Replace("'", "''"));
             try
             {
                 SqlCommand polecenie = new SqlCommand(zapytanie, polaczenie);
