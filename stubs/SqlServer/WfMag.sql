@@ -1,7 +1,8 @@
 -- Stands in for the tables of WF-MAG (Asseco), the host program whose tables live in the program's own database:
 -- its firms (FIRMA: the own firm's name and NIP, read for the licence and the prints), warehouses, customer orders
 -- (ZAMOWIENIE and POZYCJA_ZAMOWIENIA, written by "SI" on a service order and found back by the order id in
--- NR_ZAMOWIENIA_KLIENTA), goods, units and contractors (synchronisation). Only the columns the program names.
+-- NR_ZAMOWIENIA_KLIENTA), goods with their stock in their warehouse, units and contractors (synchronisation). Only the
+-- columns the program names.
 -- Loaded by the SQL Server stand-in (--init) into the same database as the program's own tables.
 
 CREATE TABLE [dbo].[FIRMA] (
@@ -50,7 +51,8 @@ CREATE TABLE [dbo].[ARTYKUL] (
 	[CENA_NETTO] decimal(16,4) NULL,
 	[CENA_BRUTTO] decimal(16,4) NULL,
 	[CENA_ZAKUPU] decimal(16,4) NULL,
-	[KOD_KRESKOWY] nvarchar(20) NULL
+	[KOD_KRESKOWY] nvarchar(20) NULL,
+	[STAN] decimal(16,6) NULL
 )
 
 CREATE TABLE [dbo].[JEDNOSTKA] (

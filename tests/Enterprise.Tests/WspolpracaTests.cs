@@ -29,7 +29,7 @@ namespace Enterprise.Tests
 
         static readonly string[] UstawieniaTrybu = { "optimaPodmiot", "optimaOperator", "optimaMagazynId", "optimaMagazynSymbol", "enovaBaza", "enovaPodmiot",
             "enovaOperator", "enovaMagazynId", "enovaMagazynSymbol", "enovaCenaSprzedazyNazwa", "wfmagPodmiot", "wfmagMagazyn", "programWybrany",
-            "programWybranyPrzeznaczenie", "ProgramSymbolZlec", "programFreeWersja" };
+            "programWybranyPrzeznaczenie", "ProgramSymbolZlec", "synchronizacjaIdentyfikator", "programFreeWersja" };
 
         // praca przy programie księgowym ustawionym tak, jak zapisuje go jego okno ustawień (null: praca ustawia go sama);
         // ustawienia wracają potem do poprzednich
@@ -394,20 +394,24 @@ namespace Enterprise.Tests
 
         // ---------- WF-MAG ----------
 
-        // Ustawienia > WF-MAG: wybrane firma i magazyn, "Synchronizuj" kopiuje towary WF-MAG (jednostka, stawka VAT, ceny)
-        // i kontrahentów firmy pod ujemnymi id
+        // Ustawienia > WF-MAG: wybrane firma i magazyn, "Synchronizuj" kopiuje towary WF-MAG (jednostka, stawka VAT, ceny),
+        // ich stany z tego magazynu, które lista towarów pokazuje w magazynie programu, i kontrahentów firmy pod ujemnymi id
         [Fact]
         public void WfMagSynchronizacjaTowarowIKontrahentowZUstawien()
         {
             Skrypt("WfMag.sql", ProgramFixture.Baza, "firma");
             int tw = ++licznik, kh = ++licznik;
-            ProgramFixture.Wykonaj("insert into ARTYKUL (ID_ARTYKULU, ID_MAGAZYNU, ID_JEDNOSTKI, INDEKS_KATALOGOWY, NAZWA, UWAGI, RODZAJ, STAWKA_VAT, PKWIU, CENA_NETTO, CENA_BRUTTO, CENA_ZAKUPU, KOD_KRESKOWY) values ("
-                + tw + ", 1, 1, 'WF" + tw + "', 'Filtr powietrza', '', 'T', '23%', '', 40, 49.2, 25, '')");
+            ProgramFixture.Wykonaj("insert into ARTYKUL (ID_ARTYKULU, ID_MAGAZYNU, ID_JEDNOSTKI, INDEKS_KATALOGOWY, NAZWA, UWAGI, RODZAJ, STAWKA_VAT, PKWIU, CENA_NETTO, CENA_BRUTTO, CENA_ZAKUPU, KOD_KRESKOWY, STAN) values ("
+                + tw + ", 1, 1, 'WF" + tw + "', 'Filtr powietrza', '', 'T', '23%', '', 40, 49.2, 25, '', 7)");
             ProgramFixture.Wykonaj("insert into KONTRAHENT (ID_KONTRAHENTA, ID_FIRMY, NAZWA, NAZWA_PELNA, NIP, ULICA_LOKAL, KOD_POCZTOWY, MIEJSCOWOSC, TELEFON_FIRMOWY, ADRES_EMAIL) values ("
                 + kh + ", 1, 'Hurtownia " + kh + "', 'Hurtownia " + kh + " sp. z o.o.', '7770000000', 'Polna 1', '00-001', 'Warszawa', '', '')");
             List<string> komunikaty = null;
+            string stan = null;
             WTrybie(null, () =>
             {
+                // magazyn programu MAG i jego identyfikator synchronizacji, jak zostawia je okno główne
+                ProgramFixture.Ustaw("ProgramSymbolZlec", "MAG");
+                ProgramFixture.Ustaw("synchronizacjaIdentyfikator", "776571");
                 komunikaty = ProgramFixture.NaWatkuOkien(() =>
                 {
                     var w = ProgramFixture.Pokaz(new Program.wfmag());
@@ -415,6 +419,9 @@ namespace Enterprise.Tests
                     ProgramFixture.Pole<ComboBox>(w, "cbMagazyn").Text = "MAG";
                     ProgramFixture.Klik(w, "button1");
                     w.Close();
+                    var towary = ProgramFixture.Pokaz(new Program.Towary { tryb = "towary" });
+                    stan = ProgramFixture.Wiersz(ProgramFixture.Pole<DataGridView>(towary, "dgvKH"), "Symbol", "WF" + tw).Cells["Stan/(Dostępne)"].Value.ToString();
+                    towary.Close();
                 }, Synchronizacja);
                 Assert.Equal(1, ProgramFixture.Ustawienie("wfmagPodmiot"));
             });
@@ -424,6 +431,7 @@ namespace Enterprise.Tests
             Assert.Equal("szt.", t.Rows[0]["tw_jm"].ToString());
             Assert.Equal("1000", t.Rows[0]["tw_vatid"].ToString());
             Assert.Equal(49.2m, Convert.ToDecimal(t.Rows[0]["tw_cenaBrutto"]));
+            Assert.Equal("7.000 /(7.000)", stan.Trim());
             Assert.Equal("Hurtownia " + kh + " sp. z o.o.", ProgramFixture.Zapytanie("select kh_nazwapelna from zenvodor_wyp__kontrahenci where kh_id=-" + kh).Rows[0][0].ToString());
         }
 
