@@ -113,14 +113,14 @@ namespace Enterprise.Tests
             dgv.CurrentCell = ProgramFixture.Wiersz(dgv, kolumna, id.ToString()).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
         }
 
-        // SerwisGT, lewy panel "Komunikator - nowe wiadomości": wiadomość producenta do wszystkich; dymek startu ją liczy
+        // SerwisGT, lewy panel "Komunikator - nowe wiadomości": wiadomość producenta do wszystkich; dymek startu liczy ją tam,
+        // skąd czyta panel
         [Fact]
         public void KomunikatorPokazujeWiadomoscProducenta()
         {
             string temat = "Temat " + Znacznik;
             string wiadomosc = "insert into zl_komunikator (wia_data, wia_czas, wia_od, wia_do, wia_temat, wia_tresc, wia_odczyt, wia_klient) values (curdate(), curtime(), 'ValraNex', '(Wszyscy)', '" + temat + "', 'Nowa wersja', 0, '!valranex!')";
             Www(Baza1072, wiadomosc);
-            Www(Serwis, wiadomosc);
             Ustaw("programWybrany", "SerwisGT");
             var panel = new List<string>();
             string dymek = null;
@@ -141,7 +141,6 @@ namespace Enterprise.Tests
             finally
             {
                 Www(Baza1072, "delete from zl_komunikator where wia_temat='" + temat + "'");
-                Www(Serwis, "delete from zl_komunikator where wia_temat='" + temat + "'");
             }
             Assert.Contains(temat, panel);
             Assert.Equal("\r\nNowe wiadomości: 1", dymek);
@@ -179,8 +178,8 @@ namespace Enterprise.Tests
             return ProgramFixture.Ustawienie("SubiektNIP") + "" + ProgramFixture.Ustawienie("ProgramSymbolZlec");
         }
 
-        // wizyta umówiona przez www: dymek startu ją liczy; lewy panel z ich listą to opcja wersji PRO, wersja Standard
-        // (demo) nie pokazuje żadnej
+        // wizyta umówiona przez www: dymek startu liczy ją tam, skąd czyta panel; lewy panel z ich listą to opcja wersji PRO,
+        // wersja Standard (demo) nie pokazuje żadnej
         [Fact]
         public void WizytaZWwwWDymkuAPanelWizytTylkoWWersjiPro()
         {
@@ -188,7 +187,6 @@ namespace Enterprise.Tests
             string wizyta = "insert into zl_wizyty (wi_wSymbol, wi_wStatus, wi_wData, wi_wGodzina, wi_kNazwa, wi_kTelefon, wi_wNrrej, wi_wUsterka) values ('"
                 + SymbolWww() + "', 0, curdate(), '10:00', '" + klient + "', '600100200', 'KR12345', 'Stuki')";
             Www(Baza1072, wizyta);
-            Www(Serwis, wizyta);
             Ustaw("programWybrany", "SerwisGT");
             string dymekStartu = null, dymekPanelu = null;
             object lista = "";
@@ -209,7 +207,6 @@ namespace Enterprise.Tests
             finally
             {
                 Www(Baza1072, "delete from zl_wizyty where wi_kNazwa='" + klient + "'");
-                Www(Serwis, "delete from zl_wizyty where wi_kNazwa='" + klient + "'");
             }
             Assert.Equal("\r\nNowe wizyty z www: 1", dymekStartu);
             Assert.Null(lista);

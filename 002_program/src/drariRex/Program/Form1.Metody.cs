@@ -403,7 +403,7 @@ namespace Program
             {
                 string klient = Properties.Settings.Default.KomunikatorId;
                 if (klient.Trim() == "") { klient = Properties.Settings.Default.SubiektNIP; }
-                MySqlConnection myConnection = new MySqlConnection("server=mysql.example;database=serwis_zlecenia;uid=DB_USER_PLACEHOLDER;password=DB_PASSWORD_PLACEHOLDER; connectiontimeout = 5");
+                MySqlConnection myConnection = new MySqlConnection("server=db.example;database=baza1072_serwis_zlecenia;uid=DB_USER;password=DB_PASSWORD; connectiontimeout = 5");
                 myConnection.Open();
                 MySqlCommand cmd = new MySqlCommand("SELECT count(*) FROM `zl_komunikator` where (wia_do like @uzytkownik or wia_do like '%(Wszyscy)%') and (wia_klient=@klient or wia_klient='!valranex!') and wia_odczyt =0", myConnection);
                 cmd.Parameters.AddWithValue("@uzytkownik", "%" + Properties.Settings.Default.programUzytkownikNazwiskoImie + "%");
@@ -424,7 +424,7 @@ namespace Program
         {
             try
             {
-                MySqlConnection myConnection = new MySqlConnection("server=mysql.example;database=serwis_zlecenia;uid=DB_USER_PLACEHOLDER;password=DB_PASSWORD_PLACEHOLDER; connectiontimeout = 5");
+                MySqlConnection myConnection = new MySqlConnection("server=db.example;database=baza1072_serwis_zlecenia;uid=DB_USER;password=DB_PASSWORD; connectiontimeout = 5");
                 myConnection.Open();
                 MySqlCommand cmd = new MySqlCommand("select count(*) from zl_wizyty where wi_wSymbol = @symbol and wi_wstatus=0", myConnection);
                 cmd.Parameters.AddWithValue("@symbol", Properties.Settings.Default.SubiektNIP + Properties.Settings.Default.ProgramSymbolZlec);
