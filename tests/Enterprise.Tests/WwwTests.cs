@@ -408,18 +408,23 @@ namespace Enterprise.Tests
         }
 
         // zamówienie (ZK) wysłane do panelu zleceń www, jak robi to jego okno po zapisie z "Publikuj na WWW" (Resto: panel
-        // kuchni): po sprawdzeniu internetu i abonamentu (demo ma go aktywnego) odmawia wersja Standard, to opcja wersji PRO
+        // kuchni), i zlecenie z okna zlecenia po zapisie z "Wysyłaj do panelu zleceń": po sprawdzeniu internetu (start
+        // programu zapisuje, że jest) i abonamentu (demo ma go aktywnego) odmawia wersja Standard, to opcja wersji PRO
         [Fact]
         public void ZamowienieNaWwwWWersjiStandardOdmowione()
         {
+            Ustaw("programDostepDoInternetu", true);
             var komunikaty = ProgramFixture.NaWatkuOkien(() =>
             {
                 var okno = ProgramFixture.Pokaz(new Program.fv { dok_typ = "2010" });
                 ProgramFixture.Wywolaj(okno, "publikujNaWwwPanelZlecen");
                 okno.Dispose();
+                var zlecenie = ProgramFixture.Pokaz(new Program.Zlecenie());
+                ProgramFixture.Wywolaj(zlecenie, "publikujNaWwwPanelZlecen");
+                zlecenie.Dispose();
             });
-            Assert.Single(komunikaty);
-            Assert.StartsWith("To jest wersja Standard programu,\r\nOpcja wysyłania zamówień dostępna w wersji PRO.", komunikaty[0]);
+            Assert.Equal(2, komunikaty.Count);
+            Assert.All(komunikaty, k => Assert.StartsWith("To jest wersja Standard programu,\r\nOpcja wysyłania zamówień dostępna w wersji PRO.", k));
         }
 
         // Towary, zakładka "Bazar ZENVODOR", Szukaj: oferta innej firmy na giełdzie Bazar jest na liście
