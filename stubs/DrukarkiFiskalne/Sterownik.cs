@@ -29,22 +29,23 @@ namespace DrukarkiFiskalne
             var da = new SqlDataAdapter("select dok_nrpelny from zenvodor_wyp_dokumenty where dok_id=@id", polacz);
             da.SelectCommand.Parameters.AddWithValue("@id", id);
             da.Fill(naglowek);
-            da = new SqlDataAdapter("select case when dokp_rodzaj='J' then dokp_nazwa else tw_Nazwa end nazwa, dokp_ilosc, isnull(tw_jm,'szt.') jm, dokp_cenaBruttoPo, dokp_vat, dokp_wartoscBrutto "
-                + "from zenvodor_wyp_dokumentyPozycje left join zenvodor_wyp__towary on tw_Id=dokp_twid where dokp_dokid=@id order by dokp_lp", polacz);
+            da = new SqlDataAdapter("select case when dokp_rodzaj='J' then dokp_nazwa else tw_Nazwa end nazwa, dokp_ilosc, isnull(tw_jm,'szt.') jm, dokp_cenaBruttoPo, vat_symbol, dokp_wartoscBrutto "
+                + "from zenvodor_wyp_dokumentyPozycje left join zenvodor_wyp__towary on tw_Id=dokp_twid left join zenvodor_wyp__sl_vat on isnull(dokp_vatid,1000)=vat_id where dokp_dokid=@id order by dokp_lp", polacz);
             da.SelectCommand.Parameters.AddWithValue("@id", id);
             da.Fill(pozycje);
 
             var paragon = new List<string> { "paragon " + naglowek.Rows[0]["dok_nrpelny"] + ", pozycji: " + pozycje.Rows.Count + ", kasjer: " + kasjer };
-            var sumy = new SortedDictionary<decimal, decimal>();
+            var sumy = new SortedDictionary<string, decimal>();
             int nr = 0;
             foreach (DataRow p in pozycje.Rows)
             {
-                decimal vat = Convert.ToDecimal(p["dokp_vat"]), wartosc = Convert.ToDecimal(p["dokp_wartoscBrutto"]);
+                string vat = p["vat_symbol"].ToString();
+                decimal wartosc = Convert.ToDecimal(p["dokp_wartoscBrutto"]);
                 paragon.Add(++nr + ". " + p["nazwa"] + " " + Convert.ToDecimal(p["dokp_ilosc"]).ToString("0.###", CultureInfo.InvariantCulture) + " " + p["jm"]
-                    + " x " + Kwota(Convert.ToDecimal(p["dokp_cenaBruttoPo"])) + " " + vat.ToString("0.##", CultureInfo.InvariantCulture) + "% = " + Kwota(wartosc));
+                    + " x " + Kwota(Convert.ToDecimal(p["dokp_cenaBruttoPo"])) + " " + vat + " = " + Kwota(wartosc));
                 sumy[vat] = (sumy.ContainsKey(vat) ? sumy[vat] : 0) + wartosc;
             }
-            foreach (var s in sumy) paragon.Add("suma " + s.Key.ToString("0.##", CultureInfo.InvariantCulture) + "%: " + Kwota(s.Value));
+            foreach (var s in sumy) paragon.Add("suma " + s.Key + ": " + Kwota(s.Value));
             paragon.Add("razem: " + Kwota(sumy.Values.Sum()));
             paragon.Add("koniec paragonu, kasjer: " + kasjer);
             string czas = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");

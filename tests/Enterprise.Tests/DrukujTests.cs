@@ -22,7 +22,7 @@ namespace Enterprise.Tests
             ProgramFixture.Zapytanie("insert into zenvodor_wyp_dokumenty (dok_id, dok_nrpelny, dok_khid, dok_typ, dok_dataWystawienia, dok_dataOtrzymania, dok_wartoscNetto, dok_wartoscBrutto, dok_wartoscTowaryN, dok_wartoscTowaryB, dok_wartoscUslugiN, dok_wartoscUslugiB, dok_wartoscKosztN, dok_zaplaconoForma, dok_DF) values ("
                 + id + ", 'FV " + id + "/2024', " + id + ", 10, '2024-05-06', '2024-05-06', 100, 123, 100, 123, 0, 0, 0, 'Gotówka', 0)");
             ProgramFixture.Zapytanie("insert into zenvodor_wyp_dokumentyPozycje (dokp_id, dokp_dokid, dokp_lp, dokp_rodzaj, dokp_twid, dokp_Nazwa, dokp_Opis, dokp_ilosc, dokp_cenaNetto, dokp_cenaBrutto, dokp_cenaNettoPo, dokp_cenaBruttoPo, dokp_rabat, dokp_vat, dokp_vatid, dokp_wartoscNetto, dokp_wartoscBrutto, dokp_kosztNetto, dokp_material) values ("
-                + id + ", " + id + ", 1, 'J', 0, '" + nazwaTowaru + "', '', 2, 50, 61.5, 50, 61.5, 0, 23, 1000, 100, 123, 0, '')");
+                + id + ", " + id + ", 1, 'J', 0, '" + nazwaTowaru + "', '', 2, 50, 61.5, 50, 61.5, 0, 1.23, 1000, 100, 123, 0, '')");
             ProgramFixture.Zapytanie("insert into zenvodor_wyp_rejVat (rvat_dokid, rvat_vatId, rvat_procent, rvat_netto, rvat_vat, rvat_brutto) values (" + id + ", 1, 23, 100, 23, 123)");
             return id.ToString();
         }
@@ -122,7 +122,7 @@ namespace Enterprise.Tests
         }
 
         // drukarka online wybrana w ustawieniach: program uruchamia obok siebie jej sterownik, sterownik drukuje paragon
-        // dokumentu, a dokument zostaje oznaczony jako fiskalizowany
+        // dokumentu (stawka VAT tak, jak nazywa ją program), a dokument zostaje oznaczony jako fiskalizowany
         [Theory]
         [InlineData("Elzab MERA/CUBE online", "elzab")]
         [InlineData("Thermal sterownik zewnętrzny", "thermal")]
