@@ -1,5 +1,6 @@
 // Stands in for archiwizator.exe, the maker's database backup and restore tool that 002 starts beside itself:
-// "<connection string>" "auto" for the backup at start, "<connection string>" alone for the restore (Dearchiwizacja).
+// "<connection string>" "auto" for the backup when the main window closes ("Archiwizuj przy wyjściu z programu"),
+// "<connection string>" alone for the restore (Dearchiwizacja).
 // It records the request, with the database it names, in archiwizator.txt in the temp folder and exits; the program
 // reads nothing back.
 using System;
