@@ -852,6 +852,7 @@ namespace Program
             this.nrPojPrzebiegStart.Location = new System.Drawing.Point(124, 180);
             this.nrPojPrzebiegStart.Name = "nrPojPrzebiegStart";
             this.nrPojPrzebiegStart.Size = new System.Drawing.Size(100, 20);
+            this.nrPojPrzebiegStart.ValueChanged += new System.EventHandler(this.nrCenaBrutto_ValueChanged);
             // 
             // label17
             // 
@@ -867,6 +868,7 @@ namespace Program
             this.nrPojPrzebiegStop.Location = new System.Drawing.Point(276, 180);
             this.nrPojPrzebiegStop.Name = "nrPojPrzebiegStop";
             this.nrPojPrzebiegStop.Size = new System.Drawing.Size(100, 20);
+            this.nrPojPrzebiegStop.ValueChanged += new System.EventHandler(this.nrCenaBrutto_ValueChanged);
             // 
             // tabControl1
             // 
@@ -1801,6 +1803,7 @@ namespace Program
             this.nrLimitDzienny.Location = new System.Drawing.Point(124, 175);
             this.nrLimitDzienny.Name = "nrLimitDzienny";
             this.nrLimitDzienny.Size = new System.Drawing.Size(100, 20);
+            this.nrLimitDzienny.ValueChanged += new System.EventHandler(this.nrCenaBrutto_ValueChanged);
             // 
             // label54
             // 
@@ -1833,6 +1836,7 @@ namespace Program
             this.nrLimitCenaBrutto.Location = new System.Drawing.Point(483, 175);
             this.nrLimitCenaBrutto.Name = "nrLimitCenaBrutto";
             this.nrLimitCenaBrutto.Size = new System.Drawing.Size(100, 20);
+            this.nrLimitCenaBrutto.ValueChanged += new System.EventHandler(this.nrCenaBrutto_ValueChanged);
             // 
             // label56
             // 

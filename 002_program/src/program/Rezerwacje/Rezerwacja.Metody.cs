@@ -244,7 +244,9 @@ namespace Program
             nrWartoscBruttoPoRazem.Value = Math.Min(nrWartoscBruttoPoRazem.Maximum, razem);
             nrWartoscNettoPoRazem.Value = Math.Round(razem / mnoznik, 2);
             nrPaliwoDoZaplaty.Value = Math.Round(nrPaliwoZuzyte.Value * nrPaliwoCena.Value, 2);
-            nrDoZaplaty.Value = Math.Max(nrDoZaplaty.Minimum, razem + nrPaliwoDoZaplaty.Value - nrZadatek.Value);
+            nrLimitCenaNetto.Value = Math.Round(nrLimitCenaBrutto.Value / mnoznik, 2);
+            nrLimitDoZaplaty.Value = Math.Round(Math.Max(0, nrPojPrzebiegStop.Value - nrPojPrzebiegStart.Value - nrLimitDzienny.Value * nrDni.Value) * nrLimitCenaBrutto.Value, 2);
+            nrDoZaplaty.Value = Math.Max(nrDoZaplaty.Minimum, razem + nrPaliwoDoZaplaty.Value + nrLimitDoZaplaty.Value - nrZadatek.Value);
         }
 
         private static string naDateTekst(long wartosc)
