@@ -557,14 +557,17 @@ namespace Enterprise.Tests
             {
                 ProgramFixture.Wywolaj(r, "btOdbiorca_Click", null, null);
                 Daty(r, DateTime.Today.AddDays(70), 2);
+                ProgramFixture.Pole<NumericUpDown>(r, "nrPaliwoZuzyte").Value = 10;
+                ProgramFixture.Pole<NumericUpDown>(r, "nrPaliwoCena").Value = 7;
                 ProgramFixture.Pole<NumericUpDown>(r, "nrPojPrzebiegStart").Value = 1000;
                 ProgramFixture.Pole<NumericUpDown>(r, "nrPojPrzebiegStop").Value = 1500;
                 ProgramFixture.Pole<NumericUpDown>(r, "nrLimitDzienny").Value = 100;
                 ProgramFixture.Pole<NumericUpDown>(r, "nrLimitCenaBrutto").Value = 2;
-                ProgramFixture.Pole<NumericUpDown>(r, "nrPaliwoZuzyte").Value = 10;
-                ProgramFixture.Pole<NumericUpDown>(r, "nrPaliwoCena").Value = 7;
             }, ProgramFixture.Wybierz<Program.kontrahenci>("kh_id", "91015"));
-            string rezId = ProgramFixture.Zapytanie("select rez_id from zenvodor_wyp__rezerwacje where rez_pojazd=91015").Rows[0][0].ToString();
+            DataRow rez = ProgramFixture.Zapytanie("select rez_id, rez_limitDoZaplaty, rez_limitcenanetto, rez_dozaplaty from zenvodor_wyp__rezerwacje where rez_pojazd=91015").Rows[0];
+            string rezId = rez["rez_id"].ToString();
+            // rezerwacja zapisana z nadlimitem (300 km po 2,00, netto 2,00/1,23) w kwocie do zapłaty: 246 + 70 + 600
+            Assert.Equal(new[] { 600m, 1.63m, 916m }, new[] { rez["rez_limitDoZaplaty"], rez["rez_limitcenanetto"], rez["rez_dozaplaty"] }.Select(Convert.ToDecimal));
             ProgramFixture.NaWatkuOkien(() =>
             {
                 Polski();
@@ -581,10 +584,10 @@ namespace Enterprise.Tests
                 ProgramFixture.Klik(umowy, "tbtWypiszFV");
                 umowy.Close();
             }, ProgramFixture.Obsluz<Program.fv>(fv => ProgramFixture.Klik(fv, "btZapisz")));
-            var pozycje = ProgramFixture.Zapytanie("select dokp_nazwa, dokp_ilosc, dokp_cenaBruttoPo from zenvodor_wyp_dokumentyPozycje where dokp_dokid ="
+            var pozycje = ProgramFixture.Zapytanie("select dokp_nazwa, dokp_ilosc, dokp_cenaBruttoPo, dokp_cenaNettoPo from zenvodor_wyp_dokumentyPozycje where dokp_dokid ="
                 + " (select umof_idfv from zenvodor_wyp_umowyFv inner join zenvodor_wyp_umowy on umof_idumo=umo_id where umo_idRez=" + rezId + ") order by dokp_lp")
-                .Rows.Cast<DataRow>().Select(w => w[0] + "|" + Convert.ToDecimal(w[1]).ToString("0") + "|" + Convert.ToDecimal(w[2]).ToString("0"));
-            Assert.Equal(new[] { "Wynajem WX91015 Skoda Fabia|2|123", "Nadlimit licznika|300|2", "Paliwo zużyte|10|7" }, pozycje);
+                .Rows.Cast<DataRow>().Select(w => w[0] + "|" + Convert.ToDecimal(w[1]).ToString("0") + "|" + Convert.ToDecimal(w[2]).ToString("0") + "|" + Convert.ToDecimal(w[3]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
+            Assert.Equal(new[] { "Wynajem WX91015 Skoda Fabia|2|123|100.00", "Nadlimit licznika|300|2|1.63", "Paliwo zużyte|10|7|5.69" }, pozycje);
         }
 
         // "Powiel rezerwację": kopia otwarta jak otwiera ją zakładka zaczyna się od zwrotu oryginału na jego okres i Zapisz
