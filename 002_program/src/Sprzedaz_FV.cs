@@ -222,27 +222,27 @@ namespace Program
                         razem[2] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         razemKoszt[1] += Convert.ToDecimal(DR.Cells["Koszt szt."].FormattedValue.ToString()) * Convert.ToDecimal(DR.Cells["ilość"].FormattedValue.ToString());
 
-                        if (DR.Cells["VAT "].Value.ToString() == "23%")
+                        if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "23")
                         {
                             wartosc[1] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[1] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         }
-                        else if (DR.Cells["VAT "].Value.ToString() == "8%")
+                        else if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "8")
                         {
                             wartosc[2] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[2] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         }
-                        else if (DR.Cells["VAT "].Value.ToString() == "5%")
+                        else if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "5")
                         {
                             wartosc[3] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[3] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         }
-                        else if (DR.Cells["VAT "].Value.ToString() == "3%")
+                        else if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "3")
                         {
                             wartosc[4] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[4] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         }
-                        else if (DR.Cells["VAT "].Value.ToString() == "0%")
+                        else if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "0")
                         {
                             wartosc[5] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[5] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
@@ -269,27 +269,27 @@ namespace Program
                         razemKoszt[2] += Convert.ToDecimal(DR.Cells["Koszt szt."].FormattedValue.ToString()) * Convert.ToDecimal(DR.Cells["ilość"].FormattedValue.ToString());
 
 
-                        if (DR.Cells["VAT "].Value.ToString() == "23%")
+                        if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "23")
                         {
                             wartosc[6] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[6] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         }
-                        else if (DR.Cells["VAT "].Value.ToString() == "8%")
+                        else if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "8")
                         {
                             wartosc[8] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[8] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         }
-                        else if (DR.Cells["VAT "].Value.ToString() == "5%")
+                        else if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "5")
                         {
                             wartosc[9] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[9] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         }
-                        else if (DR.Cells["VAT "].Value.ToString() == "3%")
+                        else if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "3")
                         {
                             wartosc[14] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[14] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         }
-                        else if (DR.Cells["VAT "].Value.ToString() == "0%")
+                        else if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "0")
                         {
                             wartosc[11] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[11] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
