@@ -523,20 +523,23 @@ namespace Enterprise.Tests
             Assert.Equal("K" + klient + "|Najemca Sp|30-001 Kraków", pokazany);
         }
 
-        // zakładka Sprzedaż > "Faktura VAT" w uruchomionym programie: nabywca i towar wybrane z list nexo, Zapisz; lista
-        // zakładki pokazuje fakturę z kontrahentem nexo
+        // zakładka Sprzedaż > "Faktura VAT" w uruchomionym programie: nabywca i towary (23 % i 8 %, symbole stawek nexo "23", "8")
+        // wybrane z list nexo, Zapisz; faktura ma sumy obu pozycji, lista zakładki pokazuje ją z kontrahentem nexo
         [Fact]
         public void FakturaSprzedazyBierzeKlientaITowarZListNexo()
         {
             ProgramFixture.Ustaw("programWybrany", "Sprzedaż");
-            int klient = Klient("Kupiec Sp"), towar = Towar("Kanister", 50m, 10);
+            int klient = Klient("Kupiec Sp"), towar = Towar("Kanister", 50m, 10), towar8 = Towar("Mleko", 50m, 10);
+            W("update [ModelDanychContainer].[Asortymenty] set StawkaVatSprzedaz_Id=2 where Id=" + towar8);
+            W("update [ModelDanychContainer].[PozycjeCennika] set CenaBrutto=54 where Asortyment_Id=" + towar8);
             string dokId = null, klientNaLiscie = null;
-            var wstaw = new Queue<int>(new[] { towar });
+            var wstaw = new Queue<int>(new[] { towar, towar8 });
             var zaloguj = ProgramFixture.Obsluz<Program.logowanie>(okno => ProgramFixture.Klik(okno, "btZaloguj"));
             var faktura = ProgramFixture.Obsluz<Program.fv>(okno =>
             {
                 dokId = okno.dok_id;
                 ProgramFixture.Klik(okno, "btOdbiorca");
+                ProgramFixture.Klik(okno, "btTowarDodaj");
                 ProgramFixture.Klik(okno, "btTowarDodaj");
                 ProgramFixture.Klik(okno, "btZapisz");
             });
@@ -551,13 +554,16 @@ namespace Enterprise.Tests
                 form.Close();
             }, f => zaloguj(f) || faktura(f)
                 || ProgramFixture.Wybierz<Program.kontrahenci>("Symbol", "K" + klient)(f)
-                || wstaw.Count > 0 && ProgramFixture.Wybierz<Program.Towary>("tw_id", towar.ToString())(f)
+                || wstaw.Count > 0 && ProgramFixture.Wybierz<Program.Towary>("tw_id", wstaw.Peek().ToString())(f)
                 || f is Program.TowarWstaw w && wstaw.Count > 0 && wstaw.Dequeue() > 0 && Zatwierdz(w));
             Console.WriteLine(string.Join("\n", komunikaty));
             Assert.Equal(klient.ToString(), Z("select dok_khid from zenvodor_wyp_dokumenty where dok_id=" + dokId).Rows[0][0].ToString());
-            var poz = Z("select dokp_twid, dokp_ilosc, dokp_cenaNettoPo from zenvodor_wyp_dokumentyPozycje where dokp_dokid=" + dokId).Rows.Cast<DataRow>()
+            var poz = Z("select dokp_twid, dokp_ilosc, dokp_cenaNettoPo from zenvodor_wyp_dokumentyPozycje where dokp_dokid=" + dokId + " order by dokp_lp").Rows.Cast<DataRow>()
                 .Select(r => r[0] + "|" + Convert.ToDecimal(r[1]).ToString("0") + "|" + Convert.ToDecimal(r[2]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
-            Assert.Equal(new[] { towar + "|2|50.00" }, poz);
+            Assert.Equal(new[] { towar + "|2|50.00", towar8 + "|2|50.00" }, poz);
+            var dok = Z("select dok_wartoscNetto, dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId);
+            Assert.Equal(200m, Convert.ToDecimal(dok.Rows[0]["dok_wartoscNetto"]));
+            Assert.Equal(231m, Convert.ToDecimal(dok.Rows[0]["dok_wartoscBrutto"]));
             Assert.Equal("Kupiec Sp", klientNaLiscie);
         }
 

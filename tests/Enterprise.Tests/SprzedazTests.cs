@@ -351,36 +351,59 @@ namespace Enterprise.Tests
             Assert.Matches(@"^PA \d+/" + DateTime.Today.Year + "$", WystawZeZlecenia(zlId, "ribbonButton34"));
         }
 
-        // towar wstawiony na fakturę z listy towarów ("Dodaj towar"): okno ilości i ceny bierze własną stawkę VAT
-        // towaru, a faktura sumuje pozycję
+        // towary wstawione na fakturę z listy towarów ("Dodaj towar") w trybie Subiekt GT: okno ilości i ceny bierze własną stawkę
+        // VAT towaru Subiekta (23 % i 8 %, symbole "23", "8" jak w Subiekcie), a faktura sumuje obie pozycje
         [Fact]
         public void TowarZListyTowarowNaFakturzeZeStawkaVatTowaru()
         {
-            var kt = KlientITowar(108m);
-            ProgramFixture.Wykonaj("update zenvodor_wyp__towary set tw_vatid=(select vat_id from zenvodor_wyp__sl_vat where vat_Stawka=8) where tw_id=" + kt.Item1);
+            TabeleSubiekta();
+            int kh = 800000 + System.Threading.Interlocked.Increment(ref licznik);
+            ProgramFixture.Wykonaj("insert into kh__Kontrahent (kh_Id, kh_Symbol, kh_Nazwa, kh_NazwaPelna, kh_NIP, kh_Telefon, kh_EMail, kh_Zablokowany) values ("
+                + kh + ", 'GT" + kh + "', 'Klient GT " + kh + "', 'Klient GT " + kh + "', '', '', '', 0)");
+            var towary = new Queue<int>();
+            foreach (int vat in new[] { 100001, 100002 })
+            {
+                int tw = 800000 + System.Threading.Interlocked.Increment(ref licznik);
+                ProgramFixture.Wykonaj("insert into tw__Towar (tw_Id, tw_Symbol, tw_Nazwa, tw_Opis, tw_Rodzaj, tw_IdVatSp, tw_JednMiary, tw_Zablokowany) values (" + tw + ", 'TW" + tw + "', 'Towar " + tw + "', '', 1, " + vat + ", 'szt.', 0)");
+                ProgramFixture.Wykonaj("insert into tw_Cena (tc_Id, tc_IdTowar, tc_CenaNetto0, tc_CenaNetto1, tc_CenaBrutto1) values (" + tw + ", " + tw + ", 10, 100, " + (vat == 100001 ? 123 : 108) + ")");
+                ProgramFixture.Wykonaj("insert into tw_Stan (st_TowId, st_MagId, st_Stan, st_StanRez) values (" + tw + ", 1, 10, 0)");
+                towary.Enqueue(tw);
+            }
             string dokId = null;
-            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            List<string> komunikaty;
+            Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Subiekt GT lub Rewizor GT");
+            ProgramFixture.Ustaw("SubiektCeny", "tc_cenabrutto1");
+            try
             {
-                var okno = ProgramFixture.Pokaz(new Program.fv { dok_typ = "10" });
-                dokId = okno.dok_id;
-                Wypelnij(okno, kt.Item1, "");
-                ProgramFixture.Klik(okno, "btTowarDodaj");
-                ProgramFixture.Klik(okno, "btZapisz");
-                okno.Close();
-            }, f =>
+                komunikaty = WTrybieSubiekta("MAG", () =>
+                {
+                    var okno = ProgramFixture.Pokaz(new Program.fv { dok_typ = "10" });
+                    dokId = okno.dok_id;
+                    Wypelnij(okno, kh, "");
+                    ProgramFixture.Klik(okno, "btTowarDodaj");
+                    ProgramFixture.Klik(okno, "btTowarDodaj");
+                    ProgramFixture.Klik(okno, "btZapisz");
+                    okno.Close();
+                }, f =>
+                {
+                    if (towary.Count > 0 && ProgramFixture.Wybierz<Program.Towary>("tw_id", towary.Peek().ToString())(f)) return true;
+                    if (!(f is Program.TowarWstaw w)) return false;
+                    towary.Dequeue();
+                    ProgramFixture.Klik(w, "btZapisz");
+                    return true;
+                });
+            }
+            finally
             {
-                if (ProgramFixture.Wybierz<Program.Towary>("tw_id", kt.Item1.ToString())(f)) return true;
-                if (!(f is Program.TowarWstaw w)) return false;
-                w.ilosc.Value = 2;
-                ProgramFixture.Klik(w, "btZapisz");
-                return true;
-            });
+                Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Tryb samodzielny ValraNex");
+                ProgramFixture.Ustaw("SubiektCeny", ProgramFixture.Domyslne("SubiektCeny"));
+            }
             Assert.Empty(komunikaty);
-            Assert.Equal(216m, Convert.ToDecimal(ProgramFixture.Zapytanie("select dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId).Rows[0][0]));
-            var poz = ProgramFixture.Zapytanie("select dokp_vat, dokp_ilosc from zenvodor_wyp_dokumentyPozycje where dokp_dokid=" + dokId);
-            Assert.Equal(1, poz.Rows.Count);
-            Assert.Equal(1.08m, Convert.ToDecimal(poz.Rows[0]["dokp_vat"]));
-            Assert.Equal(2m, Convert.ToDecimal(poz.Rows[0]["dokp_ilosc"]));
+            var dok = ProgramFixture.Zapytanie("select dok_wartoscNetto, dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId);
+            Assert.Equal(200m, Convert.ToDecimal(dok.Rows[0]["dok_wartoscNetto"]));
+            Assert.Equal(231m, Convert.ToDecimal(dok.Rows[0]["dok_wartoscBrutto"]));
+            var poz = ProgramFixture.Zapytanie("select dokp_vat from zenvodor_wyp_dokumentyPozycje where dokp_dokid=" + dokId + " order by dokp_lp");
+            Assert.Equal(new[] { 1.23m, 1.08m }, poz.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])));
         }
 
         // program uruchomiony i zalogowany (Administrator) na zakładce Sprzedaż; `praca` na jego oknie głównym
