@@ -160,8 +160,8 @@ namespace Enterprise.Tests
             return true;
         }
 
-        // lista zleceń zakładki SerwisGT (lub Optyk) ustawiona na zleceniu, naciśnięty `przycisk` zakładki; zwraca wiersz
-        // odświeżonej listy
+        // lista zleceń zakładki SerwisGT (lub Optyk) ustawiona na zleceniu, naciśnięty `przycisk` zakładki (lub kliknięta pozycja
+        // menu zlecenia pod prawym przyciskiem); zwraca wiersz odświeżonej listy
         static DataRow ZListy(string zlId, string przycisk, bool optyk = false)
         {
             DataRow wiersz = null;
@@ -170,7 +170,8 @@ namespace Enterprise.Tests
                 var f = ProgramFixture.ListaZlecen(zlId, optyk);
                 var dgv = ProgramFixture.Pole<DataGridView>(f, optyk ? "dgvOptyk" : "dgvSerwisGt");
                 dgv.CurrentCell = ProgramFixture.Wiersz(dgv, "zl_id", zlId).Cells["Numer"];
-                ProgramFixture.Wywolaj(f, przycisk, null, EventArgs.Empty);
+                if (przycisk.EndsWith("_Click")) ProgramFixture.Wywolaj(f, przycisk, null, EventArgs.Empty);
+                else ProgramFixture.Pole<ToolStripMenuItem>(f, przycisk).PerformClick();
                 ProgramFixture.Wywolaj(f, optyk ? "TabelaOptykZlecenia" : "TabelaSerwisZlecenia", zlId);
                 wiersz = ((DataRowView)ProgramFixture.Wiersz(dgv, "zl_id", zlId).DataBoundItem).Row;
                 f.Dispose();
@@ -284,7 +285,8 @@ namespace Enterprise.Tests
             return wartosc;
         }
 
-        // "Rezerwuj towar" zakładki SerwisGT: zamówienie od klienta (ZK) w nexo rezerwuje towary zlecenia; naciśnięte znów je zwalnia
+        // "Rezerwuj odrezerwuj towar" z menu zlecenia (w trybie nexo zamiast wyłączonego "Rezerwuj towar" zakładki SerwisGT):
+        // zamówienie od klienta (ZK) w nexo rezerwuje towary zlecenia; kliknięte znów je zwalnia
         [Fact]
         public void RezerwacjaTowaruZamowieniemWNexoIJejUsuniecie()
         {
@@ -293,14 +295,14 @@ namespace Enterprise.Tests
             string zlId = Zlecenie(Klient("Opony Kraków"), towar);
             string nr = Z("select zl_nrpelny from zenvodor_wyp_SerZlecenia where zl_id=" + zlId).Rows[0][0].ToString();
 
-            DataRow wiersz = ZListy(zlId, "ribbonButton163_Click");
+            DataRow wiersz = ZListy(zlId, "rezerwujOdrezerwujTowarToolStripMenuItem");
             string zk = Dokument("Do zlecenia: " + nr);
             Assert.Matches("^ZK\\|ZK \\d+/\\d{4}\\|" + towar + "×2$", zk);
             Assert.Equal("R", Z("select zl_rezerwacja from zenvodor_wyp_SerZlecenia where zl_id=" + zlId).Rows[0][0].ToString());
             Assert.StartsWith(zk.Split('|')[1] + "\r\n", wiersz["Uwagi"].ToString());
             Assert.Equal("5.000/(3.000)", ZListyTowarow("T" + towar, "Stan/(Dostępne)"));
 
-            ZListy(zlId, "ribbonButton163_Click");
+            ZListy(zlId, "rezerwujOdrezerwujTowarToolStripMenuItem");
             Assert.Equal("0 dokumentów", Dokument("Do zlecenia: " + nr));
             Assert.Equal("", Z("select zl_rezerwacja from zenvodor_wyp_SerZlecenia where zl_id=" + zlId).Rows[0][0].ToString());
             Assert.Equal("5.000/(5.000)", ZListyTowarow("T" + towar, "Stan/(Dostępne)"));

@@ -3985,6 +3985,7 @@ namespace Program
             this.btZglEmailNewsnex.Click += new System.EventHandler(this.btZglEmailNewsnex_Click);
             this.płatnośćOnlineDotpaySMSToolStripMenuItem.Click += new System.EventHandler(this.płatnośćOnlineDotpaySMSToolStripMenuItem_Click);
             this.ribbonButton163.Click += new System.EventHandler(this.ribbonButton163_Click);
+            this.rezerwujOdrezerwujTowarToolStripMenuItem.Click += new System.EventHandler(this.ribbonButton163_Click);
             this.ribbonButton164.Click += new System.EventHandler(this.ribbonButton164_Click);
             this.dgvTimeZENVODOR.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTimeZENVODOR_CellClick);
             this.dgvTimeZENVODOR.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTimeZENVODOR_CellDoubleClick);
