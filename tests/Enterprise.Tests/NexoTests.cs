@@ -460,8 +460,8 @@ namespace Enterprise.Tests
             for (int i = 0; i < 100 && !warunek(); i++) System.Threading.Thread.Sleep(300);
         }
 
-        // "Utrzymuj połączenie z NEXO": dodatek uruchomiony dla karty towaru zostaje otwarty; następne zdarzenie, które program
-        // kolejkuje dla tego komputera (jak wtedy, gdy nexo działa: symbol towaru jako id), dodatek bierze z kolejki
+        // "Utrzymuj połączenie z NEXO": dodatek uruchomiony dla karty towaru zostaje otwarty; "Popraw" następnego towaru znajduje
+        // go uruchomionym i kolejkuje zdarzenie dla tego komputera (symbol towaru jako id), które dodatek bierze z kolejki
         [Fact]
         public void OtwarteNexoBierzeZdarzenieZKolejki()
         {
@@ -477,11 +477,13 @@ namespace Enterprise.Tests
                 dgv.CurrentCell = dgv.Rows[0].Cells["Symbol"];
                 ProgramFixture.Klik(towary, "tBtPopraw");
                 Czekaj(() => nazwa(pierwszy) == "Wycieraczka Bosch");
-                ProgramFixture.Wywolaj(towary, "WpfZdrzenie", ProgramFixture.Polaczenie, "127.0.0.1,1433", ProgramFixture.Baza, "False", "sa", "x", "", "", "SerwisGT",
-                    "poprawtowar", "T" + drugi, "CENTRALA", "MAG", "Samochody", "0", "1");
+                ProgramFixture.Pole<TextBox>(towary, "symbol").Text = "T" + drugi;
+                ProgramFixture.Wywolaj(towary, "tabela", "");
+                dgv.CurrentCell = dgv.Rows[0].Cells["Symbol"];
+                ProgramFixture.Klik(towary, "tBtPopraw");
                 towary.Close();
             }));
-            Assert.Contains("Pierwsze uruchomienie NEXO może trwać długo.\r\nKliknij OK gdy zakończysz pracę z NEXO", komunikaty);
+            Assert.Equal(new[] { "Pierwsze uruchomienie NEXO może trwać długo.\r\nKliknij OK gdy zakończysz pracę z NEXO", "Kliknij OK gdy zakończysz pracę z NEXO" }, komunikaty);
             Assert.Equal("Wycieraczka Bosch", nazwa(pierwszy));
             Czekaj(() => nazwa(drugi) == "Akumulator Varta");
             Assert.Equal("Akumulator Varta", nazwa(drugi));
