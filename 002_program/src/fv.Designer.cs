@@ -840,6 +840,9 @@ namespace Program
             this.tabPage5.Controls.Add(this.dgvTowaryExpress);
             this.tabPage5.Controls.Add(this.dgvInstynkt);
             this.tabPage5.Controls.Add(this.dgvTowary);
+            this.tabPage5.Controls.Add(this.btTowarUsun);
+            this.tabPage5.Controls.Add(this.btTowarPopraw);
+            this.tabPage5.Controls.Add(this.btTowarDodaj);
             this.tabPage5.Controls.Add(this.panel3);
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
@@ -872,9 +875,6 @@ namespace Program
             this.panel3.Controls.Add(this.btTowaryGrupa);
             this.panel3.Controls.Add(this.btTowaryExpress);
             this.panel3.Controls.Add(this.btJednorazowa);
-            this.panel3.Controls.Add(this.btTowarUsun);
-            this.panel3.Controls.Add(this.btTowarPopraw);
-            this.panel3.Controls.Add(this.btTowarDodaj);
             this.panel3.Controls.Add(this.chInstynktIloscInnaSzt);
             this.panel3.Controls.Add(this.chInstynktIlosc);
             this.panel3.Controls.Add(this.nrIlosc);

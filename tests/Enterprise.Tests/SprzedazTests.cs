@@ -400,6 +400,44 @@ namespace Enterprise.Tests
             }, f => zaloguj(f) || okna != null && okna(f));
         }
 
+        // Sprzedaż > "Faktura VAT marża": "Dodaj", "Popraw" i "Usuń" dostępne i na wierzchu, jak widzi je użytkownik; dwa towary
+        // VAT marża dodane przez "Dodaj" (lista towarów i okno TowarWstaw), zapisana faktura ma obie pozycje i ich sumę
+        [Fact]
+        public void FakturaVatMarzaZDwomaTowaramiDodanymiPrzyciskiem()
+        {
+            var pierwszy = KlientITowar(123m);
+            var drugi = KlientITowar(307.50m);
+            ProgramFixture.Wykonaj("update zenvodor_wyp__towary set tw_marza=1 where tw_id in (" + pierwszy.Item1 + ", " + drugi.Item1 + ")");
+            string dokId = null;
+            var przyciski = new List<string>();
+            int wstawione = 0;
+            var faktura = ProgramFixture.Obsluz<Program.fv>(okno =>
+            {
+                dokId = okno.dok_id;
+                foreach (string n in new[] { "btTowarDodaj", "btTowarPopraw", "btTowarUsun" })
+                {
+                    var b = ProgramFixture.Pole<Button>(okno, n);
+                    if (b.Enabled && b.Visible && b.Parent.GetChildAtPoint(new System.Drawing.Point(b.Left + 2, b.Top + 2), GetChildAtPointSkip.Invisible) == b) przyciski.Add(b.Text);
+                }
+                okno.textKhId.Text = pierwszy.Item1.ToString();
+                okno.lbSymbol.Text = "KH" + pierwszy.Item1;
+                ProgramFixture.Klik(okno, "btTowarDodaj");
+                ProgramFixture.Klik(okno, "btTowarDodaj");
+                ProgramFixture.Klik(okno, "btZapisz");
+            });
+            NaZakladceSprzedaz(form => ProgramFixture.Klik(form, "ribbonButtonFvMarza"), f =>
+            {
+                if (ProgramFixture.Wybierz<Program.Towary>("tw_id", (wstawione == 0 ? pierwszy : drugi).Item1.ToString())(f)) return true;
+                if (f is Program.TowarWstaw w) { ProgramFixture.Klik(w, "btZapisz"); wstawione++; return true; }
+                return faktura(f);
+            });
+            Assert.Equal(new[] { "Dodaj", "Popraw", "Usuń" }, przyciski);
+            var dok = ProgramFixture.Zapytanie("select dok_mnem, dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId);
+            Assert.Equal("FVM", dok.Rows[0]["dok_mnem"].ToString());
+            Assert.Equal(430.50m, Convert.ToDecimal(dok.Rows[0]["dok_wartoscBrutto"]));
+            Assert.Equal(2, ProgramFixture.Zapytanie("select dokp_id from zenvodor_wyp_dokumentyPozycje where dokp_dokid=" + dokId).Rows.Count);
+        }
+
         // faktura zapłacona częściowo zadatkiem rozliczonym na niej: lista Sprzedaż nie pokazuje nic do zapłaty, a jej
         // "Podsumowanie" sumuje usługi, towary, koszt i zysk listy
         [Fact]
