@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -39,8 +40,8 @@ namespace Enterprise.Tests
             }
         }
 
-        // stolik 2 kliknięty i dwukliknięty: zamówienie z towarem z listy towarów, widoczne przy stoliku; "Zakończ" do
-        // paragonu bierze towary zamówienia i zwalnia stolik
+        // stolik 2 kliknięty i dwukliknięty: zamówienie z towarem z listy towarów, widoczne przy stoliku, z "drukuj zk po zapisie"
+        // wydrukowane na kuchnię z jego towarem; "Zakończ" do paragonu bierze towary zamówienia i zwalnia stolik
         [Fact]
         public void ZamowienieNaStolikuZakonczoneParagonem()
         {
@@ -50,8 +51,14 @@ namespace Enterprise.Tests
                 + tw + ", 1, 24.60, 20, 8, 0, 'szt.', '', 'Pizza " + tw + "', '', 1, 'PIZZA" + tw + "', (select vat_id from zenvodor_wyp__sl_vat where vat_Stawka=23))");
             string stolik = null, nazwa = null, wolne = null, zk = null, pa = null;
             int przyStoliku = -1, poZakonczeniu = -1;
+            string wydrukiKatalog = Path.Combine(Path.GetTempPath(), "wydruki");
+            int przed = Directory.Exists(wydrukiKatalog) ? Directory.GetFiles(wydrukiKatalog).Length : 0;
+            var drukuj = ProgramFixture.Obsluz<Program.Drukuj>(d => ProgramFixture.Klik(d, "btDrukuj"));
             var komunikaty = NaSali(oddzial, form =>
             {
+                var drukujZk = ProgramFixture.Pole<CheckBox>(form, "chRestoZENVODORDrukujZkPoZapisie");
+                drukujZk.Checked = true;
+                ProgramFixture.Wywolaj(form, "chRestoZENVODORDrukujZkPoZapisie_MouseClick", drukujZk, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 var panel = ProgramFixture.Pole<Panel>(form, "pS01s02");
                 wolne = ProgramFixture.Pole<TextBox>(form, "textRestoStolikIlosc").Text;
                 nazwa = panel.Controls[0].Text;
@@ -70,6 +77,7 @@ namespace Enterprise.Tests
                     ProgramFixture.Klik(w, "btZapisz");
                     return true;
                 }
+                if (drukuj(f)) return true;
                 if (f is Program.RestoZakoncz z)
                 {
                     ProgramFixture.Pole<ComboBox>(z, "cbSprzedaz").Text = "Paragon";
@@ -103,6 +111,9 @@ namespace Enterprise.Tests
             Assert.Equal("ZK", dok.Rows[1]["dok_mnem"].ToString());
             Assert.Equal("102", dok.Rows[1]["dok_stolik"].ToString());
             Assert.Equal(49.20m, Convert.ToDecimal(dok.Rows[1]["dok_wartoscBrutto"]));
+            string[] wydruki = Directory.GetFiles(wydrukiKatalog).OrderBy(File.GetLastWriteTime).ToArray();
+            Assert.Equal(przed + 1, wydruki.Length);
+            Assert.Contains("Pizza " + tw, File.ReadAllText(wydruki.Last()));
         }
 
         // "Ustawienia sali" otwiera się z szerokością lewego panelu sali, jaką ma pierwszy start
