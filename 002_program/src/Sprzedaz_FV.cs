@@ -32,23 +32,34 @@ namespace Program
             }
         }
 
-        private void publikujNaWwwPanelZlecen()
+        // przed wysłaniem zamówienia na www: internet, abonament na ulepszenia i wersja PRO, w tej kolejności, każde ze swoim
+        // komunikatem; sprawdza też okno zlecenia
+        internal static bool moznaWyslacZamowienie(bool internet)
         {
-            if(!czyJestInternet())
+            if(!internet)
             {
                 MessageBox.Show("Nie można wysłać zamówienia, brak dostępu do internetu.");
-                return;
+                return false;
             }
 
             if (Properties.Settings.Default.programAbonamentData < Convert.ToInt64(DateTime.Now.ToString("yyyyMMdd")))  //abonament na ulepszenia
             {
                 MessageBox.Show("Abonament na ulepszenia wygasł,\r\nOpcja wysyłania zamówień dostępna tylko dla posiadaczy aktywnego abonamentu.\r\n\r\nAby wyłączyć wysyłanie przejdź do zakładki opcje i ustawienia w zamówieniu i wyłącz wysyłanie zamówień lub wykup abonament na ulepszenia", "Wysyłanie zamówień na www", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                return;
+                return false;
             }
 
             if (Properties.Settings.Default.programStandard == true)
             {
                 MessageBox.Show("To jest wersja Standard programu,\r\nOpcja wysyłania zamówień dostępna w wersji PRO.\r\n\r\nAby wyłączyć wysyłanie przejdź do zakładki opcje i ustawienia w zamówieniu i wyłącz wysyłanie zamówień lub zmień wersję na PRO", "Wysyłanie zamówień na www", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
+            }
+            return true;
+        }
+
+        private void publikujNaWwwPanelZlecen()
+        {
+            if (!moznaWyslacZamowienie(czyJestInternet()))
+            {
                 return;
             }
 
@@ -216,33 +227,34 @@ namespace Program
                         if (dok_typ != "14") { DR.Cells["Wartość Netto"].Value = Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString()) / Convert.ToDecimal(DR.Cells["Vat"].FormattedValue.ToString()); }
                     }
                     razemKoszt[3] += Convert.ToDecimal(DR.Cells["Koszt szt."].FormattedValue.ToString()) * Convert.ToDecimal(DR.Cells["ilość"].FormattedValue.ToString());
+                    string stawka = DR.Cells["VAT "].Value.ToString().Replace("%", ""); // "23%" programu, "23" Subiekta GT i nexo
                     if (DR.Cells["R"].Value.ToString() == "T")
                     {
                         razem[1] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                         razem[2] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         razemKoszt[1] += Convert.ToDecimal(DR.Cells["Koszt szt."].FormattedValue.ToString()) * Convert.ToDecimal(DR.Cells["ilość"].FormattedValue.ToString());
 
-                        if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "23")
+                        if (stawka == "23")
                         {
                             wartosc[1] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[1] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         }
-                        else if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "8")
+                        else if (stawka == "8")
                         {
                             wartosc[2] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[2] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         }
-                        else if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "5")
+                        else if (stawka == "5")
                         {
                             wartosc[3] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[3] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         }
-                        else if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "3")
+                        else if (stawka == "3")
                         {
                             wartosc[4] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[4] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         }
-                        else if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "0")
+                        else if (stawka == "0")
                         {
                             wartosc[5] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[5] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
@@ -269,27 +281,27 @@ namespace Program
                         razemKoszt[2] += Convert.ToDecimal(DR.Cells["Koszt szt."].FormattedValue.ToString()) * Convert.ToDecimal(DR.Cells["ilość"].FormattedValue.ToString());
 
 
-                        if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "23")
+                        if (stawka == "23")
                         {
                             wartosc[6] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[6] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         }
-                        else if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "8")
+                        else if (stawka == "8")
                         {
                             wartosc[8] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[8] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         }
-                        else if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "5")
+                        else if (stawka == "5")
                         {
                             wartosc[9] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[9] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         }
-                        else if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "3")
+                        else if (stawka == "3")
                         {
                             wartosc[14] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[14] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         }
-                        else if (DR.Cells["VAT "].Value.ToString().Replace("%", "") == "0")
+                        else if (stawka == "0")
                         {
                             wartosc[11] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
                             vatNetto[11] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());

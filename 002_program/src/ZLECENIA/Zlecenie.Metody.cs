@@ -519,23 +519,9 @@ and DATEDIFF(day,(ISNULL( dok_zaplaconoPrzelewTermin,GETDATE())),GETDATE()) >= k
 
         private void publikujNaWwwPanelZlecen()
         {
-            if (connwww == null)
+            // sprawdzenia okna sprzedaży; dostęp do internetu taki, jaki sprawdził start programu
+            if (connwww == null || !fv.moznaWyslacZamowienie(Properties.Settings.Default.programDostepDoInternetu))
             {
-                return;
-            }
-            if (!Properties.Settings.Default.programDostepDoInternetu)
-            {
-                MessageBox.Show("Nie można wysłać zamówienia, brak dostępu do internetu.");
-                return;
-            }
-            if (Properties.Settings.Default.programAbonamentData < Convert.ToInt64(DateTime.Now.ToString("yyyyMMdd")))  //abonament na ulepszenia
-            {
-                MessageBox.Show("Abonament na ulepszenia wygasł,\r\nOpcja wysyłania zamówień dostępna tylko dla posiadaczy aktywnego abonamentu.\r\n\r\nAby wyłączyć wysyłanie przejdź do zakładki opcje i ustawienia w zamówieniu i wyłącz wysyłanie zamówień lub wykup abonament na ulepszenia", "Wysyłanie zamówień na www", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                return;
-            }
-            if (Properties.Settings.Default.programStandard)
-            {
-                MessageBox.Show("To jest wersja Standard programu,\r\nOpcja wysyłania zamówień dostępna w wersji PRO.\r\n\r\nAby wyłączyć wysyłanie przejdź do zakładki opcje i ustawienia w zamówieniu i wyłącz wysyłanie zamówień lub zmień wersję na PRO", "Wysyłanie zamówień na www", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             try
