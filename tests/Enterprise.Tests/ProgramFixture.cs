@@ -193,6 +193,22 @@ namespace Enterprise.Tests
             };
         }
 
+        // towary (tw_id) wybierane po kolei z listy towarów, którą otwiera "Dodaj towar" okna programu, każdy zatwierdzony w oknie
+        // ilości i ceny (TowarWstaw) po pracy użytkownika `praca` (null: bez zmian)
+        public static Func<Form, bool> WstawTowary(Action<Program.TowarWstaw> praca, params int[] towary)
+        {
+            var kolejka = new Queue<int>(towary);
+            return f =>
+            {
+                if (kolejka.Count > 0 && Wybierz<Program.Towary>("tw_id", kolejka.Peek().ToString())(f)) return true;
+                if (!(f is Program.TowarWstaw w) || kolejka.Count == 0) return false;
+                kolejka.Dequeue();
+                praca?.Invoke(w);
+                Klik(w, "btZapisz");
+                return true;
+            };
+        }
+
         // okno otwierania/zapisu programu (własne okno Mono) z odpowiedzią `plik`: nazwa wpisana i naciśnięte Open/Save
         public static Func<Form, bool> WybierzPlik(string plik)
         {

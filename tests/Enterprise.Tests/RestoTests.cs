@@ -54,6 +54,7 @@ namespace Enterprise.Tests
             string wydrukiKatalog = Path.Combine(Path.GetTempPath(), "wydruki");
             int przed = Directory.Exists(wydrukiKatalog) ? Directory.GetFiles(wydrukiKatalog).Length : 0;
             var drukuj = ProgramFixture.Obsluz<Program.Drukuj>(d => ProgramFixture.Klik(d, "btDrukuj"));
+            var wstaw = ProgramFixture.WstawTowary(w => w.ilosc.Value = 2, tw);
             var komunikaty = NaSali(oddzial, form =>
             {
                 var drukujZk = ProgramFixture.Pole<CheckBox>(form, "chRestoZENVODORDrukujZkPoZapisie");
@@ -70,14 +71,7 @@ namespace Enterprise.Tests
                 poZakonczeniu = ProgramFixture.Pole<DataGridView>(form, "dgvRestoZENVODOR").Rows.Count;
             }, f =>
             {
-                if (ProgramFixture.Wybierz<Program.Towary>("tw_id", tw.ToString())(f)) return true;
-                if (f is Program.TowarWstaw w)
-                {
-                    w.ilosc.Value = 2;
-                    ProgramFixture.Klik(w, "btZapisz");
-                    return true;
-                }
-                if (drukuj(f)) return true;
+                if (wstaw(f) || drukuj(f)) return true;
                 if (f is Program.RestoZakoncz z)
                 {
                     ProgramFixture.Pole<ComboBox>(z, "cbSprzedaz").Text = "Paragon";

@@ -360,14 +360,14 @@ namespace Enterprise.Tests
             int kh = 800000 + System.Threading.Interlocked.Increment(ref licznik);
             ProgramFixture.Wykonaj("insert into kh__Kontrahent (kh_Id, kh_Symbol, kh_Nazwa, kh_NazwaPelna, kh_NIP, kh_Telefon, kh_EMail, kh_Zablokowany) values ("
                 + kh + ", 'GT" + kh + "', 'Klient GT " + kh + "', 'Klient GT " + kh + "', '', '', '', 0)");
-            var towary = new Queue<int>();
+            var towary = new List<int>();
             foreach (int vat in new[] { 100001, 100002 })
             {
                 int tw = 800000 + System.Threading.Interlocked.Increment(ref licznik);
                 ProgramFixture.Wykonaj("insert into tw__Towar (tw_Id, tw_Symbol, tw_Nazwa, tw_Opis, tw_Rodzaj, tw_IdVatSp, tw_JednMiary, tw_Zablokowany) values (" + tw + ", 'TW" + tw + "', 'Towar " + tw + "', '', 1, " + vat + ", 'szt.', 0)");
                 ProgramFixture.Wykonaj("insert into tw_Cena (tc_Id, tc_IdTowar, tc_CenaNetto0, tc_CenaNetto1, tc_CenaBrutto1) values (" + tw + ", " + tw + ", 10, 100, " + (vat == 100001 ? 123 : 108) + ")");
                 ProgramFixture.Wykonaj("insert into tw_Stan (st_TowId, st_MagId, st_Stan, st_StanRez) values (" + tw + ", 1, 10, 0)");
-                towary.Enqueue(tw);
+                towary.Add(tw);
             }
             string dokId = null;
             List<string> komunikaty;
@@ -384,14 +384,7 @@ namespace Enterprise.Tests
                     ProgramFixture.Klik(okno, "btTowarDodaj");
                     ProgramFixture.Klik(okno, "btZapisz");
                     okno.Close();
-                }, f =>
-                {
-                    if (towary.Count > 0 && ProgramFixture.Wybierz<Program.Towary>("tw_id", towary.Peek().ToString())(f)) return true;
-                    if (!(f is Program.TowarWstaw w)) return false;
-                    towary.Dequeue();
-                    ProgramFixture.Klik(w, "btZapisz");
-                    return true;
-                });
+                }, ProgramFixture.WstawTowary(null, towary.ToArray()));
             }
             finally
             {
@@ -433,7 +426,7 @@ namespace Enterprise.Tests
             ProgramFixture.Wykonaj("update zenvodor_wyp__towary set tw_marza=1 where tw_id in (" + pierwszy.Item1 + ", " + drugi.Item1 + ")");
             string dokId = null;
             var przyciski = new List<string>();
-            int wstawione = 0;
+            var wstaw = ProgramFixture.WstawTowary(null, pierwszy.Item1, drugi.Item1);
             var faktura = ProgramFixture.Obsluz<Program.fv>(okno =>
             {
                 dokId = okno.dok_id;
@@ -448,12 +441,7 @@ namespace Enterprise.Tests
                 ProgramFixture.Klik(okno, "btTowarDodaj");
                 ProgramFixture.Klik(okno, "btZapisz");
             });
-            NaZakladceSprzedaz(form => ProgramFixture.Klik(form, "ribbonButtonFvMarza"), f =>
-            {
-                if (ProgramFixture.Wybierz<Program.Towary>("tw_id", (wstawione == 0 ? pierwszy : drugi).Item1.ToString())(f)) return true;
-                if (f is Program.TowarWstaw w) { ProgramFixture.Klik(w, "btZapisz"); wstawione++; return true; }
-                return faktura(f);
-            });
+            NaZakladceSprzedaz(form => ProgramFixture.Klik(form, "ribbonButtonFvMarza"), f => wstaw(f) || faktura(f));
             Assert.Equal(new[] { "Dodaj", "Popraw", "Usuń" }, przyciski);
             var dok = ProgramFixture.Zapytanie("select dok_mnem, dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId);
             Assert.Equal("FVM", dok.Rows[0]["dok_mnem"].ToString());

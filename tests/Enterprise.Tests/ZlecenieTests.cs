@@ -247,18 +247,7 @@ namespace Enterprise.Tests
                 // "Dodaj towar": lista towarów, potem okno ilości i rabatu; "Wysyłaj do panelu zleceń" włączone
                 z.chZlecenieWwwPanel.Checked = true;
                 ProgramFixture.Klik(z, "btTowarDodaj");
-            }, null, f =>
-            {
-                if (ProgramFixture.Wybierz<Program.Towary>("tw_id", tw.ToString())(f)) return true;
-                if (f is Program.TowarWstaw w)
-                {
-                    w.ilosc.Value = 2;
-                    w.rabat.Value = 10;
-                    ProgramFixture.Klik(w, "btZapisz");
-                    return true;
-                }
-                return false;
-            });
+            }, null, ProgramFixture.WstawTowary(w => { w.ilosc.Value = 2; w.rabat.Value = 10; }, tw));
             Assert.NotNull(zlId);
             DataTable poz = ProgramFixture.Zapytanie("select zlp_twid, zlp_ilosc, zlp_rabat, zlp_cenaBruttoPo, zlp_wartoscBrutto from zenvodor_wyp_SerZleceniaPozycje where zlp_zlid=" + zlId);
             Assert.Equal(1, poz.Rows.Count);
