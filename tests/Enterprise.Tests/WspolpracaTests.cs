@@ -180,9 +180,12 @@ namespace Enterprise.Tests
         public void OptimaUstawionaWUstawieniachISynchronizacjaTowarowIKontrahentow()
         {
             Skrypt("Optima.sql", "cdn", "tranag");
-            int tw = ++licznik, kh = ++licznik;
+            int tw = ++licznik, kh = ++licznik, tw0 = ++licznik;
             ProgramFixture.Wykonaj("insert into [CDN].[Towary] (Twr_TwrId, Twr_Typ, Twr_Kod, Twr_Nazwa, Twr_Opis, Twr_JM, Twr_SWW, Twr_Stawka, Twr_EAN, Twr_NieAktywny) values ("
                 + tw + ", 1, 'OPT" + tw + "', 'Olej 5W30', '', 'l', '', 23, '590" + tw + "', 0)");
+            // towar Optimy ze stawką 0 % (program ma dwie stawki 0: "0%" i "zw")
+            ProgramFixture.Wykonaj("insert into [CDN].[Towary] (Twr_TwrId, Twr_Typ, Twr_Kod, Twr_Nazwa, Twr_Opis, Twr_JM, Twr_SWW, Twr_Stawka, Twr_EAN, Twr_NieAktywny) values ("
+                + tw0 + ", 1, 'OPT" + tw0 + "', 'Książka serwisowa', '', 'szt.', '', 0, '', 0)");
             ProgramFixture.Wykonaj("insert into [CDN].[TwrCeny] (TwC_TwrID, TwC_TwCNumer, TwC_Wartosc) values (" + tw + ", 2, 100)");
             ProgramFixture.Wykonaj("insert into [CDN].[Kontrahenci] (Knt_KntId, Knt_Kod, Knt_Nazwa1, Knt_Nip, Knt_Ulica, Knt_KodPocztowy, Knt_Miasto, Knt_Telefon1, Knt_Email) values ("
                 + kh + ", 'K" + kh + "', 'Warsztat " + kh + "', '1234567890', 'Polna 1', '00-001', 'Warszawa', '', '')");
@@ -216,6 +219,7 @@ namespace Enterprise.Tests
             Assert.Equal(100m, Convert.ToDecimal(t.Rows[0]["tw_cenaNetto"]));
             Assert.Equal(123m, Convert.ToDecimal(t.Rows[0]["tw_cenaBrutto"]));
             Assert.Contains("OPT" + tw, lista);
+            Assert.Single(lista, "OPT" + tw0);
             Assert.Equal("1234567890", ProgramFixture.Zapytanie("select kh_nip from zenvodor_wyp__kontrahenci where kh_id=-" + kh).Rows[0][0].ToString());
         }
 
@@ -400,13 +404,16 @@ namespace Enterprise.Tests
         public void WfMagSynchronizacjaTowarowIKontrahentowZUstawien()
         {
             Skrypt("WfMag.sql", ProgramFixture.Baza, "firma");
-            int tw = ++licznik, kh = ++licznik;
+            int tw = ++licznik, kh = ++licznik, tw7 = ++licznik;
             ProgramFixture.Wykonaj("insert into ARTYKUL (ID_ARTYKULU, ID_MAGAZYNU, ID_JEDNOSTKI, INDEKS_KATALOGOWY, NAZWA, UWAGI, RODZAJ, STAWKA_VAT, PKWIU, CENA_NETTO, CENA_BRUTTO, CENA_ZAKUPU, KOD_KRESKOWY, STAN) values ("
                 + tw + ", 1, 1, 'WF" + tw + "', 'Filtr powietrza', '', 'T', '23%', '', 40, 49.2, 25, '', 7)");
+            // towar WF-MAG ze stawką, której program nie ma
+            ProgramFixture.Wykonaj("insert into ARTYKUL (ID_ARTYKULU, ID_MAGAZYNU, ID_JEDNOSTKI, INDEKS_KATALOGOWY, NAZWA, UWAGI, RODZAJ, STAWKA_VAT, PKWIU, CENA_NETTO, CENA_BRUTTO, CENA_ZAKUPU, KOD_KRESKOWY, STAN) values ("
+                + tw7 + ", 1, 1, 'WF" + tw7 + "', 'Mapa', '', 'T', '7%', '', 10, 10.7, 5, '', 2)");
             ProgramFixture.Wykonaj("insert into KONTRAHENT (ID_KONTRAHENTA, ID_FIRMY, NAZWA, NAZWA_PELNA, NIP, ULICA_LOKAL, KOD_POCZTOWY, MIEJSCOWOSC, TELEFON_FIRMOWY, ADRES_EMAIL) values ("
                 + kh + ", 1, 'Hurtownia " + kh + "', 'Hurtownia " + kh + " sp. z o.o.', '7770000000', 'Polna 1', '00-001', 'Warszawa', '', '')");
             List<string> komunikaty = null;
-            string stan = null;
+            string stan = null, stan7 = null;
             WTrybie(null, () =>
             {
                 // magazyn programu MAG i jego identyfikator synchronizacji, jak zostawia je okno główne
@@ -421,6 +428,7 @@ namespace Enterprise.Tests
                     w.Close();
                     var towary = ProgramFixture.Pokaz(new Program.Towary { tryb = "towary" });
                     stan = ProgramFixture.Wiersz(ProgramFixture.Pole<DataGridView>(towary, "dgvKH"), "Symbol", "WF" + tw).Cells["Stan/(Dostępne)"].Value.ToString();
+                    stan7 = ProgramFixture.Wiersz(ProgramFixture.Pole<DataGridView>(towary, "dgvKH"), "Symbol", "WF" + tw7)?.Cells["Stan/(Dostępne)"].Value.ToString();
                     towary.Close();
                 }, Synchronizacja);
                 Assert.Equal(1, ProgramFixture.Ustawienie("wfmagPodmiot"));
@@ -432,6 +440,7 @@ namespace Enterprise.Tests
             Assert.Equal("1000", t.Rows[0]["tw_vatid"].ToString());
             Assert.Equal(49.2m, Convert.ToDecimal(t.Rows[0]["tw_cenaBrutto"]));
             Assert.Equal("7.000 /(7.000)", stan.Trim());
+            Assert.Equal("2.000 /(2.000)", stan7?.Trim());
             Assert.Equal("Hurtownia " + kh + " sp. z o.o.", ProgramFixture.Zapytanie("select kh_nazwapelna from zenvodor_wyp__kontrahenci where kh_id=-" + kh).Rows[0][0].ToString());
         }
 
