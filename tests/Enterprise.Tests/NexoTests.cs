@@ -171,7 +171,16 @@ namespace Enterprise.Tests
                 var dgv = ProgramFixture.Pole<DataGridView>(f, optyk ? "dgvOptyk" : "dgvSerwisGt");
                 dgv.CurrentCell = ProgramFixture.Wiersz(dgv, "zl_id", zlId).Cells["Numer"];
                 if (przycisk.EndsWith("_Click")) ProgramFixture.Wywolaj(f, przycisk, null, EventArgs.Empty);
-                else ProgramFixture.Pole<ToolStripMenuItem>(f, przycisk).PerformClick();
+                else
+                {
+                    // prawy przycisk myszy na wierszu tak, jak podaje go Mono (WM_RBUTTONDOWN, WM_RBUTTONUP), i pozycja menu, które otworzył
+                    var komorka = dgv.GetCellDisplayRectangle(dgv.CurrentCell.ColumnIndex, dgv.CurrentCell.RowIndex, false);
+                    foreach (int m in new[] { 0x204, 0x205 })
+                        typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgv, new object[] { Message.Create(dgv.Handle, m, (IntPtr)2, (IntPtr)((komorka.Y + 5 << 16) | (komorka.X + 5))) });
+                    var menu = ProgramFixture.Pole<ContextMenuStrip>(f, "contextMenuStrip1");
+                    Assert.True(menu.Visible, "menu zlecenia nie otworzyło się");
+                    menu.Items[przycisk].PerformClick();
+                }
                 ProgramFixture.Wywolaj(f, optyk ? "TabelaOptykZlecenia" : "TabelaSerwisZlecenia", zlId);
                 wiersz = ((DataRowView)ProgramFixture.Wiersz(dgv, "zl_id", zlId).DataBoundItem).Row;
                 f.Dispose();

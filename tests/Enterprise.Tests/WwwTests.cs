@@ -114,7 +114,7 @@ namespace Enterprise.Tests
         }
 
         // SerwisGT, lewy panel "Komunikator - nowe wiadomości": wiadomość producenta do wszystkich; dymek startu liczy ją tam,
-        // skąd czyta panel
+        // skąd czyta panel, a zegar komunikatora liczy znów wiadomość, która przyszła po starcie
         [Fact]
         public void KomunikatorPokazujeWiadomoscProducenta()
         {
@@ -123,7 +123,7 @@ namespace Enterprise.Tests
             Www(Baza1072, wiadomosc);
             Ustaw("programWybrany", "SerwisGT");
             var panel = new List<string>();
-            string dymek = null;
+            string dymek = null, dymekZegara = null;
             try
             {
                 ProgramFixture.NaWatkuOkien(() =>
@@ -135,15 +135,19 @@ namespace Enterprise.Tests
                         panel.Add(w.Cells["wia_temat"].Value.ToString());
                     ProgramFixture.Wywolaj(form, "komunikatorNoweWiadomosci");
                     dymek = Dymek(form);
+                    Www(Baza1072, wiadomosc.Replace(temat, temat + " 2"));
+                    typeof(System.Windows.Forms.Timer).GetMethod("OnTick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ProgramFixture.Pole<System.Windows.Forms.Timer>(form, "timerKomunikator"), new object[] { EventArgs.Empty });
+                    dymekZegara = Dymek(form);
                     form.Dispose();
                 });
             }
             finally
             {
-                Www(Baza1072, "delete from zl_komunikator where wia_temat='" + temat + "'");
+                Www(Baza1072, "delete from zl_komunikator where wia_temat like '" + temat + "%'");
             }
             Assert.Contains(temat, panel);
             Assert.Equal("\r\nNowe wiadomości: 1", dymek);
+            Assert.Equal("\r\nNowe wiadomości: 2", dymekZegara);
         }
 
         // powiadomienie producenta ważne od dziś dla każdego programu: przy starcie staje się systemowym powiadomieniem programu

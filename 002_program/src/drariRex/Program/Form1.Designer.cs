@@ -901,6 +901,7 @@ namespace Program
             dataGridViewCellStyle21.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle21.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgvSerwisGt.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle21;
+            this.dgvSerwisGt.ContextMenuStrip = this.contextMenuStrip1;
             this.dgvSerwisGt.Location = new System.Drawing.Point(0, 0);
             this.dgvSerwisGt.MultiSelect = false;
             this.dgvSerwisGt.Name = "dgvSerwisGt";
@@ -4108,6 +4109,7 @@ namespace Program
             this.cbZlecWystawil.SelectedIndexChanged += new System.EventHandler(this.cbZlecWystawil_SelectedIndexChanged);
             this.cbSprzedazCykliczne.SelectedIndexChanged += new System.EventHandler(this.cbSprzedazCykliczne_SelectedIndexChanged);
             this.timerBazar.Tick += new System.EventHandler(this.timerBazar_Tick);
+            this.timerKomunikator.Tick += new System.EventHandler(this.timerKomunikator_Tick);
             this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker1_DoWork);
             this.ribbonButton166.Click += new System.EventHandler(this.ribbonButton166_Click);
             this.ribbonButton169.Click += new System.EventHandler(this.ribbonButton169_Click);

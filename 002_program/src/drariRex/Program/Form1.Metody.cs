@@ -420,6 +420,11 @@ namespace Program
             catch { }
         }
 
+        private void timerKomunikator_Tick(object sender, EventArgs e)
+        {
+            komunikatorNoweWiadomosci();
+        }
+
         private void nowaWizytaInternet()
         {
             try
