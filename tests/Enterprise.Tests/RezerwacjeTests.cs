@@ -479,7 +479,7 @@ namespace Enterprise.Tests
         }
 
         // "Generuj umowę" dla rezerwacji wybranej na liście, zapisanej z symbolem oddziału z pierwszego uruchomienia: umowa
-        // zapisana i widoczna na liście
+        // zapisana i widoczna na liście; wybrane z listy filtru "z umową" pokazuje rezerwację dopiero z umową
         [Fact]
         public void UmowaGenerowanaDlaRezerwacjiPoPierwszymUruchomieniu()
         {
@@ -493,16 +493,21 @@ namespace Enterprise.Tests
             }, ProgramFixture.Wybierz<Program.kontrahenci>("kh_id", "91012"));
             string rezId = ProgramFixture.Zapytanie("select rez_id from zenvodor_wyp__rezerwacje where rez_pojazd=91012").Rows[0][0].ToString();
             string naLiscie = null;
+            bool bezUmowyNaLiscie = true;
             ZakladkaWypozyczalni(form =>
             {
                 var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvZleceniaLista");
+                var umowy = ProgramFixture.Pole<ComboBox>(form, "cbWypUmowyDoRez");
                 ProgramFixture.Pole<TextBox>(form, "textSymbolKH").Text = "Klient 91012"; // lista zawężona do klienta
-                ProgramFixture.Wywolaj(form, "tabela_rezerwacjeLista", "0");
+                umowy.SelectedIndex = umowy.Items.IndexOf("z umową");
+                bezUmowyNaLiscie = ProgramFixture.Wiersz(dgv, "rez_id", rezId) != null;
+                umowy.SelectedIndex = umowy.Items.IndexOf(" Wszystkie");
                 dgv.CurrentCell = ProgramFixture.Wiersz(dgv, "rez_id", rezId).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 ProgramFixture.Klik(form, "ribbonButton172");
-                ProgramFixture.Wywolaj(form, "tabela_rezerwacjeLista", "0");
+                umowy.SelectedIndex = umowy.Items.IndexOf("z umową");
                 naLiscie = Convert.ToString(ProgramFixture.Wiersz(dgv, "rez_id", rezId).Cells["Umowa"].Value);
             }, ProgramFixture.Obsluz<Program.Umowa>(u => ProgramFixture.Klik(u, "btZapisz")));
+            Assert.False(bezUmowyNaLiscie);
             DataTable umo = ProgramFixture.Zapytanie("select umo_nrpelny from zenvodor_wyp_umowy where umo_idRez=" + rezId);
             Assert.Equal(1, umo.Rows.Count);
             Assert.Equal(umo.Rows[0][0].ToString(), naLiscie);

@@ -450,12 +450,16 @@ namespace Enterprise.Tests
         }
 
         // faktura zapłacona częściowo zadatkiem rozliczonym na niej: lista Sprzedaż nie pokazuje nic do zapłaty, a jej
-        // "Podsumowanie" sumuje usługi, towary, koszt i zysk listy
+        // "Podsumowanie" sumuje usługi, towary, koszt i zysk listy; wybrane z list filtrów "Przelew" i "Bieżący miesiąc"
+        // zostawiają na niej tylko faktury przelewem z tego miesiąca
         [Fact]
         public void ListaSprzedazyOdliczaZadatekIPodsumowujeUslugiTowaryIZysk()
         {
             var kt = KlientITowar(123m);
             string dokId = Wystaw("10", kt.Item1, kt.Item2);
+            string przelew = Wystaw("10", kt.Item1, kt.Item2, okno => ProgramFixture.Pole<ComboBox>(okno, "cbPlatnosc").Text = "Przelew");
+            var przelewem = new List<string>();
+            DateTime od = DateTime.MinValue, doDnia = DateTime.MinValue;
             // 23 ze 123 zapłacone zadatkiem: faktura ma 100 gotówką, zadatek wskazuje na fakturę
             ProgramFixture.Wykonaj("update zenvodor_wyp_dokumenty set dok_zaplaconoGotowka=100 where dok_id=" + dokId);
             ProgramFixture.Wykonaj("insert into zenvodor_wyp_rozliczenia (ro_id, ro_dokid, ro_khid, ro_typ, ro_typ2, ro_kierunek, ro_nrpelny, ro_data, ro_tytulem, ro_splata, ro_wartoscPierwotna, ro_zadatek) values ("
@@ -466,8 +470,19 @@ namespace Enterprise.Tests
                 var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvSprzedazFV");
                 doZaplaty = ProgramFixture.Wiersz(dgv, "dok_id", dokId).Cells["Do zapłaty"].Value;
                 ProgramFixture.Klik(form, "ribbonButton61");
+                var platnosc = ProgramFixture.Pole<ComboBox>(form, "cbSprzedazPlatnosc");
+                platnosc.SelectedIndex = platnosc.Items.IndexOf("Przelew");
+                var zakres = ProgramFixture.Pole<ComboBox>(form, "cbZakresyDat");
+                zakres.SelectedIndex = zakres.Items.IndexOf("Bieżący miesiąc");
+                przelewem.AddRange(dgv.Rows.Cast<DataGridViewRow>().Select(w => Convert.ToString(w.Cells["dok_id"].Value)));
+                od = ProgramFixture.Pole<DateTimePicker>(form, "dtSprzedazOd").Value.Date;
+                doDnia = ProgramFixture.Pole<DateTimePicker>(form, "dtSprzedazDo").Value.Date;
             });
             Assert.Equal(0m, Convert.ToDecimal(doZaplaty));
+            Assert.Contains(przelew, przelewem);
+            Assert.DoesNotContain(dokId, przelewem);
+            Assert.Equal(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), od);
+            Assert.Equal(od.AddMonths(1).AddDays(-1), doDnia);
             Assert.Contains(komunikaty, k => k.StartsWith("Usługi netto: ") && k.Contains("Towary Brutto: ") && k.Contains("Koszt: ") && !k.Contains("{"));
         }
 
