@@ -2339,11 +2339,53 @@ namespace Program
             this.cbCeny.Name = "cbCeny";
             this.cbCeny.Width = 150;
             this.cbLewaOptyk.Name = "cbLewaOptyk";
-            this.cbLewaOptyk.Width = 150;
+            this.cbLewaOptyk.Dock = System.Windows.Forms.DockStyle.Top;
+            this.cbLewaOptyk.Items.AddRange(new object[] {
+            "Strona główna",
+            "Zlecenia Otwarte",
+            "Zlecenia Otwarte SKŁADANE",
+            "Zlecenia Otwarte PO TERMINIE",
+            "Zlecenia Otwarte Priorytet",
+            "Zlecenia Otwarte oczekują na części",
+            "Zlecenia Zawieszone oczekują na części",
+            "Zlecenia WYKONANE - bez dokumentu",
+            "Przypisane zlecenia - Otwarte",
+            "Terminarz wizyty 7 dni",
+            "Kolejne wizyty na 10 dni - Plan",
+            "Wizyty z www - NOWE",
+            "Wizyty z www - odczytane",
+            "Wydruki - wszystkie",
+            "Wydruki - domyślne",
+            "Komunikator - nowe wiadomości"});
             this.cbLewaSerwis.Name = "cbLewaSerwis";
-            this.cbLewaSerwis.Width = 150;
+            this.cbLewaSerwis.Dock = System.Windows.Forms.DockStyle.Top;
+            this.cbLewaSerwis.Items.AddRange(new object[] {
+            "Strona główna",
+            "Zlecenia Otwarte",
+            "Zlecenia Otwarte na serwisie",
+            "Zlecenia Otwarte Priorytet",
+            "Zlecenia Otwarte PO TERMINIE",
+            "Zlecenia Otwarte oczekują na części",
+            "Zlecenia Zawieszone oczekują na części",
+            "Zlecenia WYKONANE - bez dokumentu",
+            "Przypisane zlecenia - Otwarte",
+            "Terminarz wizyty 7 dni",
+            "Kolejne wizyty na 10 dni - Plan",
+            "Wizyty z www - NOWE",
+            "Wizyty z www - odczytane",
+            "Wydruki - wszystkie",
+            "Wydruki - domyślne",
+            "Komunikator - nowe wiadomości"});
             this.cbLewaSprzedaz.Name = "cbLewaSprzedaz";
-            this.cbLewaSprzedaz.Width = 150;
+            this.cbLewaSprzedaz.Dock = System.Windows.Forms.DockStyle.Top;
+            this.cbLewaSprzedaz.Items.AddRange(new object[] {
+            "Strona główna",
+            "Pasek modułów",
+            "Pasek modułów - główne",
+            "Należności przeterminowane",
+            "Zobowiązania przeterminowane",
+            "ZK Zamówienia niezrealizowane",
+            "ZD Zamówienia niezrealizowane"});
             this.cbMagazyn.Name = "cbMagazyn";
             this.cbMagazyn.Width = 150;
             this.cbMenOddzial.Name = "cbMenOddzial";
@@ -3030,28 +3072,23 @@ namespace Program
             this.panelBladSql2005.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelBladSql2005.Visible = false;
             this.panelLewaOptyk0.Name = "panelLewaOptyk0";
-            this.panelLewaOptyk0.Size = new System.Drawing.Size(200, 100);
+            this.panelLewaOptyk0.Dock = System.Windows.Forms.DockStyle.Left;
             this.panelLewaOptyk1.Name = "panelLewaOptyk1";
-            this.panelLewaOptyk1.Dock = System.Windows.Forms.DockStyle.Left;
-            this.panelLewaOptyk1.Width = 220;
+            this.panelLewaOptyk1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelLewaOptyk1.Visible = false;
             this.panelLewaOptyk2.Name = "panelLewaOptyk2";
-            this.panelLewaOptyk2.Dock = System.Windows.Forms.DockStyle.Left;
-            this.panelLewaOptyk2.Width = 220;
+            this.panelLewaOptyk2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelLewaOptyk2.Visible = false;
             this.panelLewaSerwis0.Name = "panelLewaSerwis0";
-            this.panelLewaSerwis0.Size = new System.Drawing.Size(200, 100);
+            this.panelLewaSerwis0.Dock = System.Windows.Forms.DockStyle.Left;
             this.panelLewaSerwis1.Name = "panelLewaSerwis1";
-            this.panelLewaSerwis1.Dock = System.Windows.Forms.DockStyle.Left;
-            this.panelLewaSerwis1.Width = 220;
+            this.panelLewaSerwis1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelLewaSerwis1.Visible = false;
             this.panelLewaSerwis2.Name = "panelLewaSerwis2";
-            this.panelLewaSerwis2.Dock = System.Windows.Forms.DockStyle.Left;
-            this.panelLewaSerwis2.Width = 220;
+            this.panelLewaSerwis2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelLewaSerwis2.Visible = false;
             this.panelLewaSprzedaz0.Name = "panelLewaSprzedaz0";
-            this.panelLewaSprzedaz0.Dock = System.Windows.Forms.DockStyle.Left;
-            this.panelLewaSprzedaz0.Width = 220;
+            this.panelLewaSprzedaz0.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelLewaSprzedaz1.Name = "panelLewaSprzedaz1";
             this.panelLewaSprzedaz1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelLewaSprzedaz1.Visible = false;
@@ -3299,15 +3336,12 @@ namespace Program
             this.tableLayoutPanel15.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel15.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 0F));
             this.tableLayoutPanel16.Name = "tableLayoutPanel16";
-            this.tableLayoutPanel16.Size = new System.Drawing.Size(360, 150);
-            this.tableLayoutPanel16.RowCount = 4;
+            this.tableLayoutPanel16.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel16.RowCount = 1;
             this.tableLayoutPanel16.ColumnCount = 2;
             this.tableLayoutPanel16.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel16.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 0F));
-            this.tableLayoutPanel16.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 0F));
-            this.tableLayoutPanel16.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 160F));
+            this.tableLayoutPanel16.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 11F));
             this.tableLayoutPanel16.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel16.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 0F));
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
             this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel2.RowCount = 4;
@@ -3573,7 +3607,6 @@ namespace Program
             this.flowSerwisSzczegoly.Controls.Add(this.laZlPW3sg);
             this.flowSerwisSzczegoly.Controls.Add(this.laZlPW4sg);
             this.flowSerwisSzczegoly.Controls.Add(this.laZlPW5sg);
-            this.flowSerwisSzczegoly.Controls.Add(this.panelLewaSerwis0);
             this.flowSerwisSzczegoly.Controls.Add(this.pcZglStronaWwwUstawienia);
             this.flowSerwisSzczegoly.Controls.Add(this.tabControl1);
             this.flowSerwisSzczegoly.Controls.Add(this.textHistoriaZleceniasg);
@@ -3595,7 +3628,6 @@ namespace Program
             this.flowOptykSzczegoly.Controls.Add(this.laOptSzczegolyW3);
             this.flowOptykSzczegoly.Controls.Add(this.laOptSzczegolyW4);
             this.flowOptykSzczegoly.Controls.Add(this.laOptSzczegolyW5);
-            this.flowOptykSzczegoly.Controls.Add(this.panelLewaOptyk0);
             this.flowOptykSzczegoly.Controls.Add(this.textOptSzczegolySzpieg);
             this.flowSprzedazSzczegoly.Controls.Add(this.btFotoDodajSprzedaz);
             this.flowSprzedazSzczegoly.Controls.Add(this.btFotoPoprawSprzedaz);
@@ -3627,7 +3659,6 @@ namespace Program
             this.flowSprzedazSzczegoly.Controls.Add(this.sprzSzczTelefon);
             this.flowSprzedazSzczegoly.Controls.Add(this.sprzSzczTelefon2);
             this.flowSprzedazSzczegoly.Controls.Add(this.sprzSzczUwagi);
-            this.flowSprzedazSzczegoly.Controls.Add(this.tableLayoutPanel16);
             this.flowSprzedazSzczegoly.Controls.Add(this.textSzczegolySprzedazPw1);
             this.flowSprzedazSzczegoly.Controls.Add(this.textSzczegolySprzedazPw2);
             this.flowSprzedazSzczegoly.Controls.Add(this.textSzczegolySprzedazPw3);
@@ -3777,13 +3808,10 @@ namespace Program
             this.panelRezerwacjeWidok.Controls.Add(this.dgvZleceniaLista);
             this.tableDgvZlecenia.Controls.Add(this.dgvZleceniaKopia, 0, 0);
             this.panelLewaOptyk2.Controls.Add(this.dgvOptykLewa2);
-            this.panelLewaOptyk2.Controls.Add(this.cbLewaOptyk);
             this.panelLewaOptyk2.Controls.Add(this.minOptykLewoDrukuj);
             this.panelLewaSerwis2.Controls.Add(this.dgvSerwisGtLewa2);
-            this.panelLewaSerwis2.Controls.Add(this.cbLewaSerwis);
             this.panelLewaSerwis2.Controls.Add(this.minSerwisLewoDrukuj);
             this.panelLewaSprzedaz2.Controls.Add(this.dgvSprzedazLewa2);
-            this.panelLewaSprzedaz2.Controls.Add(this.cbLewaSprzedaz);
             this.panelLewaSprzedaz2.Controls.Add(this.minLewoSprzedazOdswiez);
             this.panelLewaSprzedaz2.Controls.Add(this.minSprzedazLewoDrukuj);
             this.flowMenadzerSzczegoly.Controls.Add(this.chMenSzczegoly);
@@ -3867,21 +3895,26 @@ namespace Program
             this.panelMenadzer.Controls.Add(this.flowMenadzerSzczegoly);
             this.flowUstawieniaSzczegoly.Controls.Add(this.panel17);
             this.panelOptyk.Controls.Add(this.tableLayoutPanel4);
-            this.panelOptyk.Controls.Add(this.panelLewaOptyk1);
-            this.panelOptyk.Controls.Add(this.panelLewaOptyk2);
+            this.panelOptyk.Controls.Add(this.panelLewaOptyk0);
+            this.panelLewaOptyk0.Controls.Add(this.panelLewaOptyk1);
+            this.panelLewaOptyk0.Controls.Add(this.panelLewaOptyk2);
+            this.panelLewaOptyk0.Controls.Add(this.cbLewaOptyk);
             this.panelOptyk.Controls.Add(this.flowOptykFiltry);
             this.panelOptyk.Controls.Add(this.flowOptykSzczegoly);
             this.panelSerwis.Controls.Add(this.tableLayoutPanel2);
             this.panelSerwis.Controls.Add(this.tableLayoutPanel2);
-            this.panelSerwis.Controls.Add(this.panelLewaSerwis1);
-            this.panelSerwis.Controls.Add(this.panelLewaSerwis2);
+            this.panelSerwis.Controls.Add(this.panelLewaSerwis0);
+            this.panelLewaSerwis0.Controls.Add(this.panelLewaSerwis1);
+            this.panelLewaSerwis0.Controls.Add(this.panelLewaSerwis2);
+            this.panelLewaSerwis0.Controls.Add(this.cbLewaSerwis);
             this.panelSerwis.Controls.Add(this.flowSerwisFiltry);
-            this.panelSprzedaz.Controls.Add(this.tableLayoutPanel3);
-            this.panelSprzedaz.Controls.Add(this.tableLayoutPanel3);
-            this.panelSprzedaz.Controls.Add(this.panelLewaSprzedaz0);
+            this.panelSprzedaz.Controls.Add(this.tableLayoutPanel16);
+            this.tableLayoutPanel16.Controls.Add(this.panelLewaSprzedaz0, 0, 0);
+            this.tableLayoutPanel16.Controls.Add(this.tableLayoutPanel3, 1, 0);
             this.panelSprzedaz.Controls.Add(this.flowSprzedazFiltry);
             this.panelLewaSprzedaz0.Controls.Add(this.panelLewaSprzedaz1);
             this.panelLewaSprzedaz0.Controls.Add(this.panelLewaSprzedaz2);
+            this.panelLewaSprzedaz0.Controls.Add(this.cbLewaSprzedaz);
             this.tableLayoutPanel12.Controls.Add(this.panelSala1, 0, 0);
             this.tableLayoutPanel12.Controls.Add(this.tableLayoutPanel11, 0, 0);
             this.tabControl1.Controls.Add(this.tabPage31);
