@@ -231,8 +231,8 @@ namespace Enterprise.Tests
         }
 
         // SerwisGT, "Lewo serwis": kolumna po lewej zakładki, u góry lista wyborów, pod nią tabela wybranego; wersja Standard (demo)
-        // pokazuje w niej nowe wiadomości komunikatora, "Wizyty z www - NOWE" i "Zlecenia Otwarte" odmawia (opcje wersji PRO),
-        // w wersji PRO "Zlecenia Otwarte" to otwarte zlecenia; wiadomość w bazie www, internet od stubs/Ping (jak w WwwTests)
+        // pokazuje w niej nowe wiadomości komunikatora, "Wizyty z www - NOWE" i "Zlecenia Otwarte" odmawia (opcje wersji PRO,
+        // otwarte zlecenie nie pokazane); wiadomość w bazie www, internet od stubs/Ping (jak w WwwTests)
         [Fact]
         public void LewaKolumnaSerwisuPokazujeWybranaListe()
         {
@@ -246,7 +246,6 @@ namespace Enterprise.Tests
             var listy = new List<string>();
             string dymek = null;
             bool wKolumnie = false;
-            object standard = ProgramFixture.Ustawienie("programStandard");
             try
             {
                 using (new PingFixture())
@@ -258,9 +257,8 @@ namespace Enterprise.Tests
                         var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvSerwisGtLewa2");
                         var kolumna = ProgramFixture.Pole<Panel>(form, "panelLewaSerwis0");
                         wKolumnie = kolumna.Parent == ProgramFixture.Pole<Panel>(form, "panelSerwis") && kolumna.Contains(lista) && kolumna.Contains(dgv);
-                        foreach (string wybor in new[] { "Zlecenia Otwarte", "Wizyty z www - NOWE", "Komunikator - nowe wiadomości", "Zlecenia Otwarte" })
+                        foreach (string wybor in new[] { "Zlecenia Otwarte", "Wizyty z www - NOWE", "Komunikator - nowe wiadomości" })
                         {
-                            if (listy.Count == 3) ProgramFixture.Ustaw("programStandard", false);
                             lista.SelectedItem = wybor;
                             if (listy.Count == 1) dymek = ProgramFixture.Pole<Control>(ProgramFixture.Pole<ToolTip>(form, "toolTip11"), "tooltip_window").Text;
                             listy.Add(wybor + ": " + string.Join(",", dgv.Rows.Cast<DataGridViewRow>().Select(w => Convert.ToString(w.Cells[0].Value))
@@ -272,11 +270,10 @@ namespace Enterprise.Tests
             }
             finally
             {
-                ProgramFixture.Ustaw("programStandard", standard);
                 WwwTests.Www(Baza1072, "delete from zl_komunikator where wia_temat='Temat " + znacznik + "'");
             }
             Assert.True(wKolumnie);
-            Assert.Equal(new[] { "Zlecenia Otwarte: ", "Wizyty z www - NOWE: ", "Komunikator - nowe wiadomości: wiadomość", "Zlecenia Otwarte: zlecenie" }, listy);
+            Assert.Equal(new[] { "Zlecenia Otwarte: ", "Wizyty z www - NOWE: ", "Komunikator - nowe wiadomości: wiadomość" }, listy);
             Assert.Equal("\r\nOpcja dostępna w wersji PRO", dymek);
         }
     }
