@@ -229,52 +229,5 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "SerwisGT,Wypożyczalnia,TimeZENVODOR,RestoZENVODOR,Produkcja,Sprzedaż,Ustawienia",
                 "SerwisGT,Wypożyczalnia,Optyk,TimeZENVODOR,RestoZENVODOR,Produkcja,Sprzedaż,Menadżer,Ustawienia" }, zakladki);
         }
-
-        // SerwisGT, "Lewo serwis": kolumna po lewej zakładki, u góry lista wyborów, pod nią tabela wybranego; wersja Standard (demo)
-        // pokazuje w niej nowe wiadomości komunikatora, "Wizyty z www - NOWE" i "Zlecenia Otwarte" odmawia (opcje wersji PRO,
-        // otwarte zlecenie nie pokazane); wiadomość w bazie www, internet od stubs/Ping (jak w WwwTests)
-        [Fact]
-        public void LewaKolumnaSerwisuPokazujeWybranaListe()
-        {
-            const string Baza1072 = "server=db.example;database=baza1072_serwis_zlecenia;uid=DB_USER;password=DB_PASSWORD";
-            string znacznik = DateTime.Now.ToString("HHmmssff");
-            ProgramFixture.Ustaw("programWybrany", "SerwisGT");
-            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_nrpelny, zl_kontrahentNazwa, zl_telefon, zl_status, zl_przeznaczenie, zl_program, zl_nrroz, zl_dataOtwarcia, zl_dataZamkniecia) values ((select isnull(max(zl_id),0)+1 from zenvodor_wyp_SerZlecenia), 'LK/"
-                + znacznik + "', 'Klient', '600100200', 1, '" + ProgramFixture.Ustawienie("programWybranyPrzeznaczenie") + "', 'SerwisGT', '', getdate(), getdate())");
-            WwwTests.Www(Baza1072, "insert into zl_komunikator (wia_data, wia_czas, wia_od, wia_do, wia_temat, wia_tresc, wia_odczyt, wia_klient) values (curdate(), curtime(), 'ValraNex', '(Wszyscy)', 'Temat "
-                + znacznik + "', 'Nowa wersja', 0, '!valranex!')");
-            var listy = new List<string>();
-            string dymek = null;
-            bool wKolumnie = false;
-            try
-            {
-                using (new PingFixture())
-                    ProgramFixture.NaWatkuOkien(() =>
-                    {
-                        var form = ProgramFixture.OknoGlowne();
-                        ProgramFixture.Klik(form, "minLewoSerwis");
-                        var lista = ProgramFixture.Pole<ComboBox>(form, "cbLewaSerwis");
-                        var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvSerwisGtLewa2");
-                        var kolumna = ProgramFixture.Pole<Panel>(form, "panelLewaSerwis0");
-                        wKolumnie = kolumna.Parent == ProgramFixture.Pole<Panel>(form, "panelSerwis") && kolumna.Contains(lista) && kolumna.Contains(dgv);
-                        foreach (string wybor in new[] { "Zlecenia Otwarte", "Wizyty z www - NOWE", "Komunikator - nowe wiadomości" })
-                        {
-                            lista.SelectedItem = wybor;
-                            if (listy.Count == 1) dymek = ProgramFixture.Pole<Control>(ProgramFixture.Pole<ToolTip>(form, "toolTip11"), "tooltip_window").Text;
-                            listy.Add(wybor + ": " + string.Join(",", dgv.Rows.Cast<DataGridViewRow>().Select(w => Convert.ToString(w.Cells[0].Value))
-                                .Where(t => t.Contains(znacznik)).Select(t => t.Contains("LK/" + znacznik) ? "zlecenie" : "wiadomość")));
-                        }
-                        ProgramFixture.Klik(form, "minPrawoSerwis");
-                        form.Dispose();
-                    });
-            }
-            finally
-            {
-                WwwTests.Www(Baza1072, "delete from zl_komunikator where wia_temat='Temat " + znacznik + "'");
-            }
-            Assert.True(wKolumnie);
-            Assert.Equal(new[] { "Zlecenia Otwarte: ", "Wizyty z www - NOWE: ", "Komunikator - nowe wiadomości: wiadomość" }, listy);
-            Assert.Equal("\r\nOpcja dostępna w wersji PRO", dymek);
-        }
     }
 }

@@ -113,8 +113,9 @@ namespace Enterprise.Tests
             dgv.CurrentCell = ProgramFixture.Wiersz(dgv, kolumna, id.ToString()).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
         }
 
-        // SerwisGT, lewy panel "Komunikator - nowe wiadomości": wiadomość producenta do wszystkich; dymek startu liczy ją tam,
-        // skąd czyta panel, a zegar komunikatora liczy znów wiadomość, która przyszła po starcie
+        // SerwisGT, "Lewo serwis": kolumna po lewej zakładki, u góry lista wyborów, pod nią tabela wybranego; wybrane w niej
+        // "Komunikator - nowe wiadomości": wiadomość producenta do wszystkich; dymek startu liczy ją tam, skąd czyta panel,
+        // a zegar komunikatora liczy znów wiadomość, która przyszła po starcie
         [Fact]
         public void KomunikatorPokazujeWiadomoscProducenta()
         {
@@ -124,20 +125,26 @@ namespace Enterprise.Tests
             Ustaw("programWybrany", "SerwisGT");
             var panel = new List<string>();
             string dymek = null, dymekZegara = null;
+            bool wKolumnie = false;
             try
             {
                 ProgramFixture.NaWatkuOkien(() =>
                 {
                     var form = ProgramFixture.OknoGlowne();
-                    ProgramFixture.Pole<ComboBox>(form, "cbLewaSerwis").Text = "Komunikator - nowe wiadomości";
-                    ProgramFixture.Wywolaj(form, "cbLewaSerwis_SelectedIndexChanged", null, EventArgs.Empty);
-                    foreach (DataGridViewRow w in ProgramFixture.Pole<DataGridView>(form, "dgvSerwisGtLewa2").Rows)
+                    ProgramFixture.Klik(form, "minLewoSerwis");
+                    var lista = ProgramFixture.Pole<ComboBox>(form, "cbLewaSerwis");
+                    var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvSerwisGtLewa2");
+                    var kolumna = ProgramFixture.Pole<Panel>(form, "panelLewaSerwis0");
+                    wKolumnie = kolumna.Parent == ProgramFixture.Pole<Panel>(form, "panelSerwis") && kolumna.Contains(lista) && kolumna.Contains(dgv);
+                    lista.SelectedItem = "Komunikator - nowe wiadomości";
+                    foreach (DataGridViewRow w in dgv.Rows)
                         panel.Add(w.Cells["wia_temat"].Value.ToString());
                     ProgramFixture.Wywolaj(form, "komunikatorNoweWiadomosci");
                     dymek = Dymek(form);
                     Www(Baza1072, wiadomosc.Replace(temat, temat + " 2"));
                     typeof(System.Windows.Forms.Timer).GetMethod("OnTick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ProgramFixture.Pole<System.Windows.Forms.Timer>(form, "timerKomunikator"), new object[] { EventArgs.Empty });
                     dymekZegara = Dymek(form);
+                    ProgramFixture.Klik(form, "minPrawoSerwis");
                     form.Dispose();
                 });
             }
@@ -145,6 +152,7 @@ namespace Enterprise.Tests
             {
                 Www(Baza1072, "delete from zl_komunikator where wia_temat like '" + temat + "%'");
             }
+            Assert.True(wKolumnie);
             Assert.Contains(temat, panel);
             Assert.Equal("\r\nNowe wiadomości: 1", dymek);
             Assert.Equal("\r\nNowe wiadomości: 2", dymekZegara);
@@ -201,8 +209,7 @@ namespace Enterprise.Tests
                     var form = ProgramFixture.OknoGlowne();
                     ProgramFixture.Wywolaj(form, "nowaWizytaInternet");
                     dymekStartu = Dymek(form);
-                    ProgramFixture.Pole<ComboBox>(form, "cbLewaSerwis").Text = "Wizyty z www - NOWE";
-                    ProgramFixture.Wywolaj(form, "cbLewaSerwis_SelectedIndexChanged", null, EventArgs.Empty);
+                    ProgramFixture.Pole<ComboBox>(form, "cbLewaSerwis").SelectedItem = "Wizyty z www - NOWE";
                     lista = ProgramFixture.Pole<DataGridView>(form, "dgvSerwisGtLewa2").DataSource;
                     dymekPanelu = Dymek(form);
                     form.Dispose();
