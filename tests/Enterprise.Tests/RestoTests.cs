@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -50,7 +51,8 @@ namespace Enterprise.Tests
             ProgramFixture.Wykonaj("insert into zenvodor_wyp__towary (tw_id, tw_aktywny, tw_cenaBrutto, tw_cenaNetto, tw_cenaNettoEwidencyjna, tw_del, tw_jm, tw_kodKreskowy1, tw_nazwa, tw_opis, tw_rodzaj, tw_symbol, tw_vatid) values ("
                 + tw + ", 1, 24.60, 20, 8, 0, 'szt.', '', 'Pizza " + tw + "', '', 1, 'PIZZA" + tw + "', (select vat_id from zenvodor_wyp__sl_vat where vat_Stawka=23))");
             string stolik = null, nazwa = null, wolne = null, zk = null, pa = null;
-            int przyStoliku = -1, poZakonczeniu = -1;
+            int przyStoliku = -1, poZakonczeniu = -1, widoczne = 0, kolumna = 0;
+            Rectangle lista = Rectangle.Empty, sala = Rectangle.Empty, obszar = Rectangle.Empty;
             string wydrukiKatalog = Path.Combine(Path.GetTempPath(), "wydruki");
             int przed = Directory.Exists(wydrukiKatalog) ? Directory.GetFiles(wydrukiKatalog).Length : 0;
             var drukuj = ProgramFixture.Obsluz<Program.Drukuj>(d => ProgramFixture.Klik(d, "btDrukuj"));
@@ -66,7 +68,14 @@ namespace Enterprise.Tests
                 ProgramFixture.Wywolaj(form, "pS01s01_Click", panel, EventArgs.Empty);
                 stolik = ProgramFixture.Pole<TextBox>(form, "textRestoStolikID").Text;
                 ProgramFixture.Wywolaj(form, "pS01s01_MouseDoubleClick", panel, new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
-                przyStoliku = ProgramFixture.Pole<DataGridView>(form, "dgvRestoZENVODOR").Rows.Count;
+                var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvRestoZENVODOR");
+                przyStoliku = dgv.Rows.Count;
+                widoczne = dgv.DisplayedRowCount(true);
+                kolumna = ProgramFixture.Pole<TableLayoutPanel>(form, "tableLayoutPanel12").GetColumnWidths()[0];
+                lista = form.RectangleToClient(dgv.RectangleToScreen(dgv.ClientRectangle));
+                var panelSala = ProgramFixture.Pole<Panel>(form, "panelSala1");
+                sala = form.RectangleToClient(panelSala.RectangleToScreen(panelSala.ClientRectangle));
+                obszar = form.ClientRectangle;
                 ProgramFixture.Klik(form, "btRestoZenvodorZkZakoncz");
                 poZakonczeniu = ProgramFixture.Pole<DataGridView>(form, "dgvRestoZENVODOR").Rows.Count;
             }, f =>
@@ -97,6 +106,10 @@ namespace Enterprise.Tests
             Assert.Equal("102", stolik);
             Assert.Equal(1, przyStoliku);
             Assert.Equal(0, poZakonczeniu);
+            // lista zamówień na ekranie, w lewej kolumnie o szerokości z ustawień, z zamówieniem stolika; sala obok niej
+            Assert.Equal((int)ProgramFixture.Ustawienie("tabelaRestoZENVODORLewa1Szerokosc"), kolumna);
+            Assert.True(lista.Width > 0 && obszar.Contains(lista) && lista.Right <= sala.Left && obszar.Contains(sala), lista + " " + sala + " " + obszar);
+            Assert.Equal(1, widoczne);
             var dok = ProgramFixture.Zapytanie("select dok_id, dok_mnem, dok_stolik, dok_doDokId, dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id in (" + zk + ", " + pa + ") order by dok_typ");
             Assert.Equal(2, dok.Rows.Count);
             Assert.Equal("PA", dok.Rows[0]["dok_mnem"].ToString());

@@ -3335,8 +3335,8 @@ namespace Program
             this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 0F));
             this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 0F));
             this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 160F));
+            this.tableLayoutPanel12.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 280F));
             this.tableLayoutPanel12.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel12.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 0F));
             this.tableLayoutPanel15.Name = "tableLayoutPanel15";
             this.tableLayoutPanel15.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel15.RowCount = 4;
@@ -3927,7 +3927,7 @@ namespace Program
             this.panelLewaSprzedaz0.Controls.Add(this.panelLewaSprzedaz1);
             this.panelLewaSprzedaz0.Controls.Add(this.panelLewaSprzedaz2);
             this.panelLewaSprzedaz0.Controls.Add(this.cbLewaSprzedaz);
-            this.tableLayoutPanel12.Controls.Add(this.panelSala1, 0, 0);
+            this.tableLayoutPanel12.Controls.Add(this.panelSala1, 1, 0);
             this.tableLayoutPanel12.Controls.Add(this.tableLayoutPanel11, 0, 0);
             this.tabControl1.Controls.Add(this.tabPage31);
             this.tabControl1.Controls.Add(this.tabPage9);
