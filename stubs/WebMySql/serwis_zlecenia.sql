@@ -3,12 +3,9 @@
 -- Tables and columns as 002 reads and writes them; no rows. The accounts as 002's connection strings name them.
 CREATE DATABASE IF NOT EXISTS serwis_zlecenia CHARACTER SET utf8mb4;
 USE serwis_zlecenia;
-CREATE TABLE IF NOT EXISTS zl_wizyty (wi_wId int AUTO_INCREMENT PRIMARY KEY, wi_wSymbol varchar(60), wi_wStatus int NOT NULL DEFAULT 0,
-  wi_wData date, wi_wGodzina time, wi_wNrrej varchar(20), wi_wMarka varchar(60), wi_wModel varchar(60), wi_wUsterka text,
-  wi_kNazwa varchar(200), wi_kNip varchar(20), wi_kKodpocztowy varchar(10), wi_kMiasto varchar(60), wi_kUlica varchar(100),
-  wi_kTelefon varchar(30), wi_kEmail varchar(100));
-CREATE TABLE IF NOT EXISTS zl_komunikator (wia_id int AUTO_INCREMENT PRIMARY KEY, wia_data date, wia_czas time, wia_od varchar(100),
-  wia_do varchar(255), wia_temat varchar(255), wia_tresc text, wia_odczyt int NOT NULL DEFAULT 0, wia_klient varchar(60));
+-- web visits and messenger: the one web service's tables, made in baza1072_serwis_zlecenia (its script loads first), seen here too
+CREATE VIEW IF NOT EXISTS zl_wizyty AS SELECT * FROM baza1072_serwis_zlecenia.zl_wizyty;
+CREATE VIEW IF NOT EXISTS zl_komunikator AS SELECT * FROM baza1072_serwis_zlecenia.zl_komunikator;
 CREATE TABLE IF NOT EXISTS zl_pojazdyRezerwacja (rez_id int, rez_idOjca int, rez_nipId varchar(60), rez_oddzial varchar(60),
   rez_przeznaczenie varchar(60), rez_pojid int, rez_start bigint, rez_stop bigint);
 CREATE TABLE IF NOT EXISTS zl_pojazdy (poj_id int, poj_symbol varchar(255), poj_nipId varchar(60), poj_oddzial varchar(60),

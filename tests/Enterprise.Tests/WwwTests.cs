@@ -115,7 +115,8 @@ namespace Enterprise.Tests
 
         // SerwisGT, "Lewo serwis": kolumna po lewej zakładki, u góry lista wyborów, pod nią tabela wybranego; wybrane w niej
         // "Komunikator - nowe wiadomości": wiadomość producenta do wszystkich; dymek startu liczy ją tam, skąd czyta panel,
-        // a zegar komunikatora liczy znów wiadomość, która przyszła po starcie
+        // a zegar komunikatora liczy znów wiadomość, która przyszła po starcie; ta sama wiadomość w kolumnie Optyka, która czyta
+        // komunikator pod drugą nazwą bazy (serwis_zlecenia)
         [Fact]
         public void KomunikatorPokazujeWiadomoscProducenta()
         {
@@ -124,6 +125,7 @@ namespace Enterprise.Tests
             Www(Baza1072, wiadomosc);
             Ustaw("programWybrany", "SerwisGT");
             var panel = new List<string>();
+            var panelOptyk = new List<string>();
             string dymek = null, dymekZegara = null;
             bool wKolumnie = false;
             try
@@ -145,6 +147,12 @@ namespace Enterprise.Tests
                     typeof(System.Windows.Forms.Timer).GetMethod("OnTick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ProgramFixture.Pole<System.Windows.Forms.Timer>(form, "timerKomunikator"), new object[] { EventArgs.Empty });
                     dymekZegara = Dymek(form);
                     ProgramFixture.Klik(form, "minPrawoSerwis");
+                    Ustaw("programWybrany", "Optyk");
+                    ProgramFixture.Klik(form, "minLewoOptyk");
+                    ProgramFixture.Pole<ComboBox>(form, "cbLewaOptyk").SelectedItem = "Komunikator - nowe wiadomości";
+                    foreach (DataGridViewRow w in ProgramFixture.Pole<DataGridView>(form, "dgvOptykLewa2").Rows)
+                        panelOptyk.Add(w.Cells["wia_temat"].Value.ToString());
+                    ProgramFixture.Klik(form, "minPrawoOptyk");
                     form.Dispose();
                 });
             }
@@ -154,6 +162,7 @@ namespace Enterprise.Tests
             }
             Assert.True(wKolumnie);
             Assert.Contains(temat, panel);
+            Assert.Contains(temat, panelOptyk);
             Assert.Equal("\r\nNowe wiadomości: 1", dymek);
             Assert.Equal("\r\nNowe wiadomości: 2", dymekZegara);
         }
