@@ -464,11 +464,12 @@ namespace Enterprise.Tests
             ProgramFixture.Wykonaj("update zenvodor_wyp_dokumenty set dok_zaplaconoGotowka=100 where dok_id=" + dokId);
             ProgramFixture.Wykonaj("insert into zenvodor_wyp_rozliczenia (ro_id, ro_dokid, ro_khid, ro_typ, ro_typ2, ro_kierunek, ro_nrpelny, ro_data, ro_tytulem, ro_splata, ro_wartoscPierwotna, ro_zadatek) values ("
                 + (700000 + System.Threading.Interlocked.Increment(ref licznik)) + ", " + dokId + ", " + kt.Item1 + ", 100, 2, 1, 'KP zadatek', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', 'Zadatek', 23, 123, 1)");
-            object doZaplaty = null;
+            object doZaplaty = null, netto = null;
             var komunikaty = NaZakladceSprzedaz(form =>
             {
                 var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvSprzedazFV");
                 doZaplaty = ProgramFixture.Wiersz(dgv, "dok_id", dokId).Cells["Do zapłaty"].Value;
+                netto = ProgramFixture.Wiersz(dgv, "dok_id", dokId).Cells["Razem Netto"].FormattedValue;
                 ProgramFixture.Klik(form, "ribbonButton61");
                 var platnosc = ProgramFixture.Pole<ComboBox>(form, "cbSprzedazPlatnosc");
                 platnosc.SelectedIndex = platnosc.Items.IndexOf("Przelew");
@@ -479,6 +480,7 @@ namespace Enterprise.Tests
                 doDnia = ProgramFixture.Pole<DateTimePicker>(form, "dtSprzedazDo").Value.Date;
             });
             Assert.Equal(0m, Convert.ToDecimal(doZaplaty));
+            Assert.Equal(100m.ToString("n2"), netto);
             Assert.Contains(przelew, przelewem);
             Assert.DoesNotContain(dokId, przelewem);
             Assert.Equal(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), od);

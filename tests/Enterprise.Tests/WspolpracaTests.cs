@@ -180,13 +180,17 @@ namespace Enterprise.Tests
         public void OptimaUstawionaWUstawieniachISynchronizacjaTowarowIKontrahentow()
         {
             Skrypt("Optima.sql", "cdn", "tranag");
-            int tw = ++licznik, kh = ++licznik, tw0 = ++licznik;
+            int tw = ++licznik, kh = ++licznik, tw0 = ++licznik, tw7 = ++licznik;
             ProgramFixture.Wykonaj("insert into [CDN].[Towary] (Twr_TwrId, Twr_Typ, Twr_Kod, Twr_Nazwa, Twr_Opis, Twr_JM, Twr_SWW, Twr_Stawka, Twr_EAN, Twr_NieAktywny) values ("
                 + tw + ", 1, 'OPT" + tw + "', 'Olej 5W30', '', 'l', '', 23, '590" + tw + "', 0)");
             // towar Optimy ze stawką 0 % (program ma dwie stawki 0: "0%" i "zw")
             ProgramFixture.Wykonaj("insert into [CDN].[Towary] (Twr_TwrId, Twr_Typ, Twr_Kod, Twr_Nazwa, Twr_Opis, Twr_JM, Twr_SWW, Twr_Stawka, Twr_EAN, Twr_NieAktywny) values ("
                 + tw0 + ", 1, 'OPT" + tw0 + "', 'Książka serwisowa', '', 'szt.', '', 0, '', 0)");
             ProgramFixture.Wykonaj("insert into [CDN].[TwrCeny] (TwC_TwrID, TwC_TwCNumer, TwC_Wartosc) values (" + tw + ", 2, 100)");
+            // towar Optimy ze stawką 7 %, której program nie ma: dostaje 23 % i cenę brutto z tej stawki
+            ProgramFixture.Wykonaj("insert into [CDN].[Towary] (Twr_TwrId, Twr_Typ, Twr_Kod, Twr_Nazwa, Twr_Opis, Twr_JM, Twr_SWW, Twr_Stawka, Twr_EAN, Twr_NieAktywny) values ("
+                + tw7 + ", 1, 'OPT" + tw7 + "', 'Pasta BHP', '', 'szt.', '', 7, '', 0)");
+            ProgramFixture.Wykonaj("insert into [CDN].[TwrCeny] (TwC_TwrID, TwC_TwCNumer, TwC_Wartosc) values (" + tw7 + ", 2, 10)");
             ProgramFixture.Wykonaj("insert into [CDN].[Kontrahenci] (Knt_KntId, Knt_Kod, Knt_Nazwa1, Knt_Nip, Knt_Ulica, Knt_KodPocztowy, Knt_Miasto, Knt_Telefon1, Knt_Email) values ("
                 + kh + ", 'K" + kh + "', 'Warsztat " + kh + "', '1234567890', 'Polna 1', '00-001', 'Warszawa', '', '')");
             List<string> magazyny = null, lista = null, komunikaty = null;
@@ -219,6 +223,9 @@ namespace Enterprise.Tests
             Assert.Equal(100m, Convert.ToDecimal(t.Rows[0]["tw_cenaNetto"]));
             Assert.Equal(123m, Convert.ToDecimal(t.Rows[0]["tw_cenaBrutto"]));
             Assert.Contains("OPT" + tw, lista);
+            DataTable t7 = ProgramFixture.Zapytanie("select tw_vatid, tw_cenaBrutto from zenvodor_wyp__towary where tw_id=-" + tw7);
+            Assert.Equal(1000, Convert.ToInt32(t7.Rows[0]["tw_vatid"]));
+            Assert.Equal(12.30m, Convert.ToDecimal(t7.Rows[0]["tw_cenaBrutto"]));
             Assert.Single(lista, "OPT" + tw0);
             Assert.Equal("1234567890", ProgramFixture.Zapytanie("select kh_nip from zenvodor_wyp__kontrahenci where kh_id=-" + kh).Rows[0][0].ToString());
         }
