@@ -81,22 +81,29 @@ namespace Enterprise.Tests
         }
 
         // Optyk jako ostatnio używany moduł: następny start pokazuje zlecenia optyka, a "Drukuj zlecenie" drukuje jedno dla
-        // klienta ze standardowego wzorca
+        // klienta ze standardowego wzorca; lista zleceń ma miejsce na ekranie i pokazuje wiersze, też na zakładce Produkcja
         [Fact]
         public void StartNaZakladceOptykListujeZleceniaIDrukujeDlaKlienta()
         {
             string symbol = Klient();
             string zlId = Zlecenie(symbol, "Optyk", "Okulary do czytania " + symbol);
+            string produkcja = Zlecenie(symbol, "Produkcja", "Regał " + symbol);
             string plik = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Zlecenie optyk - klient.html");
             System.IO.File.Delete(plik);
             bool naLiscie = false, wydrukowane = false;
+            var wysokosci = new List<int>(); // wysokość listy, gdy pokazuje wiersze
             var komunikaty = Start("Optyk", form =>
             {
                 var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvOptyk");
                 DataGridViewRow w = ProgramFixture.Wiersz(dgv, "zl_id", zlId);
                 naLiscie = w != null;
+                wysokosci.Add(dgv.DisplayedRowCount(false) > 0 ? dgv.Height : 0);
                 dgv.CurrentCell = w.Cells["Numer"];
                 ProgramFixture.Klik(form, "ribbonButton78");
+                var ribbon = ProgramFixture.Pole<Ribbon>(form, "ribbon1");
+                ribbon.ActiveTab = ribbon.Tabs.Cast<RibbonTab>().First(t => t.Text == "Produkcja");
+                Application.DoEvents();
+                wysokosci.Add(ProgramFixture.Wiersz(dgv, "zl_id", produkcja) != null && dgv.DisplayedRowCount(false) > 0 ? dgv.Height : 0);
             }, f =>
             {
                 // okno wydruku (modalne) zamknięte, gdy jego Load zapisał dokument
@@ -106,6 +113,7 @@ namespace Enterprise.Tests
             });
             Assert.DoesNotContain(komunikaty, k => k.StartsWith("blad tabeli"));
             Assert.True(naLiscie);
+            Assert.Equal(2, wysokosci.Count(h => h > 400));
             string tekst = System.IO.File.ReadAllText(plik);
             Assert.Contains("Okulary do czytania " + symbol, tekst);
             Assert.Contains("Klient " + symbol.Substring(2) + " sp. z o.o.", tekst);
