@@ -188,6 +188,29 @@ namespace Enterprise.Tests
             return string.Join(",", ProgramFixture.Pole<Ribbon>(form, "ribbon1").Tabs.Cast<RibbonTab>().Where(t => t.Visible).Select(t => t.Text));
         }
 
+        // Sprzedaż: kolumna po lewej zakładki otwarta jej przyciskiem, wybrany w niej "Pasek modułów"; wersja Standard (demo)
+        // odmawia w dymku i opróżnia tabelę kolumny, a okno dalej się rysuje; kolumna zamknięta na końcu, by kolejne starty jej nie otwierały
+        [Fact]
+        public void PasekModulowSprzedazyOdmowionyWWersjiStandard()
+        {
+            ProgramFixture.Ustaw("programWybrany", "Sprzedaż");
+            string dymek = null;
+            bool otwarte = false;
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                var form = ProgramFixture.Pokaz(new Program.Form1());
+                ProgramFixture.Klik(form, "minLewoSprzedaz");
+                ProgramFixture.Pole<ComboBox>(form, "cbLewaSprzedaz").SelectedItem = "Pasek modułów";
+                Application.DoEvents();
+                otwarte = form.Visible;
+                dymek = ProgramFixture.Pole<Control>(ProgramFixture.Pole<ToolTip>(form, "toolTip11"), "tooltip_window").Text;
+                ProgramFixture.Klik(form, "minPrawoSprzedaz");
+                form.Close();
+            }, ProgramFixture.Obsluz<Program.logowanie>(okno => ProgramFixture.Klik(okno, "btZaloguj")));
+            Assert.True(otwarte);
+            Assert.Equal("\r\nOpcja dostępna w wersji PRO", dymek);
+        }
+
         // moduły zaznaczone jako ukryte w Ustawienia > Aktualizacja nie mają zakładki po starcie; odznaczone, przeładowanie
         // okna pokazuje je znowu
         [Fact]

@@ -465,6 +465,7 @@ order by dok_dataWystawienia, dok_typ,  dok_nr
 
                 if (Properties.Settings.Default.programStandard && cbLewaSprzedaz.Text != "Strona główna")
                 {
+                    panelLewaSprzedaz2.Visible = false;
                     dgvSprzedazLewa2.DataSource = null;
 
                     toolTip11.ToolTipTitle = "Program w wersji standard";
