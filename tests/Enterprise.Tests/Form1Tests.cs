@@ -203,7 +203,7 @@ namespace Enterprise.Tests
                 ProgramFixture.Pole<ComboBox>(form, "cbLewaSprzedaz").SelectedItem = "Pasek modułów";
                 Application.DoEvents();
                 otwarte = form.Visible;
-                dymek = ProgramFixture.Pole<Control>(ProgramFixture.Pole<ToolTip>(form, "toolTip11"), "tooltip_window").Text;
+                dymek = WwwTests.Dymek(form);
                 ProgramFixture.Klik(form, "minPrawoSprzedaz");
                 form.Close();
             }, ProgramFixture.Obsluz<Program.logowanie>(okno => ProgramFixture.Klik(okno, "btZaloguj")));

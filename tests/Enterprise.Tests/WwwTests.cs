@@ -102,7 +102,7 @@ namespace Enterprise.Tests
         }
 
         // tekst dymka, który pokazuje toolTip11 okna
-        static string Dymek(Program.Form1 form)
+        internal static string Dymek(Program.Form1 form)
         {
             return ProgramFixture.Pole<Control>(ProgramFixture.Pole<ToolTip>(form, "toolTip11"), "tooltip_window").Text;
         }
