@@ -4,7 +4,9 @@
 CREATE DATABASE IF NOT EXISTS serwis_zlecenia CHARACTER SET utf8mb4;
 USE serwis_zlecenia;
 -- web visits and messenger: the one web service's tables, made in baza1072_serwis_zlecenia (its script loads first), seen here too
-CREATE VIEW IF NOT EXISTS zl_wizyty AS SELECT * FROM baza1072_serwis_zlecenia.zl_wizyty;
+-- the id under the name 002's queries give it (a view names its columns itself)
+CREATE OR REPLACE VIEW zl_wizyty AS SELECT wi_wId AS wi_wid, wi_wSymbol, wi_wStatus, wi_wData, wi_wGodzina, wi_wNrrej, wi_wMarka,
+  wi_wModel, wi_wUsterka, wi_kNazwa, wi_kNip, wi_kKodpocztowy, wi_kMiasto, wi_kUlica, wi_kTelefon, wi_kEmail FROM baza1072_serwis_zlecenia.zl_wizyty;
 CREATE VIEW IF NOT EXISTS zl_komunikator AS SELECT * FROM baza1072_serwis_zlecenia.zl_komunikator;
 CREATE TABLE IF NOT EXISTS zl_pojazdyRezerwacja (rez_id int, rez_idOjca int, rez_nipId varchar(60), rez_oddzial varchar(60),
   rez_przeznaczenie varchar(60), rez_pojid int, rez_start bigint, rez_stop bigint);

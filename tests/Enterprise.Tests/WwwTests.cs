@@ -116,7 +116,7 @@ namespace Enterprise.Tests
         // SerwisGT, "Lewo serwis": kolumna po lewej zakładki, u góry lista wyborów, pod nią tabela wybranego; wybrane w niej
         // "Komunikator - nowe wiadomości": wiadomość producenta do wszystkich; dymek startu liczy ją tam, skąd czyta panel,
         // a zegar komunikatora liczy znów wiadomość, która przyszła po starcie; ta sama wiadomość w kolumnie Optyka, która czyta
-        // komunikator pod drugą nazwą bazy (serwis_zlecenia)
+        // komunikator pod drugą nazwą bazy (serwis_zlecenia); jej "Wizyty z www - NOWE" to opcja wersji PRO
         [Fact]
         public void KomunikatorPokazujeWiadomoscProducenta()
         {
@@ -126,7 +126,8 @@ namespace Enterprise.Tests
             Ustaw("programWybrany", "SerwisGT");
             var panel = new List<string>();
             var panelOptyk = new List<string>();
-            string dymek = null, dymekZegara = null;
+            string dymek = null, dymekZegara = null, dymekWizyt = null;
+            object wizyty = "";
             bool wKolumnie = false;
             try
             {
@@ -152,6 +153,10 @@ namespace Enterprise.Tests
                     ProgramFixture.Pole<ComboBox>(form, "cbLewaOptyk").SelectedItem = "Komunikator - nowe wiadomości";
                     foreach (DataGridViewRow w in ProgramFixture.Pole<DataGridView>(form, "dgvOptykLewa2").Rows)
                         panelOptyk.Add(w.Cells["wia_temat"].Value.ToString());
+                    Www(Baza1072, "insert into zl_wizyty (wi_wSymbol, wi_wStatus, wi_kNazwa) values ('" + SymbolWww() + "', 0, '" + temat + "')");
+                    ProgramFixture.Pole<ComboBox>(form, "cbLewaOptyk").SelectedItem = "Wizyty z www - NOWE";
+                    wizyty = ProgramFixture.Pole<DataGridView>(form, "dgvOptykLewa2").DataSource;
+                    dymekWizyt = Dymek(form);
                     ProgramFixture.Klik(form, "minPrawoOptyk");
                     form.Dispose();
                 });
@@ -159,12 +164,15 @@ namespace Enterprise.Tests
             finally
             {
                 Www(Baza1072, "delete from zl_komunikator where wia_temat like '" + temat + "%'");
+                Www(Baza1072, "delete from zl_wizyty where wi_kNazwa='" + temat + "'");
             }
             Assert.True(wKolumnie);
             Assert.Contains(temat, panel);
             Assert.Contains(temat, panelOptyk);
             Assert.Equal("\r\nNowe wiadomości: 1", dymek);
             Assert.Equal("\r\nNowe wiadomości: 2", dymekZegara);
+            Assert.Null(wizyty);
+            Assert.Equal("\r\nOpcja dostępna w wersji PRO", dymekWizyt);
         }
 
         // powiadomienie producenta ważne od dziś dla każdego programu: przy starcie staje się systemowym powiadomieniem programu
