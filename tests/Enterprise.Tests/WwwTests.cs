@@ -150,12 +150,14 @@ namespace Enterprise.Tests
                     ProgramFixture.Klik(form, "minPrawoSerwis");
                     Ustaw("programWybrany", "Optyk");
                     ProgramFixture.Klik(form, "minLewoOptyk");
-                    ProgramFixture.Pole<ComboBox>(form, "cbLewaOptyk").SelectedItem = "Komunikator - nowe wiadomości";
-                    foreach (DataGridViewRow w in ProgramFixture.Pole<DataGridView>(form, "dgvOptykLewa2").Rows)
+                    var listaOptyk = ProgramFixture.Pole<ComboBox>(form, "cbLewaOptyk");
+                    var dgvOptyk = ProgramFixture.Pole<DataGridView>(form, "dgvOptykLewa2");
+                    listaOptyk.SelectedItem = "Komunikator - nowe wiadomości";
+                    foreach (DataGridViewRow w in dgvOptyk.Rows)
                         panelOptyk.Add(w.Cells["wia_temat"].Value.ToString());
                     Www(Baza1072, "insert into zl_wizyty (wi_wSymbol, wi_wStatus, wi_kNazwa) values ('" + SymbolWww() + "', 0, '" + temat + "')");
-                    ProgramFixture.Pole<ComboBox>(form, "cbLewaOptyk").SelectedItem = "Wizyty z www - NOWE";
-                    wizyty = ProgramFixture.Pole<DataGridView>(form, "dgvOptykLewa2").DataSource;
+                    listaOptyk.SelectedItem = "Wizyty z www - NOWE";
+                    wizyty = dgvOptyk.DataSource;
                     dymekWizyt = Dymek(form);
                     ProgramFixture.Klik(form, "minPrawoOptyk");
                     form.Dispose();
