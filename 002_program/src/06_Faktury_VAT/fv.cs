@@ -341,7 +341,14 @@ namespace Program
 			SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("select * from [zenvodor_wyp_pojazdy] where poj_id=@poj_id", sqlConnection);
 			sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@poj_id", textPojId.Text);
 			DataTable dataTable = new DataTable();
-			sqlDataAdapter.Fill(dataTable);
+			try
+			{
+				sqlDataAdapter.Fill(dataTable);
+			}
+			finally
+			{
+				sqlConnection.Close();
+			}
 			if (dataTable.Rows.Count > 0)
 			{
 				laPojNrRej.Text = dataTable.Rows[0]["poj_nrrej"].ToString();
