@@ -227,7 +227,7 @@ namespace Program
 
             try
             {
-                SqlDataAdapter pcAdapter = new SqlDataAdapter(@"select * from zenvodor_wyp_SerZlecenia where zl_Email like '%' + @email + '%' or replace(replace(zl_telefon,'-',''),' ','') like replace(replace(@telefon,'-',''),' ','')", sqlPC);
+                SqlDataAdapter pcAdapter = new SqlDataAdapter(@"select * from zenvodor_wyp_SerZlecenia where (@email <> '' and zl_Email like '%' + @email + '%') or replace(replace(zl_telefon,'-',''),' ','') like replace(replace(@telefon,'-',''),' ','')", sqlPC);
                 pcAdapter.SelectCommand.Parameters.AddWithValue("@email", email);
                 pcAdapter.SelectCommand.Parameters.AddWithValue("@telefon", telefon);
                 DataTable pcZlecenie = new DataTable();
@@ -250,12 +250,12 @@ namespace Program
             #region kontrahent
             try
             {
-                SqlDataAdapter pcAdapter = new SqlDataAdapter(@"select kh_id from zenvodor_wyp__kontrahenci where  kh_email+kh_email2 like '%' + @email + '%' or replace(replace(kh_telefon+kh_telefon2,'-',''),' ','') like replace(replace(@telefon,'-',''),' ','')", sqlPC);
+                SqlDataAdapter pcAdapter = new SqlDataAdapter(@"select kh_id from zenvodor_wyp__kontrahenci where  (@email <> '' and kh_email+kh_email2 like '%' + @email + '%') or replace(replace(kh_telefon+kh_telefon2,'-',''),' ','') like replace(replace(@telefon,'-',''),' ','')", sqlPC);
                 pcAdapter.SelectCommand.Parameters.AddWithValue("@email", email);
                 pcAdapter.SelectCommand.Parameters.AddWithValue("@telefon", telefon);
                 if (Properties.Settings.Default.programWspolpraca == "Subiekt GT lub Rewizor GT")
                 {
-                    pcAdapter.SelectCommand.CommandText = @"select  kh_id from kh__kontrahent inner join adr__Ewid on adr_IdObiektu=kh_id  where kh_zablokowany<>1 and adr_TypAdresu=1 and kh_symbol not like '********************' and kh_email like '%' + @email + '%' or replace(replace(adr_Telefon,'-',''),' ','') like replace(replace(@telefon,'-',''),' ','')";
+                    pcAdapter.SelectCommand.CommandText = @"select  kh_id from kh__kontrahent inner join adr__Ewid on adr_IdObiektu=kh_id  where kh_zablokowany<>1 and adr_TypAdresu=1 and kh_symbol not like '********************' and @email <> '' and kh_email like '%' + @email + '%' or replace(replace(adr_Telefon,'-',''),' ','') like replace(replace(@telefon,'-',''),' ','')";
                 }
 
                 DataTable pcZlecenie = new DataTable();
