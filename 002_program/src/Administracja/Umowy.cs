@@ -20,7 +20,7 @@ namespace Program
                 d.rez_nr = dgvUmowy.CurrentRow.Cells["rez_nr"].Value.ToString();
 
 
-                if (Convert.ToInt16(dgvUmowy.CurrentRow.Cells["rez_nr"].Value.ToString()) > 0)
+                if (Convert.ToInt32(dgvUmowy.CurrentRow.Cells["rez_nr"].Value.ToString()) > 0)
                 {
                     d.ShowDialog();
                 }
@@ -75,7 +75,7 @@ namespace Program
                 f.id = dgvUmowy.CurrentRow.Cells["rez_nr"].Value.ToString();
 
 
-                if (Convert.ToInt16(dgvUmowy.CurrentRow.Cells["rez_nr"].Value.ToString()) > 0)
+                if (Convert.ToInt32(dgvUmowy.CurrentRow.Cells["rez_nr"].Value.ToString()) > 0)
                 {
                     f.ShowDialog();
                 }
