@@ -156,7 +156,7 @@ namespace Program
 
                     if (dgvSlownik.CurrentRow.Cells["Symbol"].Value.ToString() == "B" && dgvSlownik.CurrentRow.Cells["Nazwa"].Value.ToString() == "Brak")
                     {
-                        btZlecTypPod.Enabled = false;
+                        btZlecTypPodUsun.Enabled = false;
                         textZlecTypPodSymbol.Enabled = false;
                         textZlecTypPodNazwa.Enabled = false;
                     }
