@@ -418,7 +418,7 @@ namespace Program
                 #region wfmag
                 if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
                 {
-                    polecenie = "SELECT [NIP]  FROM FIRMA where [ID_FIRMY]=@firma";
+                    polecenie = "select *, rez_platnikid kh_id, '' kh_symbol, '' adr_nazwa, '' adr_nip, '' Miasto, '' Ulica from zenvodor_wyp__rezerwacje left join zenvodor_wyp_umowy on rez_id=umo_idRez left join zenvodor_wyp_pojazdy on rez_pojazd=poj_id where rez_nr=@rezNr";
                 }
                 #endregion
 
