@@ -6,6 +6,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using MySqlConnector;
 
 namespace SqlServerStandIn
@@ -308,8 +309,8 @@ namespace SqlServerStandIn
                         }
                     case "try":
                         try { if (!RunList(s.Body, tw)) return false; }
-                        catch (MySqlException) { if (!RunList(s.Else, tw)) return false; }
-                        catch (BatchError) { if (!RunList(s.Else, tw)) return false; }
+                        catch (MySqlException e) { tr.ErrorMessage = e.Message; if (!RunList(s.Else, tw)) return false; }
+                        catch (BatchError e) { tr.ErrorMessage = e.Message; if (!RunList(s.Else, tw)) return false; }
                         break;
                 }
             }
@@ -318,6 +319,15 @@ namespace SqlServerStandIn
 
         void Simple(List<Node> tokens, TokenWriter tw)
         {
+            // RAISERROR(message, severity, state, argument ...): the message with its %s, %d filled in is error 50000
+            if (tokens[0].Is("raiserror"))
+            {
+                var v = new List<object>();
+                using (var c = new MySqlCommand("select " + tr.Expression(TSql.Group(tokens)[1].Kids), db))
+                using (var r = c.ExecuteReader()) { r.Read(); for (int i = 0; i < r.FieldCount; i++) v.Add(r.GetValue(i)); }
+                int k = 3;
+                throw new BatchError(Regex.Replace(Convert.ToString(v[0]), "%[-+ 0#]*[0-9]*(\\.[0-9]+)?[hl]?[sdiuoxX]", m => Convert.ToString(k < v.Count ? v[k++] : "(null)")), 50000);
+            }
             string sql = tr.Translate(tokens);
             if (string.IsNullOrWhiteSpace(sql)) return;
             string first = tokens[0].Low;

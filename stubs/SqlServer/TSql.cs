@@ -148,7 +148,7 @@ namespace SqlServerStandIn
         // ---------- statements ----------
         static readonly HashSet<string> StmtWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         { "select", "insert", "update", "delete", "declare", "set", "if", "begin", "end", "while", "return", "print",
-          "create", "drop", "alter", "truncate", "exec", "execute", "commit", "rollback", "else", "use" };
+          "create", "drop", "alter", "truncate", "exec", "execute", "commit", "rollback", "else", "use", "raiserror" };
 
         public static List<Stmt> Statements(string batch)
         {
@@ -275,6 +275,7 @@ namespace SqlServerStandIn
         public Func<string> Database = () => "";
         public Dictionary<string, Kind> Vars = new Dictionary<string, Kind>(StringComparer.OrdinalIgnoreCase);
         public Dictionary<string, string> Params = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase); // name -> literal
+        public string ErrorMessage; // of the error the last CATCH took
 
         static readonly Dictionary<string, string> DateStyles = new Dictionary<string, string>
         {
@@ -517,6 +518,7 @@ namespace SqlServerStandIn
                 case "datename": return P((a[0].Count > 0 && a[0][0].Low.StartsWith("m") ? "monthname(" : "dayname(") + A(1) + ")");
                 case "datepart": return P("extract(" + Unit(A(0)) + " from " + A(1) + ")");
                 case "scope_identity": return P("last_insert_id()");
+                case "error_message": return P(ErrorMessage == null ? "null" : "'" + ErrorMessage.Replace("'", "''") + "'");
                 case "datediff":
                     {
                         string u = Unit(A(0)), d1 = DateArg(a[1]), d2 = DateArg(a[2]);

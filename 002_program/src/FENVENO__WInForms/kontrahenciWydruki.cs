@@ -258,6 +258,9 @@ order by rezw_rodzaj,rezw_nazwa";
                 SQL += @" end try 
     begin catch 
     rollback transaction
+    declare @blad nvarchar(4000)
+    set @blad = ERROR_MESSAGE()
+    raiserror('%s', 16, 1, @blad)
     return 
     end catch
   commit transaction ";
@@ -268,6 +271,7 @@ order by rezw_rodzaj,rezw_nazwa";
             {
                 MessageBox.Show("Błąd zapisu: " + ex.Message);
                 cnn.Close();
+                return;
             }
             cnn.Close();
             if (zamknij)
