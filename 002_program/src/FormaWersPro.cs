@@ -187,7 +187,7 @@ namespace Program
                     nrWiersza++;
                     zapytanie += "\r\n";
                 }
-                zapytanie += " end try     begin catch     rollback transaction    return     end catch  commit transaction ";
+                zapytanie += " end try     begin catch  declare @blad nvarchar(4000)  set @blad = ERROR_MESSAGE()   rollback transaction  raiserror('%s', 16, 1, @blad)  return     end catch  commit transaction ";
 
                 polecenie.CommandText = zapytanie;
                 polecenie.Parameters.AddWithValue("@khid", khid);
@@ -197,6 +197,7 @@ namespace Program
             {
                 MessageBox.Show("Błąd zapisu: " + ex.Message);
                 nexpro.Close();
+                return;
             }
 
             nexpro.Close();
