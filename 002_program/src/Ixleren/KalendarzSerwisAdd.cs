@@ -110,6 +110,7 @@ namespace Program
                 daNaglowek.SelectCommand.Parameters.AddWithValue("@firma", AppSettingManager.GetApplicationSettingActual("WfMagFirma") ?? "");
                 DataTable dtNaglowek = new DataTable();
                 daNaglowek.Fill(dtNaglowek);
+                polaczenie.Close();
                 dgvNaglowek.DataSource = dtNaglowek;
                 dgvNaglowek.Refresh();
 
@@ -205,6 +206,7 @@ namespace Program
             }
             else //TRYB DODAWANIA REZERWACJI
             {
+                polaczenie.Close();
                 cbUzytkownik.Text = Properties.Settings.Default.programUzytkownikNazwiskoImie;
 
                 if (chAutomatOdbiorca.Checked && textKhId.Text == "")
@@ -326,9 +328,9 @@ namespace Program
         }
         private void podlaczZlecenie()
         {
+            SqlConnection cnn = new SqlConnection(polacz);
             try
             {
-                SqlConnection cnn = new SqlConnection(polacz);
                 cnn.Open();
 
                 string cbzgl = "select -1 id, ' Podłącz zlecenie' nazwa union " +
@@ -353,7 +355,7 @@ namespace Program
                     cbZlecenieWybierz.Enabled = true;
                 }
             }
-            catch { cbZlecenieWybierz.Enabled = false; }
+            catch { cnn.Close(); cbZlecenieWybierz.Enabled = false; }
 
         }
 
