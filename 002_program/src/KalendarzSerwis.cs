@@ -58,7 +58,7 @@ namespace Program
           foreach (string czesc in this.dgvKalenSerwis.CurrentCell.Value.ToString().Split(' '))
           {
             id = czesc.Replace("(", "").Replace(")", "");
-            if (Convert.ToInt16(id) < 1)
+            if (Convert.ToInt32(id) < 1)
               id = "0";
             break;
           }
@@ -144,11 +144,21 @@ namespace Program
       {
         this.buWizytaDodaj.Enabled = false;
         MySqlConnection mySqlConnection = new MySqlConnection("server=db.example;database=serwis_zlecenia;uid=<db-user>;password=<db-password>; connectiontimeout = 5");
-        mySqlConnection.Open();
-        MySqlCommand mySqlCommand = new MySqlCommand("update zl_wizyty set wi_wstatus=1 where wi_wId=@wId", mySqlConnection);
-        mySqlCommand.Parameters.AddWithValue("@wId", this.textWizytaId.Text);
-        mySqlCommand.ExecuteNonQuery();
-        mySqlConnection.Close();
+        try
+        {
+          mySqlConnection.Open();
+          MySqlCommand mySqlCommand = new MySqlCommand("update zl_wizyty set wi_wstatus=1 where wi_wId=@wId", mySqlConnection);
+          mySqlCommand.Parameters.AddWithValue("@wId", this.textWizytaId.Text);
+          mySqlCommand.ExecuteNonQuery();
+        }
+        catch (Exception ex)
+        {
+          MessageBox.Show("Błąd zmiany statusu wizyty www:\r\n" + ex.Message);
+        }
+        finally
+        {
+          mySqlConnection.Close();
+        }
       }
     }
 
@@ -551,11 +561,22 @@ INSERT INTO [zenvodor_wyp_nexoZdarzenia]
       {
         this.buWizytaDodaj.Enabled = false;
         MySqlConnection mySqlConnection = new MySqlConnection("server=db.example;database=serwis_zlecenia;uid=<db-user>;password=<db-password>; connectiontimeout = 5");
-        mySqlConnection.Open();
-        MySqlCommand mySqlCommand = new MySqlCommand("update zl_wizyty set wi_wstatus=1 where wi_wId=@wId", mySqlConnection);
-        mySqlCommand.Parameters.AddWithValue("@wId", this.textWizytaId.Text);
-        mySqlCommand.ExecuteNonQuery();
-        mySqlConnection.Close();
+        try
+        {
+          mySqlConnection.Open();
+          MySqlCommand mySqlCommand = new MySqlCommand("update zl_wizyty set wi_wstatus=1 where wi_wId=@wId", mySqlConnection);
+          mySqlCommand.Parameters.AddWithValue("@wId", this.textWizytaId.Text);
+          mySqlCommand.ExecuteNonQuery();
+        }
+        catch (Exception ex)
+        {
+          MessageBox.Show("Błąd zmiany statusu wizyty www:\r\n" + ex.Message);
+          return;
+        }
+        finally
+        {
+          mySqlConnection.Close();
+        }
         this.Close();
       }
     }
@@ -575,7 +596,7 @@ INSERT INTO [zenvodor_wyp_nexoZdarzenia]
       if (this.dgvKalenSerwis.Visible)
       {
         kalendarzSerwisAdd.rez_nr = this.wybraneID("0");
-        if (Convert.ToInt16(this.wybraneID("0")) > 0)
+        if (Convert.ToInt32(this.wybraneID("0")) > 0)
         {
           kalendarzSerwisAdd.kolozWizyt = this.kolozWizyt;
           kalendarzSerwisAdd.ShowDialog();
@@ -595,7 +616,7 @@ INSERT INTO [zenvodor_wyp_nexoZdarzenia]
             return;
           DevComponents.Schedule.Model.Appointment appointment = appointmentView.Appointment;
           kalendarzSerwisAdd.rez_nr = appointment.Id.ToString();
-          if (Convert.ToInt16(kalendarzSerwisAdd.rez_nr) <= 0)
+          if (Convert.ToInt32(kalendarzSerwisAdd.rez_nr) <= 0)
             return;
           kalendarzSerwisAdd.kolozWizyt = this.kolozWizyt;
           kalendarzSerwisAdd.ShowDialog();
