@@ -356,7 +356,7 @@ namespace Program
                                             .Replace("{lp}", r.Cells["Lp"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", ""))
                                             .Replace("{pojid}", id_pojazdu)
                                             .Replace("{ilosc}", r.Cells["Ilość"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", ""))
-                                            .Replace("{typ}", r.Cells["Typ"].FormattedValue.ToString())
+                                            .Replace("{typ}", r.Cells["Typ"].FormattedValue.ToString().Replace("'", "''"))
                                             .Replace("{cenaBrutto}", r.Cells["Cena brutto"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", ""));
                                         updt3 = updt3 + "\r\n";
                                     }
