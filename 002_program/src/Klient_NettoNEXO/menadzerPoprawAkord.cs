@@ -105,7 +105,8 @@ namespace Program
         private void btZapisz_Click(object sender, EventArgs e)
         {
             menadzerDodajAkord mda = new menadzerDodajAkord();
-            if (mda.dodajAkord("", cbMechanik.SelectedValue.ToString(), dtZlecOtwarcie.Text.Replace("-", ""), textNazwa.Text.Trim(), textOpis.Text.Trim(), nrStawka.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""), nrIlosc.Value.ToString("n3").Replace(",", ".").Replace("\u00A0", ""), dokId, dokTyp, dokPozId, dokPozTyp ))
+            if (cbMechanik.SelectedValue == null) { Close(); return; }
+            if (mda.dodajAkord("", cbMechanik.SelectedValue.ToString(), dtZlecOtwarcie.Value.ToString("yyyyMMdd"), textNazwa.Text.Trim(), textOpis.Text.Trim(), nrStawka.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""), nrIlosc.Value.ToString("n3").Replace(",", ".").Replace("\u00A0", ""), dokId, dokTyp, dokPozId, dokPozTyp ))
             { DialogResult = DialogResult.OK; Close(); }
             else Close();
         }
