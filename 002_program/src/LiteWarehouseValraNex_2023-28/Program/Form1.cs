@@ -229,7 +229,7 @@ namespace Program
             {
                 if (textSerwisFiltrTowar.Text.Trim().StartsWith("S#: "))
                 {
-                    textPolaczenie = textPolaczenie + " and zl_id in (select distinct * from (\r\nselect distinct zlp_zlid from zenvodor_wyp_SerZleceniaPozycje  where isnull(zlp_Symbol,'')=@fTowar\r\nunion all\r\nselect distinct zlp_zlid from zenvodor_wyp_SerZleceniaPozycje  where isnull(zlp_Symbol,'')=@fTowar\r\n)aa) ";
+                    textPolaczenie = textPolaczenie + " and zl_id in (select distinct * from (\r\nselect distinct zlp_zlid from zenvodor_wyp_SerZleceniaPozycje  where isnull(zlp_Symbol,'')=@fTowar\r\nunion all\r\nselect distinct zlp_zlid from zenvodor_wyp_SerZleceniaPozycjeMaterial  where isnull(zlp_Symbol,'')=@fTowar\r\n)aa) ";
                     parametry.Add(new SqlParameter("@fTowar", textSerwisFiltrTowar.Text.Trim().Replace("S#: ", "")));
                 }
                 else
