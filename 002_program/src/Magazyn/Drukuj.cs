@@ -1088,26 +1088,34 @@ namespace Program
                 {
                     this.chFiskalizuj.Enabled = true;
 
-                    if (dgvNaglowek.Rows[0].Cells["dok_DF"].Value.ToString() == "False" || dgvNaglowek.Rows[0].Cells["dok_DF"].Value.ToString() == "false")
+                    try
                     {
-                        if (Properties.Settings.Default.DfFiskalizujPAAutomat == true)
+                        if (dgvNaglowek.Rows[0].Cells["dok_DF"].Value.ToString() == "False" || dgvNaglowek.Rows[0].Cells["dok_DF"].Value.ToString() == "false")
                         {
-                            this.chFiskalizuj.Checked = true;
+                            if (Properties.Settings.Default.DfFiskalizujPAAutomat == true)
+                            {
+                                this.chFiskalizuj.Checked = true;
+                            }
                         }
                     }
+                    catch { ; }
                 }
 
                 else if (this.rodzajWydruku == "Sprzedaż - Faktura VAT" && Properties.Settings.Default.DfFiskalizujFV == true)
                 {
                     this.chFiskalizuj.Enabled = true;
 
-                    if (dgvNaglowek.Rows[0].Cells["dok_DF"].Value.ToString() == "False" || dgvNaglowek.Rows[0].Cells["dok_DF"].Value.ToString() == "false")
+                    try
                     {
-                        if (Properties.Settings.Default.DfFiskalizujFVAutomat == true)
+                        if (dgvNaglowek.Rows[0].Cells["dok_DF"].Value.ToString() == "False" || dgvNaglowek.Rows[0].Cells["dok_DF"].Value.ToString() == "false")
                         {
-                            this.chFiskalizuj.Checked = true;
+                            if (Properties.Settings.Default.DfFiskalizujFVAutomat == true)
+                            {
+                                this.chFiskalizuj.Checked = true;
+                            }
                         }
                     }
+                    catch { ; }
                 }
             }
             if(this.typKartoteki == "")
