@@ -148,6 +148,10 @@ VALUES
             {
                 MessageBox.Show("Błąd 02 wysyłania na www: " + x.Message); return (false);
             }
+            finally
+            {
+                polaczenie.Close();
+            }
 
 
         }//rezerwacje
@@ -200,6 +204,8 @@ poj_id,poj_symbol, @nip poj_nipId, @oddzial poj_oddzial, replace(poj_przeznaczen
                 SqlDataAdapter zapytanie = new SqlDataAdapter(mysql, polaczenie);
                 zapytanie.SelectCommand.Parameters.AddWithValue("@nip", nipId ?? "");
                 zapytanie.SelectCommand.Parameters.AddWithValue("@oddzial", Properties.Settings.Default.ProgramSymbolZlec ?? "");
+                DateTime czasStartu = (DateTime)new SqlCommand("select GETDATE()", polaczenie).ExecuteScalar();
+                bool bladZdjec = false;
                 DataTable wynik = new DataTable();
                 zapytanie.Fill(wynik);
 
@@ -311,7 +317,7 @@ VALUES
                                         nr += 1;
                                     }
                                     catch (Exception x)
-                                    { MessageBox.Show("Błąd 02 wysyłania na www: " + x.Message + "\r\nSymbol pozycji: " + wiersz["poj_symbol"].ToString()); }
+                                    { bladZdjec = true; MessageBox.Show("Błąd 02 wysyłania na www: " + x.Message + "\r\nSymbol pozycji: " + wiersz["poj_symbol"].ToString()); }
 
 
                                 }
@@ -342,9 +348,10 @@ VALUES
 
 
                     //ustaw czas aktualizacji
-                    string mysqlPozDok = @"  update zenvodor_wyp__Synchronizacja set syn_pojazdy =GETDATE() where syn_id=1 ";
+                    string mysqlPozDok = @"  update zenvodor_wyp__Synchronizacja set syn_pojazdy =@czasStartu where syn_id=1 ";
                     SqlCommand polecenie1 = new SqlCommand(mysqlPozDok, polaczenie);
-                    polecenie1.ExecuteNonQuery();
+                    polecenie1.Parameters.AddWithValue("@czasStartu", czasStartu);
+                    if (!bladZdjec) { polecenie1.ExecuteNonQuery(); }
 
 
 
