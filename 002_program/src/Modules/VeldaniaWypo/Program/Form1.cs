@@ -327,7 +327,7 @@ namespace Program
             Rezerwacja rezerwacja = new Rezerwacja();
             rezerwacja.Size = Program.Properties.Settings.Default.OknoRezerwacje;
             rezerwacja.dodawanie = false; rezerwacja.rez_nr = wybraneID("0");
-            if (Convert.ToInt16(wybraneID("0")) > 0)
+            if (Convert.ToInt32(wybraneID("0")) > 0)
             {
                 rezerwacja.ShowDialog(); szczegolyRezerwacja();
             }
@@ -417,7 +417,7 @@ namespace Program
         {
             Drukuj wydruk = new Drukuj();
             wydruk.rodzajWydruku = "Rezerwacja"; wydruk.id = wybraneID("0");
-            if (Convert.ToInt16(wybraneID("0")) > 0)
+            if (Convert.ToInt32(wybraneID("0")) > 0)
             {
                 wydruk.ShowDialog();
             }
@@ -456,7 +456,7 @@ namespace Program
 
             Drukuj wydruk = new Drukuj();
             wydruk.rodzajWydruku = "Umowa najmu"; wydruk.id = idRezerwacji;
-            if (Convert.ToInt16(idRezerwacji) > 0)
+            if (Convert.ToInt32(idRezerwacji) > 0)
             {
                 wydruk.ShowDialog();
             }
