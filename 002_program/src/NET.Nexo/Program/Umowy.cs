@@ -137,11 +137,17 @@ namespace Program
                                             zapWpisz.Parameters.AddWithValue("@rez_id", faktura.zl_id);
                                             zapWpisz.ExecuteNonQuery();
                                         }
-                                        catch { }
+                                        catch (Exception ex)
+                                        {
+                                            MessageBox.Show("Błąd zapisu powiązania dokumentu z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                        }
                                         polWpisz.Close();
                                     }
                                 }
-                                catch { }
+                                catch (Exception ex)
+                                {
+                                    MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                }
                                 if (Properties.Settings.Default.OknoSprzedazFVDrukujPoZapisie)
                                 {
                                     Drukuj druk = new Drukuj();
@@ -247,7 +253,7 @@ namespace Program
                             if (Properties.Settings.Default.SubiektParagony == "PAi")
                             {
                                 dokument = subiekt.SuDokumentyManager.DodajPAi();
-                                dokument.KontrahentId = Convert.ToInt16(dgvUmowy.CurrentRow.Cells["umo_idkh"].Value.ToString());
+                                dokument.KontrahentId = Convert.ToInt32(dgvUmowy.CurrentRow.Cells["umo_idkh"].Value.ToString());
                             }
                             else
                                 dokument = subiekt.SuDokumentyManager.DodajPA();
@@ -438,11 +444,17 @@ inner join zenvodor_wyp__rezerwacje on rez_id = rezp_rezid
                                         zapWpisz.Parameters.AddWithValue("@rez_id", dgvUmowy.CurrentRow.Cells["rez_id"].FormattedValue.ToString());
                                         zapWpisz.ExecuteNonQuery();
                                     }
-                                    catch { }
+                                    catch (Exception ex)
+                                    {
+                                        MessageBox.Show("Błąd zapisu powiązania dokumentu z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    }
                                     polWpisz.Close();
                                 }
                             }
-                            catch { }
+                            catch (Exception ex)
+                            {
+                                MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
                             dokument.Zamknij();
                         }
                         catch (Exception e2)
