@@ -50,6 +50,7 @@ namespace Program
             SqlConnection conn = new SqlConnection(polacz);
             conn.Open();
             filtry();
+            conn.Close();
 
 
             if (dodawanie == false)
