@@ -152,13 +152,17 @@ namespace Program
                                           komenda.ExecuteNonQuery();
 
                                       }
-                                      catch
+                                      catch (Exception ex)
                                       {
+                                          MessageBox.Show("Błąd zapisu powiązania dokumentu z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                       }
                                       polaczenie.Close();
                                   }
                               }
-                              catch { }
+                              catch (Exception ex)
+                              {
+                                  MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                              }
 
                               if (Properties.Settings.Default.OknoSprzedazFVDrukujPoZapisie)
                               {
@@ -303,7 +307,7 @@ namespace Program
 
 
                             fs = subiekt.SuDokumentyManager.DodajFS();
-                            fs.KontrahentId = Convert.ToInt16(dgvUmowy.CurrentRow.Cells["umo_idkh"].Value.ToString());
+                            fs.KontrahentId = Convert.ToInt32(dgvUmowy.CurrentRow.Cells["umo_idkh"].Value.ToString());
 
                             fs.LiczonyOdCenNetto = false;
                             fs.Uwagi = "do umowy nr: " + dgvUmowy.CurrentRow.Cells["umo_nrpelny"].Value.ToString();
@@ -549,13 +553,17 @@ namespace Program
                                         komenda2.ExecuteNonQuery();
 
                                     }
-                                    catch
+                                    catch (Exception ex)
                                     {
+                                        MessageBox.Show("Błąd zapisu powiązania dokumentu z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     }
                                     polaczenie2.Close();
                                 }
                             }
-                            catch { }
+                            catch (Exception ex)
+                            {
+                                MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
 
                             fs.Zamknij();
                         }
