@@ -8,6 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Net.Mail;
+using System.Globalization;
 
 
 namespace Program
@@ -108,15 +109,15 @@ namespace Program
                 SqlConnection cnn = new SqlConnection(polacz);
                 cnn.Open();
 
-                string sql = rOpony.Text.ToString().Replace("@mag", tOddzial.Text.Trim().Replace("'", "''")).Replace("19900101", dtDataOd.Text.ToString().Replace("-", "").Replace("/", "")).Replace("21990101", dtDataDo.Text.ToString().Replace("-", "").Replace("/", "")).Replace("--{where}", where);
+                string sql = rOpony.Text.ToString().Replace("@mag", tOddzial.Text.Trim().Replace("'", "''")).Replace("19900101", dtDataOd.Value.ToString("yyyyMMdd", CultureInfo.InvariantCulture)).Replace("21990101", dtDataDo.Value.ToString("yyyyMMdd", CultureInfo.InvariantCulture)).Replace("--{where}", where);
                 SqlDataAdapter da = new SqlDataAdapter(sql, cnn);
                 da.SelectCommand.Parameters.AddWithValue("@pOddzial", tOddzial.Text.Trim());
-                da.SelectCommand.Parameters.AddWithValue("@pDataOd", dtDataOd.Text.ToString().Replace("-", "").Replace("/", ""));
-                da.SelectCommand.Parameters.AddWithValue("@pDataDo", dtDataDo.Text.ToString().Replace("-", "").Replace("/", ""));
+                da.SelectCommand.Parameters.AddWithValue("@pDataOd", dtDataOd.Value.ToString("yyyyMMdd", CultureInfo.InvariantCulture));
+                da.SelectCommand.Parameters.AddWithValue("@pDataDo", dtDataDo.Value.ToString("yyyyMMdd", CultureInfo.InvariantCulture));
                 da.SelectCommand.Parameters.AddWithValue("@pSzukaj", "%" + textSzukaj.Text.Trim().Replace(" ", "%") + "%");
                 if (cbOpoStatus.Text != " Wszystkie") { da.SelectCommand.Parameters.AddWithValue("@pStatus", cbOpoStatus.SelectedValue.ToString()); }
                 DataTable dt = new DataTable();
-                da.Fill(dt);
+                try { da.Fill(dt); } finally { cnn.Close(); }
                 dgvOpony.DataSource = dt;
 
                 string[] rozmiar = global::Program.Properties.Settings.Default.OknoOponyTabela.Split(';');
