@@ -398,6 +398,7 @@ namespace Program
                                 }
                                 catch
                                 {
+                                    wczytuje = false;
                                 }
                                 if (Properties.Settings.Default.tabelaSprzedazDokumentyLewa1 == true)
                                 {
