@@ -267,6 +267,7 @@ namespace Program
                         else if (DR.Cells["VAT "].Value.ToString() == "ue")
                         {
                             wartosc[10] += Convert.ToDecimal(DR.Cells["Wartość Netto"].FormattedValue.ToString());
+                            vatNetto[10] += Convert.ToDecimal(DR.Cells["Wartość Brutto"].FormattedValue.ToString());
                         }
                         else if (DR.Cells["VAT "].Value.ToString() == "npo")
                         {
