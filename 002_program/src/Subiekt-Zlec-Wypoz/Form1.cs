@@ -360,7 +360,7 @@ namespace Program
                 umowaOkno1.Height = 340;
                 umowaOkno1.tryb = "umowy";
                 umowaOkno1.rezerwacjaId = wybraneID("0");
-                if (Convert.ToInt16(wybraneID("0")) > 0)
+                if (Convert.ToInt32(wybraneID("0")) > 0)
                 {
                     umowaOkno1.Text = umowaOkno1.Text + " do rezerwacji: " + umowaOkno1.rezerwacjaId;
                     umowaOkno1.ShowDialog();
@@ -546,7 +546,7 @@ namespace Program
                 rezerwacjaOkno.Size = Properties.Settings.Default.OknoRezerwacje;
                 rezerwacjaOkno.dodawanie = false;
                 rezerwacjaOkno.rez_nr = dgvZleceniaPrzyszle.CurrentRow.Cells["rez_id"].Value.ToString();
-                if (Convert.ToInt16(rezerwacjaOkno.rez_nr) > 0)
+                if (Convert.ToInt32(rezerwacjaOkno.rez_nr) > 0)
                 {
                     rezerwacjaOkno.ShowDialog();
                 }
@@ -566,7 +566,7 @@ namespace Program
                 rezerwacjaOkno.Size = Properties.Settings.Default.OknoRezerwacje;
                 rezerwacjaOkno.dodawanie = false;
                 rezerwacjaOkno.rez_nr = dgvZleceniaZakonczone.CurrentRow.Cells["rez_id"].Value.ToString();
-                if (Convert.ToInt16(rezerwacjaOkno.rez_nr) > 0)
+                if (Convert.ToInt32(rezerwacjaOkno.rez_nr) > 0)
                 {
                     rezerwacjaOkno.ShowDialog();
                 }
@@ -590,7 +590,7 @@ namespace Program
                 rezerwacjaOkno.Size = Properties.Settings.Default.OknoRezerwacje;
                 rezerwacjaOkno.dodawanie = false;
                 rezerwacjaOkno.rez_nr = wybraneID("0");
-                if (Convert.ToInt16(wybraneID("0")) > 0)
+                if (Convert.ToInt32(wybraneID("0")) > 0)
                 {
                     rezerwacjaOkno.zapiszAutomatycznie = rezerwacjaPowiel1.chAutomat.Checked; 
                     rezerwacjaOkno.powiel = true;
@@ -600,7 +600,7 @@ namespace Program
 
                 if (iloscPowielan>1)
                 { 
-                    if(Convert.ToInt16(rezerwacjaOkno.maxIdRezerwacji) > 0)
+                    if(Convert.ToInt32(rezerwacjaOkno.maxIdRezerwacji) > 0)
                     {
                         int idRezOstatni = rezerwacjaOkno.maxIdRezerwacji; 
 
