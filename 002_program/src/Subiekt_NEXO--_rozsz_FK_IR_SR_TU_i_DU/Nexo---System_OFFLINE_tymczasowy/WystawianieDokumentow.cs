@@ -130,7 +130,7 @@ namespace Program
                     ",*from zenvodor_wyp_SerZlecenia " +
                     "inner join  kh__kontrahent on kh_Id=zl_khid inner join adr__Ewid on adr_IdObiektu=kh_id " +
                     " left join zenvodor_wyp_pojazdy on zl_pojid = poj_id inner join zenvodor_wyp__sl_zlecStatus s on zl_status=s.zlecs_id inner join zenvodor_wyp__sl_zlecRodzaj r on zl_rodzaj=r.zlecr_id where adr_TypAdresu=1) as zlecenia " +
-                    " where zl_id=@id";
+                    " where zl_id=(select zlp_zlid from zenvodor_wyp_SerZleceniaPozycje where zlp_id=@id)";
 
                 zapytanieStawki = " select m.zlp_twid tw_id, m.*, t.zlp_Symbol+' \\ '+ t.zlp_Nazwa+' ilość: '+ replace(str(t.zlp_ilosc,8,3),' ','')+' zlecenie: '+zl_nrpelny opis,t.zlp_materialMag mag  " +
                       "  from  zenvodor_wyp_SerZleceniaPozycjeMaterial m  inner join zenvodor_wyp_SerZleceniaPozycje t  on t.zlp_id=m.zlp_materialDlaZlpId inner join zenvodor_wyp_SerZlecenia on t.zlp_zlid=zl_id " +
@@ -146,7 +146,7 @@ namespace Program
                     ",*from zenvodor_wyp_SerZlecenia " +
                     "inner join  kh__kontrahent on kh_Id=zl_khid inner join adr__Ewid on adr_IdObiektu=kh_id " +
                     " left join zenvodor_wyp_pojazdy on zl_pojid = poj_id inner join zenvodor_wyp__sl_zlecStatus s on zl_status=s.zlecs_id inner join zenvodor_wyp__sl_zlecRodzaj r on zl_rodzaj=r.zlecr_id where adr_TypAdresu=1) as zlecenia " +
-                    " where zl_id=@id";
+                    " where zl_id=(select zlp_zlid from zenvodor_wyp_SerZleceniaPozycje where zlp_id=@id)";
 
                 zapytanieStawki = " select isnull(((select dok_WartMag from dok__Dokument where dok_Podtytul='Zlecenie RWp: '+@id )/t.zlp_ilosc )*zlp_vat,0) zlp_cenaBrutto , t.zlp_twid tw_id, t.*, t.zlp_Symbol+' \\ '+ t.zlp_Nazwa+' ilość: '+ replace(str(t.zlp_ilosc,8,3),' ','')+' zlecenie: '+zl_nrpelny opis,t.zlp_materialMag mag  " +
                       "  from zenvodor_wyp_SerZleceniaPozycje t inner join zenvodor_wyp_SerZlecenia on t.zlp_zlid=zl_id where t.zlp_id= @id  ";
