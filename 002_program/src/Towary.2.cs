@@ -41,6 +41,7 @@ namespace Program
             }
             catch (Exception ex)
             {
+                polaczenie.Close();
                 MessageBox.Show("MPP aktywacja towarów: " + ex.Message);
             }
         }
@@ -73,6 +74,7 @@ namespace Program
             }
             catch (Exception ex)
             {
+                polaczenie.Close();
                 MessageBox.Show("MPP deaktywacja towarów: " + ex.Message);
             }
         }
