@@ -68,8 +68,9 @@ namespace Program
                                         cmd.Parameters.AddWithValue("@rezId", fv1.zl_id);
                                         cmd.ExecuteNonQuery();
                                     }
-                                    catch
+                                    catch (Exception ex)
                                     {
+                                        MessageBox.Show("Błąd zapisu powiązania dokumentu z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     }
                                     con.Close();
                                     
@@ -77,8 +78,9 @@ namespace Program
                                 }
 
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
 
                             if (Properties.Settings.Default.OknoSprzedazFVDrukujPoZapisie)
@@ -148,7 +150,7 @@ namespace Program
                             {
                             }
                             dokument1 = sbAdd.SuDokumentyManager.DodajZK();
-                            dokument1.KontrahentId = Convert.ToInt16(dgvUmowy.CurrentRow.Cells["umo_idkh"].Value.ToString());
+                            dokument1.KontrahentId = Convert.ToInt32(dgvUmowy.CurrentRow.Cells["umo_idkh"].Value.ToString());
                             dokument1.LiczonyOdCenNetto = false;
 
                             dokument1.Uwagi = "do umowy nr: " + dgvUmowy.CurrentRow.Cells["umo_nrpelny"].Value.ToString();
@@ -419,8 +421,9 @@ inner join zenvodor_wyp__rezerwacje on rez_id = rezp_rezid
                                         cmd.Parameters.AddWithValue("@rezId", dgvUmowy.CurrentRow.Cells["rez_id"].FormattedValue.ToString());
                                         cmd.ExecuteNonQuery();
                                     }
-                                    catch
+                                    catch (Exception ex)
                                     {
+                                        MessageBox.Show("Błąd zapisu powiązania dokumentu z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     }
                                     con.Close();
 
@@ -428,8 +431,9 @@ inner join zenvodor_wyp__rezerwacje on rez_id = rezp_rezid
                                 }
 
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                             dokument1.Zamknij();
                         }
