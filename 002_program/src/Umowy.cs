@@ -395,7 +395,7 @@ namespace Program
 
         private void symbol_KeyPress(object sender, KeyPressEventArgs e)
         {
-            button3_Click(null, null);
+            BeginInvoke(new Action(() => button3_Click(null, null)));
         }
 
         private void symbol_TextChanged(object sender, EventArgs e)
