@@ -9,6 +9,11 @@ using DevComponents.DotNetBar;
 namespace Program {
     public partial class Drukuj : Form {
 
+        // pusta komórka liczbowa pozycji (np. brak rabatu) drukowana jako zero
+        private static decimal liczba(string wartosc) {
+            return wartosc == "" ? 0 : Convert.ToDecimal(wartosc);
+        }
+
         private void tabelaMaterialyStandardBezSymbolu(bool twPw1, bool twPw2) {
             tabelaMaterialyHTMLBezSymbolu = new StringBuilder();
 
@@ -40,30 +45,30 @@ namespace Program {
                           .Replace("{r}", row.Cells["zlp_rodzaj"].Value.ToString())
                           .Replace("{nazwa}", nazwa)
                           .Replace("{opisnasz}", row.Cells["zlp_opisnasz"].Value.ToString().Replace("\r\n", "<br>").Replace("\n", "<br>"))
-                          .Replace("{ilosc}", Convert.ToDecimal(row.Cells["zlp_ilosc"].Value.ToString()).ToString("n4") + "<br>" + row.Cells["jm"].Value.ToString())
-                          .Replace("{rab}", Convert.ToDecimal(row.Cells["zlp_rabat"].Value.ToString()).ToString("n2"))
-                          .Replace("{vat}", (Convert.ToDecimal(row.Cells["zlp_vat"].Value.ToString()) * 100 - 100).ToString("n0") + "%")
-                          .Replace("{cenan}", Convert.ToDecimal(row.Cells["zlp_cenanettopo"].Value.ToString()).ToString("n2"))
-                          .Replace("{cenab}", Convert.ToDecimal(row.Cells["zlp_cenabruttopo"].Value.ToString()).ToString("n2"))
-                          .Replace("{cenanP}", Convert.ToDecimal(row.Cells["zlp_cenanetto"].Value.ToString()).ToString("n2"))
-                          .Replace("{cenabP}", Convert.ToDecimal(row.Cells["zlp_cenabrutto"].Value.ToString()).ToString("n2"))
-                          .Replace("{wartoscn}", Convert.ToDecimal(row.Cells["zlp_wartoscnetto"].Value.ToString()).ToString("n2"))
-                          .Replace("{wartoscb}", Convert.ToDecimal(row.Cells["zlp_wartoscbrutto"].Value.ToString()).ToString("n2")));
+                          .Replace("{ilosc}", liczba(row.Cells["zlp_ilosc"].Value.ToString()).ToString("n4") + "<br>" + row.Cells["jm"].Value.ToString())
+                          .Replace("{rab}", liczba(row.Cells["zlp_rabat"].Value.ToString()).ToString("n2"))
+                          .Replace("{vat}", (liczba(row.Cells["zlp_vat"].Value.ToString()) * 100 - 100).ToString("n0") + "%")
+                          .Replace("{cenan}", liczba(row.Cells["zlp_cenanettopo"].Value.ToString()).ToString("n2"))
+                          .Replace("{cenab}", liczba(row.Cells["zlp_cenabruttopo"].Value.ToString()).ToString("n2"))
+                          .Replace("{cenanP}", liczba(row.Cells["zlp_cenanetto"].Value.ToString()).ToString("n2"))
+                          .Replace("{cenabP}", liczba(row.Cells["zlp_cenabrutto"].Value.ToString()).ToString("n2"))
+                          .Replace("{wartoscn}", liczba(row.Cells["zlp_wartoscnetto"].Value.ToString()).ToString("n2"))
+                          .Replace("{wartoscb}", liczba(row.Cells["zlp_wartoscbrutto"].Value.ToString()).ToString("n2")));
                     } else {
                         tabelaMaterialyHTMLBezSymbolu.AppendLine(richTowaryPozycjeBezSymbolu.Text
                           .Replace("{l}", (row.Index + 1).ToString())
                           .Replace("{r}", row.Cells["zlp_rodzaj"].Value.ToString())
                           .Replace("{nazwa}", nazwa)
                           .Replace("{opisnasz}", row.Cells["zlp_opisnasz"].Value.ToString().Replace("\r\n", "<br>").Replace("\n", "<br>"))
-                          .Replace("{ilosc}", Convert.ToDecimal(row.Cells["zlp_ilosc"].Value.ToString()).ToString("n3") + "<br>" + row.Cells["jm"].Value.ToString())
-                          .Replace("{rab}", Convert.ToDecimal(row.Cells["zlp_rabat"].Value.ToString()).ToString("n2"))
-                          .Replace("{vat}", (Convert.ToDecimal(row.Cells["zlp_vat"].Value.ToString()) * 100 - 100).ToString("n0") + "%")
-                          .Replace("{cenan}", Convert.ToDecimal(row.Cells["zlp_cenanettopo"].Value.ToString()).ToString("n2"))
-                          .Replace("{cenab}", Convert.ToDecimal(row.Cells["zlp_cenabruttopo"].Value.ToString()).ToString("n2"))
-                          .Replace("{cenanP}", Convert.ToDecimal(row.Cells["zlp_cenanetto"].Value.ToString()).ToString("n2"))
-                          .Replace("{cenabP}", Convert.ToDecimal(row.Cells["zlp_cenabrutto"].Value.ToString()).ToString("n2"))
-                          .Replace("{wartoscn}", Convert.ToDecimal(row.Cells["zlp_wartoscnetto"].Value.ToString()).ToString("n2"))
-                          .Replace("{wartoscb}", Convert.ToDecimal(row.Cells["zlp_wartoscbrutto"].Value.ToString()).ToString("n2")));
+                          .Replace("{ilosc}", liczba(row.Cells["zlp_ilosc"].Value.ToString()).ToString("n3") + "<br>" + row.Cells["jm"].Value.ToString())
+                          .Replace("{rab}", liczba(row.Cells["zlp_rabat"].Value.ToString()).ToString("n2"))
+                          .Replace("{vat}", (liczba(row.Cells["zlp_vat"].Value.ToString()) * 100 - 100).ToString("n0") + "%")
+                          .Replace("{cenan}", liczba(row.Cells["zlp_cenanettopo"].Value.ToString()).ToString("n2"))
+                          .Replace("{cenab}", liczba(row.Cells["zlp_cenabruttopo"].Value.ToString()).ToString("n2"))
+                          .Replace("{cenanP}", liczba(row.Cells["zlp_cenanetto"].Value.ToString()).ToString("n2"))
+                          .Replace("{cenabP}", liczba(row.Cells["zlp_cenabrutto"].Value.ToString()).ToString("n2"))
+                          .Replace("{wartoscn}", liczba(row.Cells["zlp_wartoscnetto"].Value.ToString()).ToString("n2"))
+                          .Replace("{wartoscb}", liczba(row.Cells["zlp_wartoscbrutto"].Value.ToString()).ToString("n2")));
                     }
                 }
             } catch { }
@@ -82,15 +87,15 @@ namespace Program {
                       .Replace("{r}", row.Cells["dokp_rodzaj"].Value.ToString())
                       .Replace("{nazwa}", nazwa)
                       .Replace("{opisnasz}", row.Cells["dokp_opisnasz"].Value.ToString().Replace("\r\n", "<br>").Replace("\n", "<br>"))
-                      .Replace("{ilosc}", Convert.ToDecimal(row.Cells["dokp_ilosc"].Value.ToString()).ToString("n3") + "<br>" + row.Cells["jm"].Value.ToString())
-                      .Replace("{rab}", Convert.ToDecimal(row.Cells["dokp_rabat"].Value.ToString()).ToString("n2"))
+                      .Replace("{ilosc}", liczba(row.Cells["dokp_ilosc"].Value.ToString()).ToString("n3") + "<br>" + row.Cells["jm"].Value.ToString())
+                      .Replace("{rab}", liczba(row.Cells["dokp_rabat"].Value.ToString()).ToString("n2"))
                       .Replace("{vat}", row.Cells["vat_symbol"].Value.ToString())
-                      .Replace("{cenan}", Convert.ToDecimal(row.Cells["dokp_cenanettopo"].Value.ToString()).ToString("n2"))
-                      .Replace("{cenab}", Convert.ToDecimal(row.Cells["dokp_cenabruttopo"].Value.ToString()).ToString("n2"))
-                      .Replace("{cenanP}", Convert.ToDecimal(row.Cells["dokp_cenanetto"].Value.ToString()).ToString("n2"))
-                      .Replace("{cenabP}", Convert.ToDecimal(row.Cells["dokp_cenabrutto"].Value.ToString()).ToString("n2"))
-                      .Replace("{wartoscn}", Convert.ToDecimal(row.Cells["dokp_wartoscnetto"].Value.ToString()).ToString("n2"))
-                      .Replace("{wartoscb}", Convert.ToDecimal(row.Cells["dokp_wartoscbrutto"].Value.ToString()).ToString("n2")));
+                      .Replace("{cenan}", liczba(row.Cells["dokp_cenanettopo"].Value.ToString()).ToString("n2"))
+                      .Replace("{cenab}", liczba(row.Cells["dokp_cenabruttopo"].Value.ToString()).ToString("n2"))
+                      .Replace("{cenanP}", liczba(row.Cells["dokp_cenanetto"].Value.ToString()).ToString("n2"))
+                      .Replace("{cenabP}", liczba(row.Cells["dokp_cenabrutto"].Value.ToString()).ToString("n2"))
+                      .Replace("{wartoscn}", liczba(row.Cells["dokp_wartoscnetto"].Value.ToString()).ToString("n2"))
+                      .Replace("{wartoscb}", liczba(row.Cells["dokp_wartoscbrutto"].Value.ToString()).ToString("n2")));
                 }
                 tabelaMaterialyHTMLBezSymbolu = tabelaMaterialyHTMLBezSymbolu.Replace("Mechanik_", "").Replace("Serwisant", "").Replace("Prowadzący", "");
             } catch { }
@@ -142,13 +147,13 @@ namespace Program {
                       .Replace("{mechanik}", row.Cells["zlp_mechanik"].Value.ToString())
                       .Replace("{nazwa}", nazwa)
                       .Replace("{opisnasz}", row.Cells["zlp_opisnasz"].Value.ToString().Replace("\r\n", "<br>").Replace("\n", "<br>"))
-                      .Replace("{ilosc}", Convert.ToDecimal(row.Cells["zlp_ilosc"].Value.ToString()).ToString("n3") + "<br>" + row.Cells["jm"].Value.ToString())
-                      .Replace("{rab}", Convert.ToDecimal(row.Cells["zlp_rabat"].Value.ToString()).ToString("n2"))
-                      .Replace("{vat}", (Convert.ToDecimal(row.Cells["zlp_vat"].Value.ToString()) * 100 - 100).ToString("n0") + "%")
-                      .Replace("{cenan}", Convert.ToDecimal(row.Cells["zlp_cenanettopo"].Value.ToString()).ToString("n2"))
-                      .Replace("{cenab}", Convert.ToDecimal(row.Cells["zlp_cenabruttopo"].Value.ToString()).ToString("n2"))
-                      .Replace("{wartoscn}", Convert.ToDecimal(row.Cells["zlp_wartoscnetto"].Value.ToString()).ToString("n2"))
-                      .Replace("{wartoscb}", Convert.ToDecimal(row.Cells["zlp_wartoscbrutto"].Value.ToString()).ToString("n2")));
+                      .Replace("{ilosc}", liczba(row.Cells["zlp_ilosc"].Value.ToString()).ToString("n3") + "<br>" + row.Cells["jm"].Value.ToString())
+                      .Replace("{rab}", liczba(row.Cells["zlp_rabat"].Value.ToString()).ToString("n2"))
+                      .Replace("{vat}", (liczba(row.Cells["zlp_vat"].Value.ToString()) * 100 - 100).ToString("n0") + "%")
+                      .Replace("{cenan}", liczba(row.Cells["zlp_cenanettopo"].Value.ToString()).ToString("n2"))
+                      .Replace("{cenab}", liczba(row.Cells["zlp_cenabruttopo"].Value.ToString()).ToString("n2"))
+                      .Replace("{wartoscn}", liczba(row.Cells["zlp_wartoscnetto"].Value.ToString()).ToString("n2"))
+                      .Replace("{wartoscb}", liczba(row.Cells["zlp_wartoscbrutto"].Value.ToString()).ToString("n2")));
                 }
             } catch { }
             try {
@@ -168,13 +173,13 @@ namespace Program {
                       .Replace("{mechanik}", "")
                       .Replace("{nazwa}", nazwa)
                       .Replace("{opisnasz}", row.Cells["dokp_opisnasz"].Value.ToString().Replace("\r\n", "<br>").Replace("\n", "<br>"))
-                      .Replace("{ilosc}", Convert.ToDecimal(row.Cells["dokp_ilosc"].Value.ToString()).ToString("n3") + "<br>" + row.Cells["jm"].Value.ToString())
-                      .Replace("{rab}", Convert.ToDecimal(row.Cells["dokp_rabat"].Value.ToString()).ToString("n2"))
+                      .Replace("{ilosc}", liczba(row.Cells["dokp_ilosc"].Value.ToString()).ToString("n3") + "<br>" + row.Cells["jm"].Value.ToString())
+                      .Replace("{rab}", liczba(row.Cells["dokp_rabat"].Value.ToString()).ToString("n2"))
                       .Replace("{vat}", row.Cells["vat_symbol"].Value.ToString())
-                      .Replace("{cenan}", Convert.ToDecimal(row.Cells["dokp_cenanettopo"].Value.ToString()).ToString("n2"))
-                      .Replace("{cenab}", Convert.ToDecimal(row.Cells["dokp_cenabruttopo"].Value.ToString()).ToString("n2"))
-                      .Replace("{wartoscn}", Convert.ToDecimal(row.Cells["dokp_wartoscnetto"].Value.ToString()).ToString("n2"))
-                      .Replace("{wartoscb}", Convert.ToDecimal(row.Cells["dokp_wartoscbrutto"].Value.ToString()).ToString("n2")));
+                      .Replace("{cenan}", liczba(row.Cells["dokp_cenanettopo"].Value.ToString()).ToString("n2"))
+                      .Replace("{cenab}", liczba(row.Cells["dokp_cenabruttopo"].Value.ToString()).ToString("n2"))
+                      .Replace("{wartoscn}", liczba(row.Cells["dokp_wartoscnetto"].Value.ToString()).ToString("n2"))
+                      .Replace("{wartoscb}", liczba(row.Cells["dokp_wartoscbrutto"].Value.ToString()).ToString("n2")));
                 }
                 tabelaTowaryHTML = tabelaTowaryHTML.Replace("Mechanik_", "").Replace("Serwisant", "").Replace("Prowadzący", "");
             } catch { }
@@ -217,13 +222,13 @@ namespace Program {
                                                            .Replace("{mechanik}", row.Cells["zlp_mechanik"].Value.ToString())
                                                            .Replace("{nazwa}", nazwa)
                                                            .Replace("{opisnasz}", row.Cells["zlp_opisnasz"].Value.ToString().Replace("\r\n", "<br>").Replace("\n", "<br>"))
-                                                           .Replace("{ilosc}", Convert.ToDecimal(row.Cells["zlp_ilosc"].Value.ToString()).ToString("n4") + "<br>" + row.Cells["jm"].Value.ToString())
-                                                           .Replace("{rab}", Convert.ToDecimal(row.Cells["zlp_rabat"].Value.ToString()).ToString("n2"))
-                                                           .Replace("{vat}", (Convert.ToDecimal(row.Cells["zlp_vat"].Value.ToString()) * 100 - 100).ToString("n0") + "%")
-                                                           .Replace("{cenan}", Convert.ToDecimal(row.Cells["zlp_cenanettopo"].Value.ToString()).ToString("n2"))
-                                                           .Replace("{cenab}", Convert.ToDecimal(row.Cells["zlp_cenabruttopo"].Value.ToString()).ToString("n2"))
-                                                           .Replace("{wartoscn}", Convert.ToDecimal(row.Cells["zlp_wartoscnetto"].Value.ToString()).ToString("n2"))
-                                                           .Replace("{wartoscb}", Convert.ToDecimal(row.Cells["zlp_wartoscbrutto"].Value.ToString()).ToString("n2")));
+                                                           .Replace("{ilosc}", liczba(row.Cells["zlp_ilosc"].Value.ToString()).ToString("n4") + "<br>" + row.Cells["jm"].Value.ToString())
+                                                           .Replace("{rab}", liczba(row.Cells["zlp_rabat"].Value.ToString()).ToString("n2"))
+                                                           .Replace("{vat}", (liczba(row.Cells["zlp_vat"].Value.ToString()) * 100 - 100).ToString("n0") + "%")
+                                                           .Replace("{cenan}", liczba(row.Cells["zlp_cenanettopo"].Value.ToString()).ToString("n2"))
+                                                           .Replace("{cenab}", liczba(row.Cells["zlp_cenabruttopo"].Value.ToString()).ToString("n2"))
+                                                           .Replace("{wartoscn}", liczba(row.Cells["zlp_wartoscnetto"].Value.ToString()).ToString("n2"))
+                                                           .Replace("{wartoscb}", liczba(row.Cells["zlp_wartoscbrutto"].Value.ToString()).ToString("n2")));
                     } else {
                         tabelaMaterialyHTML.AppendLine(richTowaryPozycje.Text
                           .Replace("{l}", (row.Index + 1).ToString())
@@ -232,13 +237,13 @@ namespace Program {
                           .Replace("{mechanik}", row.Cells["zlp_mechanik"].Value.ToString())
                           .Replace("{nazwa}", nazwa)
                           .Replace("{opisnasz}", row.Cells["zlp_opisnasz"].Value.ToString().Replace("\r\n", "<br>").Replace("\n", "<br>"))
-                          .Replace("{ilosc}", Convert.ToDecimal(row.Cells["zlp_ilosc"].Value.ToString()).ToString("n3") + "<br>" + row.Cells["jm"].Value.ToString())
-                          .Replace("{rab}", Convert.ToDecimal(row.Cells["zlp_rabat"].Value.ToString()).ToString("n2"))
-                          .Replace("{vat}", (Convert.ToDecimal(row.Cells["zlp_vat"].Value.ToString()) * 100 - 100).ToString("n0") + "%")
-                          .Replace("{cenan}", Convert.ToDecimal(row.Cells["zlp_cenanettopo"].Value.ToString()).ToString("n2"))
-                          .Replace("{cenab}", Convert.ToDecimal(row.Cells["zlp_cenabruttopo"].Value.ToString()).ToString("n2"))
-                          .Replace("{wartoscn}", Convert.ToDecimal(row.Cells["zlp_wartoscnetto"].Value.ToString()).ToString("n2"))
-                          .Replace("{wartoscb}", Convert.ToDecimal(row.Cells["zlp_wartoscbrutto"].Value.ToString()).ToString("n2")));
+                          .Replace("{ilosc}", liczba(row.Cells["zlp_ilosc"].Value.ToString()).ToString("n3") + "<br>" + row.Cells["jm"].Value.ToString())
+                          .Replace("{rab}", liczba(row.Cells["zlp_rabat"].Value.ToString()).ToString("n2"))
+                          .Replace("{vat}", (liczba(row.Cells["zlp_vat"].Value.ToString()) * 100 - 100).ToString("n0") + "%")
+                          .Replace("{cenan}", liczba(row.Cells["zlp_cenanettopo"].Value.ToString()).ToString("n2"))
+                          .Replace("{cenab}", liczba(row.Cells["zlp_cenabruttopo"].Value.ToString()).ToString("n2"))
+                          .Replace("{wartoscn}", liczba(row.Cells["zlp_wartoscnetto"].Value.ToString()).ToString("n2"))
+                          .Replace("{wartoscb}", liczba(row.Cells["zlp_wartoscbrutto"].Value.ToString()).ToString("n2")));
                     }
                 }
             } catch { }
@@ -259,13 +264,13 @@ namespace Program {
                       .Replace("{mechanik}", "")
                       .Replace("{nazwa}", nazwa)
                       .Replace("{opisnasz}", row.Cells["dokp_opisnasz"].Value.ToString().Replace("\r\n", "<br>").Replace("\n", "<br>"))
-                      .Replace("{ilosc}", Convert.ToDecimal(row.Cells["dokp_ilosc"].Value.ToString()).ToString("n3") + "<br>" + row.Cells["jm"].Value.ToString())
-                      .Replace("{rab}", Convert.ToDecimal(row.Cells["dokp_rabat"].Value.ToString()).ToString("n2"))
+                      .Replace("{ilosc}", liczba(row.Cells["dokp_ilosc"].Value.ToString()).ToString("n3") + "<br>" + row.Cells["jm"].Value.ToString())
+                      .Replace("{rab}", liczba(row.Cells["dokp_rabat"].Value.ToString()).ToString("n2"))
                       .Replace("{vat}", row.Cells["vat_symbol"].Value.ToString())
-                      .Replace("{cenan}", Convert.ToDecimal(row.Cells["dokp_cenanettopo"].Value.ToString()).ToString("n2"))
-                      .Replace("{cenab}", Convert.ToDecimal(row.Cells["dokp_cenabruttopo"].Value.ToString()).ToString("n2"))
-                      .Replace("{wartoscn}", Convert.ToDecimal(row.Cells["dokp_wartoscnetto"].Value.ToString()).ToString("n2"))
-                      .Replace("{wartoscb}", Convert.ToDecimal(row.Cells["dokp_wartoscbrutto"].Value.ToString()).ToString("n2")));
+                      .Replace("{cenan}", liczba(row.Cells["dokp_cenanettopo"].Value.ToString()).ToString("n2"))
+                      .Replace("{cenab}", liczba(row.Cells["dokp_cenabruttopo"].Value.ToString()).ToString("n2"))
+                      .Replace("{wartoscn}", liczba(row.Cells["dokp_wartoscnetto"].Value.ToString()).ToString("n2"))
+                      .Replace("{wartoscb}", liczba(row.Cells["dokp_wartoscbrutto"].Value.ToString()).ToString("n2")));
                 }
                 tabelaMaterialyHTML = tabelaMaterialyHTML.Replace("Mechanik_", "").Replace("Serwisant", "").Replace("Prowadzący", "");
             } catch { }
@@ -288,6 +293,7 @@ namespace Program {
                 return;
             }
             doPlikuPdf();
+            if (!pdfDoWyslaniaUtworzony) { return; }
             SendFileTo.MAPI mapi = new SendFileTo.MAPI();
             mapi.AddAttachment(temppath1 + "dokument.pdf");
             if (email.Trim() == "") {
@@ -297,10 +303,16 @@ namespace Program {
             mapi.SendMailPopup(emailTemat, emailWiadomosc);
         }
 
+        private bool pdfDoWyslaniaUtworzony;
+
         private void doPlikuPdf() {
+            pdfDoWyslaniaUtworzony = false;
             try {
                 File.Delete(temppath1 + "dokument.pdf");
-            } catch { }
+            } catch (Exception ex) {
+                MessageBox.Show("Nie można zastąpić pliku PDF.\n" + ex.Message, "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             try {
                 Pechkin.ObjectConfig pechkinConfig = new Pechkin.ObjectConfig().SetPrintBackground(true).SetScreenMediaType(true);
                 pechkinConfig.Footer.SetFontSize(3);
@@ -311,7 +323,10 @@ namespace Program {
                     pdfBuffer = new Pechkin.SimplePechkin(new Pechkin.GlobalConfig()).Convert(pechkinConfig, webBrowser1.Document.ActiveElement.OuterHtml.ToString().Replace(richStopka.Text.Replace("{licencja}", " Licencja dla NIP: " + Properties.Settings.Default.SubiektNIP).Replace("</body></HTML>", ""), "</BODY>"));
                 }
                 File.WriteAllBytes(temppath1 + "dokument.pdf", pdfBuffer);
-            } catch { }
+                pdfDoWyslaniaUtworzony = true;
+            } catch (Exception ex) {
+                MessageBox.Show("Nie można utworzyć pliku PDF.\n" + ex.Message, "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
         private void doplikuHtml() {
             string plikName = "dokument.html";
