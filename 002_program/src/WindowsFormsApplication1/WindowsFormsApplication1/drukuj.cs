@@ -64,6 +64,7 @@ namespace Program
             //nazwy kolumn
             foreach (System.Windows.Forms.DataGridViewColumn col in dgvNaglowek.Columns)
             {
+                if (!col.Visible) continue;
                 stringBuilder.AppendLine("    <td><P><FONT SIZE=2>" + WebUtility.HtmlEncode(col.HeaderText) + "</FONT></P></td>");
             }
             stringBuilder.AppendLine("  " + "</tr>");
@@ -78,6 +79,7 @@ namespace Program
                 
                 foreach (System.Windows.Forms.DataGridViewCell cell in row.Cells)
                 {
+                    if (!cell.Visible) continue;
                     zaw = "";
                     if (cell.FormattedValue.ToString() == "")
                     {
@@ -220,7 +222,10 @@ INSERT INTO [zenvodor_wyp__sl_wzorceWydrukowOstatnie]
 
                         }
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                 }
             }
         }
@@ -651,6 +656,7 @@ INSERT INTO [zenvodor_wyp__sl_wzorceWydrukowOstatnie]
             else
             {
                 doPlikuPdf();
+                if (!pdfDoWyslaniaUtworzony) return;
                 // stwórz okno dialogowe
                 OpenFileDialog dlg = new OpenFileDialog();
 
