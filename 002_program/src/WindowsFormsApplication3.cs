@@ -202,8 +202,11 @@ namespace Program
                             comm.Parameters.AddWithValue("@magId", Properties.Settings.Default.SubiektMagazyn);
                             comm.ExecuteNonQuery();
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            conn.Close();
+                            MessageBox.Show("Nie udało się zarezerwować towaru:\r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
                         }
                         conn.Close();
 
@@ -244,8 +247,11 @@ namespace Program
                             comm.Parameters.AddWithValue("@magId", Properties.Settings.Default.SubiektMagazyn);
                             comm.ExecuteNonQuery();
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            conn.Close();
+                            MessageBox.Show("Nie udało się odrezerwować towaru:\r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
                         }
                         conn.Close();
 
@@ -389,10 +395,10 @@ namespace Program
 
 
 
-                            sql += " update tw_stan  set [st_StanRez] = [st_StanRez]+gg from   \r\n ( select  sum( zlp_ilosc) gg,zlp_twid\r\n  FROM zenvodor_wyp_SerZleceniaPozycje inner join tw_stan on zlp_twid=st_towid inner join sl_magazyn on st_magid =mag_id inner join tw__towar on tw_id=zlp_twid\r\n   where tw_rodzaj in (1,8) and mag_symbol=@magSymbol  and zlp_zlid=@zlId group by zlp_twid )   as wynik where st_TowId=zlp_twid";
+                            sql += " update tw_stan  set [st_StanRez] = [st_StanRez]+gg from   \r\n ( select  sum( zlp_ilosc) gg,zlp_twid\r\n  FROM zenvodor_wyp_SerZleceniaPozycje inner join tw_stan on zlp_twid=st_towid inner join sl_magazyn on st_magid =mag_id inner join tw__towar on tw_id=zlp_twid\r\n   where tw_rodzaj in (1,8) and mag_symbol=@magSymbol  and zlp_zlid=@zlId group by zlp_twid )   as wynik where st_magid=@magId and st_TowId=zlp_twid";
 
 
-                            sql += " update tw_stan  set [st_StanRez] = [st_StanRez]+gg from   \r\n ( select  sum( zlp_ilosc) gg,zlp_twid\r\n  FROM zenvodor_wyp_SerZleceniaPozycjeMaterial inner join tw_stan on zlp_twid=st_towid inner join sl_magazyn on st_magid =mag_id inner join tw__towar on tw_id=zlp_twid\r\n   where tw_rodzaj in (1,8) and mag_symbol=@magSymbol  and zlp_zlid=@zlId group by zlp_twid )   as wynik where st_TowId=zlp_twid";
+                            sql += " update tw_stan  set [st_StanRez] = [st_StanRez]+gg from   \r\n ( select  sum( zlp_ilosc) gg,zlp_twid\r\n  FROM zenvodor_wyp_SerZleceniaPozycjeMaterial inner join tw_stan on zlp_twid=st_towid inner join sl_magazyn on st_magid =mag_id inner join tw__towar on tw_id=zlp_twid\r\n   where tw_rodzaj in (1,8) and mag_symbol=@magSymbol  and zlp_zlid=@zlId group by zlp_twid )   as wynik where st_magid=@magId and st_TowId=zlp_twid";
 
 
 
@@ -400,10 +406,14 @@ namespace Program
                             SqlCommand comm = new SqlCommand(sql, conn);
                             comm.Parameters.AddWithValue("@zlId", dgvOptyk.CurrentRow.Cells["zl_id"].Value.ToString());
                             comm.Parameters.AddWithValue("@magSymbol", Properties.Settings.Default.SubiektMagazynSymbol);
+                            comm.Parameters.AddWithValue("@magId", Properties.Settings.Default.SubiektMagazyn);
                             comm.ExecuteNonQuery();
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            conn.Close();
+                            MessageBox.Show("Nie udało się zarezerwować towaru:\r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
                         }
                         conn.Close();
 
@@ -427,10 +437,10 @@ namespace Program
 
 
 
-                            sql += " update tw_stan  set [st_StanRez] = [st_StanRez]-gg from   \r\n ( select  sum( zlp_ilosc) gg,zlp_twid\r\n  FROM zenvodor_wyp_SerZleceniaPozycje inner join tw_stan on zlp_twid=st_towid inner join sl_magazyn on st_magid =mag_id inner join tw__towar on tw_id=zlp_twid\r\n   where tw_rodzaj in (1,8) and mag_symbol=@magSymbol  and zlp_zlid=@zlId group by zlp_twid )   as wynik where st_TowId=zlp_twid";
+                            sql += " update tw_stan  set [st_StanRez] = [st_StanRez]-gg from   \r\n ( select  sum( zlp_ilosc) gg,zlp_twid\r\n  FROM zenvodor_wyp_SerZleceniaPozycje inner join tw_stan on zlp_twid=st_towid inner join sl_magazyn on st_magid =mag_id inner join tw__towar on tw_id=zlp_twid\r\n   where tw_rodzaj in (1,8) and mag_symbol=@magSymbol  and zlp_zlid=@zlId group by zlp_twid )   as wynik where st_magid=@magId and st_TowId=zlp_twid";
 
 
-                            sql += " update tw_stan  set [st_StanRez] = [st_StanRez]-gg from   \r\n ( select  sum( zlp_ilosc) gg,zlp_twid\r\n  FROM zenvodor_wyp_SerZleceniaPozycjeMaterial inner join tw_stan on zlp_twid=st_towid inner join sl_magazyn on st_magid =mag_id inner join tw__towar on tw_id=zlp_twid\r\n   where tw_rodzaj in (1,8) and mag_symbol=@magSymbol  and zlp_zlid=@zlId group by zlp_twid )   as wynik where st_TowId=zlp_twid";
+                            sql += " update tw_stan  set [st_StanRez] = [st_StanRez]-gg from   \r\n ( select  sum( zlp_ilosc) gg,zlp_twid\r\n  FROM zenvodor_wyp_SerZleceniaPozycjeMaterial inner join tw_stan on zlp_twid=st_towid inner join sl_magazyn on st_magid =mag_id inner join tw__towar on tw_id=zlp_twid\r\n   where tw_rodzaj in (1,8) and mag_symbol=@magSymbol  and zlp_zlid=@zlId group by zlp_twid )   as wynik where st_magid=@magId and st_TowId=zlp_twid";
 
 
 
@@ -438,10 +448,14 @@ namespace Program
                             SqlCommand comm = new SqlCommand(sql, conn);
                             comm.Parameters.AddWithValue("@zlId", dgvOptyk.CurrentRow.Cells["zl_id"].Value.ToString());
                             comm.Parameters.AddWithValue("@magSymbol", Properties.Settings.Default.SubiektMagazynSymbol);
+                            comm.Parameters.AddWithValue("@magId", Properties.Settings.Default.SubiektMagazyn);
                             comm.ExecuteNonQuery();
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            conn.Close();
+                            MessageBox.Show("Nie udało się odrezerwować towaru:\r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
                         }
                         conn.Close();
 
