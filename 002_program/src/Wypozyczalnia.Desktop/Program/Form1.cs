@@ -212,6 +212,7 @@ namespace Program
      
         private void dgvWypOnline_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             szczegolyWypOnline(dgvWypOnline.Rows[e.RowIndex].Cells["buf_pojId"].Value.ToString());
         }
         private void btWypOnlinePojEdit_Click(object sender, EventArgs e)
