@@ -83,12 +83,26 @@ namespace Program
             }
             if (MessageBox.Show("Usunąć zestaw: " + dgvZestawy.CurrentRow.Cells["Symbol"].Value.ToString() + "?", "Usuń", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                SqlConnection polaczenie = new SqlConnection(polacz);
-                SqlCommand cmd = new SqlCommand("delete from [zenvodor_wyp__towaryZestawyPozycje] where [twzp_twzid]=@zestId delete from [zenvodor_wyp__towaryZestawy] where [twz_id]=@zestId", polaczenie);
-                cmd.Parameters.AddWithValue("@zestId", dgvZestawy.CurrentRow.Cells["twz_id"].Value.ToString());
-                polaczenie.Open();
-                cmd.ExecuteNonQuery();
-                polaczenie.Close();
+                using (SqlConnection polaczenie = new SqlConnection(polacz))
+                {
+                    try
+                    {
+                        SqlCommand cmd = new SqlCommand("delete from [zenvodor_wyp__towaryZestawyPozycje] where [twzp_twzid]=@zestId delete from [zenvodor_wyp__towaryZestawy] where [twz_id]=@zestId", polaczenie);
+                        cmd.Parameters.AddWithValue("@zestId", dgvZestawy.CurrentRow.Cells["twz_id"].Value.ToString());
+                        polaczenie.Open();
+                        using (SqlTransaction tr = polaczenie.BeginTransaction())
+                        {
+                            cmd.Transaction = tr;
+                            cmd.ExecuteNonQuery();
+                            tr.Commit();
+                        }
+                        polaczenie.Close();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("Zestawy: " + ex.Message);
+                    }
+                }
                 tabela();
             }
         }
