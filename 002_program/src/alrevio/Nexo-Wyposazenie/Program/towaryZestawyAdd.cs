@@ -201,7 +201,7 @@ namespace Program
                            .Replace("<twzp_cenaB>", it.Cells["Cena Brutto"].Value.ToString().Replace(",", ".").Replace("\u00A0", ""));
 
                 }
-                cmds += @" end try     begin catch     rollback transaction    return     end catch  commit transaction ";
+                cmds += @" end try     begin catch   declare @errMsg nvarchar(4000)   set @errMsg = ERROR_MESSAGE()   rollback transaction   raiserror('%s', 16, 1, @errMsg)   return     end catch  commit transaction ";
 
 
                 SqlCommand cmd = new SqlCommand(cmds, polaczenie);
