@@ -8,6 +8,7 @@ namespace Program
     public partial class brudnopis : Form
     {
         string plik = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Application.ProductName, "brudnopis.txt");
+        bool bladOdczytu = false;
 
         public brudnopis()
         {
@@ -21,11 +22,16 @@ namespace Program
                 if (File.Exists(plik)) textBrudnopis.Text = File.ReadAllText(plik);
                 textBrudnopis.SelectionStart = textBrudnopis.Text.Length;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                bladOdczytu = true;
+                MessageBox.Show("Nie wczytano brudnopisu: " + ex.Message);
+            }
         }
 
         private void brudnopis_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (bladOdczytu) return;
             try
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(plik));
