@@ -329,7 +329,7 @@ namespace Program {
 			try
 			{
 				timer1.Start();
-				if (Convert.ToInt16(wybraneID("0")) > 0)
+				if (Convert.ToInt64(wybraneID("0")) > 0)
 				{
 					bibliotekaPliki f = new bibliotekaPliki();
 					f.rodzajKartoteki = "rezWyp";
@@ -402,7 +402,7 @@ namespace Program {
 						conn.Open();
 						ZlecenieHistoria f = new ZlecenieHistoria();
 						f.ShowDialog();
-						if (f.DialogResult == DialogResult.OK)
+						if (f.DialogResult == DialogResult.OK && Properties.Settings.Default.programWybrany != "Sprzedaż")
 						{
 							this.textHistoriaZleceniasg.Text = f.dateTimePicker1.Text + " - " + f.textBox1.Text.Replace("'", "") + " / " + Properties.Settings.Default.programUzytkownikNazwiskoImie + "\r\n------------------------------------------------------------------------------------------------------------\r\n" + this.textHistoriaZleceniasg.Text;
 							string zapytanie2 = " update [zenvodor_wyp_SerZlecenia] set zl_notatka = @notatka where zl_id=" + id.ToString();
