@@ -190,7 +190,7 @@ namespace Program
                     filtr += @" and zl_id in (select distinct * from (
 select distinct zlp_zlid from zenvodor_wyp_SerZleceniaPozycje  where isnull(zlp_Symbol,'')=@optTowar
 union all
-select distinct zlp_zlid from zenvodor_wyp_SerZleceniaPozycje  where isnull(zlp_Symbol,'')=@optTowar
+select distinct zlp_zlid from zenvodor_wyp_SerZleceniaPozycjeMaterial  where isnull(zlp_Symbol,'')=@optTowar
 )aa) ";
                     parametry.Add(new SqlParameter("@optTowar", this.tOptykTowar.Text.Trim().Replace("S#: ", "")));
                 }
