@@ -198,7 +198,7 @@ namespace Program
                             string TowarOpis = "";
                             foreach (Match _ilosc in Regex.Matches(item.ToString(), "Quantity=\"(.*?)\""))
                             {
-                                try { Ilosc = Convert.ToDouble(_ilosc.ToString().Replace("Quantity=", "").Replace("\"", "")); } catch { continue; }
+                                try { Ilosc = Convert.ToDouble(_ilosc.ToString().Replace("Quantity=", "").Replace("\"", "").Replace(".", ",")); } catch { continue; }
                             }
                             foreach (Match _cenaNetto in Regex.Matches(item.ToString(), "TotalPriceAfterDiscount=\"(.*?)\""))
                             {
@@ -296,7 +296,7 @@ namespace Program
                             string TowarOpis = "";
                             foreach (Match _ilosc in Regex.Matches(item.ToString(), "Quantity=\"(.*?)\""))
                             {
-                                try { Ilosc = Convert.ToDouble(_ilosc.ToString().Replace("Quantity=", "").Replace("\"", "")); } catch { continue; }
+                                try { Ilosc = Convert.ToDouble(_ilosc.ToString().Replace("Quantity=", "").Replace("\"", "").Replace(".", ",")); } catch { continue; }
                             }
                             foreach (Match _wartoscNetto in Regex.Matches(item.ToString(), "TotalPriceAfterDiscount=\"(.*?)\""))
                             {
