@@ -20,7 +20,7 @@ namespace Program
             {
                 SqlConnection con = new SqlConnection(polacz);
                 con.Open();
-                SqlDataAdapter da = new SqlDataAdapter("select rezh_id id, rezh_nazwisko+' '+rezh_imie nazwa,isnull(rezh_haslo,'') haslo,rezh_uprawnienia upr,isnull(rezh_email,'') email,isnull(rezh_telefon,'') telefon,rezh_stanPilnuj pilnuj from zenvodor_wyp__sl_handlowcy where rezh_del=0 order by nazwa", con);
+                SqlDataAdapter da = new SqlDataAdapter("select rezh_id id, rezh_nazwisko+' '+rezh_imie nazwa,rezh_uprawnienia upr,isnull(rezh_email,'') email,isnull(rezh_telefon,'') telefon,rezh_stanPilnuj pilnuj from zenvodor_wyp__sl_handlowcy where rezh_del=0 order by nazwa", con);
                 DataTable dt = new DataTable();
                 da.Fill(dt);
                 con.Close();
@@ -47,7 +47,24 @@ namespace Program
                 MessageBox.Show("Wybierz użytkownika", "Logowanie", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            if (r["haslo"].ToString() != textHaslo.Text)
+            bool ok;
+            try
+            {
+                using (SqlConnection con = new SqlConnection(polacz))
+                {
+                    con.Open();
+                    SqlCommand cmd = new SqlCommand("select count(*) from zenvodor_wyp__sl_handlowcy where rezh_id=@id and rezh_del=0 and isnull(rezh_haslo,'') collate Latin1_General_BIN = @haslo", con);
+                    cmd.Parameters.AddWithValue("@id", r["id"]);
+                    cmd.Parameters.AddWithValue("@haslo", textHaslo.Text);
+                    ok = Convert.ToInt32(cmd.ExecuteScalar()) > 0;
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Błąd logowania: " + ex.Message);
+                return;
+            }
+            if (!ok)
             {
                 MessageBox.Show("Błędne hasło", "Logowanie", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 textHaslo.SelectAll();

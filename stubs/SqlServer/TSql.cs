@@ -366,6 +366,9 @@ namespace SqlServerStandIn
                 var next = i + 1 < nodes.Count ? nodes[i + 1] : null;
                 // dbo.
                 if ((x.Is("dbo") || x.K == TokKind.Quoted && x.T.Equals("dbo", StringComparison.OrdinalIgnoreCase)) && next != null && next.Is(".")) { i++; continue; }
+                // collate with a SQL Server collation: a binary one compares bytes, the others as the server's Polish
+                if (x.Is("collate") && next != null && next.K == TokKind.Word)
+                { r.AddRange(P("collate " + (next.Low.EndsWith("_bin") || next.Low.EndsWith("_bin2") ? "utf8mb4_bin" : "utf8mb4_polish_ci"))); i++; continue; }
                 // [db].[CDN].[table]: the current database's schema is [CDN].[table] (the MariaDB database CDN), another's the MariaDB database db_CDN
                 if ((x.K == TokKind.Word || x.K == TokKind.Quoted) && next != null && next.Is(".") && i + 4 < nodes.Count && nodes[i + 3].Is(".")
                     && (nodes[i + 2].K == TokKind.Word || nodes[i + 2].K == TokKind.Quoted) && !nodes[i + 2].T.Equals("dbo", StringComparison.OrdinalIgnoreCase))
