@@ -66,7 +66,12 @@ namespace Program
                         return false;
                 }
             }
-            catch { }
+            catch (Exception e)
+            {
+                MessageBox.Show("Nie naniesiono prowizji.\r\n" + e.Message);
+                MyConnection.Close();
+                return false;
+            }
 
             try
             {
@@ -91,7 +96,7 @@ namespace Program
                     + "           ,@ak_dokId\r\n           ,@ak_dokTyp\r\n           ,@ak_dokPozId\r\n"
                     + "           ,@ak_dokPozTyp)";
 
-                sql += " end try     begin catch     rollback transaction    return     end catch  commit transaction ";
+                sql += " end try     begin catch     declare @msg nvarchar(4000)  set @msg = ERROR_MESSAGE()  rollback transaction  raiserror('%s', 16, 1, @msg)    return     end catch  commit transaction ";
                 SqlCommand command = new SqlCommand(sql, MyConnection);
                 command.Parameters.AddWithValue("@ak_czid", mechanikId + data);
                 command.Parameters.AddWithValue("@ak_nazwa", nazwa);
