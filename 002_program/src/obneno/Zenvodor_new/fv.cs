@@ -18,7 +18,7 @@ namespace Program {
                 }
             }
 
-            if (cbStatus.SelectedValue == "10") // jeżeli status dokumenty wystawiony
+            if (cbStatus.SelectedValue.ToString() == "10") // jeżeli status dokumenty wystawiony
             {
                 dok_status1 = cbStatus.SelectedValue.ToString(); // w dokumencie
                 dok_status2 = "0"; // w dokumencieMPK
@@ -287,6 +287,7 @@ namespace Program {
                         dodaj += " end try " +
                                 "    begin catch " +
                                 "    rollback transaction " +
+                                "   declare @bladPozycji nvarchar(4000) set @bladPozycji = ERROR_MESSAGE() raiserror(@bladPozycji, 16, 1) " +
                                 "   return " +
                                 "    end catch " +
                                 " commit transaction ";
@@ -479,6 +480,9 @@ namespace Program {
                             dodaj = dodaj + " declare @nr int " +
                             " set @nr = isnull((select ro_nr from [zenvodor_wyp_rozliczenia] where ro_typ in (" + rtyp + ") and ro_typ2=1 and ro_kierunek=" + ro_kierunek + " and ro_dokid=" + dok_id + ")," +
                                                     "(select ISNULL( MAX(ro_nr),0)+1 from zenvodor_wyp_rozliczenia where  ro_typ+(ro_kierunek)=" + rtyp + "+(" + ro_kierunek + ")" + "  and ro_rok=" + dtFvWystawienia.Value.ToString("yyyy") + " and ro_nrRoz='" + Properties.Settings.Default.ProgramSymbolZlec + "')) " +
+                            " declare @nrg int " +
+                            " set @nrg = isnull((select ro_nr from [zenvodor_wyp_rozliczenia] where ro_typ in (100) and ro_typ2=1 and ro_kierunek=" + ro_kierunek + " and ro_dokid=" + dok_id + ")," +
+                                                    "(select ISNULL( MAX(ro_nr),0)+1 from zenvodor_wyp_rozliczenia where  ro_typ+(ro_kierunek)=100+(" + ro_kierunek + ")" + "  and ro_rok=" + dtFvWystawienia.Value.ToString("yyyy") + " and ro_nrRoz='" + Properties.Settings.Default.ProgramSymbolZlec + "')) " +
                             " delete from [zenvodor_wyp_rozliczenia] where ro_typ in (100,300) and ro_typ2=1 and ro_kierunek=" + ro_kierunek + " and ro_dokid=" + dok_id ;
 
                             dodaj = dodaj + " ";
@@ -487,11 +491,11 @@ namespace Program {
                             {
                                 dodaj = dodaj + rZapiszRozliczenia.Text
                                     .Replace("<ro_id>", " (select ISNULL( MAX(ro_id),0)+1 from zenvodor_wyp_rozliczenia) ")
-                                    .Replace("<ro_nr>", " @nr")
+                                    .Replace("<ro_nr>", " @nrg")
                                     .Replace("<ro_nrRoz>", "'" + Properties.Settings.Default.ProgramSymbolZlec + "'")
                                     .Replace("<ro_mc>", "'" + dtFvWystawienia.Value.ToString("MM") + "'")
                                     .Replace("<ro_rok>", "'" + dtFvWystawienia.Value.ToString("yyyy") + "'")
-                                    .Replace("<ro_nrpelny>", "( select ''+CONVERT(varchar(10),@nr)+'/" + Properties.Settings.Default.ProgramSymbolZlec + "/" + dtFvWystawienia.Value.ToString("MM") + "/" + dtFvWystawienia.Value.ToString("yyyy") + "' )")
+                                    .Replace("<ro_nrpelny>", "( select ''+CONVERT(varchar(10),@nrg)+'/" + Properties.Settings.Default.ProgramSymbolZlec + "/" + dtFvWystawienia.Value.ToString("MM") + "/" + dtFvWystawienia.Value.ToString("yyyy") + "' )")
                                     .Replace("<ro_khid>", textKhId.Text)
                                     .Replace("<ro_dokid>", dok_id)
                                     .Replace("<ro_uwagi>", "''")
