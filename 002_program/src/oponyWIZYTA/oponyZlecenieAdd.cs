@@ -393,7 +393,8 @@ namespace Program
             {
                 //dopisanie na start bierzącego rozmiaru/pola
                 string dopiszPrimary = System.DateTime.Now.ToString("yyMMddHHmmssmmm");
-                SqlCommand myCommandReUnikalneid = new SqlCommand("", conn);
+                SqlTransaction transakcja = conn.BeginTransaction();
+                SqlCommand myCommandReUnikalneid = new SqlCommand("", conn, transakcja);
                 string stringUsunstarepozycje = "  delete from [zenvodor_wyp_SerOponyPoz] where zlop_zloid= " + parametr(myCommandReUnikalneid, "@zlo_id", zlo_Id);
                 for (int i = 1; i <= 5; ++i)
                 {
@@ -513,13 +514,14 @@ namespace Program
                 }
                 catch
                 {
+                    throw;
                 }
 
                 string stringWypelnijnaglowek = rNaglowekDodaj.Text;
                 if (dodawanie == false)
                     stringWypelnijnaglowek = rNaglowekPopraw.Text;
 
-                SqlCommand myCommandNaglowek = new SqlCommand("", conn);
+                SqlCommand myCommandNaglowek = new SqlCommand("", conn, transakcja);
                 string stringReUnikalneid = stringWypelnijnaglowek
                    .Replace("<zlo_id>", parametr(myCommandNaglowek, "@zlo_id", zlo_Id))
                    .Replace("<zlo_przeznaczenie>", parametr(myCommandNaglowek, "@zlo_przeznaczenie", Properties.Settings.Default.programWybranyPrzeznaczenie))
@@ -568,6 +570,7 @@ namespace Program
 
                 myCommandNaglowek.CommandText = stringWypelnijOponyCenaPrzeechowania;
                 myCommandNaglowek.ExecuteNonQuery();
+                transakcja.Commit();
                 DialogResult = DialogResult.OK;
                 this.Close();
             }
