@@ -36,8 +36,9 @@ namespace Program
                 cbUzytkownik.SelectedValue = -1;
                 if (tryb == "popraw")
                 {
-                    da = new SqlDataAdapter("select * from zenvodor_wyp_powiadomienia where pow_id=@id", con);
+                    da = new SqlDataAdapter("select *, (select count(*) from zenvodor_wyp_powiadomieniaOdczytane where powo_powId=pow_id and powo_powUzytkownikId=@uzytkownikId) odczytane from zenvodor_wyp_powiadomienia where pow_id=@id", con);
                     da.SelectCommand.Parameters.AddWithValue("@id", idPow);
+                    da.SelectCommand.Parameters.AddWithValue("@uzytkownikId", Properties.Settings.Default.programUzytkownikId);
                     dt = new DataTable();
                     da.Fill(dt);
                     if (dt.Rows.Count > 0)
@@ -54,6 +55,7 @@ namespace Program
                         textWiadomosc.Text = r["pow_wiadomosc"].ToString();
                         textWiadomoscMoja.Text = r["pow_wiadomoscMoja"].ToString();
                         link = r["pow_link"].ToString();
+                        chOdczytane.Checked = r["odczytane"].ToString() != "0";
                     }
                     chOdczytane.Visible = true;
                     Text = "Popraw powiadomienie";
