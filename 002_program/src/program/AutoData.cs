@@ -18,13 +18,15 @@ namespace Program
                 {
                     try
                     {
-                        SqlConnection polaczenie2 = new SqlConnection(Program.Properties.Settings.Default.connectString);
-                        polaczenie2.Open();
-                        SqlDataAdapter adapter = new SqlDataAdapter("select * from zenvodor_wyp_pojazdy where poj_id=@poj_id", polaczenie2);
-                        adapter.SelectCommand.Parameters.AddWithValue("@poj_id", idPojazdu);
-                        DataTable table = new DataTable();
-                        adapter.Fill(table);
-                        midPojazdu = table.Rows[0]["poj_mid"].ToString();
+                        using (SqlConnection polaczenie2 = new SqlConnection(Program.Properties.Settings.Default.connectString))
+                        {
+                            polaczenie2.Open();
+                            SqlDataAdapter adapter = new SqlDataAdapter("select * from zenvodor_wyp_pojazdy where poj_id=@poj_id", polaczenie2);
+                            adapter.SelectCommand.Parameters.AddWithValue("@poj_id", idPojazdu);
+                            DataTable table = new DataTable();
+                            adapter.Fill(table);
+                            midPojazdu = table.Rows[0]["poj_mid"].ToString();
+                        }
                     }
                     catch
                     {
