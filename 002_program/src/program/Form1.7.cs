@@ -124,6 +124,10 @@ namespace Program
                     }
                     else
                     {
+                        if (dgvSprzedazFV.CurrentRow == null)
+                        {
+                            return;
+                        }
                         fv okno = new fv();
                         okno.Size = Properties.Settings.Default.OknoSprzedazFV;
                         okno.dok_typ = dgvSprzedazFV.CurrentRow.Cells["dok_typ"].Value.ToString();
