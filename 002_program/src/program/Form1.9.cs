@@ -772,7 +772,7 @@ order by dok_dataWystawienia, dok_typ,  dok_nr
                 StartInfo = new System.Diagnostics.ProcessStartInfo()
                 {
                     FileName = pathBazujacy,
-                    WorkingDirectory = pathBazujacy
+                    WorkingDirectory = Application.StartupPath
                 }
             };
             proces.Start();
