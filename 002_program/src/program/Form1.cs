@@ -379,7 +379,7 @@ namespace Program
                         }
 
                         if (chWypDostepne.Checked)
-                            zapytanie = zapytanie + " and poj_id not in (SELECT [rez_pojazd] FROM [zenvodor_wyp__rezerwacje] where rez_start < '" + dtRezOd.Text.Replace("-", "") + "0000' and  rez_stop > '" + dtRezDo.Text.Replace("-", "") + "9999' ) ";
+                            zapytanie = zapytanie + " and poj_id not in (SELECT [rez_pojazd] FROM [zenvodor_wyp__rezerwacje] where rez_start < '" + dtRezDo.Text.Replace("-", "") + "9999' and  rez_stop > '" + dtRezOd.Text.Replace("-", "") + "0000' ) ";
 
                         zapytanieKategorii = zapytanieKategorii.Replace("<where>", zapytanie);
                         SqlDataAdapter da = new SqlDataAdapter(zapytanieKategorii, con);
