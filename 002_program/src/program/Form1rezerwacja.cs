@@ -124,7 +124,7 @@ namespace Program
 
             
 
-            if (chWypDostepne.Checked) { szukajkh = szukajkh + " and poj_id not in (SELECT [rez_pojazd] FROM [zenvodor_wyp__rezerwacje] where rez_start < '" + dtRezOd.Text.Replace("-", "") + "0000' and  rez_stop > '" + dtRezDo.Text.Replace("-", "") + "9999' ) "; }
+            if (chWypDostepne.Checked) { szukajkh = szukajkh + " and poj_id not in (SELECT [rez_pojazd] FROM [zenvodor_wyp__rezerwacje] where rez_start < '" + dtRezDo.Text.Replace("-", "") + "9999' and  rez_stop > '" + dtRezOd.Text.Replace("-", "") + "0000' ) "; }
 
             sql4 = sql4.Replace("<where>", szukajkh);
 
