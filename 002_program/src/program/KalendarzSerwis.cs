@@ -283,7 +283,7 @@ namespace Program
                 DevComponents.Schedule.Model.Appointment item = view.Appointment;
                 wb.rez_nr = item.Id.ToString();
 
-                if (Convert.ToInt16(wb.rez_nr) > 0)
+                if (Convert.ToInt64(wb.rez_nr) > 0)
                 {
                     wb.kolozWizyt = this.kolozWizyt;
 
