@@ -408,6 +408,8 @@ namespace Program
                     if (tz.DialogResult == DialogResult.OK)
                     {
                         polaczenie.Open();
+                        try
+                        {
                         foreach(DataGridViewRow row in dgvKH.SelectedRows)
                         {
                             SqlCommand cmd = new SqlCommand("update zenvodor_wyp__towary set tw_grupa = @grupa where tw_id=@twid", polaczenie);
@@ -416,7 +418,8 @@ namespace Program
                             cmd.ExecuteNonQuery();
                         }
                         
-                        polaczenie.Close();
+                        }
+                        finally { polaczenie.Close(); }
                         filtry();
                     }
                 }
@@ -456,6 +459,8 @@ namespace Program
                     if (tz.DialogResult == DialogResult.OK)
                     {
                         polaczenie.Open();
+                        try
+                        {
                         foreach (DataGridViewRow row in dgvKH.SelectedRows)
                         {
                             SqlCommand cmd = new SqlCommand("update zenvodor_wyp__towary set tw_dzial = @dzial where tw_id=@twid", polaczenie);
@@ -463,7 +468,8 @@ namespace Program
                             cmd.Parameters.AddWithValue("@twid", row.Cells["tw_id"].Value.ToString());
                             cmd.ExecuteNonQuery();
                         }
-                        polaczenie.Close(); 
+                        }
+                        finally { polaczenie.Close(); }
                         filtry();
                     }
                 }
