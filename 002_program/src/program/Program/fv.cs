@@ -190,7 +190,7 @@ namespace Program
                         }
                         catch (Exception fs)
                         {
-                            if (cbStatus.SelectedValue == "0" || cbStatus.SelectedValue == "-10" || cbStatus.SelectedValue == "-20")
+                            if (Convert.ToString(cbStatus.SelectedValue) == "0" || Convert.ToString(cbStatus.SelectedValue) == "-10" || Convert.ToString(cbStatus.SelectedValue) == "-20")
                             { }
                             else if (Properties.Settings.Default.programUzytkownikPilnujStan && Convert.ToInt16(dok_typ) < 2000)
                             {
@@ -227,7 +227,7 @@ namespace Program
 
                         try
                         {
-                            if (cbStatus.SelectedValue == "0" || cbStatus.SelectedValue == "-10" || cbStatus.SelectedValue == "-20")
+                            if (Convert.ToString(cbStatus.SelectedValue) == "0" || Convert.ToString(cbStatus.SelectedValue) == "-10" || Convert.ToString(cbStatus.SelectedValue) == "-20")
                             { }
                             else
                             {
@@ -335,6 +335,7 @@ namespace Program
                             if (Properties.Settings.Default.programStandard)
                             {
                                 MessageBox.Show("Opcja dostępna tylko w wersji PRO.");
+                                wczytuje = false;
                                 cbRabatNanies.Text = "Udziel rabatu";
                                 podsumowanie();
                                 return;
@@ -357,6 +358,7 @@ namespace Program
                             if (Properties.Settings.Default.programStandard)
                             {
                                 MessageBox.Show("Opcja dostępna tylko w wersji PRO.");
+                                wczytuje = false;
                                 cbRabatNanies.Text = "Udziel rabatu";
                                 podsumowanie();
                                 return;
