@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -115,6 +116,10 @@ public partial class Rezerwacja : Form
         {
             SqlCommand cmd = new SqlCommand("", polaczenie, transakcja);
 
+            string pojIdSql = long.Parse(textPojID.Text, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+            string khIdSql = long.Parse(textKhId.Text, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+            string vatSql = decimal.Parse(cbVat2.Text.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+
             #region dodawanie rezerwacji na naglowek
 
             //dodawanie
@@ -130,7 +135,7 @@ public partial class Rezerwacja : Form
             .Replace("<rez_start>", dataStart.ToString())
             .Replace("<rez_stop>", dataStop.ToString())
             .Replace("<rez_dni>", nrDni.Value.ToString("n0").Replace(",", ".").Replace("\x00A0", ""))
-            .Replace("<rez_pojazd>", textPojID.Text)
+            .Replace("<rez_pojazd>", pojIdSql)
             .Replace("<rez_status>", "'" + cbStatusRez.SelectedValue.ToString() + "'")
             .Replace("<rez_rodzaj>", "'" + cbRodzajRez.SelectedValue.ToString() + "'")
             .Replace("<rez_nr>", maxIdRezerwacji.ToString())
@@ -139,7 +144,7 @@ public partial class Rezerwacja : Form
             .Replace("<rez_rok>", "'" + lbRok.Text.ToString() + "'")
             .Replace("<rez_nrpelny>", "'" + maxIdRezerwacji.ToString() + lbZlecNrPelny.Text.Replace("Rezerwacja nr: (AUTO)", "") + "'")
             .Replace("<rez_data_wpisu>", "'" + dtZgloszenia.Text.ToString().Replace("-", "") + "'")
-            .Replace("<rez_platnikid>", textKhId.Text)
+            .Replace("<rez_platnikid>", khIdSql)
             .Replace("<rez_cenanetto>", nrCenaNetto.Value.ToString("n2").Replace(",", ".").Replace("\x00A0", ""))
             .Replace("<rez_cenabrutto>", nrCenaBrutto.Value.ToString("n2").Replace(",", ".").Replace("\x00A0", ""))
             .Replace("<rez_rabat>", nrRabat.Value.ToString("n0").Replace(",", ".").Replace("\x00A0", ""))
@@ -174,7 +179,7 @@ public partial class Rezerwacja : Form
             .Replace("<rez_idOjca>", "0")
             .Replace("<rez_godziny>", cbGodziny.Text.ToString().Replace("godz.", "1").Replace("doba", "0").Replace("m-c", "2"))
             .Replace("<rez_zlId>", rez_zlId)
-            .Replace("<rez_vat>", cbVat2.Text.Replace(",", "."))
+            .Replace("<rez_vat>", vatSql)
             .Replace("<rez_vatid>", cbVat.SelectedValue.ToString())
             .Replace("<rez_stopOdbior>", dataOdbior.ToString())
             .Replace("<rez_limitDoZaplaty>", nrLimitDoZaplaty.Value.ToString("n2").Replace(",", ".").Replace("\x00A0", ""))
@@ -215,11 +220,11 @@ public partial class Rezerwacja : Form
             .Replace("<rez_start>", dataStart.ToString())
             .Replace("<rez_stop>", dataStop.ToString())
             .Replace("<rez_dni>", nrDni.Value.ToString("n0").Replace(",", ".").Replace("\x00A0", ""))
-            .Replace("<rez_pojazd>", textPojID.Text)
+            .Replace("<rez_pojazd>", pojIdSql)
             .Replace("<rez_status>", "'" + cbStatusRez.SelectedValue.ToString() + "'")
             .Replace("<rez_rodzaj>", "'" + cbRodzajRez.SelectedValue.ToString() + "'")
             .Replace("<rez_data_wpisu>", "'" + dtZgloszenia.Text.ToString().Replace("-", "") + "'")
-            .Replace("<rez_platnikid>", textKhId.Text)
+            .Replace("<rez_platnikid>", khIdSql)
             .Replace("<rez_cenanetto>", nrCenaNetto.Value.ToString("n2").Replace(",", ".").Replace("\x00A0", ""))
             .Replace("<rez_cenabrutto>", nrCenaBrutto.Value.ToString("n2").Replace(",", ".").Replace("\x00A0", ""))
             .Replace("<rez_rabat>", nrRabat.Value.ToString("n0").Replace(",", ".").Replace("\x00A0", ""))
@@ -253,7 +258,7 @@ public partial class Rezerwacja : Form
              .Replace("<rez_del>", "0")
             .Replace("<rez_idOjca>", "0")
             .Replace("<rez_godziny>", cbGodziny.Text.ToString().Replace("godz.", "1").Replace("doba", "0").Replace("m-c", "2"))
-            .Replace("<rez_vat>", cbVat2.Text.Replace(",", "."))
+            .Replace("<rez_vat>", vatSql)
             .Replace("<rez_vatid>", cbVat.SelectedValue.ToString())
             .Replace("<rez_stopOdbior>", dataOdbior.ToString())
             .Replace("<rez_limitDoZaplaty>", nrLimitDoZaplaty.Value.ToString("n2").Replace(",", ".").Replace("\x00A0", ""))
@@ -358,7 +363,7 @@ public partial class Rezerwacja : Form
                     .Replace("<rez_rok>", "null")
                     .Replace("<rez_nrpelny>", "null")
                     .Replace("<rez_data_wpisu>", "'" + dtZgloszenia.Text.ToString().Replace("-", "") + "'")
-                    .Replace("<rez_platnikid>", textKhId.Text)
+                    .Replace("<rez_platnikid>", khIdSql)
                     .Replace("<rez_cenanetto>", godzNetto.Replace(",", ".").Replace("\x00A0", ""))
                     .Replace("<rez_cenabrutto>", godzBrutto.Replace(",", ".").Replace("\x00A0", ""))
                     .Replace("<rez_rabat>", "0")
@@ -393,7 +398,7 @@ public partial class Rezerwacja : Form
                     .Replace("<rez_idOjca>", maxIdRe0)
                     .Replace("<rez_godziny>", cbGodziny.Text.ToString().Replace("godz.", "1").Replace("doba", "0").Replace("m-c", "2"))
                     .Replace("<rez_zlId>", "0")
-                    .Replace("<rez_vat>", cbVat2.Text.Replace(",", "."))
+                    .Replace("<rez_vat>", vatSql)
                     .Replace("<rez_vatid>", cbVat.SelectedValue.ToString())
                     .Replace("<rez_stopOdbior>", row.Cells["Zwrot"].FormattedValue.ToString().Replace(",", ".").Replace("\x00A0", ""))
                     .Replace("<rez_limitDoZaplaty>", "0")
@@ -531,7 +536,7 @@ select max( rez_licznikStop) from zenvodor_wyp__rezerwacje where rez_pojazd={poj
 union all
 select max( rez_licznikStart) from zenvodor_wyp__rezerwacje where rez_pojazd={poj_id}
 ) as ppp  ) where poj_id={poj_id} "
-.Replace("{poj_id}",textPojID.Text)
+.Replace("{poj_id}",pojIdSql)
 
             ;
                 cmd.CommandText = w0;
