@@ -33,12 +33,13 @@ namespace Program
                 {
                     return;
                 }
+                SqlConnection myConnection = null;
                 try
                 {
  
                  
                     DataTable dtSumaProdukcji = new DataTable();
-                    SqlConnection myConnection = new SqlConnection(polacz);
+                    myConnection = new SqlConnection(polacz);
                     myConnection.Open();
                     string a = " declare @towar int set @towar = @pTowar declare @magazyn varchar(10) set @magazyn = @pMagazyn ";
                     a += "  declare @stan money set @stan= (select sum(st_stan)-(  select sum(dyspozycja) dyspozycja from ( select 0 dyspozycja  union all  select ISNULL( dy_ilosc,0) from zenvodor_wyp_dyspozycje where dy_twid=st_twId and dy_mag=@magazyn)as dy) Stan  from v_stan where isnull(st_mag,'')=@magazyn and  st_twId=@towar group by st_twId,st_mag)  ";
@@ -128,6 +129,11 @@ namespace Program
                 }
                 catch (Exception)
                 {
+                }
+                finally
+                {
+                    if (myConnection != null)
+                        myConnection.Dispose();
                 }
             }
         }
