@@ -148,8 +148,10 @@ namespace Program
                                     }
                                 }
                             }
-                            catch
-                            { }
+                            catch (Exception e)
+                            {
+                                MessageBox.Show(zawartosc_pliku[i] + "\n" + e.Message.ToString());
+                            }
                         }
                     }
 
