@@ -47,6 +47,8 @@ namespace Program
 
                     for (int i = 1; i < zawartosc_pliku.Length; i++)
                     {
+                        try
+                        {
                         string[] pdz = podziel(zawartosc_pliku[i], ';', '"');
                         string nazwa = pdz[4].Remove(pdz[4].Length - 1, 1).Replace("  ", " ").Replace("  ", " ");
                         string opis = "";
@@ -62,6 +64,12 @@ namespace Program
                         double stawka_vat = ((cena_brutto / wartosc_netto) * 100) - 100;
 
                         towary.Rows.Add("T", pdz[3].Replace("\"", ""), nazwa, opis, wartosc_brutto.ToString(), pdz[3].ToString(), wartosc_netto.ToString("F2"), cena_brutto.ToString("F2"), (wartosc_netto * wartosc_brutto).ToString("F2"), (cena_brutto * wartosc_brutto).ToString("F2"), ((cena_brutto * wartosc_brutto) - (wartosc_netto * wartosc_brutto)).ToString("F2"), stawka_vat.ToString("F0"));
+                        }
+                        catch
+                        {
+                            if (zawartosc_pliku[i].Trim() != "")
+                                MessageBox.Show("Nie można zaimportować wiersza " + (i + 1) + ".");
+                        }
                     }
                 }
                 catch 
