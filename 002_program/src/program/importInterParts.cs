@@ -47,6 +47,10 @@ namespace Program
 
                     for (int i = 1; i < zawartosc_pliku.Length; i++)
                     {
+                        if (zawartosc_pliku[i].Trim() == "")
+                        {
+                            continue;
+                        }
                         string[] pdz = podziel(zawartosc_pliku[i], ';', '"');
                         string nazwa = pdz[1].Remove(pdz[1].Length - 1, 1).Remove(0, 1).Replace("  ", " ").Replace("  ", " ");
                         if (nazwa.Length > 50)
@@ -63,9 +67,9 @@ namespace Program
                         towary.Rows.Add("T", pdz[0].Replace("\"", ""), nazwa, "", rabat.ToString(), pdz[3].ToString(), cena_netto.ToString("F2"), cena_brutto.ToString("F2"), (wartosc_brutto / (1 + ((stawka_vat / 100)))).ToString("F2"), wartosc_brutto.ToString("F2"), (wartosc_brutto - (wartosc_brutto / (1 + ((stawka_vat / 100))))).ToString("F2"), stawka_vat.ToString("F0"));
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show(ex.Message);
                 }
                 return towary;
             }
