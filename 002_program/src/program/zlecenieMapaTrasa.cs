@@ -14,6 +14,7 @@ namespace Program
     public partial class zlecenieMapaTrasa : Form
     {
         private bool wczytuje = true;
+        private bool trasaTerminarz = false;
         SqlConnection polaczenie = new SqlConnection(Program.Properties.Settings.Default.connectString);
         classZlecenieEdytuj zlecenieClass = new classZlecenieEdytuj();
 
@@ -120,6 +121,7 @@ namespace Program
             int ktoryWierszWid = dgvTrasa.FirstDisplayedScrollingRowIndex;
 
             dgvTrasa.Rows.Clear();
+            trasaTerminarz = Program.Properties.Settings.Default.trasaWybor == "Terminarz wizyt";
 
             try
             {
@@ -707,6 +709,7 @@ order by zlk_start, zlk_nr
         private void zapisKolejnosc()
         {
             //kolejność
+            if (trasaTerminarz) { return; }
             string komendaKolejnosc = "";
             List<SqlParameter> parametry = new List<SqlParameter>();
             foreach (DataGridViewRow row in dgvTrasa.Rows)
@@ -863,7 +866,7 @@ order by zlk_start, zlk_nr
             KalendarzSerwisAdd wiz = new KalendarzSerwisAdd();
             wiz.dodawanie = false;
             wiz.rez_nr = dgvLokalizacja.CurrentRow.Cells["zl_id"].Value.ToString();
-            if (Convert.ToInt16(dgvLokalizacja.CurrentRow.Cells["zl_id"].Value.ToString()) > 0)
+            if (Convert.ToInt64(dgvLokalizacja.CurrentRow.Cells["zl_id"].Value.ToString()) > 0)
             {
                 wiz.ShowDialog();
             }
@@ -938,7 +941,7 @@ order by zlk_start, zlk_nr
                 KalendarzSerwisAdd wiz = new KalendarzSerwisAdd();
                 wiz.dodawanie = false;
                 wiz.rez_nr = dgvTrasa.CurrentRow.Cells["zl_id"].Value.ToString();
-                if (Convert.ToInt16(dgvTrasa.CurrentRow.Cells["zl_id"].Value.ToString()) > 0)
+                if (Convert.ToInt64(dgvTrasa.CurrentRow.Cells["zl_id"].Value.ToString()) > 0)
                 {
                     wiz.ShowDialog();
                 }
