@@ -512,7 +512,7 @@ namespace Program
                              ;
                         }
                         // koniec usuwania listy zadań
-                        z += " end try     begin catch     rollback transaction    return     end catch  commit transaction ";
+                        z += " end try     begin catch   declare @zBlad nvarchar(4000)  set @zBlad = ERROR_MESSAGE()   rollback transaction   raiserror('%s', 16, 1, @zBlad)   return     end catch  commit transaction ";
 
 
 
