@@ -41,26 +41,30 @@ namespace Program
         private void btZapisz_Click(object sender, EventArgs e)
         {
             dgvUprawnienia.EndEdit();
+            SqlTransaction tr = null;
             try
             {
                 SqlConnection con = new SqlConnection(polacz);
                 con.Open();
-                SqlCommand cmd = new SqlCommand("delete from zenvodor_wyp_UprawnieniaUser where up_hid=@hid", con);
+                tr = con.BeginTransaction();
+                SqlCommand cmd = new SqlCommand("delete from zenvodor_wyp_UprawnieniaUser where up_hid=@hid", con, tr);
                 cmd.Parameters.AddWithValue("@hid", idHandlowiec);
                 cmd.ExecuteNonQuery();
                 foreach (DataRow r in dt.Rows)
                 {
-                    cmd = new SqlCommand("insert into zenvodor_wyp_UprawnieniaUser (up_hid,up_uprid,up_wartosc) values (@hid,@uprid,@wartosc)", con);
+                    cmd = new SqlCommand("insert into zenvodor_wyp_UprawnieniaUser (up_hid,up_uprid,up_wartosc) values (@hid,@uprid,@wartosc)", con, tr);
                     cmd.Parameters.AddWithValue("@hid", idHandlowiec);
                     cmd.Parameters.AddWithValue("@uprid", r["upr_id"].ToString());
                     cmd.Parameters.AddWithValue("@wartosc", Convert.ToBoolean(r["Dostęp"]) ? "true" : "false");
                     cmd.ExecuteNonQuery();
                 }
+                tr.Commit();
                 con.Close();
                 Close();
             }
             catch (Exception ex)
             {
+                if (tr != null && tr.Connection != null) tr.Connection.Close();
                 MessageBox.Show(ex.Message);
             }
         }
