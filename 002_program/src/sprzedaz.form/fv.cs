@@ -237,7 +237,7 @@ group by  id ,kh_symbol, Nazwa,NIP,email ,Telefon, miasto , ulica
                 if (dtRabaty.Rows.Count > 0)
                 {
                     nrTowary.Value = Convert.ToDecimal(dtRabaty.Rows[0]["rab_wartosc"].ToString());
-                    nrUslugi.Value = Convert.ToDecimal(dtRabaty.Rows[1]["rab_wartosc"].ToString());
+                    nrUslugi.Value = dtRabaty.Rows.Count > 1 ? Convert.ToDecimal(dtRabaty.Rows[1]["rab_wartosc"].ToString()) : 0;
                     ToolTip toolTip = new ToolTip()
                     {
                         ToolTipTitle = "Rabaty",
