@@ -1237,7 +1237,7 @@ namespace Program
                         conn.Close();
                         wczytuje = false;
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show("Błąd wczytywania danych umowy: " + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                     wczytajRabaty(textKhId.Text);
                     sprawdzNaleznosci(textKhId.Text);
                 }
