@@ -93,14 +93,16 @@ namespace Program
                                             }
                                             cmd.ExecuteNonQuery();
                                         }
-                                        catch
+                                        catch (Exception ex)
                                         {
+                                            MessageBox.Show("Błąd zapisu powiązania dokumentu z umową:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         }
                                         cn.Close();
                                     }
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
+                                    MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
 
                                 if (Properties.Settings.Default.OknoSprzedazFVDrukujPoZapisie)
