@@ -253,7 +253,7 @@ namespace Program
             if (a != null)
             {
                 Appointment a1 = a.Appointment;
-                if (Convert.ToInt16(a1.Id) > 0)
+                if (Convert.ToInt32(a1.Id) > 0)
                 {
                     szczegolyRezerwacja();
                 }
