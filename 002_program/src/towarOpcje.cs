@@ -202,7 +202,7 @@ namespace Program
             cmdtext = cmdtext + " insert into zenvodor_wyp__towaryParametry (twp_twid,twp_opis,twp_opisukryty,twp_prowMechanik,twp_prowHandlowiec, twp_pole1, twp_pole2, twp_pole3, twp_pole4, twp_pole5,twp_pole6,twp_kodyInne,twp_uwagi,twp_bazar,twp_komunikat,twp_komunikatOkno,twp_liczCzas) values (@twId,@opis,@opisUkryty,@prowMechanik,@prowHandlowiec,@pole1,@pole2,@pole3,@pole4,@pole5,@pole6,@kodyInne,@uwagi,@bazar,@komunikat,@komunikatOkno,@liczCzas)   ";
             cmdtext = cmdtext + " insert into zenvodor_wyp__towaryParametryMag (twpm_twid,twpm_magSymb,twpm_min,twpm_max) values (@twId,@magSymb,@min,@max)";
 
-            cmdtext = cmdtext + " end try     begin catch     rollback transaction    return     end catch  commit transaction ";
+            cmdtext = cmdtext + " end try     begin catch     rollback transaction  select ERROR_MESSAGE()  return     end catch  commit transaction ";
             SqlConnection myConn = new SqlConnection(Properties.Settings.Default.connectString);
             myConn.Open();
             SqlCommand cmd = new SqlCommand(cmdtext, myConn);
@@ -226,8 +226,13 @@ namespace Program
             cmd.Parameters.AddWithValue("@liczCzas", chLiczCzasRezerwacji.Checked ? 1 : 0);
             cmd.Parameters.AddWithValue("@min", decimal.Round(nrMin.Value, 2, MidpointRounding.AwayFromZero));
             cmd.Parameters.AddWithValue("@max", decimal.Round(nrMax.Value, 2, MidpointRounding.AwayFromZero));
-            cmd.ExecuteNonQuery();
+            object blad = cmd.ExecuteScalar();
             myConn.Close();
+            if (blad != null && blad != DBNull.Value)
+            {
+                MessageBox.Show("Nie zapisano zmian: " + blad.ToString());
+                return;
+            }
             
             Close();
         }
