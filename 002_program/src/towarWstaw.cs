@@ -352,7 +352,7 @@ namespace Program
             if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
             {
                 selectSql2 = "select 1,'Cana sprzedaży' Cena, tw_cenaNetto Netto,tw_cenaBrutto Brutto,tw_cenaNetto-tw_cenaNettoEwidencyjna Zysk, case when tw_cenaNetto=0 then -100 else (((tw_cenaNetto-tw_cenaNettoEwidencyjna) /tw_cenaNetto) *(100)) end Marża from zenvodor_wyp__towary where tw_id={0}";
-                selectSql2 += "union select 2,'Cena Kartotekowa' Nazwa, tw_cenaNettoEwidencyjna,0,0,0 from zenvodor_wyp__towary where tw_id={0}";
+                selectSql2 += " union select 2,'Cena Kartotekowa' Nazwa, tw_cenaNettoEwidencyjna,0,0,0 from zenvodor_wyp__towary where tw_id={0}";
 
                 selectSql2 = selectSql2.Replace("{0}", "@twId");
             }
