@@ -189,7 +189,7 @@ namespace Program
                         slownie1 = dgvNaglowek.Rows[0].Cells["rez_wartoscnettopo"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_wartoscnettopo"].FormattedValue.ToString().Length - 2, 2);
                         tempdouble1 = Convert.ToDouble(slownie1);
                         int iczesc = (int)tempdouble1;
-                        int uczesc = (int)(100 * tempdouble1) % 100;
+                        int uczesc = (int)Math.Round(100 * tempdouble1) % 100;
                         slownie1 = string.Format("{0} {1}, {2} {3}",
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(iczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(iczesc, "PLN"),
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(uczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(uczesc, ".PLN"));
@@ -203,7 +203,7 @@ namespace Program
                         slownie2 = dgvNaglowek.Rows[0].Cells["rez_wartoscbruttopo"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_wartoscbruttopo"].FormattedValue.ToString().Length - 2, 2);
                         tempdouble1 = Convert.ToDouble(slownie2);
                         int iczesc = (int)tempdouble1;
-                        int uczesc = (int)(100 * tempdouble1) % 100;
+                        int uczesc = (int)Math.Round(100 * tempdouble1) % 100;
                         slownie2 = string.Format("{0} {1}, {2} {3}",
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(iczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(iczesc, "PLN"),
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(uczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(uczesc, ".PLN"));
@@ -217,7 +217,7 @@ namespace Program
                         slownie3 = dgvNaglowek.Rows[0].Cells["rez_wartoscBruttoPoRazem"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_wartoscBruttoPoRazem"].FormattedValue.ToString().Length - 2, 2);
                         tempdouble1 = Convert.ToDouble(slownie3);
                         int iczesc = (int)tempdouble1;
-                        int uczesc = (int)(100 * tempdouble1) % 100;
+                        int uczesc = (int)Math.Round(100 * tempdouble1) % 100;
                         slownie3 = string.Format("{0} {1}, {2} {3}",
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(iczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(iczesc, "PLN"),
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(uczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(uczesc, ".PLN"));
@@ -231,7 +231,7 @@ namespace Program
                         slownie4 = dgvNaglowek.Rows[0].Cells["rez_wartoscNettoPoRazem"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_wartoscNettoPoRazem"].FormattedValue.ToString().Length - 2, 2);
                         tempdouble1 = Convert.ToDouble(slownie4);
                         int iczesc = (int)tempdouble1;
-                        int uczesc = (int)(100 * tempdouble1) % 100;
+                        int uczesc = (int)Math.Round(100 * tempdouble1) % 100;
                         slownie4 = string.Format("{0} {1}, {2} {3}",
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(iczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(iczesc, "PLN"),
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(uczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(uczesc, ".PLN"));
@@ -245,7 +245,7 @@ namespace Program
                         slownie5 = dgvNaglowek.Rows[0].Cells["rez_cenaBruttoPo"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_cenaBruttoPo"].FormattedValue.ToString().Length - 2, 2);
                         tempdouble1 = Convert.ToDouble(slownie5);
                         int iczesc = (int)tempdouble1;
-                        int uczesc = (int)(100 * tempdouble1) % 100;
+                        int uczesc = (int)Math.Round(100 * tempdouble1) % 100;
                         slownie5 = string.Format("{0} {1}, {2} {3}",
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(iczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(iczesc, "PLN"),
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(uczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(uczesc, ".PLN"));
@@ -259,7 +259,7 @@ namespace Program
                         slownie6 = dgvNaglowek.Rows[0].Cells["rez_cenaNettoPo"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_cenaNettoPo"].FormattedValue.ToString().Length - 2, 2);
                         tempdouble1 = Convert.ToDouble(slownie6);
                         int iczesc = (int)tempdouble1;
-                        int uczesc = (int)(100 * tempdouble1) % 100;
+                        int uczesc = (int)Math.Round(100 * tempdouble1) % 100;
                         slownie6 = string.Format("{0} {1}, {2} {3}",
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(iczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(iczesc, "PLN"),
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(uczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(uczesc, ".PLN"));
@@ -273,7 +273,7 @@ namespace Program
                         slownie7 = dgvNaglowek.Rows[0].Cells["rez_dozaplaty"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_dozaplaty"].FormattedValue.ToString().Length - 2, 2);
                         tempdouble1 = Convert.ToDouble(slownie7);
                         int iczesc = (int)tempdouble1;
-                        int uczesc = (int)(100 * tempdouble1) % 100;
+                        int uczesc = (int)Math.Round(100 * tempdouble1) % 100;
                         slownie7 = string.Format("{0} {1}, {2} {3}",
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(iczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(iczesc, "PLN"),
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(uczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(uczesc, ".PLN"));
@@ -287,7 +287,7 @@ namespace Program
                         slownie8 = dgvNaglowek.Rows[0].Cells["rez_zadatek"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_zadatek"].FormattedValue.ToString().Length - 2, 2);
                         tempdouble1 = Convert.ToDouble(slownie8);
                         int iczesc = (int)tempdouble1;
-                        int uczesc = (int)(100 * tempdouble1) % 100;
+                        int uczesc = (int)Math.Round(100 * tempdouble1) % 100;
                         slownie8 = string.Format("{0} {1}, {2} {3}",
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(iczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(iczesc, "PLN"),
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(uczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(uczesc, ".PLN"));
@@ -301,7 +301,7 @@ namespace Program
                         slownie9 = dgvNaglowek.Rows[0].Cells["rez_kaucja"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_kaucja"].FormattedValue.ToString().Length - 2, 2);
                         tempdouble1 = Convert.ToDouble(slownie9);
                         int iczesc = (int)tempdouble1;
-                        int uczesc = (int)(100 * tempdouble1) % 100;
+                        int uczesc = (int)Math.Round(100 * tempdouble1) % 100;
                         slownie9 = string.Format("{0} {1}, {2} {3}",
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(iczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(iczesc, "PLN"),
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(uczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(uczesc, ".PLN"));
@@ -327,7 +327,7 @@ namespace Program
                         slownie11 = dgvNaglowek.Rows[0].Cells["rez_limitcenanetto"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_limitcenanetto"].FormattedValue.ToString().Length - 2, 2);
                         tempdouble1 = Convert.ToDouble(slownie11);
                         int iczesc = (int)tempdouble1;
-                        int uczesc = (int)(100 * tempdouble1) % 100;
+                        int uczesc = (int)Math.Round(100 * tempdouble1) % 100;
                         slownie11 = string.Format("{0} {1}, {2} {3}",
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(iczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(iczesc, "PLN"),
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(uczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(uczesc, ".PLN"));
@@ -365,7 +365,7 @@ namespace Program
                         slownie14 = dgvNaglowek.Rows[0].Cells["rez_limitcenabrutto"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_limitcenabrutto"].FormattedValue.ToString().Length - 2, 2);
                         tempdouble1 = Convert.ToDouble(slownie14);
                         int iczesc = (int)tempdouble1;
-                        int uczesc = (int)(100 * tempdouble1) % 100;
+                        int uczesc = (int)Math.Round(100 * tempdouble1) % 100;
                         slownie14 = string.Format("{0} {1}, {2} {3}",
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(iczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(iczesc, "PLN"),
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(uczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(uczesc, ".PLN"));
@@ -539,7 +539,7 @@ namespace Program
                         slownie1 = dgvNaglowek.Rows[0].Cells["razem brutto"].FormattedValue.ToString().Replace("\r\n", "<br>").Replace("\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["razem brutto"].FormattedValue.ToString().Length - 2, 2);
                         tempdouble1 = Convert.ToDouble(slownie1);
                         int iczesc = (int)tempdouble1;
-                        int uczesc = (int)(100 * tempdouble1) % 100;
+                        int uczesc = (int)Math.Round(100 * tempdouble1) % 100;
                         slownie1 = string.Format("{0} {1}, {2} {3}",
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(iczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(iczesc, "PLN"),
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(uczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(uczesc, ".PLN"));
@@ -689,7 +689,7 @@ namespace Program
                         slownie1 = dgvNaglowek.Rows[0].Cells["zlo_cenaprzechowania"].FormattedValue.ToString().Replace("\r\n", "<br>").Replace("\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["zlo_cenaprzechowania"].FormattedValue.ToString().Length - 2, 2);
                         tempdouble1 = Convert.ToDouble(slownie1);
                         int iczesc = (int)tempdouble1;
-                        int uczesc = (int)(100 * tempdouble1) % 100;
+                        int uczesc = (int)Math.Round(100 * tempdouble1) % 100;
                         slownie1 = string.Format("{0} {1}, {2} {3}",
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(iczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(iczesc, "PLN"),
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(uczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(uczesc, ".PLN"));
@@ -822,7 +822,7 @@ namespace Program
                         slownie12 = dgvNaglowek.Rows[0].Cells["zlo_cenaprzechowania"].FormattedValue.ToString().Replace("\r\n", "<br>").Replace("\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["zlo_cenaprzechowania"].FormattedValue.ToString().Length - 2, 2);
                         tempdouble1 = Convert.ToDouble(slownie12);
                         int iczesc = (int)tempdouble1;
-                        int uczesc = (int)(100 * tempdouble1) % 100;
+                        int uczesc = (int)Math.Round(100 * tempdouble1) % 100;
                         slownie12 = string.Format("{0} {1}, {2} {3}",
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(iczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(iczesc, "PLN"),
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(uczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(uczesc, ".PLN"));
@@ -1051,7 +1051,7 @@ namespace Program
                         slownie1 = slownie1.Replace("-", "");
                         tempdouble1 = Convert.ToDouble(slownie1);
                         int iczesc = (int)tempdouble1;
-                        int uczesc = (int)(100 * tempdouble1) % 100;
+                        int uczesc = (int)Math.Round(100 * tempdouble1) % 100;
                         slownie1 = string.Format("{0} {1}, {2} {3}",
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(iczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(iczesc, "PLN"),
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(uczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(uczesc, ".PLN"));
@@ -1192,7 +1192,7 @@ namespace Program
                         slownie1 = slownie1.Replace("-", "");
                         tempdouble1 = Convert.ToDouble(slownie1);
                         int iczesc = (int)tempdouble1;
-                        int uczesc = (int)(100 * tempdouble1) % 100;
+                        int uczesc = (int)Math.Round(100 * tempdouble1) % 100;
                         slownie1 = string.Format("{0} {1}, {2} {3}",
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(iczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(iczesc, "PLN"),
                         LiczbyNaSlowa.Formatowanie.LiczbaSlownie(uczesc), LiczbyNaSlowa.Formatowanie.WalutaSlownie(uczesc, ".PLN"));
