@@ -175,6 +175,37 @@ namespace Enterprise.Tests
             Assert.Equal(0, ProgramFixture.Zapytanie("select zlo_id from zenvodor_wyp_SerOpony where zlo_khid=" + id).Rows.Count);
         }
 
+        // lista opon na stanowisku z krótką datą dzień.miesiąc.rok: dzisiejsze zlecenie przechowania jest w zakresie od wczoraj do dziś
+        [Fact]
+        public void ListaOponFiltrujeDatyPrzyDacieDzienPierwszy()
+        {
+            Serwis();
+            int id = 890000 + new Random().Next(9999);
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerOpony (zlo_id, zlo_nr, zlo_nrpelny, zlo_nrroz, zlo_dataDokumentu, zlo_lokalizacja, zlo_khSymbol, zlo_KhNazwa, zlo_telefon, zlo_khTelefon, zlo_KhMiasto, zlo_KhUlica, zlo_status) values ("
+                + id + ", " + id + ", 'OP/" + id + "', '', '" + DateTime.Today.ToString("yyyyMMdd") + "', 'R1', 'K" + id + "', 'Klient', '', '', 'Warszawa', 'Polna 1', 0)");
+            object dataStart = ProgramFixture.Ustawienie("OknoOponyDataStart");
+            bool naLiscie = false;
+            try
+            {
+                ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var kultura = (System.Globalization.CultureInfo)ProgramFixture.Polska.Clone();
+                    kultura.DateTimeFormat.ShortDatePattern = "dd.MM.yyyy";
+                    System.Threading.Thread.CurrentThread.CurrentCulture = kultura;
+                    var o = ProgramFixture.Pokaz(new Program.opony());
+                    ProgramFixture.Pole<DateTimePicker>(o, "dtDataOd").Value = DateTime.Today.AddDays(-1);
+                    naLiscie = ProgramFixture.Wiersz(ProgramFixture.Pole<DataGridView>(o, "dgvOpony"), "zlo_id", id.ToString()) != null;
+                    o.Close();
+                });
+            }
+            finally
+            {
+                ProgramFixture.Ustaw("OknoOponyDataStart", dataStart);
+                ProgramFixture.Wykonaj("delete from zenvodor_wyp_SerOpony where zlo_id=" + id);
+            }
+            Assert.True(naLiscie);
+        }
+
         [Fact]
         public void WizytaTimeZenvodorZapisana()
         {
