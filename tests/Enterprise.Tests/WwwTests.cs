@@ -437,6 +437,50 @@ namespace Enterprise.Tests
             File.Delete(zdjecie);
         }
 
+        // karta pojazdu ze zdjęciem zapisana przy automatycznej synchronizacji, gdy serwer FTP nie przyjmuje zdjęcia (w miejscu
+        // pliku jest katalog): komunikat błędu, czas synchronizacji pojazdów zostaje, więc następna wyśle pojazd i zdjęcie znowu
+        [Fact]
+        public void ZdjecieNieprzyjetePrzezFtpZostajeDoSynchronizacji()
+        {
+            int poj = 93000000 + int.Parse(Znacznik.Substring(0, 6));
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_pojazdy (poj_id, poj_Aktywny, poj_publikujWww, poj_symbol, poj_rodzaj, poj_nrrej, poj_marka, poj_model, poj_cenanetto, poj_cenabrutto, poj_cenabruttoGodz, poj_przeznaczenie)"
+                + " values (" + poj + ", 1, 1, 'P" + poj + "', 'Osobowy', 'WF" + poj % 100000 + "', 'Skoda', 'Superb', 200, 246, 30, 'Samochody')"
+                + "; update zenvodor_wyp__Synchronizacja set syn_pojazdy=dateadd(second, -5, getdate()) where syn_id=1");
+            using (var obraz = new System.Drawing.Bitmap(4, 4))
+            using (var m = new MemoryStream())
+            using (var c = new System.Data.SqlClient.SqlConnection(ProgramFixture.Polaczenie))
+            {
+                obraz.Save(m, System.Drawing.Imaging.ImageFormat.Jpeg);
+                c.Open();
+                var cmd = new System.Data.SqlClient.SqlCommand("insert into zenvodor_wyp_pojazdyFoto (pojf_id, pojf_idpoj, pojf_rodzaj, pojf_nazwa, pojf_opis, pojf_plik, pojf_image, pojf_dodano, pojf_del) values ("
+                    + poj + ", " + poj + ", 'poj', 'Przód', '', 'przod.jpg', @obraz, getdate(), 0)", c);
+                cmd.Parameters.AddWithValue("@obraz", m.ToArray());
+                cmd.ExecuteNonQuery();
+            }
+            string zdjecie = Path.Combine(ftp.Katalog, "foto", "9991478523_demo_id" + poj + "_nr0.jpg");
+            Directory.CreateDirectory(zdjecie);
+            object przed = ProgramFixture.Zapytanie("select syn_pojazdy from zenvodor_wyp__Synchronizacja where syn_id=1").Rows[0][0];
+            Ustaw("wypozyczalniaSynchronizacjaAutomat", true);
+            List<string> komunikaty;
+            try
+            {
+                komunikaty = ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var karta = ProgramFixture.Pokaz(new Program.pojazdyAdd { dodawanie = false, id_pojazdu = poj.ToString() });
+                    ProgramFixture.Wywolaj(karta, "bt_zapisz_Click", null, null);
+                    karta.Close();
+                });
+            }
+            finally
+            {
+                Directory.Delete(zdjecie);
+                Www(Serwis, "delete from zl_pojazdy where poj_id=" + poj);
+                ProgramFixture.Wykonaj("delete from zenvodor_wyp_pojazdyFoto where pojf_id=" + poj + "; delete from zenvodor_wyp_pojazdy where poj_id=" + poj);
+            }
+            Assert.Contains(komunikaty, k => k.StartsWith("Błąd 02 wysyłania na www: "));
+            Assert.Equal(przed, ProgramFixture.Zapytanie("select syn_pojazdy from zenvodor_wyp__Synchronizacja where syn_id=1").Rows[0][0]);
+        }
+
         // zamówienie (ZK) wysłane do panelu zleceń www, jak robi to jego okno po zapisie z "Publikuj na WWW" (Resto: panel
         // kuchni), i zlecenie z okna zlecenia po zapisie z "Wysyłaj do panelu zleceń": po sprawdzeniu internetu (start
         // programu zapisuje, że jest) i abonamentu (demo ma go aktywnego) odmawia wersja Standard, to opcja wersji PRO
