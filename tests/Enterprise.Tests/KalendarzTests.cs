@@ -123,6 +123,38 @@ namespace Enterprise.Tests
             Assert.Equal(0, Wizyta(opis).Rows.Count);
         }
 
+        // wpis o numerze powyżej 32767 (kalendarz warsztatu z wieloma wpisami) otwarty dwuklikiem na osi czasu: okno wpisu go pokazuje
+        [Fact]
+        public void WizytaODuzymNumerzeOtwartaDwuklikiem()
+        {
+            Serwis();
+            DateTime dzien = new DateTime(2031, 3, 11);
+            string opis = "Dwuklik " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int id = 40000 + new Random().Next(9999);
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerKalendarz (zlk_id, zlk_nr, zlk_przeznaczenie, zlk_stanowisko, zlk_start, zlk_stop, zlk_polowek, zlk_pojazd, zlk_status, zlk_rodzaj, zlk_platnikid, zlk_del, zlk_zgloszenieKlienta, zlk_typ, zlk_kR, zlk_kG, zlk_kB, zlk_trasa, zlk_data_wpisu) values ("
+                + id + ", " + id + ", 'Samochody', 2, 203103111000, 203103111200, 0, -1, '', '', -999999999, 0, '" + opis + "', 'Urlop', 255, 255, 255, 0, getdate())");
+            string wOknie = null;
+            try
+            {
+                ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var k = new Program.KalendarzSerwis();
+                    k.Show();
+                    ProgramFixture.Pole<DateTimePicker>(k, "dtKalOd").Value = dzien;
+                    ProgramFixture.Wywolaj(k, "tBtCalTimeLine_Click", null, null);
+                    var app = ProgramFixture.Pole<CalendarView>(k, "calendarView1").CalendarModel.Appointments.First(a => a.Id.ToString() == id.ToString());
+                    var widok = Activator.CreateInstance(typeof(AppointmentView), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new object[] { app, System.Drawing.Rectangle.Empty, "" }, null);
+                    ProgramFixture.Wywolaj(k, "calendarView1_ItemDoubleClick", widok, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                    k.Close();
+                }, ProgramFixture.Obsluz<Program.KalendarzSerwisAdd>(w => wOknie = ProgramFixture.Pole<RichTextBox>(w, "rZgloszenieKlienta").Text));
+            }
+            finally
+            {
+                ProgramFixture.Wykonaj("delete from zenvodor_wyp_SerKalendarz where zlk_id=" + id);
+            }
+            Assert.Equal(opis, wOknie);
+        }
+
         [Fact]
         public void UstawieniaKalendarzaZapisane()
         {
