@@ -79,6 +79,20 @@ namespace Enterprise.Tests
             Assert.Contains(dokId + "|FV|123.00", lista);
         }
 
+        // towar ze stawką UE na fakturze liczonej od brutto: jego wartość wchodzi do razem netto i brutto zapisanego dokumentu
+        [Fact]
+        public void TowarZeStawkaUeWSumieFakturyOdBrutto()
+        {
+            ProgramFixture.Wykonaj("delete from zenvodor_wyp__sl_vat where vat_id=1004; insert into zenvodor_wyp__sl_vat (vat_id, vat_symbol, vat_nazwa, vat_Stawka, vat_CzyWidoczna, vat_PozDomyslna) values (1004, 'ue', 'ue', 0, 1, 6)");
+            var kt = KlientITowar(123m);
+            var ue = KlientITowar(50m);
+            ProgramFixture.Wykonaj("update zenvodor_wyp__towary set tw_vatid=1004 where tw_id=" + ue.Item1);
+            string dokId = Wystaw("10", kt.Item1, kt.Item2, okno => Wypelnij(okno, 0, ue.Item2));
+            var dok = ProgramFixture.Zapytanie("select dok_wartoscNetto, dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId);
+            Assert.Equal(150m, Convert.ToDecimal(dok.Rows[0]["dok_wartoscNetto"]));
+            Assert.Equal(173m, Convert.ToDecimal(dok.Rows[0]["dok_wartoscBrutto"]));
+        }
+
         // okno dokumentu tak, jak tworzy je wywołujący, pokazane, wypełnione i zapisane; zwraca id dokumentu
         static string Zapisz(Func<Program.fv> nowe, Action<Program.fv> wypelnij, List<string> komunikaty = null)
         {
