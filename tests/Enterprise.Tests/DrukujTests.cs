@@ -86,6 +86,23 @@ namespace Enterprise.Tests
             Assert.Equal(tekst, File.ReadAllText(wydruki.Last()));
         }
 
+        // kwota słownie faktury na 128,20 zł: wszystkie grosze, nie o jeden mniej
+        [Fact]
+        public void FakturaZGroszamiSlownie()
+        {
+            Ustawienia();
+            string id = Faktura("Filtr powietrza");
+            ProgramFixture.Wykonaj("update zenvodor_wyp_dokumenty set dok_wartoscNetto=104.23, dok_wartoscBrutto=128.20, dok_wartoscTowaryN=104.23, dok_wartoscTowaryB=128.20 where dok_id=" + id);
+            string tekst = null;
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                var d = Otworz("Sprzedaż - Faktura VAT", id);
+                tekst = Dokument(d);
+                d.Close();
+            });
+            Assert.Contains("sto dwadzieścia osiem złotych, dwadzieścia groszy", tekst);
+        }
+
         // faktura drukowana z zaznaczonym "Fiskalizuj": paragon idzie na drukarkę fiskalną z ustawień
         static System.Collections.Generic.List<string> Fiskalizuj(string id)
         {
