@@ -146,6 +146,32 @@ namespace Enterprise.Tests
             Assert.Equal(110.7m, Convert.ToDecimal(ProgramFixture.Zapytanie("select dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId).Rows[0][0]));
         }
 
+        // "Rabat na usługi" w wersji Standard to opcja PRO: po komunikacie towar dodany potem wchodzi do sumy dokumentu
+        [Fact]
+        public void RabatNaUslugiWWersjiStandardNieZatrzymujeSumowania()
+        {
+            var kt = KlientITowar(123m);
+            var drugi = KlientITowar(50m);
+            string dokId = null;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                var okno = ProgramFixture.Pokaz(new Program.fv { dok_typ = "10" });
+                dokId = okno.dok_id;
+                Wypelnij(okno, kt.Item1, kt.Item2);
+                ProgramFixture.Pole<ComboBox>(okno, "cbRabatNanies").SelectedIndex = 2;
+                Wypelnij(okno, 0, drugi.Item2);
+                ProgramFixture.Klik(okno, "btZapisz");
+                okno.Close();
+            }, f =>
+            {
+                if (!(f is Program.Rabat r)) return false;
+                r.DialogResult = DialogResult.OK;
+                return true;
+            });
+            Assert.Contains("Opcja dostępna tylko w wersji PRO.", komunikaty);
+            Assert.Equal(173m, Convert.ToDecimal(ProgramFixture.Zapytanie("select dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId).Rows[0][0]));
+        }
+
         [Fact]
         public void DokumentBezKlientaNieJestZapisany()
         {
