@@ -106,8 +106,10 @@ namespace Program
                         }
                     }
                 }
-                catch
-                { }
+                catch (Exception e)
+                {
+                    MessageBox.Show(zawartosc_pliku[i] + "\n" + e.Message.ToString());
+                }
             }
 
             foreach (DataRow r in towary.Rows)
