@@ -525,7 +525,7 @@ namespace Enterprise.Tests
             ProgramFixture.Wykonaj("delete from zenvodor_wyp__rezerwacje where rez_id=91013; insert into zenvodor_wyp__rezerwacje (rez_id, rez_nr, rez_idOjca, rez_pojazd, rez_platnikid, rez_status, rez_rodzaj, rez_del, rez_start, rez_stop, rez_stopOdbior)"
                 + " values (91013, 91013, 0, 91013, 91013, 11, 11, 0, " + od.ToString("yyyyMMdd") + "0900, " + od.AddDays(2).ToString("yyyyMMdd") + "0900, " + od.AddDays(2).ToString("yyyyMMdd") + "0900)");
             string widok = null, rezerwacja = null;
-            bool odPrzedDo = false, kalendarzNaEkranie = false, listaNaEkranie = false;
+            bool odPrzedDo = false, kalendarzNaEkranie = false, listaNaEkranie = false, dostepny = true;
             Func<Control, bool> naEkranie = c => c.Visible && c.Width > 0 && c.Height > 0;
             ZakladkaWypozyczalni(form =>
             {
@@ -541,6 +541,8 @@ namespace Enterprise.Tests
                 if (a != null) rezerwacja = a.StartTime.ToString("yyyyMMdd");
                 odPrzedDo = dtOd.Parent.Controls.GetChildIndex(dtOd) < dtDo.Parent.Controls.GetChildIndex(dtDo);
                 kalendarzNaEkranie = naEkranie(cal);
+                ProgramFixture.Pole<CheckBox>(form, "chWypDostepne").Checked = true; // "dostępne": bez pojazdu zajętego w części zakresu
+                dostepny = cal.DisplayedOwners.Any(o => o.EndsWith("*[91013]"));
                 ProgramFixture.Klik(form, "ribbonButton176"); // "Lista rezerwacji"
                 listaNaEkranie = naEkranie(ProgramFixture.Pole<DataGridView>(form, "dgvZleceniaLista")) && !cal.Visible;
             });
@@ -548,6 +550,7 @@ namespace Enterprise.Tests
             Assert.Equal(od.ToString("yyyyMMdd"), rezerwacja);
             Assert.True(odPrzedDo);
             Assert.True(kalendarzNaEkranie);
+            Assert.False(dostepny);
             Assert.True(listaNaEkranie);
         }
 

@@ -278,6 +278,33 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "Czy oznaczyć jako przeczytane?" }, pytania);
         }
 
+        // zgłoszenie z www bez e-maila: liczniki jego zleceń i klientów (po e-mailu lub telefonie) pomijają te z innym e-mailem
+        [Fact]
+        public void ZgloszenieOnLineBezEmailaNieLiczyCudzychZlecenIKlientow()
+        {
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_Email, zl_telefon) values ((select isnull(max(zl_id),0)+1 from zenvodor_wyp_SerZlecenia), 'inny@example.com', '500100200')");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__kontrahenci (kh_id, kh_symbol, kh_email, kh_email2, kh_telefon, kh_telefon2, kh_zablokowany) values ((select isnull(max(kh_id),0)+1 from zenvodor_wyp__kontrahenci), 'INNY" + Znacznik + "', 'inny@example.com', '', '500100200', '', 0)");
+            object id = Www(Serwis, "insert into zl_zgloszenia (zg_Data, zg_Nazwisko, zg_email, zg_telefon, zg_nip, zg_nazwa, zg_Kodpocztowy, zg_miasto, zg_ulica, zg_Nrrej, zg_Marka, zg_Model, zg_usterka, zg_uwagi, zg_AdresInny, zg_symbol, zg_status) values "
+                + "(now(), 'Bez e-maila " + Znacznik + "', '', '7" + Znacznik + "', '', '', '00-001', 'Warszawa', 'Polna 1', 'WY" + Znacznik + "', 'Skoda', 'Fabia', 'Stuki', '', '', '" + SymbolWww() + "', 0); select last_insert_id()");
+            string liczniki = null;
+            try
+            {
+                ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var form = ProgramFixture.OknoGlowne();
+                    ProgramFixture.Klik(form, "btZglWczytaj");
+                    Wybierz(ProgramFixture.Pole<DataGridView>(form, "dgvZgloszeniaWww"), "zg_id", id);
+                    liczniki = ProgramFixture.Pole<Label>(form, "laZglZlecenia").Text + "|" + ProgramFixture.Pole<Label>(form, "laZglKlient").Text;
+                    form.Dispose();
+                });
+            }
+            finally
+            {
+                Www(Serwis, "delete from zl_zgloszenia where zg_id=" + id);
+            }
+            Assert.Equal("Zleceń: 0|Klientów: 0", liczniki);
+        }
+
         // Wypożyczalnia, "Wczytaj" rezerwacji on-line: rezerwacja z panelu www (panel wersji demo: NIP z "_demo") jest na liście;
         // "Odczytane" oznacza ją na www jako przeczytaną i znika z listy nowych
         [Fact]

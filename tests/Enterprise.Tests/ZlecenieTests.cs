@@ -194,21 +194,28 @@ namespace Enterprise.Tests
             Assert.Equal(1, zapis.Rows.Count);
             Assert.Equal(symbol, zapis.Rows[0]["zl_kontrahentSymbol"].ToString());
             Assert.Equal("SerwisGT", zapis.Rows[0]["zl_program"].ToString());
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZleceniaPozycjeMaterial (zlp_id, zlp_zlid, zlp_symbol) values (" + (++licznik) + ", " + zlId + ", 'MAT" + zlId + "')");
 
-            // lista SerwisGT okna głównego, filtry wyczyszczone ("Wyczyść"), odczytuje je; "Podsumowanie" je sumuje
+            // lista SerwisGT okna głównego, filtry wyczyszczone ("Wyczyść"), odczytuje je; "Podsumowanie" je sumuje;
+            // filtr po dokładnym symbolu towaru ("S#: ") znajduje je po materiale zlecenia
             DataTable lista = null;
+            bool poMateriale = false;
             var komunikaty = ProgramFixture.NaWatkuOkien(() =>
             {
                 Przygotuj();
                 var f = ProgramFixture.ListaZlecen(zlId);
                 lista = (DataTable)ProgramFixture.Pole<DataGridView>(f, "dgvSerwisGt").DataSource;
                 ProgramFixture.Klik(f, "ribbonButton37");
+                ProgramFixture.Pole<TextBox>(f, "textSerwisFiltrTowar").Text = "S#: MAT" + zlId;
+                ProgramFixture.Wywolaj(f, "TabelaSerwisZlecenia", zlId);
+                poMateriale = ProgramFixture.Wiersz(ProgramFixture.Pole<DataGridView>(f, "dgvSerwisGt"), "zl_id", zlId) != null;
                 f.Dispose();
             });
             Assert.Contains(komunikaty, k => k.StartsWith("Usługi netto: ") && k.Contains("Razem Brutto: ") && !k.Contains("{"));
             DataRow wiersz = lista.Rows.Cast<DataRow>().Single(r => r["zl_id"].ToString() == zlId);
             Assert.StartsWith("Klient", wiersz["Klient"].ToString());
             Assert.Contains("Wymiana klocków", wiersz["Zgłoszenie"].ToString());
+            Assert.True(poMateriale);
         }
 
         // zlecenie zapisane dla pojazdu z jego przebiegiem: karta pojazdu bierze ten przebieg
