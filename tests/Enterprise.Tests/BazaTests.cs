@@ -44,6 +44,13 @@ namespace Enterprise.Tests
             Assert.Contains("-- zadzwonić do klienta", lista);
             Assert.Contains("dodał: Administrator", lista);
             Assert.Equal("261210123456789", ProgramFixture.Zapytanie("select pow_dokId from zenvodor_wyp_powiadomienia where pow_wiadomosc = '" + tresc + "'").Rows[0][0].ToString());
+
+            // odczytane powiadomienie poprawione w jego oknie bez zmiany "oznacz jako odczytane" zostaje odczytane
+            string id = ProgramFixture.Zapytanie("select pow_id from zenvodor_wyp_powiadomienia where pow_wiadomosc = '" + tresc + "'").Rows[0][0].ToString();
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_powiadomieniaOdczytane (powo_powId, powo_powUzytkownikId, powo_odczytane) values (" + id + ", 1, getdate())");
+            komunikaty = ProgramFixture.NaWatkuOkien(() => ProgramFixture.Klik(ProgramFixture.Pokaz(new Program.powiadomienieDodaj { idPow = id, tryb = "popraw" }), "btZapisz"));
+            Assert.Empty(komunikaty);
+            Assert.Equal("1", ProgramFixture.Zapytanie("select count(*) from zenvodor_wyp_powiadomieniaOdczytane where powo_powId = " + id + " and powo_powUzytkownikId = 1").Rows[0][0].ToString());
         }
 
         [Fact]
