@@ -257,13 +257,16 @@ namespace Enterprise.Tests
         public void TowarZListyZIlosciaIRabatemZapisanyJakoPozycjaZlecenia()
         {
             int tw = Towar("");
+            int ceny = 0;
             string zlId = NoweZlecenie(Klient(), z =>
             {
                 // "Dodaj towar": lista towarów, potem okno ilości i rabatu; "Wysyłaj do panelu zleceń" włączone
                 z.chZlecenieWwwPanel.Checked = true;
                 ProgramFixture.Klik(z, "btTowarDodaj");
-            }, null, ProgramFixture.WstawTowary(w => { w.ilosc.Value = 2; w.rabat.Value = 10; }, tw));
+            }, null, ProgramFixture.WstawTowary(w => { w.ilosc.Value = 2; w.rabat.Value = 10; ceny = ProgramFixture.Pole<DataGridView>(w, "dgvCeny").Rows.Count; }, tw));
             Assert.NotNull(zlId);
+            // okno ilości pokazuje cenę sprzedaży i kartotekową towaru
+            Assert.Equal(2, ceny);
             DataTable poz = ProgramFixture.Zapytanie("select zlp_twid, zlp_ilosc, zlp_rabat, zlp_cenaBruttoPo, zlp_wartoscBrutto from zenvodor_wyp_SerZleceniaPozycje where zlp_zlid=" + zlId);
             Assert.Equal(1, poz.Rows.Count);
             Assert.Equal(tw.ToString(), poz.Rows[0]["zlp_twid"].ToString());
