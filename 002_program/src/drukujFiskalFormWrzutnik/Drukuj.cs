@@ -550,7 +550,7 @@ namespace Program
                         .Replace("{felgi}", dataRow.Cells["zlop_felgi"].Value.ToString())
                         .Replace("{opony}", dataRow.Cells["zlop_producent"].Value.ToString() + " " + dataRow.Cells["zlop_model"].Value.ToString() + "<br>" + dataRow.Cells["zlop_rozmiar"].Value.ToString())
                         .Replace("{opis}", dataRow.Cells["zlop_uwagi"].Value.ToString().Replace("\r\n", "<br>").Replace("\n", "<br>"))
-                        .Replace("{ilosc}", Convert.ToDecimal(dataRow.Cells["zlop_ilosc"].Value.ToString()).ToString("n0"))
+                        .Replace("{ilosc}", liczba(dataRow.Cells["zlop_ilosc"].Value.ToString()).ToString("n0"))
                         .Replace("{lokalizacja}", dataRow.Cells["zlop_lokalizacja"].Value.ToString()));
                 }
             }
