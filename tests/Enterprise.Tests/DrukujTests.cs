@@ -58,6 +58,9 @@ namespace Enterprise.Tests
         {
             Ustawienia();
             string id = Faktura("Olej silnikowy 5W30");
+            // druga pozycja gratis, zapisana bez rabatu (pusta komórka)
+            ProgramFixture.Zapytanie("insert into zenvodor_wyp_dokumentyPozycje (dokp_id, dokp_dokid, dokp_lp, dokp_rodzaj, dokp_twid, dokp_Nazwa, dokp_Opis, dokp_ilosc, dokp_cenaNetto, dokp_cenaBrutto, dokp_cenaNettoPo, dokp_cenaBruttoPo, dokp_vat, dokp_vatid, dokp_wartoscNetto, dokp_wartoscBrutto, dokp_kosztNetto, dokp_material) values ("
+                + id + "2, " + id + ", 2, 'J', 0, 'Uszczelka korka spustowego', '', 1, 0, 0, 0, 0, 1.23, 1000, 0, 0, 0, '')");
             string wydrukiKatalog = Path.Combine(Path.GetTempPath(), "wydruki");
             int przed = Directory.Exists(wydrukiKatalog) ? Directory.GetFiles(wydrukiKatalog).Length : 0;
             string tekst = null, podglad = null, html = null;
@@ -77,6 +80,7 @@ namespace Enterprise.Tests
                 return true;
             });
             Assert.Contains("Olej silnikowy 5W30", tekst);
+            Assert.Contains("Uszczelka korka spustowego", tekst);
             Assert.Contains("Nabywca " + id + " sp. z o.o.", tekst);
             Assert.Contains("sto dwadzieścia trzy złote", tekst);
             Assert.Equal(tekst, html);
@@ -101,6 +105,29 @@ namespace Enterprise.Tests
                 d.Close();
             });
             Assert.Contains("sto dwadzieścia osiem złotych, dwadzieścia groszy", tekst);
+        }
+
+        // historia napraw pojazdu: wydrukowane tylko kolumny, które okno pokazuje (bez opisu wewnętrznego i id pojazdu)
+        [Fact]
+        public void HistoriaNaprawBezUkrytychKolumn()
+        {
+            Ustawienia();
+            string id = (++licznik).ToString();
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_pojazdy (poj_id, poj_Aktywny, poj_symbol, poj_nrrej, poj_marka, poj_model, poj_przeznaczenie) values (" + id + ", 1, 'P" + id + "', 'KR" + id + "', 'Skoda', 'Fabia', 'Samochody')");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_nr, zl_nrpelny, zl_khid, zl_pojid, zl_status, zl_rodzaj, zl_dataOtwarcia, zl_przebieg) values ("
+                + id + ", 1, 'ZL " + id + "/2024', " + id + ", " + id + ", 1, 1, '2024-05-06', '120000')");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZleceniaPozycje (zlp_id, zlp_zlid, zlp_lp, zlp_rodzaj, zlp_twid, zlp_Nazwa, zlp_opisNasz, zlp_ilosc, zlp_wartoscNetto, zlp_wartoscBrutto, zlp_mechanik) values ("
+                + id + ", " + id + ", 1, 'J', 0, 'Wymiana filtra kabinowego', 'Notatka warsztatu " + id + "', 1, 100, 123, '')");
+            string tekst = null;
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                var d = Otworz("Historia napraw", id);
+                tekst = Dokument(d);
+                d.Close();
+            });
+            Assert.Contains("Wymiana filtra kabinowego", tekst);
+            Assert.DoesNotContain("Notatka warsztatu " + id, tekst);
+            Assert.DoesNotContain("poj_id", tekst);
         }
 
         // faktura drukowana z zaznaczonym "Fiskalizuj": paragon idzie na drukarkę fiskalną z ustawień
