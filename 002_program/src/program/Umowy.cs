@@ -66,15 +66,16 @@ namespace Program
                                         cmd.Parameters.AddWithValue("@rezId", f.zl_id);
                                         cmd.ExecuteNonQuery();
                                     }
-                                    catch
+                                    catch (Exception ex)
                                     {
-
+                                        MessageBox.Show("Błąd zapisu powiązania dokumentu z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     }
                                     con.Close();
                                 }
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                             if (Properties.Settings.Default.OknoSprzedazFVDrukujPoZapisie == true)
                             {
@@ -318,15 +319,16 @@ namespace Program
                                             cmd.Parameters.AddWithValue("@rezId", dgvUmowy.CurrentRow.Cells["rez_id"].FormattedValue.ToString());
                                             cmd.ExecuteNonQuery();
                                         }
-                                        catch
+                                        catch (Exception ex)
                                         {
-
+                                            MessageBox.Show("Błąd zapisu powiązania dokumentu z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                         }
                                         con.Close();
                                     }
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
+                                    MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                                 doc.Zamknij();
 
