@@ -180,6 +180,30 @@ namespace Enterprise.Tests
             Assert.Contains("91002|WX91002", pojazdy);
         }
 
+        // "Popraw rezerwację" zakładki dla rezerwacji wybranej na liście otwiera jej okno, także gdy jej numer jest ponad 32767
+        // (wypożyczalnia ma już 40015 rezerwacji)
+        [Fact]
+        public void RezerwacjaZListyOtwartaDoPoprawy()
+        {
+            Wypozyczalnia();
+            PojazdIKlient(91016);
+            ProgramFixture.Wykonaj("delete from zenvodor_wyp__rezerwacje where rez_id=40015; insert into zenvodor_wyp__rezerwacje (rez_id, rez_nr, rez_idOjca, rez_pojazd, rez_del) values (40015, 40015, 0, -1, 1)");
+            OknoRezerwacji(true, "91016", r =>
+            {
+                ProgramFixture.Wywolaj(r, "btOdbiorca_Click", null, null);
+                Daty(r, DateTime.Today.AddDays(90), 1);
+            }, ProgramFixture.Wybierz<Program.kontrahenci>("kh_id", "91016"));
+            string nr = ProgramFixture.Zapytanie("select rez_nr from zenvodor_wyp__rezerwacje where rez_pojazd=91016").Rows[0][0].ToString();
+            string otwarta = null;
+            ZakladkaWypozyczalni(form =>
+            {
+                var dgv = ProgramFixture.Pole<DataGridView>(form, "dgvZleceniaLista");
+                dgv.CurrentCell = ProgramFixture.Wiersz(dgv, "rez_id", nr).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                ProgramFixture.Klik(form, "ribbonButton8");
+            }, ProgramFixture.Obsluz<Program.Rezerwacja>(r => otwarta = r.rez_nr));
+            Assert.Equal(nr, otwarta);
+        }
+
         // Lista pojazdów tak, jak otwiera ją "Pojazdy" zakładki: Dodaj otwiera pustą kartę, ta jest zapisana, a lista znajduje
         // ją po numerze rejestracyjnym.
         [Fact]
