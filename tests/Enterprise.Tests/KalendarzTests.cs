@@ -76,6 +76,32 @@ namespace Enterprise.Tests
             Assert.Equal(zlId.ToString(), zlecenie);
         }
 
+        // mapa trasy w trybie "Terminarz wizyt" pokazuje wizytę pracownika na trasie; zamknięta nie zmienia kolejności na
+        // trasie zlecenia serwisowego o tym samym id
+        [Fact]
+        public void TrasaTerminarzaWizytNieZmieniaKolejnosciZlecen()
+        {
+            Serwis();
+            ProgramFixture.Ustaw("trasaWybor", "Terminarz wizyt");
+            int id = 880000 + new Random().Next(9999);
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__sl_mechnik (rezm_id, rezm_nazwisko, rezm_imie, rezm_del, rezm_oddzial) values (" + id + ", 'Trasa" + id + "', 'Ewa', 0, '')");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerZlecenia (zl_id, zl_nrpelny, zl_trasaKolejnosc) values (" + id + ", 'Z/" + id + "', 7)");
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerKalendarz (zlk_id, zlk_nr, zlk_przeznaczenie, zlk_start, zlk_stop, zlk_del, zlk_mechanik, zlk_trasa, zlk_trasaNazwa, zlk_trasaMiasto, zlk_trasaUlica, zlk_tel, zlk_trasaUwagi) values ("
+                + id + ", " + id + ", 'Samochody', 203103121000, 203103121100, 0, 'Trasa" + id + " Ewa', 1, 'Klient', 'Kraków', 'Długa 1', '', '')");
+            int wizyty = 0;
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                var mapa = ProgramFixture.Pokaz(new Program.zlecenieMapaTrasa());
+                ProgramFixture.Pole<DateTimePicker>(mapa, "dtTrasa").Value = new DateTime(2031, 3, 12);
+                mapa.cbTrasaPracownik.SelectedIndex = mapa.cbTrasaPracownik.FindStringExact("Trasa" + id + " Ewa");
+                wizyty = ProgramFixture.Pole<DataGridView>(mapa, "dgvTrasa").Rows.Count;
+                mapa.Close();
+            });
+            ProgramFixture.Ustaw("trasaWybor", ProgramFixture.Domyslne("trasaWybor"));
+            Assert.Equal(1, wizyty);
+            Assert.Equal("7", ProgramFixture.Zapytanie("select zl_trasaKolejnosc from zenvodor_wyp_SerZlecenia where zl_id=" + id).Rows[0][0].ToString());
+        }
+
         [Fact]
         public void PrzesunietaIUsunietaWizyta()
         {
