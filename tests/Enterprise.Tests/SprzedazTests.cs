@@ -391,6 +391,43 @@ namespace Enterprise.Tests
             Assert.Matches(@"^PA \d+/" + DateTime.Today.Year + "$", WystawZeZlecenia(zlId, "ribbonButton34"));
         }
 
+        // Optyk > "Rezerwacja" zaznaczonego zlecenia w trybie Subiekt GT, naciśnięta dwa razy: towar zarezerwowany i odrezerwowany
+        // w magazynie programu, rezerwacja w drugim magazynie Subiekta bez zmian
+        [Fact]
+        public void RezerwacjaZleceniaOptykaTylkoWMagazynieProgramu()
+        {
+            string zlId = ZlecenieSubiekta();
+            ProgramFixture.Wykonaj("update zenvodor_wyp_SerZlecenia set zl_program='Optyk' where zl_id=" + zlId);
+            string tw = ProgramFixture.Zapytanie("select zlp_twid from zenvodor_wyp_SerZleceniaPozycje where zlp_rodzaj='T' and zlp_zlid=" + zlId).Rows[0][0].ToString();
+            ProgramFixture.Wykonaj("insert into sl_Magazyn (mag_Id, mag_Symbol, mag_Nazwa) select 2, 'MG2', 'Magazyn drugi' where not exists (select 1 from sl_Magazyn where mag_Id=2)");
+            ProgramFixture.Wykonaj("insert into tw_Stan (st_TowId, st_MagId, st_Stan, st_StanRez) values (" + tw + ", 1, 10, 0), (" + tw + ", 2, 10, 5)");
+            Func<string> rezerwacja = () => string.Join(" ", ProgramFixture.Zapytanie("select st_StanRez from tw_Stan where st_TowId=" + tw + " order by st_MagId").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0")));
+            var rezerwacje = new List<string>();
+            ProgramFixture.Ustaw("programWybrany", "Optyk");
+            ProgramFixture.Ustaw("programWybranyPrzeznaczenie", "Samochody");
+            ProgramFixture.Ustaw("SubiektMagazyn", "1");
+            try
+            {
+                Assert.Empty(WTrybieSubiekta("MAG", () =>
+                {
+                    var f = ProgramFixture.ListaZlecen(zlId, true);
+                    // ustawienia SQL okna, jak wczytuje je start programu
+                    ProgramFixture.Pole<TextBox>(f, "textserver").Text = "127.0.0.1,1433";
+                    ProgramFixture.Pole<TextBox>(f, "textbaza").Text = ProgramFixture.Baza;
+                    ProgramFixture.Pole<TextBox>(f, "textuser").Text = "sa";
+                    var dgv = ProgramFixture.Pole<DataGridView>(f, "dgvOptyk");
+                    dgv.CurrentCell = ProgramFixture.Wiersz(dgv, "zl_id", zlId).Cells["Numer"];
+                    ProgramFixture.Klik(f, "ribbonButton164");
+                    rezerwacje.Add(rezerwacja());
+                    ProgramFixture.Klik(f, "ribbonButton164");
+                    rezerwacje.Add(rezerwacja());
+                    f.Dispose();
+                }));
+            }
+            finally { ProgramFixture.Ustaw("SubiektMagazyn", ProgramFixture.Domyslne("SubiektMagazyn")); }
+            Assert.Equal(new[] { "2 5", "0 5" }, rezerwacje);
+        }
+
         // towary wstawione na fakturę z listy towarów ("Dodaj towar") w trybie Subiekt GT: okno ilości i ceny bierze własną stawkę
         // VAT towaru Subiekta (23 % i 8 %, symbole "23", "8" jak w Subiekcie), a faktura sumuje obie pozycje
         [Fact]
