@@ -762,6 +762,7 @@ namespace Program
             sq = sq + " end try " +
            "    begin catch " +
            "    rollback transaction " +
+           "   declare @blad nvarchar(4000) set @blad = ERROR_MESSAGE() raiserror('%s', 16, 1, @blad) " +
            "   return " +
            "    end catch " +
 "commit transaction ";
