@@ -1,481 +1,778 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Data;
 using System.Data.SqlClient;
-using MySql.Data.MySqlClient;
-using SMSApi.Api;
-using SMSApi.Api.Response;
+using System.Runtime.Serialization.Json;
 using System.Net.Mail;
-using System.Drawing;
+using DevComponents.DotNetBar.Schedule;
 using System.ServiceModel;
-using System.Media;
-using System.Security.Cryptography;
-using System.Data.Odbc;
+using DevComponents.DotNetBar;
+using MySql.Data.MySqlClient;
+using System.Diagnostics.Eventing.Reader;
+
 namespace Program
 {
     public partial class Form1 : Form
     {
-        private void tabela_rezerwacjeLista(string idSzukaj)
+        #region zmienne globalne
+
+        classZlecenieEdytuj zlecenieClass = new classZlecenieEdytuj();
+        string nazwakomputera = System.Windows.Forms.SystemInformation.ComputerName.ToString().Replace("'", "") + System.Windows.Forms.SystemInformation.UserName.ToString().Replace("'", "");
+        string FiskalnaKomputerNazwa = System.Windows.Forms.SystemInformation.ComputerName.ToString().Replace("'", "");
+        string userkomputera = System.Windows.Forms.SystemInformation.UserName.ToString();
+        long idsesji = Convert.ToInt64(DateTime.Now.ToString("yyyyMMddHHmmssfff"));
+        string nazwakomputerab = System.Windows.Forms.SystemInformation.ComputerName.ToString().Replace("'", "") + "-" + System.Windows.Forms.SystemInformation.UserName.ToString().Replace("'", "");
+        int czasPracy = 0;
+
+        string trybAuto = "";
+        string demo = "nie";
+        bool demoKoniec = false;
+        bool abonamentKoniec = false;
+        string aboSprawdzony = "";
+        int nrProgramu = 111;
+        string ProgramLicencja = "12345";
+        bool blokada = false;
+        int iloscstanowisk = 1;
+        bool polaczono = false;
+        string blokadaInternet = "ok";
+        string blokadaInternetWiadomosc = "";
+        bool czyWtrakcieAktualizacji = false;
+        bool wczytuje = true;
+        string serwerOnline = "";
+        Color colorO = Color.FromArgb(242, 241, 241);
+        Color colorOS = Color.FromArgb(194, 188, 189);
+        Color colorOP = Color.FromArgb(143, 137, 138);
+        Color colorW = Color.FromArgb(239, 255, 229);
+        Color colorZ = Color.FromArgb(255, 255, 255);
+        Color colorA = Color.FromArgb(255, 255, 255);
+        Color colorNW = Color.FromArgb(255, 255, 255);
+        Color colorUN = Color.FromArgb(255, 255, 255);
+        Color colorCK = Color.FromArgb(255, 255, 255);
+        Color kolozWizytTimeZENVODOR = new Color();
+        Color kolozWizytTimeZENVODORParagon = new Color();
+        bool multiSelect = false;
+        string lewaSerwisWybrane = "Strona główna";
+        string lewaOptykWybrane = "Strona główna";
+        string lewaSprzedazWybrane = "Strona główna";
+        bool nieWykonuj = true;
+        bool nieWykonujLicencja = false;
+
+        #endregion
+        System.Windows.Forms.ToolTip toolTip11 = new ToolTip();
+
+        public Form1()
         {
-            nieWykonuj = true;
+            InitializeComponent();
+            AppSettingManager.InitAppSettingManager();
+            backPowiadomieniaTlo.DoWork += new DoWorkEventHandler(backPowiadomieniaTlo_DoWork);
+        }
+
+        private void paneleUkryj()
+        {
             try
             {
-                dgvZleceniaLista.ColumnHeadersDefaultCellStyle.Font = Properties.Settings.Default.tabelaRezListaKolumnaCzcionka;
-                dgvZleceniaLista.DefaultCellStyle.Font = Properties.Settings.Default.tabelaRezListaKolumnaCzcionka; 
+                SqlConnection cs = new SqlConnection(ZrobTestConnString());
+                string stm = "delete from [zenvodor_wyp_zst] where [st_id] = " + idsesji;
+                SqlCommand cmd = new SqlCommand(stm, cs);
+                cs.Open();
+                cmd.ExecuteNonQuery();
+                cs.Close();
             }
             catch
             {
-
             }
-            
-            //dla pojazdów urządzeń co było zaznaczone
-            int wiersz = dgvZleceniaLista.FirstDisplayedScrollingRowIndex;
-            int kolumna = dgvZleceniaLista.FirstDisplayedScrollingColumnIndex;
+            timer1IleRazy = 0;
+            timer1.Interval = 10000;
+            MinimizeBox = false;
+            czasPracy = 7;
+
+            operacjeZleceniaToolStripMenuItem.Visible = false;
+            operacjeRezerwacjeToolStripMenuItem.Visible = false;
+            panelSprzedaz.Visible = false;
+            panelTimeZENVODOR.Visible = false;
+            panelRestoZENVODOR.Visible = false;
             try
             {
-                idSzukaj = dgvZleceniaLista.CurrentRow.Cells["poj_id"].Value.ToString();
-                if (Properties.Settings.Default.tabelaRezerwacjeTypLista == "Lista rezerwacji" )
+                scrollStart = calendarView1.TimeLineViewScrollStartDate;
+            }
+            catch
+            {
+            }
+            panelOptyk.Visible = false;
+            panelRezerwacje.Visible = false;
+            panelUstawienia.Visible = false;
+            panelSerwis.Visible = false;
+            panelBladSql2005.Visible = false;
+            panelMenadzer.Visible = false;
+        }
+
+        private void ribbon1_ActiveTabChanged(object sender, EventArgs e)
+        {
+            timerScrollBarCalendarz.Stop();
+            paneleUkryj();
+
+            
+
+            if (ribbon1.ActiveTab.Text.ToString() == "Menadżer")
+            {
+
+                operacjeZleceniaToolStripMenuItem.Visible = false;                
+                panelMenadzer.Location = new Point(2, 20 + ribbon1.Size.Height);
+                panelMenadzer.Size = new Size(ribbon1.Width - 4, this.Height - 20 - ribbon1.Height - 40 - statusForm1.Height);
+                panelMenadzer.Visible = true;
+                try
                 {
-                    idSzukaj = dgvZleceniaLista.CurrentRow.Cells["rez_id"].Value.ToString();
+                    if (wczytuje == false)
+                    {
+                        Properties.Settings.Default.programWybrany = "Menadżer";
+                        TabelaMenadzer("0", dtMenOd.SelectionRange.Start.ToString("yyyyMM"));
+                        licencjaSprawdzenie(cbWspolpraca.Text, Properties.Settings.Default.programWybrany, Properties.Settings.Default.programWybranyPrzeznaczenie);
+                        Properties.Settings.Default.Save();
+                        dgvMenadzer.Select();
+                    }
+                    panel11.BackColor = dtMenOd.BackColor;
+                    tableLayoutPanel15.ColumnStyles[0].Width = dtMenOd.Width + 10;
+                    dtMenOd.SelectionRange = new SelectionRange(DateTime.Now.AddMonths(-1), DateTime.Now.AddMonths(-1));
+                    dtMenOd.SelectionStart = DateTime.Now;
+                    int b = 5;
+                    for (int c = b; c > 0; c--)
+                    {
+                        dtMenOd.CalendarDimensions = new Size(1, c);
+                        if (dtMenOd.Height <= panel11.Height)
+                        {
+                            break;
+                        }
+                    }
+                }
+                catch
+                {
+                }
+                if (uprawnieniaOdczt("10000008") == false)
+                {
+                    ribbonPanel30.Enabled = false;
+                    ribbonPanel31.Enabled = false;
+                    ribbonPanel32.Enabled = false;
+                    ribbonPanel33.Enabled = false;
+                    panelMenadzer.Enabled = false;
+                    MessageBox.Show("Brak uprawnień do modułu.");
+                }
+                else if (demoKoniec == false && abonamentKoniec == false && (blokadaInternet == "ok" || blokadaInternet == "free"))
+                {
+                    ribbonPanel30.Enabled = true;
+                    ribbonPanel31.Enabled = true;
+                    ribbonPanel32.Enabled = true;
+                    ribbonPanel33.Enabled = true;
+                    panelMenadzer.Enabled = true;
+                }
+                if (uprawnieniaOdczt("91200095") == false)
+                {
+                    tMenOddzial.Enabled = false;
+                    cbMenOddzial.Enabled = false;
+                }
+                else if (demoKoniec == false && abonamentKoniec == false && (blokadaInternet == "ok" || blokadaInternet == "free"))
+                {
+                    tMenOddzial.Enabled = true;
+                    cbMenOddzial.Enabled = true;
                 }
             }
-            catch
-            {
-                idSzukaj = "0";
-            }
-            SqlConnection myConnection = new SqlConnection(polacz);
-            myConnection.Open();
-            string zapytanie = rWypListaValranex.Text.Replace("<przeznaczenie>", Properties.Settings.Default.programWybranyPrzeznaczenie);
 
-            List<SqlParameter> parametry = new List<SqlParameter>();
-            string where = " ";
-            if (cbRodzaj.Text != " Wszystkie") { where = where + " and poj_rodzaj=@rodzaj "; parametry.Add(new SqlParameter("@rodzaj", cbRodzaj.Text)); }
-            if (cbNadwozie.Text != " Wszystkie") { where = where + " and poj_nadwozie=@nadwozie "; parametry.Add(new SqlParameter("@nadwozie", cbNadwozie.Text)); }
-            if (cbPaliwo.Text != " Wszystkie") { where = where + " and poj_paliwo=@paliwo "; parametry.Add(new SqlParameter("@paliwo", cbPaliwo.Text)); }
-            if (cbWypGrCenowa.Text != " Wszystkie gr.cenowe") { where = where + " and poj_grupacenowa=@grupacenowa "; parametry.Add(new SqlParameter("@grupacenowa", cbWypGrCenowa.Text)); }
-            if (cbWypOddzial.Text != " Wszystkie oddziały") { where = where + " and (poj_oddzial=@oddzial or poj_oddzial='Dowolny') "; parametry.Add(new SqlParameter("@oddzial", cbWypOddzial.Text)); } 
-            if (textSymbolPoj.Text.Trim() != "") {
-                if (textSymbolPoj.Text.Trim().StartsWith("S#: "))
+            if (ribbon1.ActiveTab.Text.ToString() == "SerwisGT")
+            {
+                powielZlecenieToolStripMenuItem.Visible = true;
+                operacjeZleceniaToolStripMenuItem.Visible = true;
+                if ((Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex" && Properties.Settings.Default.optimaMagazynSymbol == "" && Properties.Settings.Default.wfmagMagazyn == "") || Properties.Settings.Default.programWspolpraca == "Subiekt GT lub Rewizor GT")
                 {
-                    where = where + " and poj_symbol=@symbolPoj ";
-                    parametry.Add(new SqlParameter("@symbolPoj", textSymbolPoj.Text.Trim().Replace("S#: ", "")));
+                    btZglDodajKontrahenta.Visible = true;
+                }
+
+                panelSerwis.Location = new Point(2, 20 + ribbon1.Size.Height);
+                panelSerwis.Size = new Size(ribbon1.Width - 4, this.Height - 20 - ribbon1.Height - 40 - statusForm1.Height);
+                panelSerwis.Visible = true;
+                try
+                {
+                            if (wczytuje == false)
+                            {
+                                odczytKolorowZlecenTyp();
+                                odczytKolorowZlecenTypPod();
+                                Properties.Settings.Default.programWybrany = "SerwisGT";
+                                TabelaSerwisZlecenia("0");
+                                licencjaSprawdzenie(cbWspolpraca.Text, Properties.Settings.Default.programWybrany, Properties.Settings.Default.programWybranyPrzeznaczenie);
+                                Properties.Settings.Default.Save();
+                                dgvSerwisGt.Select();
+                            }
+                }
+                catch
+                {
+                }
+                if (Properties.Settings.Default.tabelaZleceniaSerwisLewa1 == true)
+                {
+                    minLewoSerwis_Click(null, null);
                 }
                 else
                 {
-                    where = where + " and poj_symbol+isnull(poj_marka,'')+' '+isnull(poj_model,'')+' '+isnull(poj_nrrej,'')+' '+poj_symbol+isnull(poj_marka,'')+' '+isnull(poj_model,'')+' '+isnull(poj_nrrej,'')+' '+poj_symbol+isnull(poj_marka,'')+' '+isnull(poj_model,'')+' '+isnull(poj_nrrej,'') like @symbolPoj ";
-                    parametry.Add(new SqlParameter("@symbolPoj", "%" + textSymbolPoj.Text.Trim().Replace(" ", "%") + "%"));
+                    minPrawoSerwis_Click(null, null);
+                }
+                if (uprawnieniaOdczt("10000001") == false)
+                {
+                    ribbonPanel6.Enabled = false;
+                    ribbonPanel7.Enabled = false;
+                    ribbonPanel8.Enabled = false;
+                    panelSerwis.Enabled = false;
+                    MessageBox.Show("Brak uprawnień do modułu.");
+                }
+                else if (demoKoniec == false && abonamentKoniec == false && (blokadaInternet == "ok" || blokadaInternet == "free"))
+                {
+                    ribbonPanel6.Enabled = true;
+                    ribbonPanel7.Enabled = true;
+                    ribbonPanel8.Enabled = true;
+                    panelSerwis.Enabled = true;
+                }
+                if (uprawnieniaOdczt("91200095") == false)
+                {
+                    tZlecOddzial.Enabled = false;
+                    cbSerwisOddzial.Enabled = false;
+                }
+                else if (demoKoniec == false && abonamentKoniec == false && (blokadaInternet == "ok" || blokadaInternet == "free"))
+                {
+                    tZlecOddzial.Enabled = true;
+                    cbSerwisOddzial.Enabled = true;
                 }
             }
-            where = where + " and poj_przeznaczenie = @przeznaczenie ";
-            parametry.Add(new SqlParameter("@przeznaczenie", Properties.Settings.Default.programWybranyPrzeznaczenie));
-            parametry.Add(new SqlParameter("@rezOdCzas", dtRezOd.Value.ToString("yyyyMMdd") + dtWypGodzOd.Text.Replace(".", "")));
-            if (!chWypWyposazenie.Checked) { where += " and isnull(poj_aktywnyWyposazenie,0) = 0 "; }
 
-            if (Properties.Settings.Default.tabelaRezerwacjeTypLista == "Lista rezerwacji") {
-                if (cbRezStatus.Text != " Wszystkie") { where = where + " and rez_status = @rezStatus "; parametry.Add(new SqlParameter("@rezStatus", cbRezStatus.SelectedValue.ToString())); }
-                if (cbRezRodzaj.Text != " Wszystkie") { where = where + " and rez_rodzaj = @rezRodzaj "; parametry.Add(new SqlParameter("@rezRodzaj", cbRezRodzaj.SelectedValue.ToString())); }
-            }
             else
-            {
-                if (cbRezStatus.Text != " Wszystkie") { where = where + " and poj_id in (select rez_pojazd from zenvodor_wyp__rezerwacje inner join zenvodor_wyp__sl_rezstatus on rez_status=rezs_id  where @rezOdCzas between rez_start and rez_stopOdbior-1  and rezs_id =@rezStatus) "; parametry.Add(new SqlParameter("@rezStatus", cbRezStatus.SelectedValue.ToString())); }
-                if (cbRezRodzaj.Text != " Wszystkie") { where = where + " and poj_id in (select rez_pojazd from zenvodor_wyp__rezerwacje inner join zenvodor_wyp__sl_rezrodzaj on rez_rodzaj=rezr_id  where @rezOdCzas between rez_start and rez_stopOdbior-1   and rezr_id =@rezRodzaj) "; parametry.Add(new SqlParameter("@rezRodzaj", cbRezRodzaj.SelectedValue.ToString())); }
-            }
-            if (Properties.Settings.Default.programWspolpraca == "Subiekt GT lub Rewizor GT")
-            {
-                zapytanie = zapytanie.Replace("--klient", ",( select adr_NazwaPelna from zenvodor_wyp__rezerwacje left join  kh__Kontrahent on rez_platnikid=kh_id inner join  adr__Ewid on adr_IdObiektu=kh_id and kh_zablokowany<>1 and adr_TypAdresu=1  where @rezOdCzas between rez_start and rez_stopOdbior-1 and poj_id=rez_pojazd  ) Klient ");
-            }
-            else if (Properties.Settings.Default.programWspolpraca == "Subiekt NEXO lub Rewizor NEXO")
-            {
-                zapytanie = zapytanie.Replace("--klient", " ,(select isnull(firmy.Nazwa,osoby.Nazwisko+' '+osoby.Imie)  from zenvodor_wyp__rezerwacje \r\n inner join [ModelDanychContainer].[Podmioty] podm on rez_platnikid=podm.id \r\nleft join [ModelDanychContainer].[Firmy] firmy on firmy.Firma_Podmiot_Id=podm.Id\r\nleft join ModelDanychContainer.Osoby osoby on osoby.Podmiot_Id=podm.Id  \r\nleft join [ModelDanychContainer].[Adresy_AdresPodmiotu] lacz on podm.Id=lacz.Podmiot_Id\r\nleft join [ModelDanychContainer].[Adresy] adr on adr.Id=lacz.Id\r\nleft join [ModelDanychContainer].[AdresySzczegoly] szczegoly on adr.Id=szczegoly.Adres_Id\r\nleft join [ModelDanychContainer].[TypyAdresow] typadresu on adr.TypAdresu_Id=typadresu.Id and (typadresu.Nazwa='główny' or typadresu.Nazwa is null)\r\nleft join [ModelDanychContainer].[PodmiotGrupa] grlacz on grlacz.Podmioty_Id=podm.Id\r\nleft join  [ModelDanychContainer].[Grupy] gr on gr.Id=grlacz.Grupy_Id\r\nleft join [ModelDanychContainer].[Kontakty] email on email.Podstawowy=1 and email.Rodzaj_Id=3 and email.Podmiot_Id=podm.id   \r\n   where @rezOdCzas between rez_start and rez_stopOdbior-1 and poj_id=rez_pojazd ) Klient ");
-            }
-            else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
-            {
-                zapytanie = zapytanie.Replace("--klient", ",( select kh_nazwapelna from zenvodor_wyp__rezerwacje left join zenvodor_wyp__kontrahenci on rez_platnikid=kh_id where @rezOdCzas between rez_start and rez_stopOdbior-1 and poj_id=rez_pojazd  ) Klient ");
-            }
-
-            if (Properties.Settings.Default.tabelaRezerwacjeTypLista == "Lista rezerwacji")
-            {
-                string dodatkowo = "";
-                if (dtRezListaDoData.Text == "do końca m-ca")
+                if (ribbon1.ActiveTab.Text.ToString() == "Optyk")
                 {
-                    dodatkowo = " and rez_start <='" + dtRezOd.Value.ToString("yyyyMM") + "319999' ";
-                }
-                else if (dtRezListaDoData.Text == "do końca roku")
-                {
-                    dodatkowo = " and rez_start <='" + dtRezOd.Value.ToString("yyyy") + "12319999' ";
-                }
-
-                if (Properties.Settings.Default.programWspolpraca == "Subiekt GT lub Rewizor GT")
-                {
-                    zapytanie = @" select  isnull(rez_nr,rez_idOjca) rez_id,rez_pojazd poj_id
- , adr_NazwaPelna Klient
- , rez_tel Telefon
-  ,isnull(rez_nrpelny,'Dodatkowa do: '+ convert(varchar(10),rez_idOjca)) 'Rezerwacja'
- ,rezs_nazwa 'Rez. status'
- ,umo_nrpelny Umowa
- ,rez_dodanie Wystawiono
- ,convert(datetime, substring(convert(varchar(12),rez_start),1,8) +' '+substring(convert(varchar(12),rez_start),9,2)+':'+ substring(convert(varchar(12),rez_start),11,2),120) Wydanie
- ,convert(datetime, substring(convert(varchar(12),rez_stopOdbior),1,8) +' '+substring(convert(varchar(12),rez_stopOdbior),9,2)+':'+ substring(convert(varchar(12),rez_stopOdbior),11,2),120)  Odbiór
-
- ,rez_dni Ilość,case when rez_godziny=0 then 'dni' when rez_godziny=1 then 'godz.' else 'm-c' end Jm 
- ,rez_wartoscBruttoPoRazem Wartość
- ,rez_zadatek Zadatek, rez_kaucja Kaucja
-
-,poj_nrrej 'Nr rej.',poj_marka Marka,poj_model Model
-
-
-,poj_ubezpieczenie 'Ubezpieczenie'
-,poj_kolejnyprzegladtechniczny 'Przegląd techniczny'
-,poj_kolejnyprzegladokresowy 'Przegląd okresowy'
-,poj_kolejnyprzegladokresowylicznik 'Przegląd licznik' 
-,poj_przebieg 'Stan licznika' 
-
-,rezs_kR  
-,rezs_kG 
-,rezs_kB 
-,poj_kolor
- 
-,isnull(koszt,0) Koszt 
-,rez_wartoscBruttoPoRazem - isnull(koszt,0) Zysk 
- 
-   from zenvodor_wyp__rezerwacje  
-left join zenvodor_wyp_umowy on rez_id=umo_idrez 
-left join  kh__Kontrahent on rez_platnikid=kh_id 
-inner join  adr__Ewid on adr_IdObiektu=kh_id and kh_zablokowany<>1 and adr_TypAdresu=1 
-inner join zenvodor_wyp__sl_rezstatus on rez_status=rezs_id
-inner join zenvodor_wyp_pojazdy on poj_id=rez_pojazd
-left join (select [rezp_rezid], sum(rezp_kosztNetto*rezp_ilosc*rezp_czas*rezp_vat) koszt from zenvodor_wyp__rezerwacjePozycje group by [rezp_rezid]) as poz on rezp_rezid=rez_id
-
-where rez_start >='201709040000' " + dodatkowo + @" and rez_pojazd > -1 <where> order by rez_start";
-
-                }
-                else if (Properties.Settings.Default.programWspolpraca == "Subiekt NEXO lub Rewizor NEXO")
-                {
-                    zapytanie = @" select  isnull(rez_nr,rez_idOjca) rez_id,rez_pojazd poj_id
- , isnull(firmy.Nazwa,osoby.Nazwisko+' '+osoby.Imie) Klient
- , rez_tel Telefon
-  ,isnull(rez_nrpelny,'Dodatkowa do: '+ convert(varchar(10),rez_idOjca)) 'Rezerwacja'
- ,rezs_nazwa 'Rez. status'
- ,umo_nrpelny Umowa
- ,rez_dodanie Wystawiono
- ,convert(datetime, substring(convert(varchar(12),rez_start),1,8) +' '+substring(convert(varchar(12),rez_start),9,2)+':'+ substring(convert(varchar(12),rez_start),11,2),120) Wydanie
- ,convert(datetime, substring(convert(varchar(12),rez_stopOdbior),1,8) +' '+substring(convert(varchar(12),rez_stopOdbior),9,2)+':'+ substring(convert(varchar(12),rez_stopOdbior),11,2),120)  Odbiór
- 
- ,rez_dni Ilość,case when rez_godziny=0 then 'dni' when rez_godziny=1 then 'godz.' else 'm-c' end Jm 
- ,rez_wartoscBruttoPoRazem Wartość
- ,rez_zadatek Zadatek, rez_kaucja Kaucja
-
-,poj_nrrej 'Nr rej.',poj_marka Marka,poj_model Model
-
-,poj_ubezpieczenie 'Ubezpieczenie'
-,poj_kolejnyprzegladtechniczny 'Przegląd techniczny'
-,poj_kolejnyprzegladokresowy 'Przegląd okresowy'
-,poj_kolejnyprzegladokresowylicznik 'Przegląd licznik' 
-,poj_przebieg 'Stan licznika' 
-
-,rezs_kR  
-,rezs_kG 
-,rezs_kB 
-,poj_kolor
- 
-,isnull(koszt,0) Koszt 
-,rez_wartoscBruttoPoRazem - isnull(koszt,0) Zysk 
-
-   from zenvodor_wyp__rezerwacje 
- inner join [ModelDanychContainer].[Podmioty] podm on rez_platnikid=podm.id 
-left join [ModelDanychContainer].[Firmy] firmy on firmy.Firma_Podmiot_Id=podm.Id
-left join ModelDanychContainer.Osoby osoby on osoby.Podmiot_Id=podm.Id  
-left join [ModelDanychContainer].[Adresy_AdresPodmiotu] lacz on podm.Id=lacz.Podmiot_Id
-left join [ModelDanychContainer].[Adresy] adr on adr.Id=lacz.Id
-left join [ModelDanychContainer].[AdresySzczegoly] szczegoly on adr.Id=szczegoly.Adres_Id
-left join [ModelDanychContainer].[TypyAdresow] typadresu on adr.TypAdresu_Id=typadresu.Id and (typadresu.Nazwa='główny' or typadresu.Nazwa is null)
-left join [ModelDanychContainer].[PodmiotGrupa] grlacz on grlacz.Podmioty_Id=podm.Id
-left join  [ModelDanychContainer].[Grupy] gr on gr.Id=grlacz.Grupy_Id
-left join [ModelDanychContainer].[Kontakty] email on email.Podstawowy=1 and email.Rodzaj_Id=3 and email.Podmiot_Id=podm.id 
-left join zenvodor_wyp_umowy on rez_id=umo_idrez
-inner join zenvodor_wyp__sl_rezstatus on rez_status=rezs_id
-inner join zenvodor_wyp_pojazdy on poj_id=rez_pojazd 
-left join (select [rezp_rezid], sum(rezp_kosztNetto*rezp_ilosc*rezp_czas*rezp_vat) koszt from zenvodor_wyp__rezerwacjePozycje group by [rezp_rezid]) as poz on rezp_rezid=rez_id
-
-where rez_start >='201709040000' " + dodatkowo + @" and rez_pojazd > -1 <where> order by rez_start";
-                }
-                else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
-                {
-                    zapytanie = @" select  isnull(rez_nr,rez_idOjca) rez_id,rez_pojazd poj_id
- , kh_nazwapelna Klient
- , rez_tel Telefon
-  ,isnull(rez_nrpelny,'Dodatkowa do: '+ convert(varchar(10),rez_idOjca)) 'Rezerwacja'
- ,rezs_nazwa 'Rez. status'
- ,umo_nrpelny Umowa
- ,rez_dodanie Wystawiono
- ,convert(datetime, substring(convert(varchar(12),rez_start),1,8) +' '+substring(convert(varchar(12),rez_start),9,2)+':'+ substring(convert(varchar(12),rez_start),11,2),120) Wydanie
- ,convert(datetime, substring(convert(varchar(12),rez_stopOdbior),1,8) +' '+substring(convert(varchar(12),rez_stopOdbior),9,2)+':'+ substring(convert(varchar(12),rez_stopOdbior),11,2),120)  Odbiór
- 
- ,rez_dni Ilość,case when rez_godziny=0 then 'dni' when rez_godziny=1 then 'godz.' else 'm-c' end Jm 
- ,rez_wartoscBruttoPoRazem Wartość
- ,rez_zadatek Zadatek, rez_kaucja Kaucja
-
-,poj_nrrej 'Nr rej.',poj_marka Marka,poj_model Model
-
- 
-,poj_ubezpieczenie 'Ubezpieczenie'
-,poj_kolejnyprzegladtechniczny 'Przegląd techniczny'
-,poj_kolejnyprzegladokresowy 'Przegląd okresowy'
-,poj_kolejnyprzegladokresowylicznik 'Przegląd licznik' 
-,poj_przebieg 'Stan licznika' 
-
-,rezs_kR  
-,rezs_kG 
-,rezs_kB 
-,poj_kolor
-
-,isnull(koszt,0) Koszt 
-,rez_wartoscBruttoPoRazem - isnull(koszt,0) Zysk 
- 
-   from zenvodor_wyp__rezerwacje  
-left join zenvodor_wyp_umowy on rez_id=umo_idrez 
-left join  zenvodor_wyp__kontrahenci on kh_id=rez_platnikid 
-inner join zenvodor_wyp__sl_rezstatus on rez_status=rezs_id
-inner join zenvodor_wyp_pojazdy on poj_id=rez_pojazd
-left join (select [rezp_rezid], sum(rezp_kosztNetto*rezp_ilosc*rezp_czas*rezp_vat) koszt from zenvodor_wyp__rezerwacjePozycje group by [rezp_rezid]) as poz on rezp_rezid=rez_id
-
-where rez_start >='201709040000' " + dodatkowo + @" and rez_pojazd > -1 <where> order by rez_start";
-
-                }
-
-            }
-            
-
-            where = where.Replace("201709040800", dtRezOd.Value.ToString("yyyyMMdd") + dtWypGodzOd.Text.Replace(".", "")).Replace("201709040000", dtRezOd.Value.ToString("yyyyMMdd") + "0000"); ;
-             
-            
-            zapytanie = zapytanie.Replace("'201709040800'", "@rezOdCzas")
-            .Replace("201709040800", "@rezOdCzas")
-            .Replace("201709040000", dtRezOd.Value.ToString("yyyyMMdd") + "0000")
-            .Replace("<przeznaczenie>", Properties.Settings.Default.programWybranyPrzeznaczenie)
-            .Replace("<where>", where);
-
-            try
-            {
-                
-                SqlDataAdapter dataadapter = new SqlDataAdapter(zapytanie, myConnection);
-                dataadapter.SelectCommand.Parameters.AddRange(parametry.ToArray());
-                DataTable datatable = new DataTable();
-                dataadapter.Fill(datatable);            
-                DataView dataview = new DataView(datatable);
-                string filtr = "poj_id > -1 ";
-                if (Properties.Settings.Default.tabelaRezerwacjeTypLista == "Lista rezerwacji")
-                {
-                    if (!chWypDodatkoweRezerwacje.Checked) { filtr += " and Rezerwacja not LIKE '%dodatkowa%' "; }
-                    if (cbWypUmowyDoRez.Text == "z umową") { filtr += " and Umowa is not null "; }
-                    if (cbWypUmowyDoRez.Text == "bez umowy") { filtr += " and Umowa is null "; }
-                }
-                if (textSymbolKH.Text.Trim() == "") { } else
-                {
-                    filtr = filtr + " and Klient LIKE '%" + textSymbolKH.Text.Trim().Replace("'", "''") + "%' ";
-                }
-                if (chWypDostepne.Checked && (Properties.Settings.Default.tabelaRezerwacjeTypLista == "Lista urządzeń" || Properties.Settings.Default.tabelaRezerwacjeTypLista == "Lista pojazdów"))
-                {
-                    filtr += " and rez_id is null ";
-                }
-                dataview.RowFilter = filtr;
-                dgvZleceniaLista.DataSource = null;
-                dgvZleceniaLista.DataSource = dataview;
-            }
-            catch (Exception ex1)
-            {
-                myConnection.Close();
-                MessageBox.Show("blad tabeli rezerwacji f925b \r\n" + ex1.Message);
-                return;
-            }
-
-
-            myConnection.Close();
-
-
-            if (Properties.Settings.Default.programWybranyPrzeznaczenie == "Urządzenia")
-            {
-                dgvZleceniaLista.Columns["Nr rej."].HeaderText = "Nazwa";
-                try
-                {
-                    dgvZleceniaLista.Columns["Rodzaj"].HeaderText = "Grupa";
-                    dgvZleceniaLista.Columns["Nadwozie"].HeaderText = "Rodzaj";
-                }
-                catch
-                {
-                }
-            }
-            else
-            {
-                dgvZleceniaLista.Columns["Nr rej."].HeaderText = "Nr rej.";
-            }
-
-            foreach (DataGridViewColumn kzlkol in dgvZleceniaLista.Columns)
-            {
-                kzlkol.Visible = true;
-                if (kzlkol.Name == "poj_id" || kzlkol.Name == "rez_id" || kzlkol.Name == "rezs_kR" || kzlkol.Name == "rezs_kG" || kzlkol.Name == "rezs_kB" || kzlkol.Name == "poj_kolor")
-                {
-                    kzlkol.Visible = false;
-                }
-                if (kzlkol.Name == "Wystawiono")
-                {
-                    kzlkol.DefaultCellStyle.Format = "yyyy-MM-dd";
-                }
-
-                if (kzlkol.Name.Contains("Doba") || kzlkol.Name.Contains("Godz.") || kzlkol.Name == "Kaucja" || kzlkol.Name == "Wartość" || kzlkol.Name == "Zadatek" || kzlkol.Name == "Koszt" || kzlkol.Name == "Zysk")
-                {
-                    kzlkol.DefaultCellStyle.Format = "n2";
-                    kzlkol.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    if (kzlkol.Name == "Wartość" || kzlkol.Name == "Zadatek" || kzlkol.Name == "Koszt" || kzlkol.Name == "Zysk")
-                    {
-                        suma(false, kzlkol, dgvZleceniaLista, false, true);
-                        kzlkol.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    }
-                }
-                if (kzlkol.Name == "Przegląd licznik" || kzlkol.Name == "poj_zbiornik" || kzlkol.Name == "Ilość")
-                {
-                    kzlkol.DefaultCellStyle.Format = "n0";
-                    kzlkol.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                }
-                if (kzlkol.Name == "Stan licznika" || kzlkol.Name == "Rezerwacja" || kzlkol.Name == "Umowa")
-                {
-                    kzlkol.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                }
-
-            }
-            if (Properties.Settings.Default.tabelaRezerwacjeTypLista == "Lista urządzeń" || Properties.Settings.Default.tabelaRezerwacjeTypLista == "Lista pojazdów")
-            {
-                ribbonPanel4.Text = "Kartoteki: " + dgvZleceniaLista.Rows.Count.ToString();
-                string[] szerokosciKolumn = Properties.Settings.Default.tabelaRezListaPojazdowKolumnaSzerokosc.Split(';');
-                string[] kolejnoscKolumn = Properties.Settings.Default.tabelaRezListaPojazdowKolumnaKolejnosc.Split(';');
-                foreach (DataGridViewColumn kzlkol in dgvZleceniaLista.Columns)
-                {
+                    powielZlecenieToolStripMenuItem.Visible = false;
+                    operacjeZleceniaToolStripMenuItem.Visible = true;
+                    panelOptyk.Location = new Point(2, 20 + ribbon1.Size.Height);
+                    panelOptyk.Size = new Size(ribbon1.Width - 4, this.Height - 20 - ribbon1.Height - 40 - statusForm1.Height);
+                    panelOptyk.Visible = true;
                     try
                     {
-                        kzlkol.DisplayIndex = Convert.ToInt16(kolejnoscKolumn[kzlkol.Index]);
+                        if (wczytuje == false)
+                        {
+                            odczytKolorowZlecenTyp();
+                            odczytKolorowZlecenTypPod();
+                            Properties.Settings.Default.programWybrany = "Optyk";
+                            TabelaOptykZlecenia("0");
+                            licencjaSprawdzenie(cbWspolpraca.Text, Properties.Settings.Default.programWybrany, Properties.Settings.Default.programWybranyPrzeznaczenie);
+                            Properties.Settings.Default.Save();
+                            dgvOptyk.Select();
+                        }
                     }
                     catch
                     {
-                        break;
                     }
-                    try
+                    if (Properties.Settings.Default.tabelaZleceniaOptykLewa1 == true)
                     {
-                        kzlkol.Width = Convert.ToInt16(szerokosciKolumn[kzlkol.Index]);
-                    }
-                    catch { break; }
-                    if (kzlkol.Width < 10 && kzlkol.Name != "Marka")
-                    {
-                        kzlkol.Visible = false;
+                        minLewoOptyk_Click(null, null);
                     }
                     else
                     {
+                        minPrawoOptyk_Click(null, null);
+                    }
+                    if (uprawnieniaOdczt("10000003") == false)
+                    {
+                        ribbonPanel16.Enabled = false;
+                        ribbonPanel17.Enabled = false;
+                        ribbonPanel18.Enabled = false;
+                        panelOptyk.Enabled = false;
+                        MessageBox.Show("Brak uprawnień do modułu.");
+                    }
+                    else if (demoKoniec == false && abonamentKoniec == false && (blokadaInternet == "ok" || blokadaInternet == "free"))
+                    {
+                        ribbonPanel16.Enabled = true;
+                        ribbonPanel17.Enabled = true;
+                        ribbonPanel18.Enabled = true;
+                        panelOptyk.Enabled = true;
+                    }
+                    if (uprawnieniaOdczt("91200095") == false)
+                    {
+                        tOptOddzial.Enabled = false;
+                        cbOptOddzial.Enabled = false;
+                    }
+                    else if (demoKoniec == false && abonamentKoniec == false && (blokadaInternet == "ok" || blokadaInternet == "free"))
+                    {
+                        tOptOddzial.Enabled = true;
+                        cbOptOddzial.Enabled = true;
                     }
                 }
-                try
-                {
-                    dgvZleceniaLista.Sort(dgvZleceniaLista.Columns[Properties.Settings.Default.tabelaRezListaPojazdowKolumnaSort], Properties.Settings.Default.tabelaRezListaPojazdowKolumnaSortKierunek);
-                }
-                catch
-                {
-                    kolorowanieRezerwaceLista();
-                }
-            }
-            else if (Properties.Settings.Default.tabelaRezerwacjeTypLista == "Lista rezerwacji")
-            {
-                Operacje.Text = "Rezerwacje: " + dgvZleceniaLista.Rows.Count.ToString();
-                string[] szerokosciKolumn = Properties.Settings.Default.tabelaRezListaRezerwKolumnaSzerokosc.Split(';');
-                string[] kolejnoscKolumn = Properties.Settings.Default.tabelaRezListaRezerwKolumnaKolejnosc.Split(';');
-                foreach (DataGridViewColumn kzlkol in dgvZleceniaLista.Columns)
-                {
-                    try
+                else
+                    if (ribbon1.ActiveTab.Text.ToString() == "Produkcja")
                     {
-                        kzlkol.DisplayIndex = Convert.ToInt16(kolejnoscKolumn[kzlkol.Index]);
-                    }
-                    catch
-                    {
-                        break;
-                    }
-                    try
-                    {
-                        kzlkol.Width = Convert.ToInt16(szerokosciKolumn[kzlkol.Index]);
-                    }
-                    catch { break; }
-                    if (kzlkol.Width < 10 && kzlkol.Name != "Marka")
-                    {
-                        kzlkol.Visible = false;
-                    }
-                    else
-                    {
-                    }
-                }
-                try
-                {
-                    dgvZleceniaLista.Sort(dgvZleceniaLista.Columns[Properties.Settings.Default.tabelaRezListaRezerwKolumnaSort], Properties.Settings.Default.tabelaRezListaRezerwKolumnaSortKierunek);
-                }
-                catch
-                {
-                    kolorowanieRezerwaceLista();
-                }
-            }
-            dgvZleceniaLista.Select();
-            if (idSzukaj != "")
-            {
-                foreach (DataGridViewRow row in dgvZleceniaLista.Rows)
-                {
-                    if (Properties.Settings.Default.tabelaRezerwacjeTypLista == "Lista rezerwacji")
-                    {
-                        if (row.Cells["rez_id"].Value.ToString() == idSzukaj)
+                        powielZlecenieToolStripMenuItem.Visible = false;
+                        operacjeZleceniaToolStripMenuItem.Visible = true;
+                        panelOptyk.Location = new Point(2, 20 + ribbon1.Size.Height);
+                        panelOptyk.Size = new Size(ribbon1.Width - 4, this.Height - 20 - ribbon1.Height - 40 - statusForm1.Height);
+                        panelOptyk.Visible = true;
+                        try
                         {
-                            try
+                            if (wczytuje == false)
                             {
-                                dgvZleceniaLista.CurrentCell = row.Cells[dgvZleceniaLista.CurrentCell.ColumnIndex];
+                                odczytKolorowZlecenTyp();
+                                odczytKolorowZlecenTypPod();
+                                Properties.Settings.Default.programWybrany = "Produkcja";
+                                TabelaOptykZlecenia("0");
+                                licencjaSprawdzenie(cbWspolpraca.Text, Properties.Settings.Default.programWybrany, Properties.Settings.Default.programWybranyPrzeznaczenie);
+                                Properties.Settings.Default.Save();
+                                dgvOptyk.Select();
                             }
-                            catch
-                            {
-                                dgvZleceniaLista.CurrentCell = row.Cells["Marka"];
-                            }
-                            try
-                            { dgvZleceniaLista.FirstDisplayedScrollingRowIndex = wiersz; }
-                            catch
-                            { }
-                            try
-                            { dgvZleceniaLista.FirstDisplayedScrollingColumnIndex = kolumna; }
-
-                            catch { }
-                            szczegolyRezerwacja();
-                            break;
+                        }
+                        catch
+                        {
+                        }
+                        if (Properties.Settings.Default.tabelaZleceniaOptykLewa1 == true)
+                        {
+                            minLewoOptyk_Click(null, null);
+                        }
+                        else
+                        {
+                            minPrawoOptyk_Click(null, null);
+                        }
+                        if (uprawnieniaOdczt("10000002") == false)
+                        {
+                            ribbonPanel1.Enabled = false;
+                            ribbonPanel28.Enabled = false;
+                            ribbonPanel29.Enabled = false;
+                            panelOptyk.Enabled = false;
+                            MessageBox.Show("Brak uprawnień do modułu.");
+                        }
+                        else if (demoKoniec == false && abonamentKoniec == false && (blokadaInternet == "ok" || blokadaInternet == "free"))
+                        {
+                            ribbonPanel1.Enabled = true;
+                            ribbonPanel28.Enabled = true;
+                            ribbonPanel29.Enabled = true;
+                            panelOptyk.Enabled = true;
+                        }
+                        if (uprawnieniaOdczt("91200095") == false)
+                        {
+                            tOptOddzial.Enabled = false;
+                            cbOptOddzial.Enabled = false;
+                        }
+                        else if (demoKoniec == false && abonamentKoniec == false && (blokadaInternet == "ok" || blokadaInternet == "free"))
+                        {
+                            tOptOddzial.Enabled = true;
+                            cbOptOddzial.Enabled = true;
                         }
                     }
                     else
-                    {
-                        if (row.Cells["poj_id"].Value.ToString() == idSzukaj)
-                        {
-                            try
+                            if (ribbon1.ActiveTab.Text.ToString() == "Sprzedaż")
                             {
-                                dgvZleceniaLista.CurrentCell = row.Cells[dgvZleceniaLista.CurrentCell.ColumnIndex];
-                            }
-                            catch
-                            {
-                                dgvZleceniaLista.CurrentCell = row.Cells["Marka"];
-                            }
-                            try
-                            { dgvZleceniaLista.FirstDisplayedScrollingRowIndex = wiersz; }
-                            catch
-                            { }
-                            try
-                            { dgvZleceniaLista.FirstDisplayedScrollingColumnIndex = kolumna; }
+                                operacjeZleceniaToolStripMenuItem.Visible = true;
+                                panelSprzedaz.Location = new Point(2, 20 + ribbon1.Size.Height);
+                                panelSprzedaz.Size = new Size(ribbon1.Width - 4, this.Height - 20 - ribbon1.Height - 40 - statusForm1.Height);
+                                panelSprzedaz.Visible = true;
 
-                            catch { }
-                            szczegolyRezerwacja();
-                            break;
-                        }
-                    }
+                                if (Properties.Settings.Default.programWybranyPrzeznaczenie == "Samochody")
+                                {
+                                    ribbonButton54.Visible = true;
+                                    ribbonButton55.Visible = false;
+                                }
+                                else
+                                {
+                                    if (Properties.Settings.Default.programWybranyPrzeznaczenie == "Urządzenia")
+                                    {
+                                        ribbonButton54.Visible = false;
+                                        ribbonButton55.Visible = true;
+                                    }
+                                }
+                                try
+                                {
+                                    if (wczytuje == false)
+                                    {
+                                        Properties.Settings.Default.programWybrany = "Sprzedaż";
+                                        wczytuje = true;
+                                        licencjaSprawdzenie(cbWspolpraca.Text, Properties.Settings.Default.programWybrany, Properties.Settings.Default.programWybranyPrzeznaczenie);
+                                        Properties.Settings.Default.Save();
+                                        filtrySprzedaz();
+                                        wczytuje = false;
+                                        
+                                        cbSprzedazRodzaj_SelectedIndexChanged(null, null);
+                                        dgvSprzedazFV.Select();
+                                    }
+
+                                }
+                                catch
+                                {
+                                    wczytuje = false;
+                                }
+                                if (Properties.Settings.Default.tabelaSprzedazDokumentyLewa1 == true)
+                                {
+                                    minLewoSprzedaz_Click(null, null);
+                                }
+                                else
+                                {
+                                    minPrawoSprzedaz_Click(null, null);
+                                }
+                                if (uprawnieniaOdczt("10000006") == false)
+                                {
+                                    ribbonPanel9.Enabled = false;
+                                    ribbonPanel12.Enabled = false;
+                                    ribbonPanel15.Enabled = false;
+                                    ribbonPanel19.Enabled = false;
+                                    ribbonPanel13.Enabled = false;
+                                    ribbonPanel10.Enabled = false;
+                                    ribbonPanel14.Enabled = false;
+                                    ribbonPanel11.Enabled = false;
+                                    panelSprzedaz.Enabled = false;
+                                    MessageBox.Show("Brak uprawnień do modułu.");
+                                }
+                                else if (demoKoniec == false && abonamentKoniec == false && (blokadaInternet == "ok" || blokadaInternet == "free"))
+                                {
+                                    ribbonPanel9.Enabled = true;
+                                    ribbonPanel12.Enabled = true;
+                                    ribbonPanel15.Enabled = true;
+                                    ribbonPanel19.Enabled = true;
+                                    ribbonPanel13.Enabled = true;
+                                    ribbonPanel10.Enabled = true;
+                                    ribbonPanel14.Enabled = true;
+                                    ribbonPanel11.Enabled = true;
+                                    panelSprzedaz.Enabled = true;
+                                }
+                                if (uprawnieniaOdczt("91300010") == false)
+                                {
+                                    textSprzedazOddzial.Enabled = false;
+                                    cbSprzedazOdzial.Enabled = false;
+                                }
+                                else if (demoKoniec == false && abonamentKoniec == false && (blokadaInternet == "ok" || blokadaInternet == "free"))
+                                {
+                                    textSprzedazOddzial.Enabled = true;
+                                    cbSprzedazOdzial.Enabled = true;
+                                }
+
+                            }
+                            else
+                                    if (ribbon1.ActiveTab.Text.ToString() == "TimeZENVODOR")
+                                    {
+                                        panelTimeZENVODOR.Location = new Point(2, 20 + ribbon1.Size.Height);
+                                        panelTimeZENVODOR.Size = new Size(ribbon1.Width - 4, this.Height - 20 - ribbon1.Height - 40 - statusForm1.Height);
+                                        panelTimeZENVODOR.Visible = true;
+
+                                        if (Properties.Settings.Default.programWybranyPrzeznaczenie == "Samochody")
+                                        {
+                                        }
+                                        else
+                                        {
+                                            if (Properties.Settings.Default.programWybranyPrzeznaczenie == "Urządzenia")
+                                            {
+                                            }
+                                        }
+                                        try
+                                        {
+                                            if (wczytuje == false)
+                                            {
+                                                Properties.Settings.Default.programWybrany = "TimeZENVODOR";
+                                                filtryTimeZENVODOR();
+                                                tabelaRezerwacjeTimeZENVODORPion();
+                                                licencjaSprawdzenie(cbWspolpraca.Text, Properties.Settings.Default.programWybrany, Properties.Settings.Default.programWybranyPrzeznaczenie);
+                                                Properties.Settings.Default.Save();
+                                                dgvTimeZENVODOR.Select();
+                                            }
+
+                                        }
+                                        catch
+                                        {
+                                        }
+
+                                        if (uprawnieniaOdczt("10000005") == false)
+                                        {
+                                            ribbonPanel26.Enabled = false;
+                                            ribbonPanel20.Enabled = false;
+                                            ribbonPanel21.Enabled = false;
+                                            ribbonPanel22.Enabled = false;
+                                            panelTimeZENVODOR.Enabled = false;
+                                            MessageBox.Show("Brak uprawnień do modułu.");
+                                        }
+                                        else if (demoKoniec == false && abonamentKoniec == false && (blokadaInternet == "ok" || blokadaInternet == "free"))
+                                        {
+                                            ribbonPanel26.Enabled = true;
+                                            ribbonPanel20.Enabled = true;
+                                            ribbonPanel21.Enabled = true;
+                                            ribbonPanel22.Enabled = true;
+                                            panelTimeZENVODOR.Enabled = true;
+                                        }
+                                    }
+                                    else
+                                        if (ribbon1.ActiveTab.Text.ToString() == "RestoZENVODOR")
+                                        {
+                                            panelRestoZENVODOR.Location = new Point(2, 20 + ribbon1.Size.Height);
+                                            panelRestoZENVODOR.Size = new Size(ribbon1.Width - 4, this.Height - 20 - ribbon1.Height - 40 - statusForm1.Height);
+                                            panelRestoZENVODOR.Visible = true;
+                                            if (Properties.Settings.Default.programWybranyPrzeznaczenie == "Samochody")
+                                            {
+                                            }
+                                            else
+                                            {
+                                                if (Properties.Settings.Default.programWybranyPrzeznaczenie == "Urządzenia")
+                                                {
+                                                }
+                                            }
+                                            try
+                                            {
+                                                if (wczytuje == false)
+                                                {
+                                                    Properties.Settings.Default.programWybrany = "RestoZENVODOR";
+                                                    filtryRestoZENVODOR();
+                                                    licencjaSprawdzenie(cbWspolpraca.Text, Properties.Settings.Default.programWybrany, Properties.Settings.Default.programWybranyPrzeznaczenie);
+                                                    Properties.Settings.Default.Save();
+                                                    panelSala1_MouseClick(null, null);
+                                                    panelRestoZENVODOR.Select();
+                                                }
+                                            }
+                                            catch
+                                            {
+                                            }
+
+                                            if (uprawnieniaOdczt("10000004") == false)
+                                            {
+                                                ribbonPanel23.Enabled = false;
+                                                ribbonPanel24.Enabled = false;
+                                                ribbonPanel25.Enabled = false;
+                                                ribbonPanel27.Enabled = false;
+                                                panelRestoZENVODOR.Enabled = false;
+                                                MessageBox.Show("Brak uprawnień do modułu.");
+                                            }
+                                            else if (demoKoniec == false && abonamentKoniec == false && (blokadaInternet == "ok" || blokadaInternet == "free"))
+                                            {
+                                                ribbonPanel23.Enabled = true;
+                                                ribbonPanel24.Enabled = true;
+                                                ribbonPanel25.Enabled = true;
+                                                ribbonPanel27.Enabled = true;
+                                                panelRestoZENVODOR.Enabled = true;
+                                            }
+                                        }
+                                        else
+                                            if (ribbon1.ActiveTab.Text.ToString() == "Wypożyczalnia")
+                                            {
+                                                timerScrollBarCalendarz.Interval = 10000;
+                                                timerScrollBarCalendarz.Enabled = true;
+                                                timerScrollBarCalendarz.Start();
+                                                ustawnieniaKalendarza();
+                                                if (Properties.Settings.Default.tabelaRezerwacjeTypLista == "Lista rezerwacji")
+                                                {
+                                                    ribbonButton176_Click(null, null);
+                                                }
+                                                else
+                                                {
+                                                    if (Properties.Settings.Default.tabelaRezerwacjeTypLista == "Lista urządzeń" || Properties.Settings.Default.tabelaRezerwacjeTypLista == "Lista pojazdów")
+                                                    {
+                                                        ribbonButton175_Click(null, null);
+                                                    }
+                                                    else
+                                                    {
+                                                        if (Properties.Settings.Default.tabelaRezerwacjeTypListaWidok == "Linia czasu")
+                                                        {
+                                                            btWypKalLiniaCzasu_Click(null, null);
+                                                        }
+                                                        else
+                                                        {
+                                                            if (Properties.Settings.Default.tabelaRezerwacjeTypListaWidok == "Dzień")
+                                                            {
+                                                                btWypKalDzien_Click(null, null);
+                                                            }
+                                                            else
+                                                            {
+                                                                if (Properties.Settings.Default.tabelaRezerwacjeTypListaWidok == "Tydzień")
+                                                                {
+                                                                    btWypKalTydzien_Click(null, null);
+                                                                }
+                                                                else
+                                                                {
+                                                                    if (Properties.Settings.Default.tabelaRezerwacjeTypListaWidok == "Miesiąc")
+                                                                    {
+                                                                        btWypKalMiesiac_Click(null, null);
+                                                                    }
+                                                                    else
+                                                                    {
+                                                                        if (Properties.Settings.Default.tabelaRezerwacjeTypListaWidok == "Rok")
+                                                                        {
+                                                                            btWypKalRok_Click(null, null);
+                                                                        }
+                                                                        else
+                                                                        {
+                                                                            if (Properties.Settings.Default.tabelaRezerwacjeTypListaWidok == "Tabela")
+                                                                            {
+                                                                                btWypKalTabela_Click(null, null);
+                                                                            }
+
+                                                                        }
+
+                                                                    }
+                                                                }
+                                                            }
+                                                        }
+
+                                                    }
+                                                }
+
+                                                dtWypGodzOd.Text = "06.00";
+                                                cbWypUmowyDoRez.Text = " Wszystkie";
+                                                dtRezListaDoData.Text = Properties.Settings.Default.tabelaRezListaRezerwOgraniczenie;
+                                                widoki.Text = Properties.Settings.Default.tabelaRezerwacjeTypLista;
+                                                if (Properties.Settings.Default.programWybranyPrzeznaczenie == "Urządzenia")
+                                                {
+                                                    ribbonButton175.Text = "Widok urządzeń";
+                                                }
+                                                else
+                                                {
+                                                    ribbonButton175.Text = "Widok pojazdy";
+                                                }
+                                                if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex" && Properties.Settings.Default.optimaMagazynSymbol == "" && Properties.Settings.Default.wfmagMagazyn == "")
+                                                {
+                                                    btWypOnlineDodajKh.Visible = true;
+                                                }
+
+                                                operacjeRezerwacjeToolStripMenuItem.Visible = true;
+                                                Properties.Settings.Default.programWybrany = "Wypożyczalnia";
+                                                panelRezerwacje.Location = new Point(2, 20 + ribbon1.Size.Height);
+                                                panelRezerwacje.Size = new Size(ribbon1.Width - 4, this.Height - 20 - ribbon1.Height - 40 - statusForm1.Height);
+                                                panelRezerwacje.Visible = true;
+
+                                                try
+                                                {
+                                                    if (wczytuje == false)
+                                                    {
+                                                        Properties.Settings.Default.programWybrany = "Wypożyczalnia";
+                                                        tabela_rezerwacje(true);
+                                                        licencjaSprawdzenie(cbWspolpraca.Text, Properties.Settings.Default.programWybrany, Properties.Settings.Default.programWybranyPrzeznaczenie);
+                                                        Properties.Settings.Default.Save();
+                                                        dgvZlecenia.Select();
+                                                    }
+
+                                                }
+                                                catch
+                                                {
+                                                }
+                                                if (uprawnieniaOdczt("10000007") == false)
+                                                {
+                                                    Operacje.Enabled = false;
+                                                    widoki.Enabled = false;
+                                                    ribbonPanel4.Enabled = false;
+                                                    ribbonPanel2.Enabled = false;
+                                                    ribbonPanel5.Enabled = false;
+                                                    panelRezerwacje.Enabled = false;
+                                                    MessageBox.Show("Brak uprawnień do modułu.");
+                                                }
+                                                else if (demoKoniec == false && abonamentKoniec == false && (blokadaInternet == "ok" || blokadaInternet == "free"))
+                                                {
+                                                    Operacje.Enabled = true;
+                                                    widoki.Enabled = true;
+                                                    ribbonPanel4.Enabled = true;
+                                                    ribbonPanel2.Enabled = true;
+                                                    ribbonPanel5.Enabled = true;
+                                                    panelRezerwacje.Enabled = true;
+                                                }
+                                            }
+                                            else
+                                                if (ribbon1.ActiveTab.Text.ToString() == "Ustawienia")
+                                                {
+                                                    wczytaneParametry = "";
+                                                    if (uprawnieniaOdczt("10000020") == false)
+                                                    {
+                                                        ribbonPanel3.Enabled = false;
+                                                        MessageBox.Show("Brak uprawnień do modułu.");
+                                                    }
+                                                    else
+                                                    {
+                                                        ribbonPanel3.Enabled = true;
+                                                    }
+                                                }
+            wczytaj_parametry();
+            if (ribbon1.ActiveTab.Text.ToString() == "Ustawienia")
+            {
+                wczytaneParametry = "";
+            }
+            if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+            {
+                ribbonPanel6.Text = "Pracujesz z oddziałem: " + Properties.Settings.Default.SubiektMagazynSymbol;
+                ribbonPanel1.Text = "Pracujesz z oddziałem: " + Properties.Settings.Default.SubiektMagazynSymbol;
+                ribbonPanel16.Text = "Pracujesz z oddziałem: " + Properties.Settings.Default.SubiektMagazynSymbol;
+                statusForm1Program.Text = ribbon1.ActiveTab.Text.ToString() + " / Oddział: " + Properties.Settings.Default.SubiektMagazynSymbol;
+            }
+            else
+            {
+                ribbonPanel6.Text = "Pracujesz z magazynem: " + Properties.Settings.Default.SubiektMagazynSymbol;
+                ribbonPanel1.Text = "Pracujesz z magazynem: " + Properties.Settings.Default.SubiektMagazynSymbol;
+                ribbonPanel16.Text = "Pracujesz z magazynem: " + Properties.Settings.Default.SubiektMagazynSymbol;
+                statusForm1Program.Text = ribbon1.ActiveTab.Text.ToString() + " / Magazyn: " + Properties.Settings.Default.SubiektMagazynSymbol;
+            }
+            ribbon1.Refresh();
+            this.Refresh();
+            if (polaczono == true)
+            {
+                dodaj_usera(Properties.Settings.Default.programWybrany, Properties.Settings.Default.programWybranyPrzeznaczenie);
+            }
+
+
+            if (Properties.Settings.Default.lic_zgoda == false)
+            {
+                licencja o = new licencja();
+                o.ShowDialog();
+                if (Properties.Settings.Default.lic_zgoda == false)
+                {
+                    blokada = true;
+                    blokadaProgram();
                 }
             }
-            nieWykonuj = false;
+            if (blokadaInternet != "ok" && blokadaInternet != "free")
+            {
+                aboSprawdzony = "";
+                blokadaCalkowita();
+                MessageBox.Show("Błąd programu Error: 87535", "Błąd ogólny", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                demoKoniec = true;
+            }
         }
+        private void kasujTextBoxy()
+        {
+            foreach (Control sdsd in panelRezerwacje.Controls)
+            {
+                if (sdsd is TextBox)
+                {
+                    panelRezerwacje.Controls.Remove((TextBox)sdsd);
+                    kasujTextBoxy();
+                }
+                else
+                {
+
+                }
+
+            }
+        }
+
+        #region petle / Watki
+        bool budujTabelaRezerwacjaKalendarz = true;
+        int dobudowanychOvners = 0;
+
+        DateTime scrollStart = new DateTime(1990, 1, 1, 1, 1, 1);
+        string wczytaneParametry = "";
+
+
+
+        int zmian = 0;
+        int timer1IleRazy = 0;
+        int proba = 0;
+        int sort = 0;
+        DataTable zlecKolorTypDT = new DataTable();
+        DataTable zlecKolorTypPodDT = new DataTable();
+        int sortO = 0;
+        bool activeForm = true;
+
+        BackgroundWorker backPowiadomieniaTlo = new BackgroundWorker();
+
+        #endregion
+
+        #region Ustawienia
+        string menWczytanyMiesac = "";
+
+        string menAutomatZapisuCzasPracy = "";
+        string umowaDataFakturowania = "stop";
+        bool umowaDrukujPo = false;
+
+        #endregion
 
     }
 }
