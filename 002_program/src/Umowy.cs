@@ -18,7 +18,7 @@ namespace Program
         static extern bool ShowWindow(IntPtr hWnd, Int32 nCmdShow);
 
 
-        private const Int32 SW_SHOWMAXIMIZED = 1;
+        private const Int32 SW_SHOWNORMAL = 1;
         private string polacz=Properties.Settings.Default.connectString;
         private Label label4;
         private TableLayoutPanel tableLayoutPanel1;

@@ -17,7 +17,7 @@ namespace Program
 
         string polacz = Program.Properties.Settings.Default.connectString; 
         string synch = ""; 
-        private const int SW_SHOWMAXIMIZED = 1;
+        private const int SW_SHOWNORMAL = 1;
         [System.Runtime.InteropServices.DllImport("user32.dll")] private static extern bool SetForegroundWindow(IntPtr hWnd);
         [System.Runtime.InteropServices.DllImport("user32.dll")] private static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
 
@@ -964,7 +964,7 @@ where poj_id is not null and poj_khid <> 0  and poj_przeznaczenie=@przeznaczenie
                     if (p.ProcessName == "nexo004wpf")
                     {
 
-                        ShowWindow(p.MainWindowHandle, SW_SHOWMAXIMIZED);
+                        ShowWindow(p.MainWindowHandle, SW_SHOWNORMAL);
                         return true;
                     }
                 }

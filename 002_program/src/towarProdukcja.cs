@@ -1108,7 +1108,7 @@ namespace Program
 
         [DllImport("user32.dll")]
         private static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
-        const int SW_SHOWMAXIMIZED = 1;
+        const int SW_SHOWNORMAL = 1;
 
         private bool WpfCzyUruchomiony()
         {
@@ -1120,7 +1120,7 @@ namespace Program
                     teksttest = teksttest + clsProcess.ProcessName + "\r\n";
                     if (clsProcess.ProcessName == "nexo004wpf")
                     {
-                        ShowWindow(clsProcess.MainWindowHandle,SW_SHOWMAXIMIZED);
+                        ShowWindow(clsProcess.MainWindowHandle,SW_SHOWNORMAL);
                     
                         return true;
                     }

@@ -21,7 +21,7 @@ namespace Program
         [DllImport("user32.dll", EntryPoint = "ShowWindow")]
         static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
 
-        const int SW_SHOWMAXIMIZED = 1;
+        const int SW_SHOWNORMAL = 1;
 
         string nazwakomputera = SystemInformation.ComputerName.ToString().Replace("'", "") + SystemInformation.UserName.ToString().Replace("'", "");
         bool odczyt = true;
