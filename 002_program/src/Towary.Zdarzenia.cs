@@ -578,7 +578,7 @@ namespace Program
                                .Where(p => p.ProcessName == "nexo004wpf");
                 if (wpfProcess.Any())
                 {
-                    ShowWindow(wpfProcess.FirstOrDefault().MainWindowHandle, 1);
+                    ShowWindow(wpfProcess.FirstOrDefault().MainWindowHandle, SW_SHOWNORMAL);
                     return true;
                 }
                 else

@@ -118,7 +118,7 @@ INSERT INTO [zenvodor_wyp_nexoZdarzenia]
                     if (process.ProcessName == "nexo004wpf")
                     {
 
-                        ShowWindow(process.MainWindowHandle, 1); // Normalize
+                        ShowWindow(process.MainWindowHandle, SW_SHOWNORMAL); // Normalize
 
                         return true;
                     }
