@@ -580,7 +580,7 @@ namespace Program
 
         private void textSymbolZlec_TextChanged(object sender, EventArgs e)
         {
-            string identyfikator = (string)textSymbolZlec.Text;
+            string identyfikator = textSymbolZlec.Text;
             string identyfikatorLiczby = "";
             foreach (char i in identyfikator)
             {
