@@ -292,8 +292,7 @@ namespace Program {
                 MessageBox.Show("Opcja dostępna tylko w wersji PRO.");
                 return;
             }
-            doPlikuPdf();
-            if (!pdfDoWyslaniaUtworzony) { return; }
+            if (!doPlikuPdf()) { return; }
             SendFileTo.MAPI mapi = new SendFileTo.MAPI();
             mapi.AddAttachment(temppath1 + "dokument.pdf");
             if (email.Trim() == "") {
@@ -303,15 +302,12 @@ namespace Program {
             mapi.SendMailPopup(emailTemat, emailWiadomosc);
         }
 
-        private bool pdfDoWyslaniaUtworzony;
-
-        private void doPlikuPdf() {
-            pdfDoWyslaniaUtworzony = false;
+        private bool doPlikuPdf() {
             try {
                 File.Delete(temppath1 + "dokument.pdf");
             } catch (Exception ex) {
                 MessageBox.Show("Nie można zastąpić pliku PDF.\n" + ex.Message, "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
+                return false;
             }
             try {
                 Pechkin.ObjectConfig pechkinConfig = new Pechkin.ObjectConfig().SetPrintBackground(true).SetScreenMediaType(true);
@@ -323,9 +319,10 @@ namespace Program {
                     pdfBuffer = new Pechkin.SimplePechkin(new Pechkin.GlobalConfig()).Convert(pechkinConfig, webBrowser1.Document.ActiveElement.OuterHtml.ToString().Replace(richStopka.Text.Replace("{licencja}", " Licencja dla NIP: " + Properties.Settings.Default.SubiektNIP).Replace("</body></HTML>", ""), "</BODY>"));
                 }
                 File.WriteAllBytes(temppath1 + "dokument.pdf", pdfBuffer);
-                pdfDoWyslaniaUtworzony = true;
+                return true;
             } catch (Exception ex) {
                 MessageBox.Show("Nie można utworzyć pliku PDF.\n" + ex.Message, "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
             }
         }
         private void doplikuHtml() {

@@ -655,8 +655,7 @@ INSERT INTO [zenvodor_wyp__sl_wzorceWydrukowOstatnie]
             }
             else
             {
-                doPlikuPdf();
-                if (!pdfDoWyslaniaUtworzony) return;
+                if (!doPlikuPdf()) return;
                 // stwórz okno dialogowe
                 OpenFileDialog dlg = new OpenFileDialog();
 
