@@ -143,22 +143,30 @@ namespace Program
       else
       {
         this.buWizytaDodaj.Enabled = false;
-        MySqlConnection mySqlConnection = new MySqlConnection("server=db.example;database=serwis_zlecenia;uid=<db-user>;password=<db-password>; connectiontimeout = 5");
-        try
-        {
-          mySqlConnection.Open();
-          MySqlCommand mySqlCommand = new MySqlCommand("update zl_wizyty set wi_wstatus=1 where wi_wId=@wId", mySqlConnection);
-          mySqlCommand.Parameters.AddWithValue("@wId", this.textWizytaId.Text);
-          mySqlCommand.ExecuteNonQuery();
-        }
-        catch (Exception ex)
-        {
-          MessageBox.Show("Błąd zmiany statusu wizyty www:\r\n" + ex.Message);
-        }
-        finally
-        {
-          mySqlConnection.Close();
-        }
+        this.oznaczWizyteWwwOdczytana();
+      }
+    }
+
+    // wizyta z www (textWizytaId) oznaczona w bazie www jako odczytana; false, gdy zapis się nie udał
+    private bool oznaczWizyteWwwOdczytana()
+    {
+      MySqlConnection mySqlConnection = new MySqlConnection("server=db.example;database=serwis_zlecenia;uid=<db-user>;password=<db-password>; connectiontimeout = 5");
+      try
+      {
+        mySqlConnection.Open();
+        MySqlCommand mySqlCommand = new MySqlCommand("update zl_wizyty set wi_wstatus=1 where wi_wId=@wId", mySqlConnection);
+        mySqlCommand.Parameters.AddWithValue("@wId", this.textWizytaId.Text);
+        mySqlCommand.ExecuteNonQuery();
+        return true;
+      }
+      catch (Exception ex)
+      {
+        MessageBox.Show("Błąd zmiany statusu wizyty www:\r\n" + ex.Message);
+        return false;
+      }
+      finally
+      {
+        mySqlConnection.Close();
       }
     }
 
@@ -560,24 +568,8 @@ INSERT INTO [zenvodor_wyp_nexoZdarzenia]
       else
       {
         this.buWizytaDodaj.Enabled = false;
-        MySqlConnection mySqlConnection = new MySqlConnection("server=db.example;database=serwis_zlecenia;uid=<db-user>;password=<db-password>; connectiontimeout = 5");
-        try
-        {
-          mySqlConnection.Open();
-          MySqlCommand mySqlCommand = new MySqlCommand("update zl_wizyty set wi_wstatus=1 where wi_wId=@wId", mySqlConnection);
-          mySqlCommand.Parameters.AddWithValue("@wId", this.textWizytaId.Text);
-          mySqlCommand.ExecuteNonQuery();
-        }
-        catch (Exception ex)
-        {
-          MessageBox.Show("Błąd zmiany statusu wizyty www:\r\n" + ex.Message);
-          return;
-        }
-        finally
-        {
-          mySqlConnection.Close();
-        }
-        this.Close();
+        if (this.oznaczWizyteWwwOdczytana())
+          this.Close();
       }
     }
 
