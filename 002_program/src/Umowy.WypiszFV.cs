@@ -154,14 +154,14 @@ namespace Program
                                       }
                                       catch (Exception ex)
                                       {
-                                          MessageBox.Show("Błąd zapisu powiązania dokumentu z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                          bladPowiazaniaZUmowa(ex);
                                       }
                                       polaczenie.Close();
                                   }
                               }
                               catch (Exception ex)
                               {
-                                  MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                  bladPolaczeniaZBaza(ex);
                               }
 
                               if (Properties.Settings.Default.OknoSprzedazFVDrukujPoZapisie)
@@ -555,14 +555,14 @@ namespace Program
                                     }
                                     catch (Exception ex)
                                     {
-                                        MessageBox.Show("Błąd zapisu powiązania dokumentu z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                        bladPowiazaniaZUmowa(ex);
                                     }
                                     polaczenie2.Close();
                                 }
                             }
                             catch (Exception ex)
                             {
-                                MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                bladPolaczeniaZBaza(ex);
                             }
 
                             fs.Zamknij();

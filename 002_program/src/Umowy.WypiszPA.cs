@@ -139,14 +139,14 @@ namespace Program
                                         }
                                         catch (Exception ex)
                                         {
-                                            MessageBox.Show("Błąd zapisu powiązania dokumentu z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                            bladPowiazaniaZUmowa(ex);
                                         }
                                         polWpisz.Close();
                                     }
                                 }
                                 catch (Exception ex)
                                 {
-                                    MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    bladPolaczeniaZBaza(ex);
                                 }
                                 if (Properties.Settings.Default.OknoSprzedazFVDrukujPoZapisie)
                                 {
@@ -446,14 +446,14 @@ inner join zenvodor_wyp__rezerwacje on rez_id = rezp_rezid
                                     }
                                     catch (Exception ex)
                                     {
-                                        MessageBox.Show("Błąd zapisu powiązania dokumentu z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                        bladPowiazaniaZUmowa(ex);
                                     }
                                     polWpisz.Close();
                                 }
                             }
                             catch (Exception ex)
                             {
-                                MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                bladPolaczeniaZBaza(ex);
                             }
                             dokument.Zamknij();
                         }

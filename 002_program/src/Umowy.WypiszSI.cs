@@ -95,14 +95,14 @@ namespace Program
                                         }
                                         catch (Exception ex)
                                         {
-                                            MessageBox.Show("Błąd zapisu powiązania dokumentu z umową:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                            bladPowiazaniaZUmowa(ex);
                                         }
                                         cn.Close();
                                     }
                                 }
                                 catch (Exception ex)
                                 {
-                                    MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    bladPolaczeniaZBaza(ex);
                                 }
 
                                 if (Properties.Settings.Default.OknoSprzedazFVDrukujPoZapisie)

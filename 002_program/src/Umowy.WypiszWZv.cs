@@ -68,14 +68,14 @@ namespace Program
                                     }
                                     catch (Exception ex)
                                     {
-                                        MessageBox.Show("Błąd zapisu powiązania dokumentu z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                        bladPowiazaniaZUmowa(ex);
                                     }
                                     con.Close();
                                 }
                             }
                             catch (Exception ex)
                             {
-                                MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                bladPolaczeniaZBaza(ex);
                             }
                             if (Properties.Settings.Default.OknoSprzedazFVDrukujPoZapisie == true)
                             {
@@ -321,14 +321,14 @@ namespace Program
                                         }
                                         catch (Exception ex)
                                         {
-                                            MessageBox.Show("Błąd zapisu powiązania dokumentu z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                            bladPowiazaniaZUmowa(ex);
                                         }
                                         con.Close();
                                     }
                                 }
                                 catch (Exception ex)
                                 {
-                                    MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    bladPolaczeniaZBaza(ex);
                                 }
                                 doc.Zamknij();
 

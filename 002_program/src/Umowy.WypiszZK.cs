@@ -70,7 +70,7 @@ namespace Program
                                     }
                                     catch (Exception ex)
                                     {
-                                        MessageBox.Show("Błąd zapisu powiązania dokumentu z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                        bladPowiazaniaZUmowa(ex);
                                     }
                                     con.Close();
                                     
@@ -80,7 +80,7 @@ namespace Program
                             }
                             catch (Exception ex)
                             {
-                                MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                bladPolaczeniaZBaza(ex);
                             }
 
                             if (Properties.Settings.Default.OknoSprzedazFVDrukujPoZapisie)
@@ -423,7 +423,7 @@ inner join zenvodor_wyp__rezerwacje on rez_id = rezp_rezid
                                     }
                                     catch (Exception ex)
                                     {
-                                        MessageBox.Show("Błąd zapisu powiązania dokumentu z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                        bladPowiazaniaZUmowa(ex);
                                     }
                                     con.Close();
 
@@ -433,7 +433,7 @@ inner join zenvodor_wyp__rezerwacje on rez_id = rezp_rezid
                             }
                             catch (Exception ex)
                             {
-                                MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                bladPolaczeniaZBaza(ex);
                             }
                             dokument1.Zamknij();
                         }

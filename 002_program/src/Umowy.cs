@@ -20,6 +20,16 @@ namespace Program
 
         private const Int32 SW_SHOWNORMAL = 1;
         private string polacz=Properties.Settings.Default.connectString;
+
+        // wystawiony dokument nie został powiązany z umową (albo nie połączono się z bazą, by to zapisać)
+        static void bladPowiazaniaZUmowa(Exception ex)
+        {
+            MessageBox.Show("Błąd zapisu powiązania dokumentu z umową:\r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+        static void bladPolaczeniaZBaza(Exception ex)
+        {
+            MessageBox.Show("Błąd połączenia z bazą danych:\r\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
         private Label label4;
         private TableLayoutPanel tableLayoutPanel1;
         private Panel panel1;
