@@ -287,7 +287,7 @@ namespace Program {
                         dodaj += " end try " +
                                 "    begin catch " +
                                 "    rollback transaction " +
-                                "   declare @bladPozycji nvarchar(4000) set @bladPozycji = ERROR_MESSAGE() raiserror(@bladPozycji, 16, 1) " +
+                                "   declare @bladPozycji nvarchar(4000) set @bladPozycji = ERROR_MESSAGE() raiserror('%s', 16, 1, @bladPozycji) " +
                                 "   return " +
                                 "    end catch " +
                                 " commit transaction ";

@@ -322,7 +322,7 @@ namespace Program
 
 		        
 		        
-		        _sql += " end try     begin catch     declare @msg nvarchar(2048)    set @msg = ERROR_MESSAGE()    rollback transaction    raiserror(@msg, 16, 1)    return     end catch  commit transaction ";
+		        _sql += " end try     begin catch     declare @msg nvarchar(2048)    set @msg = ERROR_MESSAGE()    rollback transaction    raiserror('%s', 16, 1, @msg)    return     end catch  commit transaction ";
 		        _cm.CommandText = _sql;
 		        _cm.Connection = _cn;
 		        _cm.Parameters.AddWithValue("@pracownik", pracownik);
