@@ -63,7 +63,7 @@ namespace Program
                         double cena_brutto = Convert.ToDouble(pdz[6].ToString());
                         double stawka_vat = ((cena_brutto / wartosc_netto) * 100) - 100;
 
-                        towary.Rows.Add("T", pdz[3].Replace("\"", ""), nazwa, opis, wartosc_brutto.ToString(), pdz[3].ToString(), wartosc_netto.ToString("F2"), cena_brutto.ToString("F2"), (wartosc_netto * wartosc_brutto).ToString("F2"), (cena_brutto * wartosc_brutto).ToString("F2"), ((cena_brutto * wartosc_brutto) - (wartosc_netto * wartosc_brutto)).ToString("F2"), stawka_vat.ToString("F0"));
+                        towary.Rows.Add("T", pdz[3].Replace("\"", ""), nazwa, opis, wartosc_brutto.ToString(), "szt.", wartosc_netto.ToString("F2"), cena_brutto.ToString("F2"), (wartosc_netto * wartosc_brutto).ToString("F2"), (cena_brutto * wartosc_brutto).ToString("F2"), ((cena_brutto * wartosc_brutto) - (wartosc_netto * wartosc_brutto)).ToString("F2"), stawka_vat.ToString("F0"));
                         }
                         catch
                         {
