@@ -195,13 +195,15 @@ namespace Program
                     }
                 }
 
+                SqlTransaction tr = null;
                 try
                 {
                     SqlConnection cs = new SqlConnection(Properties.Settings.Default.connectString);
                     cs.Open();
                     if (btZapisz.Text == "Zapisz")
                     {
-                        SqlCommand cm = new SqlCommand("Delete from [zenvodor_wyp__sl_mechnikMenadzer] where czm_mechid=@mechId", cs);
+                        tr = cs.BeginTransaction();
+                        SqlCommand cm = new SqlCommand("Delete from [zenvodor_wyp__sl_mechnikMenadzer] where czm_mechid=@mechId", cs, tr);
                         cm.Parameters.AddWithValue("@mechId", pracId);
                         if (tryb == "wyplata")
                         {
@@ -217,7 +219,7 @@ namespace Program
                         }
 
                         string ins = rInsert.Text.Replace("<czm_mechid>", mechId).Replace("<czm_godzina>", nrGodziny.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "")).Replace("<czm_godzina100>", nrGodziny100.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "")).Replace("<czm_godzina200>", nrGodziny200.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "")).Replace("<czm_wypataStala>", nrStala.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "")).Replace("<czm_premiaStala>", nrPremia.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "")).Replace("<czm_minimum>", nrMinimum.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "")).Replace("<czm_nalInne1>", nrNalInne1.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "")).Replace("<czm_nalInne2>", nrNalInne2.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "")).Replace("<czm_nalInne3>", nrNalInne3.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "")).Replace("<czm_komornik1>", nrKomornik1.Value.ToString("n2").Replace(",",".").Replace("\u00A0", "")).Replace("<czm_komornik2>", nrKomornik2.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "")).Replace("<czm_rata1>", nrRata1.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "")).Replace("<czm_rata2>", nrRata2.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "")).Replace("<czm_ubezpieczenie>", nrUbezpieczenie1.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "")).Replace("<czm_potrInne1>", nrPotInne1.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "")).Replace("<czm_potrInne2>", nrPotInne2.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "")).Replace("<czm_potrInne3>", nrPotInne3.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "")).Replace("<czm_akord>", akord).Replace("TSFHJK","");
-                        cm = new SqlCommand(ins, cs);
+                        cm = new SqlCommand(ins, cs, tr);
 
                         if (tryb == "wyplata")
                         {
@@ -225,6 +227,7 @@ namespace Program
                         }
 
                         cm.ExecuteNonQuery();
+                        tr.Commit();
                     }
 
                     cs.Close();
@@ -232,6 +235,7 @@ namespace Program
                 }
                 catch (Exception es)
                 {
+                    if (tr != null && tr.Connection != null) tr.Rollback();
                     MessageBox.Show(es.Message);
                 }
             }

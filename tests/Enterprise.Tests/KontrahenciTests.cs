@@ -376,6 +376,23 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ParametryPracownikaOdTysiacaZapisanePrzyKropceTysiecy()
+        {
+            string id = DodajPracownika("Tysiac" + znacznik);
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__sl_mechnikMenadzer (czm_mechid, czm_minimum, czm_wypataStala) values (" + id + ", 8, 2500)");
+            var kultura = (System.Globalization.CultureInfo)ProgramFixture.Polska.Clone();
+            kultura.NumberFormat.NumberGroupSeparator = ".";
+            WOknie(() => { System.Threading.Thread.CurrentThread.CurrentCulture = kultura; return new Program.slownikiMenadzer { tryb = "pracownik", pracId = id }; }, f =>
+            {
+                P<NumericUpDown>(f, "nrStala").Value = 1000;
+                Klik(f, "btZapisz");
+            });
+            var dt = Z("select czm_wypataStala from zenvodor_wyp__sl_mechnikMenadzer where czm_mechid=" + id);
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal(2500m, Convert.ToDecimal(dt.Rows[0]["czm_wypataStala"]));
+        }
+
+        [Fact]
         public void WykluczeniaTowarowZmieniajaProwizjePracownika()
         {
             string id = DodajPracownika("Wykluczenia" + znacznik);
