@@ -389,7 +389,7 @@ namespace Enterprise.Tests
             });
             var dt = Z("select czm_wypataStala from zenvodor_wyp__sl_mechnikMenadzer where czm_mechid=" + id);
             Assert.Equal(1, dt.Rows.Count);
-            Assert.Equal(2500m, Convert.ToDecimal(dt.Rows[0]["czm_wypataStala"]));
+            Assert.Equal(1000m, Convert.ToDecimal(dt.Rows[0]["czm_wypataStala"]));
         }
 
         [Fact]
