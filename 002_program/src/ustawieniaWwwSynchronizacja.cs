@@ -55,6 +55,7 @@ from zenvodor_wyp__rezerwacje ";
                 zapytanie.Fill(wynik);
 
                 int licznik = 0;
+                bool bladWiersza = false;
 
                 if (wynik.Rows.Count > 0)
                 {
@@ -115,7 +116,7 @@ VALUES
                             licznik += 1;
                         }
                         catch (Exception x)
-                        { MessageBox.Show("Błąd 02 wysyłania na www: " + x.Message + "\r\nNr pozycji: " + wiersz["rez_id"].ToString()); }
+                        { bladWiersza = true; MessageBox.Show("Błąd 02 wysyłania na www: " + x.Message + "\r\nNr pozycji: " + wiersz["rez_id"].ToString()); }
 
 
                     }//koniec pozycji
@@ -133,7 +134,7 @@ VALUES
 
                     string mysqlPozDok = @"  update zenvodor_wyp__Synchronizacja set syn_rezerwacje =GETDATE() where syn_id=1 ";
                     SqlCommand polecenie1 = new SqlCommand(mysqlPozDok, polaczenie);
-                    polecenie1.ExecuteNonQuery();
+                    if (!bladWiersza) { polecenie1.ExecuteNonQuery(); }
 
 
 
