@@ -138,6 +138,7 @@ namespace Program
             }
             catch { MessageBox.Show("Brak dostępu do internetu\r\nlub\r\nBrak konta SMS, załóż konto SMS"); return 0; }
             int rezultat = -1;
+            bool wyslane = false;
             try
             {
                 //poniżej skrypt wysyłania wiadomości SMS
@@ -156,6 +157,7 @@ namespace Program
                         // send data
                         Byte[] sendData = utf8Encoding.GetBytes(numerTelefonu + "|" + wiadomosc.Replace("|", ""));
                         stm.Write(sendData, 0, sendData.Length);
+                        wyslane = true;
 
                         // Receive the  NetworkStream response 
                         byte[] bb = new byte[100];
@@ -169,6 +171,7 @@ namespace Program
                     }
                     catch
                     {
+                        if (wyslane) { break; }
                         System.Threading.Thread.Sleep(Properties.Settings.Default.SmsPause);
                     }
                 }
