@@ -263,7 +263,7 @@ else dok_mnem end mnemonik@
 ,'' rozUz
 ,dok_mnem+' '+dok_nrpelny nrpelny@
 ,case when dok_rodzaj=-1 then (select dok_nrpelny from zenvodor_wyp_dokumenty where dok_id=dok.dok_doDokId) else 'dupa' end  doDokumentu@
-,case when dok_rodzaj=-1 then (select dok_dataWystawienia from zenvodor_wyp_dokumenty where dok_id=dok.dok_doDokId) else null end  doDokumentuData
+,case when dok_rodzaj=-1 then (select REPLACE(CONVERT(VARCHAR(11),dok_dataWystawienia,102),'.','') +'000000' from zenvodor_wyp_dokumenty where dok_id=dok.dok_doDokId) else null end  doDokumentuData
 ,'dupa' zamowienie@
 ,case when dok_typ=502 then dok_doDokNrPelny else 'dupa' end MMpSymbol@
 --kontrahent

@@ -447,7 +447,10 @@ namespace Enterprise.Tests
             Ustawienia();
             string id = Faktura("Usługa lakiernicza");
             string magazyn = "M" + id;
-            ProgramFixture.Zapytanie("update zenvodor_wyp_dokumenty set dok_nrroz='" + magazyn + "', dok_mnem='FV', dok_status=1, dok_podtyp=0, dok_rodzaj=1, dok_katid=1, dok_odNetto=0, dok_nrOryginalu='', dok_doDokNrPelny='', dok_zaplaconoGotowka=123, dok_wartoscKosztNtowary=0, dok_wartoscKosztNuslugi=0 where dok_id=" + id);
+            // i korekta tej faktury: data faktury korygowanej w pliku tak jak inne daty, rrrrmmdd000000
+            string korekta = Faktura("Usługa lakiernicza");
+            ProgramFixture.Zapytanie("update zenvodor_wyp_dokumenty set dok_nrroz='" + magazyn + "', dok_mnem='FV', dok_status=1, dok_podtyp=0, dok_rodzaj=1, dok_katid=1, dok_odNetto=0, dok_nrOryginalu='', dok_doDokNrPelny='', dok_zaplaconoGotowka=123, dok_wartoscKosztNtowary=0, dok_wartoscKosztNuslugi=0 where dok_id in (" + id + ", " + korekta + ")");
+            ProgramFixture.Zapytanie("update zenvodor_wyp_dokumenty set dok_mnem='FVkr', dok_rodzaj=-1, dok_doDokId=" + id + " where dok_id=" + korekta);
             ProgramFixture.Ustaw("ProgramSymbolZlec", magazyn);
             string plik = Plik("ksiegowosc") + ".epp";
             string tekst = null;
@@ -473,6 +476,7 @@ namespace Enterprise.Tests
             Assert.Contains("Zapisano w:\r\n" + plik, komunikaty);
             Assert.Contains("\"FS\"", tekst);
             Assert.Contains("\"FV FV " + id + "/2024\"", tekst);
+            Assert.Contains("\"FV " + id + "/2024\",20240506000000,", tekst);
             Assert.Equal(tekst, File.ReadAllText(plik, System.Text.Encoding.GetEncoding(1250)));
         }
     }
