@@ -297,6 +297,39 @@ namespace Enterprise.Tests
             Assert.Equal(0, ProgramFixture.Zapytanie("select zlp_id from zenvodor_wyp_SerZleceniaPozycje where zlp_zlid=" + zlId).Rows.Count);
         }
 
+        // współpraca "WF-MAG" wybrana w ustawieniach: kod kreskowy towaru WF-MAG (zsynchronizowanego pod ujemnym id) znajduje
+        // ten jeden towar, nie pozycje zlecenia; wersja Standard kończy na dymku o wersji PRO
+        [Fact]
+        public void KodKreskowyTowaruWfMagZnajdujeTenTowar()
+        {
+            string ean = "590" + (++licznik);
+            int tw = Towar(ean);
+            ProgramFixture.Wykonaj("update zenvodor_wyp__towary set tw_id=-tw_id where tw_id=" + tw);
+            var dymki = new List<string>();
+            List<string> komunikaty = null;
+            ProgramFixture.Ustaw("programWspolpraca", "WF-MAG");
+            Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "WF-MAG");
+            try
+            {
+                komunikaty = ProgramFixture.NaWatkuOkien(() =>
+                {
+                    Przygotuj();
+                    var z = ProgramFixture.Pokaz(new Program.Zlecenie());
+                    z.toolTip1.Popup += (s, e) => dymki.Add(ProgramFixture.Pole<Control>(z.toolTip1, "tooltip_window").Text);
+                    z.textKodKreskowy.Text = ean;
+                    ProgramFixture.Wywolaj(z, "textKodKreskowy_KeyDown", z.textKodKreskowy, new KeyEventArgs(Keys.Return));
+                    z.Dispose();
+                });
+            }
+            finally
+            {
+                ProgramFixture.Ustaw("programWspolpraca", "Tryb samodzielny ValraNex");
+                Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Tryb samodzielny ValraNex");
+            }
+            Assert.DoesNotContain(komunikaty, k => k.StartsWith("Błąd ean"));
+            Assert.Contains("Opcja dostępna w wersji PRO", dymki);
+        }
+
         [Fact]
         public void PoprawaZleceniaZListyZapisujeZmianyWTymSamymZleceniu()
         {
