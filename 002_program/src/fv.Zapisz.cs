@@ -229,7 +229,7 @@ namespace Program {
                     #endregion
                 }
 
-                string dodaj = "begin transaction begin try ";
+                string dodaj = "begin try ";
 
                 using (System.Data.SqlClient.SqlConnection sqlCon = new System.Data.SqlClient.SqlConnection(polacz)) 
                 {
@@ -282,23 +282,24 @@ namespace Program {
                         {
                             dodaj = dodaj + " " + rPozycjeDodaj.Text.Replace("<dokp_lp>", (row.Index+1).ToString()).Replace("<dokp_id>", row.Cells["id"].Value.ToString()).Replace("<dokp_dokid>", dok_id).Replace("<dokp_twid>", row.Cells["tw_id"].Value.ToString()).Replace("<dokp_rodzaj>", "'" + row.Cells["R"].Value.ToString().Replace("'", "''") + "'").Replace("<dokp_material>", "'" + row.Cells["Mat."].Value.ToString().Replace("'", "''") + "'").Replace("<dokp_ilosc>", row.Cells["Ilość"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", "")).Replace("<dokp_cenaNetto>", row.Cells["Cena Netto"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", "")).Replace("<dokp_vat>", row.Cells["Vat"].Value.ToString().Replace(",", ".").Replace("\u00A0", "")).Replace("<dokp_cenaBrutto>", row.Cells["Cena Brutto"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", "")).Replace("<dokp_rabat>", row.Cells["Rabat"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", "")).Replace("<dokp_cenaNettoPo>", row.Cells["Cena Netto Po"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", "")).Replace("<dokp_cenaBruttoPo>", row.Cells["Cena Brutto Po"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", "")).Replace("<dokp_mechanik>", "'" + row.Cells["Mechanik"].Value.ToString().Replace("'", "''") + "'").Replace("<dokp_opisNasz>", "'" + row.Cells["Opis nasz"].Value.ToString().Replace("'", "''") + "'").Replace("<dokp_opisUkryty>", "'" + row.Cells["Opis ukryty"].Value.ToString().Replace("'", "''") + "'").Replace("<dokp_wartoscNetto>", row.Cells["Wartość Netto"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", "")).Replace("<dokp_wartoscBrutto>", row.Cells["Wartość Brutto"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", "")).Replace("<dokp_kosztNetto>", row.Cells["Koszt szt."].Value.ToString().Replace(",", ".").Replace("\u00A0", "")).Replace("<dokp_Nazwa>", "'" + row.Cells["Nazwa"].Value.ToString().Replace("'", "''") + "'").Replace("<dokp_Opis>", "'" + row.Cells["Opis towaru"].Value.ToString().Replace("'", "''") + "'").Replace("<dokp_vatid>", "'" + row.Cells["vatid"].Value.ToString().Replace("'", "''") + "'").Replace("<dokp_materialDlaZlpId>", "'" + row.Cells["dokp_materialDlaZlpId"].Value.ToString().Replace("'", "''") + "'"); 
                         }
-                        // zatwierdz transakcje
+                        // transakcję zatwierdza dopiero zapis nagłówka
                         dodaj += zapytanie;
                         dodaj += " end try " +
                                 "    begin catch " +
                                 "    rollback transaction " +
                                 "   declare @bladPozycji nvarchar(4000) set @bladPozycji = ERROR_MESSAGE() raiserror('%s', 16, 1, @bladPozycji) " +
                                 "   return " +
-                                "    end catch " +
-                                " commit transaction ";
+                                "    end catch ";
 
-                        using (SqlCommand cmd = new SqlCommand(dodaj, sqlCon))
+                        SqlTransaction transakcja = sqlCon.BeginTransaction();
+                        using (SqlCommand cmd = new SqlCommand(dodaj, sqlCon, transakcja))
                         {
                             cmd.ExecuteNonQuery();
                         // weryfikacja
                             try
                             {
                                 System.Data.SqlClient.SqlDataAdapter sda = new System.Data.SqlClient.SqlDataAdapter("select COUNT(dokp_id) ile from [zenvodor_wyp_dokumentyPozycje] where dokp_dokid=" + dok_id, sqlCon);
+                                sda.SelectCommand.Transaction = transakcja;
                                 DataTable dt = new DataTable();
                                 sda.Fill(dt);
                                 if (Convert.ToInt64(dt.Rows[0][0].ToString()) != (dgvTowary.Rows.Count + dgvMaterialy.Rows.Count))
@@ -567,10 +568,11 @@ namespace Program {
                                 .Replace("<rvat_vat>", row.Cells["vat"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", ""))
                                 .Replace("<rvat_brutto>", row.Cells["brutto"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", ""));
                         }
-                        using (SqlCommand cmd = new SqlCommand(dodaj, sqlCon))
+                        using (SqlCommand cmd = new SqlCommand(dodaj, sqlCon, transakcja))
                         {
                             cmd.ExecuteNonQuery();
                         }
+                        transakcja.Commit();
                                                                                                                                     
 
                         // udostępnij płatność w finansach - edycja

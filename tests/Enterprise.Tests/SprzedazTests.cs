@@ -196,6 +196,22 @@ namespace Enterprise.Tests
             Assert.Equal(2, ProgramFixture.Zapytanie("select dokp_id from zenvodor_wyp_dokumentyPozycje where dokp_dokid=" + dokId).Rows.Count);
         }
 
+        // dokument bez pojazdu (pusty dok_pojid, jak zostawia go synchronizacja WF-Mag): zapis jego nagłówka nie przechodzi,
+        // a pozycje zostają takie, jak przed zapisem
+        [Fact]
+        public void NieudanyZapisNaglowkaNieZmieniaPozycji()
+        {
+            var kt = KlientITowar(123m);
+            var drugi = KlientITowar(246m);
+            string dokId = Wystaw("10", kt.Item1, kt.Item2);
+            ProgramFixture.Wykonaj("update zenvodor_wyp_dokumenty set dok_pojid=null where dok_id=" + dokId);
+            var komunikaty = new List<string>();
+            Zapisz(() => new Program.fv { dodawanie = false, dok_id = dokId }, okno => Wypelnij(okno, 0, drugi.Item2), komunikaty);
+            Assert.Contains(komunikaty, k => k.StartsWith("Błąd: Dokument zapisz"));
+            Assert.Equal(1, ProgramFixture.Zapytanie("select dokp_id from zenvodor_wyp_dokumentyPozycje where dokp_dokid=" + dokId).Rows.Count);
+            Assert.Equal(123m, Convert.ToDecimal(ProgramFixture.Zapytanie("select dok_wartoscBrutto from zenvodor_wyp_dokumenty where dok_id=" + dokId).Rows[0][0]));
+        }
+
         [Fact]
         public void KorektaOdwracaIlosciDokumentu()
         {
