@@ -371,7 +371,7 @@ and baz_przeznaczenie = '<przeznaczenie>'
                 string top = "";
                 if (Properties.Settings.Default.MaxWierszyTowary > 0)
                 {
-                    top = " top (" + Properties.Settings.Default.MaxWierszyTowary.ToString("n0").Replace("\u00A0", "") + ") ";
+                    top = " top (" + Properties.Settings.Default.MaxWierszyTowary.ToString() + ") ";
                 }
                 sql = sql.Replace("{maxWierszy}", top);
 

@@ -31,8 +31,13 @@ namespace Enterprise.Tests
             ProgramFixture.Ustaw("wfmagPodmiot", -1);
             int wierszy = -1;
             string brutto = null;
+            // limit wierszy listy od 1000, przy kropce jako separatorze tysięcy
+            ProgramFixture.Ustaw("MaxWierszyTowary", 1000);
+            var kultura = (System.Globalization.CultureInfo)ProgramFixture.Polska.Clone();
+            kultura.NumberFormat.NumberGroupSeparator = ".";
             var komunikaty = ProgramFixture.NaWatkuOkien(() =>
             {
+                System.Threading.Thread.CurrentThread.CurrentCulture = kultura;
                 var towary = ProgramFixture.Pokaz(new Program.Towary { tryb = "towary" });
                 ProgramFixture.Klik(towary, "tBtDodajT");
                 var lista = ProgramFixture.Pole<DataGridView>(towary, "dgvKH");
@@ -48,6 +53,7 @@ namespace Enterprise.Tests
                 ProgramFixture.Pole<NumericUpDown>(karta, "nrCenaNetto").Value = 12.50m;
                 ProgramFixture.Klik(karta, "button1");
             }));
+            ProgramFixture.Ustaw("MaxWierszyTowary", 0);
             Assert.Empty(komunikaty);
             DataTable dt = ProgramFixture.Zapytanie("select tw_nazwa, tw_cenaNetto, tw_cenaBrutto, tw_rodzaj from zenvodor_wyp__towary where tw_symbol='" + symbol + "'");
             Assert.Equal(1, dt.Rows.Count);
