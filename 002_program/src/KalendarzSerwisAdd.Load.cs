@@ -101,9 +101,11 @@ namespace Program
                 }
                 if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
                 {
-                    sql_rez = @"SELECT [NIP] " +
-                            " FROM FIRMA where [ID_FIRMY]=@firma";
-
+                    sql_rez = "  select  *,zlk_platnikid kh_id,zlk_kontrahentSymbol kh_symbol,zlk_kontrahentNazwa adr_nazwa,'' adr_telefon,'' adr_nip, isnull(zl_id,0) zl_idpo, '' Miasto,'' Ulica " +
+               " from zenvodor_wyp_SerKalendarz " +
+               " left join zenvodor_wyp_pojazdy on zlk_pojazd=poj_id  " +
+               " left join zenvodor_wyp_SerZlecenia on zl_id=zlk_zlid  " +
+               " where zlk_id=@zlk_id";
                 }
                 SqlDataAdapter daNaglowek = new SqlDataAdapter(sql_rez, polaczenie);
                 daNaglowek.SelectCommand.Parameters.AddWithValue("@zlk_id", rez_nr);

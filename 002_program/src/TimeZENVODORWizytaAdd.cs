@@ -73,7 +73,7 @@ namespace Program
 
                 if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
                 {
-                    select = "SELECT [NIP]  FROM FIRMA where [ID_FIRMY]=" + AppSettingManager.GetApplicationSettingActual("WfMagFirma");
+                    select = "  select  *,zlk_platnikid kh_id,zlk_kontrahentSymbol kh_symbol,zlk_kontrahentNazwa adr_nazwa,'' adr_telefon,'' adr_nip, isnull(dok_id,0) zk_id,dok_mnem+' '+dok_nrpelny zk_nr, '' Miasto,'' Ulica from zenvodor_wyp_SerKalendarz left join zenvodor_wyp_pojazdy on zlk_pojazd=poj_id left join zenvodor_wyp_dokumenty on dok_id=zlk_zlid where zlk_id=" + rez_nr;
                 }
 
                 SqlDataAdapter adapter = new SqlDataAdapter(select, conn);

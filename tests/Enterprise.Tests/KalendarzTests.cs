@@ -76,6 +76,37 @@ namespace Enterprise.Tests
             Assert.Equal(zlId.ToString(), zlecenie);
         }
 
+        // wpis klienta otwarty do poprawy przy współpracy z WF-MAG: okna wpisu serwisu i TimeZENVODOR pokazują wpis i jego klienta
+        [Fact]
+        public void WizytaOtwartaWTrybieWfMag()
+        {
+            Serwis();
+            string opis = "WfMag " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerKalendarz (zlk_id, zlk_nr, zlk_przeznaczenie, zlk_stanowisko, zlk_start, zlk_stop, zlk_polowek, zlk_pojazd, zlk_status, zlk_rodzaj, zlk_platnikid, zlk_del, zlk_zgloszenieKlienta, zlk_typ, zlk_zlid, zlk_kontrahentNazwa, zlk_kontrahentSymbol, zlk_kR, zlk_kG, zlk_kB, zlk_trasa, zlk_data_wpisu) "
+                + "select isnull(max(zlk_id),0)+1, isnull(max(zlk_nr),0)+1, 'Samochody', 2, 203103131000, 203103131200, 0, -1, '', '', -7, 0, '" + opis + "', 'Wizyta', 0, 'Jan Kowalski', 'KOWALSKI', 255, 255, 255, 0, getdate() from zenvodor_wyp_SerKalendarz");
+            string id = Wizyta(opis).Rows[0]["zlk_id"].ToString();
+            string serwis = null, time = null;
+            Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "WF-MAG");
+            try
+            {
+                ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var w = ProgramFixture.Pokaz(new Program.KalendarzSerwisAdd { dodawanie = false, rez_nr = id });
+                    serwis = w.rZgloszenieKlienta.Text + " | " + w.lbNazwa.Text;
+                    w.Close();
+                    var t = ProgramFixture.Pokaz(new Program.TimeZENVODORWizytaAdd { dodawanie = false, rez_nr = id });
+                    time = t.rZgloszenieKlienta.Text + " | " + t.lbNazwa.Text;
+                    t.Close();
+                });
+            }
+            finally
+            {
+                Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Tryb samodzielny ValraNex");
+            }
+            Assert.Equal(opis + " | Jan Kowalski", serwis);
+            Assert.Equal(opis + " | Jan Kowalski", time);
+        }
+
         // mapa trasy w trybie "Terminarz wizyt" pokazuje wizytę pracownika na trasie; zamknięta nie zmienia kolejności na
         // trasie zlecenia serwisowego o tym samym id
         [Fact]
