@@ -210,9 +210,9 @@ namespace Program
 
 
             calendarView1.CalendarModel.Appointments.Clear();
-            try
+            foreach (DataRow dr in dt.Rows)
             {
-                foreach (DataRow dr in dt.Rows)
+                try
                 {
                     string kolorCategory = "brak";
                     if (dr["zl_status"].ToString() == "")
@@ -244,8 +244,8 @@ namespace Program
                         );
 
                 }
+                catch { }
             }
-            catch { }
 
             try
             {

@@ -212,6 +212,37 @@ namespace Enterprise.Tests
             Assert.Equal(opis, wOknie);
         }
 
+        // godzina wpisana w oknie wpisu jako "9.00" (zapisana tak, jak zapisuje ją okno: bez zera) nie ukrywa w widoku dnia
+        // reszty wpisów: wizyta od wieczora dnia poprzedniego jest w kalendarzu
+        [Fact]
+        public void WpisZGodzinaBezZeraNieUkrywaInnychWizyt()
+        {
+            Serwis();
+            string opis = "Dzien " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            foreach (string terminy in new[] { "20310317900, 203103171200", "203103161800, 203103171000" })
+                ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerKalendarz (zlk_id, zlk_nr, zlk_przeznaczenie, zlk_stanowisko, zlk_start, zlk_stop, zlk_polowek, zlk_pojazd, zlk_status, zlk_rodzaj, zlk_platnikid, zlk_del, zlk_zgloszenieKlienta, zlk_typ, zlk_kR, zlk_kG, zlk_kB, zlk_trasa, zlk_data_wpisu) "
+                    + "select isnull(max(zlk_id),0)+1, isnull(max(zlk_nr),0)+1, 'Samochody', 2, " + terminy + ", 0, -1, '', '', -999999999, 0, '" + opis + "', 'Urlop', 255, 255, 255, 0, getdate() from zenvodor_wyp_SerKalendarz");
+            string id = ProgramFixture.Zapytanie("select zlk_id from zenvodor_wyp_SerKalendarz where zlk_start=203103161800 and zlk_zgloszenieKlienta='" + opis + "'").Rows[0][0].ToString();
+            bool wKalendarzu = false;
+            try
+            {
+                ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var k = new Program.KalendarzSerwis();
+                    k.Show();
+                    ProgramFixture.Pole<DateTimePicker>(k, "dtKalOd").Value = new DateTime(2031, 3, 17);
+                    ProgramFixture.Wywolaj(k, "tBtCalDzien_Click", null, null);
+                    wKalendarzu = ProgramFixture.Pole<CalendarView>(k, "calendarView1").CalendarModel.Appointments.Any(a => a.Id.ToString() == id);
+                    k.Close();
+                });
+            }
+            finally
+            {
+                ProgramFixture.Wykonaj("delete from zenvodor_wyp_SerKalendarz where zlk_zgloszenieKlienta='" + opis + "'");
+            }
+            Assert.True(wKalendarzu);
+        }
+
         [Fact]
         public void UstawieniaKalendarzaZapisane()
         {
