@@ -199,6 +199,28 @@ namespace Program
 
             if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
             {
+                komenda = "select zlk_kontrahentNazwa adr_nazwa, * from zenvodor_wyp_SerKalendarz " +
+                "left join zenvodor_wyp_SerZlecenia on zl_id=zlk_zlid " +
+                "left join zenvodor_wyp__sl_zlecStatus on zl_status =zlecs_id " +
+                "inner join zenvodor_wyp_SerStanowiska on zlk_stanowisko=zls_id " +
+                "left join zenvodor_wyp_pojazdy on zlk_pojazd=poj_id " +
+                " where zlk_start> " +
+                dataStart.Replace("-", "") +
+                "0000 and zlk_stop <= " +
+                dataStop.Replace("-", "") +
+                "2359 " +
+                " and zls_oddzial=@oddzial" +
+                " union all select zlk_kontrahentNazwa adr_nazwa, * from zenvodor_wyp_SerKalendarz " +
+                "left join zenvodor_wyp_SerZlecenia on zl_id=zlk_zlid " +
+                "left join zenvodor_wyp__sl_zlecStatus on zl_status =zlecs_id " +
+                "inner join zenvodor_wyp_SerStanowiska on zlk_stanowisko=zls_id " +
+                "left join zenvodor_wyp_pojazdy on zlk_pojazd=poj_id " +
+                " where (" +
+                dataStart.Replace("-", "") +
+                "0000 between zlk_start and zlk_stop or " +
+                dataStop.Replace("-", "") +
+                "2359 between zlk_start and zlk_stop )  " +
+                " and zls_oddzial=@oddzial";
             }
 
             sda = new SqlDataAdapter(komenda,cnn);

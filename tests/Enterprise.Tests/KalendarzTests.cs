@@ -76,7 +76,8 @@ namespace Enterprise.Tests
             Assert.Equal(zlId.ToString(), zlecenie);
         }
 
-        // wpis klienta otwarty do poprawy przy współpracy z WF-MAG: okna wpisu serwisu i TimeZENVODOR pokazują wpis i jego klienta
+        // wpis klienta przy współpracy z WF-MAG: kalendarz pokazuje go w widoku dnia, a okna wpisu serwisu i TimeZENVODOR
+        // otwierają go do poprawy z jego klientem
         [Fact]
         public void WizytaOtwartaWTrybieWfMag()
         {
@@ -86,11 +87,18 @@ namespace Enterprise.Tests
                 + "select isnull(max(zlk_id),0)+1, isnull(max(zlk_nr),0)+1, 'Samochody', 2, 203103131000, 203103131200, 0, -1, '', '', -7, 0, '" + opis + "', 'Wizyta', 0, 'Jan Kowalski', 'KOWALSKI', 255, 255, 255, 0, getdate() from zenvodor_wyp_SerKalendarz");
             string id = Wizyta(opis).Rows[0]["zlk_id"].ToString();
             string serwis = null, time = null;
+            bool wKalendarzu = false;
+            ProgramFixture.Ustaw("oknoTerminarzWidok", "Dzień");
             Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "WF-MAG");
             try
             {
                 ProgramFixture.NaWatkuOkien(() =>
                 {
+                    var k = new Program.KalendarzSerwis();
+                    k.Show();
+                    ProgramFixture.Pole<DateTimePicker>(k, "dtKalOd").Value = new DateTime(2031, 3, 13);
+                    wKalendarzu = ProgramFixture.Pole<CalendarView>(k, "calendarView1").CalendarModel.Appointments.Any(a => a.Id.ToString() == id);
+                    k.Close();
                     var w = ProgramFixture.Pokaz(new Program.KalendarzSerwisAdd { dodawanie = false, rez_nr = id });
                     serwis = w.rZgloszenieKlienta.Text + " | " + w.lbNazwa.Text;
                     w.Close();
@@ -103,6 +111,7 @@ namespace Enterprise.Tests
             {
                 Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Tryb samodzielny ValraNex");
             }
+            Assert.True(wKalendarzu);
             Assert.Equal(opis + " | Jan Kowalski", serwis);
             Assert.Equal(opis + " | Jan Kowalski", time);
         }
