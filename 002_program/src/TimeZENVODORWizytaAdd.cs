@@ -56,7 +56,7 @@ namespace Program
             if (dodawanie == false)
             {
                 wczytuje = true;
-                string select = " select *, isnull(zl_id,0) zl_idpo,  adr_kod+' '+adr_Miejscowosc Miasto,adr_Ulica +' '+ adr_NrDomu + case when adr_NrLokalu <>'' then '/'+adr_NrLokalu else '' end Ulica from zenvodor_wyp_SerKalendarz left join zenvodor_wyp_pojazdy on zlk_pojazd=poj_id left join zenvodor_wyp_SerZlecenia on zl_id=zlk_zlid left join kh__Kontrahent on kh_Id=zlk_platnikid inner join adr__Ewid on adr_IdObiektu=kh_id and kh_zablokowany<>1 and adr_TypAdresu=1 and kh_symbol not like '********************'  where zlk_id=" + rez_nr;
+                string select = " select *, isnull(dok_id,0) zk_id,  adr_kod+' '+adr_Miejscowosc Miasto,adr_Ulica +' '+ adr_NrDomu + case when adr_NrLokalu <>'' then '/'+adr_NrLokalu else '' end Ulica from zenvodor_wyp_SerKalendarz left join zenvodor_wyp_pojazdy on zlk_pojazd=poj_id left join zenvodor_wyp_dokumenty on dok_id=zlk_zlid left join kh__Kontrahent on kh_Id=zlk_platnikid inner join adr__Ewid on adr_IdObiektu=kh_id and kh_zablokowany<>1 and adr_TypAdresu=1 and kh_symbol not like '********************'  where zlk_id=" + rez_nr;
 
                 if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Subiekt NEXO lub Rewizor NEXO")
                 {

@@ -116,6 +116,38 @@ namespace Enterprise.Tests
             Assert.Equal(opis + " | Jan Kowalski", time);
         }
 
+        // wpis TimeZENVODOR otwarty do poprawy przy współpracy z Subiektem GT: okno pokazuje wpis i klienta Subiekta
+        [Fact]
+        public void WizytaTimeZenvodorOtwartaWTrybieSubiektaGT()
+        {
+            Serwis();
+            if (ProgramFixture.Zapytanie("select count(*) from information_schema.tables where table_name='kh__Kontrahent' and lower(table_schema)='" + ProgramFixture.Baza.ToLower() + "'").Rows[0][0].ToString() == "0")
+                ProgramFixture.Wykonaj(System.IO.File.ReadAllText(System.IO.Path.Combine(Zaslepka.Repozytorium, "stubs", "SqlServer", "SubiektGT.sql")));
+            int kh = 660000 + new Random().Next(9999);
+            ProgramFixture.Wykonaj("insert into kh__Kontrahent (kh_Id, kh_Symbol, kh_Nazwa, kh_Zablokowany) values (" + kh + ", 'K" + kh + "', 'Anna Nowak', 0)");
+            ProgramFixture.Wykonaj("insert into adr__Ewid (adr_Id, adr_IdObiektu, adr_TypAdresu, adr_Nazwa, adr_Ulica, adr_NrDomu, adr_NrLokalu, adr_Kod, adr_Miejscowosc, adr_NIP, adr_Telefon) values (" + kh + ", " + kh + ", 1, 'Anna Nowak', 'Polna', '1', '', '00-001', 'Warszawa', '', '')");
+            string opis = "GT " + kh;
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp_SerKalendarz (zlk_id, zlk_nr, zlk_przeznaczenie, zlk_stanowisko, zlk_start, zlk_stop, zlk_polowek, zlk_pojazd, zlk_status, zlk_rodzaj, zlk_platnikid, zlk_del, zlk_zgloszenieKlienta, zlk_typ, zlk_zlid, zlk_kR, zlk_kG, zlk_kB, zlk_trasa, zlk_data_wpisu) "
+                + "select isnull(max(zlk_id),0)+1, isnull(max(zlk_nr),0)+1, 'Samochody', 2, 203103141000, 203103141200, 0, 0, '', '', " + kh + ", 0, '" + opis + "', 'Wizyta', 0, 255, 255, 255, 0, getdate() from zenvodor_wyp_SerKalendarz");
+            string id = Wizyta(opis).Rows[0]["zlk_id"].ToString();
+            string time = null;
+            Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Subiekt GT lub Rewizor GT");
+            try
+            {
+                ProgramFixture.NaWatkuOkien(() =>
+                {
+                    var t = ProgramFixture.Pokaz(new Program.TimeZENVODORWizytaAdd { dodawanie = false, rez_nr = id });
+                    time = t.rZgloszenieKlienta.Text + " | " + t.lbNazwa.Text;
+                    t.Close();
+                });
+            }
+            finally
+            {
+                Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Tryb samodzielny ValraNex");
+            }
+            Assert.Equal(opis + " | Anna Nowak", time);
+        }
+
         // mapa trasy w trybie "Terminarz wizyt" pokazuje wizytę pracownika na trasie; zamknięta nie zmienia kolejności na
         // trasie zlecenia serwisowego o tym samym id
         [Fact]
