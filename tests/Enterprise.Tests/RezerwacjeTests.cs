@@ -21,7 +21,7 @@ namespace Enterprise.Tests
                 + " values (" + id + ", 'K" + id + "', 'Klient " + id + "', 'Klient " + id + " sp. z o.o.', '', 'Polna', '1', '', '00-001', 'Warszawa', '600100200', 'k@example.com', 0)");
         }
 
-        // program wpisuje liczby do swojego SQL tak, jak formatuje je polski system ("2 000,00" -> "2000.00")
+        // okno pracuje w kulturze polskiego systemu (przecinek dziesiętny, spacja tysięcy: "2 000,00")
         static void Polski()
         {
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
@@ -83,18 +83,23 @@ namespace Enterprise.Tests
             Assert.Equal(od.AddDays(2).ToString("yyyyMMdd") + "0900", rez.Rows[0]["rez_stopOdbior"].ToString());
             Assert.Equal(2m, Convert.ToDecimal(rez.Rows[0]["rez_dni"]));
 
-            // poprawiona: inny status i miejsce wydania
+            // poprawiona: inny status, miejsce wydania i zadatek od tysiąca w systemie z kropką tysięcy
             string nr = rez.Rows[0]["rez_nr"].ToString();
             komunikaty = OknoRezerwacji(false, nr, r =>
             {
                 Assert.Equal("rez 91001", r.textUwagi.Text);
                 ProgramFixture.Pole<ComboBox>(r, "cbStatusRez").SelectedValue = 12;
                 ProgramFixture.Pole<TextBox>(r, "textMWydania").Text = "Biuro";
+                var kultura = (System.Globalization.CultureInfo)ProgramFixture.Polska.Clone();
+                kultura.NumberFormat.NumberGroupSeparator = ".";
+                System.Threading.Thread.CurrentThread.CurrentCulture = kultura;
+                ProgramFixture.Pole<NumericUpDown>(r, "nrZadatek").Value = 1500;
             }, null);
             Console.WriteLine(string.Join("\n", komunikaty));
-            rez = ProgramFixture.Zapytanie("select rez_nr, rez_status, rez_mWydania, rez_start, rez_dni from zenvodor_wyp__rezerwacje where rez_pojazd=91001");
+            rez = ProgramFixture.Zapytanie("select rez_nr, rez_status, rez_mWydania, rez_start, rez_dni, rez_zadatek from zenvodor_wyp__rezerwacje where rez_pojazd=91001");
             Assert.Equal(1, rez.Rows.Count);
             Assert.Equal("12", rez.Rows[0]["rez_status"].ToString());
+            Assert.Equal(1500m, Convert.ToDecimal(rez.Rows[0]["rez_zadatek"]));
             Assert.Equal("Biuro", rez.Rows[0]["rez_mWydania"].ToString());
             Assert.Equal(od.ToString("yyyyMMdd") + "0900", rez.Rows[0]["rez_start"].ToString());
             Assert.Equal(2m, Convert.ToDecimal(rez.Rows[0]["rez_dni"]));
