@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
+using System.Globalization;
 using System.Data.SqlClient;
 
 namespace Program
@@ -307,7 +308,7 @@ namespace Program
                                   .Replace("<ro_wartoscPierwotna>", wartoscPierwotna.ToString().Replace(",", ".").Replace("\u00A0", ""))
                                   .Replace("<ro_splata>", nrPlatnoscZaplaconoPrzelew.Value.ToString().Replace(",", ".").Replace("\u00A0", ""))
                                   .Replace("<ro_kierunek>", ro_kierunek)
-                                  .Replace("<ro_tytulem>", "@dok_nrpelny + ' (" +nrPlatnoscZaplaconoPrzelew.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "") +")'")
+                                  .Replace("<ro_tytulem>", "@dok_nrpelny + ' (" +nrPlatnoscZaplaconoPrzelew.Value.ToString("f2", CultureInfo.InvariantCulture) +")'")
                                   .Replace("<ro_typ2>", "2")
                                   .Replace("<ro_typ2Nazwa>", "''")
                                   .Replace("<ro_wystawil>", "@ro_wystawil")
@@ -336,7 +337,7 @@ namespace Program
                                   .Replace("<ro_wartoscPierwotna>", nrPlatnoscZaplaconoPrzelew.Value.ToString().Replace(",", ".").Replace("\u00A0", ""))
                                   .Replace("<ro_splata>", (nrPlatnoscZaplaconoPrzelewVat.Value * -1).ToString().Replace(",", ".").Replace("\u00A0", ""))
                                   .Replace("<ro_kierunek>", ro_kierunek)
-                                  .Replace("<ro_tytulem>", "@dok_nrpelny + ' (-" + nrPlatnoscZaplaconoPrzelewVat.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "") + ") -MPP'")
+                                  .Replace("<ro_tytulem>", "@dok_nrpelny + ' (-" + nrPlatnoscZaplaconoPrzelewVat.Value.ToString("f2", CultureInfo.InvariantCulture) + ") -MPP'")
                                   .Replace("<ro_typ2>", "1")
                                   .Replace("<ro_typ2Nazwa>", "''")
                                   .Replace("<ro_wystawil>", "@ro_wystawil")
@@ -363,7 +364,7 @@ namespace Program
                                   .Replace("<ro_wartoscPierwotna>", nrPlatnoscZaplaconoPrzelew.Value.ToString().Replace(",", ".").Replace("\u00A0", ""))
                                   .Replace("<ro_splata>", nrPlatnoscZaplaconoPrzelewVat.Value.ToString().Replace(",", ".").Replace("\u00A0", ""))
                                   .Replace("<ro_kierunek>", ro_kierunek)
-                                  .Replace("<ro_tytulem>", "@dok_nrpelny + ' (" + nrPlatnoscZaplaconoPrzelewVat.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "") + ") +MPP'")
+                                  .Replace("<ro_tytulem>", "@dok_nrpelny + ' (" + nrPlatnoscZaplaconoPrzelewVat.Value.ToString("f2", CultureInfo.InvariantCulture) + ") +MPP'")
                                   .Replace("<ro_typ2>", "1")
                                   .Replace("<ro_typ2Nazwa>", "''")
                                   .Replace("<ro_wystawil>", "@ro_wystawil")
@@ -395,7 +396,7 @@ namespace Program
                                   .Replace("<ro_wartoscPierwotna>", wartoscPierwotna.ToString().Replace(",", ".").Replace("\u00A0", ""))
                                   .Replace("<ro_splata>", nrPlatnoscZaplaconoKarta.Value.ToString().Replace(",", ".").Replace("\u00A0", ""))
                                   .Replace("<ro_kierunek>", ro_kierunek)
-                                  .Replace("<ro_tytulem>", "@dok_nrpelny + ' (" + nrPlatnoscZaplaconoKarta.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "") + ")'")
+                                  .Replace("<ro_tytulem>", "@dok_nrpelny + ' (" + nrPlatnoscZaplaconoKarta.Value.ToString("f2", CultureInfo.InvariantCulture) + ")'")
                                   .Replace("<ro_typ2>", "2")
                                   .Replace("<ro_typ2Nazwa>", "''")
                                   .Replace("<ro_wystawil>", "@ro_wystawil")
@@ -425,7 +426,7 @@ namespace Program
                                   .Replace("<ro_wartoscPierwotna>", wartoscPierwotna.ToString().Replace(",", ".").Replace("\u00A0", ""))
                                   .Replace("<ro_splata>", nrPlatnoscZaplaconoGotowkaPo.Value.ToString().Replace(",", ".").Replace("\u00A0", ""))
                                   .Replace("<ro_kierunek>", ro_kierunek)
-                                  .Replace("<ro_tytulem>", "@dok_nrpelny + ' (" + nrPlatnoscZaplaconoGotowkaPo.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", "") + ")'")
+                                  .Replace("<ro_tytulem>", "@dok_nrpelny + ' (" + nrPlatnoscZaplaconoGotowkaPo.Value.ToString("f2", CultureInfo.InvariantCulture) + ")'")
                                   .Replace("<ro_typ2>", "2")
                                   .Replace("<ro_typ2Nazwa>", "''")
                                   .Replace("<ro_wystawil>", "@ro_wystawil")
