@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
@@ -404,7 +405,7 @@ namespace Program
                             .Replace("<zlop_id>", (Convert.ToInt64(dopiszPrimary) + i).ToString())
                             .Replace("<zlop_zloid>", "@zlo_id")
                             .Replace("<zlop_lp>", i.ToString())
-                            .Replace("<zlop_ilosc>", nrIlosc1.Value.ToString("n0").Replace(",", ".").Replace("\xA0", ""))
+                            .Replace("<zlop_ilosc>", nrIlosc1.Value.ToString("f0", CultureInfo.InvariantCulture))
                             .Replace("<zlop_rozmiar>", parametr(myCommandReUnikalneid, "@zlop_rozmiar" + i, Rozmiar1.Text.ToString().Trim()))
                             .Replace("<zlop_producent>", parametr(myCommandReUnikalneid, "@zlop_producent" + i, Producent1.Text.ToString().Trim()))
                             .Replace("<zlop_model>", parametr(myCommandReUnikalneid, "@zlop_model" + i, Model1.Text.ToString().Trim()))
@@ -425,7 +426,7 @@ namespace Program
                             .Replace("<zlop_id>", (Convert.ToInt64(dopiszPrimary) + i).ToString())
                             .Replace("<zlop_zloid>", "@zlo_id")
                             .Replace("<zlop_lp>", i.ToString())
-                            .Replace("<zlop_ilosc>", nrIlosc2.Value.ToString("n0").Replace(",", ".").Replace("\xA0", ""))
+                            .Replace("<zlop_ilosc>", nrIlosc2.Value.ToString("f0", CultureInfo.InvariantCulture))
                             .Replace("<zlop_rozmiar>", parametr(myCommandReUnikalneid, "@zlop_rozmiar" + i, Rozmiar2.Text.ToString().Trim()))
                             .Replace("<zlop_producent>", parametr(myCommandReUnikalneid, "@zlop_producent" + i, Producent2.Text.ToString().Trim()))
                             .Replace("<zlop_model>", parametr(myCommandReUnikalneid, "@zlop_model" + i, Model2.Text.ToString().Trim()))
@@ -446,7 +447,7 @@ namespace Program
                             .Replace("<zlop_id>", (Convert.ToInt64(dopiszPrimary) + i).ToString())
                             .Replace("<zlop_zloid>", "@zlo_id")
                             .Replace("<zlop_lp>", i.ToString())
-                            .Replace("<zlop_ilosc>", nrIlosc3.Value.ToString("n0").Replace(",", ".").Replace("\xA0", ""))
+                            .Replace("<zlop_ilosc>", nrIlosc3.Value.ToString("f0", CultureInfo.InvariantCulture))
                             .Replace("<zlop_rozmiar>", parametr(myCommandReUnikalneid, "@zlop_rozmiar" + i, Rozmiar3.Text.ToString().Trim()))
                             .Replace("<zlop_producent>", parametr(myCommandReUnikalneid, "@zlop_producent" + i, Producent3.Text.ToString().Trim()))
                             .Replace("<zlop_model>", parametr(myCommandReUnikalneid, "@zlop_model" + i, Model3.Text.ToString().Trim()))
@@ -467,7 +468,7 @@ namespace Program
                             .Replace("<zlop_id>", (Convert.ToInt64(dopiszPrimary) + i).ToString())
                             .Replace("<zlop_zloid>", "@zlo_id")
                             .Replace("<zlop_lp>", i.ToString())
-                            .Replace("<zlop_ilosc>", nrIlosc4.Value.ToString("n0").Replace(",", ".").Replace("\xA0", ""))
+                            .Replace("<zlop_ilosc>", nrIlosc4.Value.ToString("f0", CultureInfo.InvariantCulture))
                             .Replace("<zlop_rozmiar>", parametr(myCommandReUnikalneid, "@zlop_rozmiar" + i, Rozmiar4.Text.ToString().Trim()))
                             .Replace("<zlop_producent>", parametr(myCommandReUnikalneid, "@zlop_producent" + i, Producent4.Text.ToString().Trim()))
                             .Replace("<zlop_model>", parametr(myCommandReUnikalneid, "@zlop_model" + i, Model4.Text.ToString().Trim()))
@@ -488,7 +489,7 @@ namespace Program
                             .Replace("<zlop_id>", (Convert.ToInt64(dopiszPrimary) + i).ToString())
                             .Replace("<zlop_zloid>", "@zlo_id")
                             .Replace("<zlop_lp>", i.ToString())
-                            .Replace("<zlop_ilosc>", nrIlosc5.Value.ToString("n0").Replace(",", ".").Replace("\xA0", ""))
+                            .Replace("<zlop_ilosc>", nrIlosc5.Value.ToString("f0", CultureInfo.InvariantCulture))
                             .Replace("<zlop_rozmiar>", parametr(myCommandReUnikalneid, "@zlop_rozmiar" + i, Rozmiar5.Text.ToString().Trim()))
                             .Replace("<zlop_producent>", parametr(myCommandReUnikalneid, "@zlop_producent" + i, Producent5.Text.ToString().Trim()))
                             .Replace("<zlop_model>", parametr(myCommandReUnikalneid, "@zlop_model" + i, Model5.Text.ToString().Trim()))
@@ -562,9 +563,9 @@ namespace Program
                 ;
 
                 string stringWypelnijOponyCenaPrzeechowania = stringReUnikalneid
-                    .Replace("<zlo_cenaPrzechowania>", nrCenaPrzechowania.Value.ToString("n2").Replace(",", ".").Replace("\xA0", ""))
-                    .Replace("<zlo_cenaWymiany>", nrCenaKolejnaWymiana.Value.ToString("n2").Replace(",", ".").Replace("\xA0", ""))
-                    .Replace("<zlo_wartoscOpon>", nrCenaWartoscOpon.Value.ToString("n2").Replace(",", ".").Replace("\xA0", ""))
+                    .Replace("<zlo_cenaPrzechowania>", nrCenaPrzechowania.Value.ToString("f2", CultureInfo.InvariantCulture))
+                    .Replace("<zlo_cenaWymiany>", nrCenaKolejnaWymiana.Value.ToString("f2", CultureInfo.InvariantCulture))
+                    .Replace("<zlo_wartoscOpon>", nrCenaWartoscOpon.Value.ToString("f2", CultureInfo.InvariantCulture))
                     .Replace("<zlo_khTelefon>", parametr(myCommandNaglowek, "@zlo_khTelefon", textTelefon.Text))
                     .Replace("@@##$$", "");
 
