@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Net.Mail;
@@ -39,7 +40,7 @@ namespace Program
                                 + textZlecTypPodKolor.BackColor.G.ToString() + "','"
                                 + textZlecTypPodKolor.BackColor.B.ToString() + "',"
                                 + del + ",'"
-                                + Properties.Settings.Default.programWybranyPrzeznaczenie + "',@nazwa2," + textZlecTypPodKolejnosc.Value.ToString("n0") + ") ";
+                                + Properties.Settings.Default.programWybranyPrzeznaczenie + "',@nazwa2," + textZlecTypPodKolejnosc.Value.ToString("f0", CultureInfo.InvariantCulture) + ") ";
                         SqlCommand cmd = new SqlCommand(sql, con);
                         cmd.Parameters.AddWithValue("@symbol", textZlecTypPodSymbol.Text.Trim());
                         cmd.Parameters.AddWithValue("@nazwa", textZlecTypPodNazwa.Text.Trim());
@@ -69,7 +70,7 @@ namespace Program
                                    + "',zlecrp_kG='" + textZlecTypPodKolor.BackColor.G.ToString()
                                    + "',zlecrp_kB='" + textZlecTypPodKolor.BackColor.B.ToString()
                                    + "',zlecrp_del=" + del
-                                   + ",zlecrp_nazwa2=@nazwa2,zlecrp_dom = " + textZlecTypPodKolejnosc.Value.ToString("n0")
+                                   + ",zlecrp_nazwa2=@nazwa2,zlecrp_dom = " + textZlecTypPodKolejnosc.Value.ToString("f0", CultureInfo.InvariantCulture)
                                    + " where zlecrp_id=@id ";
                         SqlCommand cmd = new SqlCommand(sql, con);
                         cmd.Parameters.AddWithValue("@id", textZlecTypPodID.Text);
@@ -441,8 +442,8 @@ namespace Program
            ,@aks_opis
            ,<aks_stawka>
            ,<aks_ilosc>)"
-                          .Replace("<aks_stawka>", nrAkStawka.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                          .Replace("<aks_ilosc>", nrAkIlosc.Value.ToString("n3").Replace(",", ".").Replace("\u00A0", ""));
+                          .Replace("<aks_stawka>", nrAkStawka.Value.ToString("f2", CultureInfo.InvariantCulture))
+                          .Replace("<aks_ilosc>", nrAkIlosc.Value.ToString("f3", CultureInfo.InvariantCulture));
 
                         SqlCommand cmd = new SqlCommand(sql, con);
                         cmd.Parameters.AddWithValue("@aks_nazwa", textAkNazwa.Text.Trim());
@@ -471,8 +472,8 @@ namespace Program
       ,[aks_stawka] = <aks_stawka>
       ,[aks_ilosc] = <aks_ilosc>
  WHERE  [aks_id]=@aks_id "
-                       .Replace("<aks_stawka>", nrAkStawka.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                       .Replace("<aks_ilosc>", nrAkIlosc.Value.ToString("n3").Replace(",", ".").Replace("\u00A0", ""));
+                       .Replace("<aks_stawka>", nrAkStawka.Value.ToString("f2", CultureInfo.InvariantCulture))
+                       .Replace("<aks_ilosc>", nrAkIlosc.Value.ToString("f3", CultureInfo.InvariantCulture));
 
                         SqlCommand cmd = new SqlCommand(sql, con);
                         cmd.Parameters.AddWithValue("@aks_id", textAkId.Text.Trim());
