@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
@@ -106,7 +107,7 @@ namespace Program
         {
             menadzerDodajAkord mda = new menadzerDodajAkord();
             if (cbMechanik.SelectedValue == null) { Close(); return; }
-            if (mda.dodajAkord("", cbMechanik.SelectedValue.ToString(), dtZlecOtwarcie.Value.ToString("yyyyMMdd"), textNazwa.Text.Trim(), textOpis.Text.Trim(), nrStawka.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""), nrIlosc.Value.ToString("n3").Replace(",", ".").Replace("\u00A0", ""), dokId, dokTyp, dokPozId, dokPozTyp ))
+            if (mda.dodajAkord("", cbMechanik.SelectedValue.ToString(), dtZlecOtwarcie.Value.ToString("yyyyMMdd"), textNazwa.Text.Trim(), textOpis.Text.Trim(), nrStawka.Value.ToString("f2", CultureInfo.InvariantCulture), nrIlosc.Value.ToString("f3", CultureInfo.InvariantCulture), dokId, dokTyp, dokPozId, dokPozTyp ))
             { DialogResult = DialogResult.OK; Close(); }
             else Close();
         }
