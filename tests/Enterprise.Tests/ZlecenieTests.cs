@@ -330,6 +330,35 @@ namespace Enterprise.Tests
             Assert.Contains("Opcja dostępna w wersji PRO", dymki);
         }
 
+        // współpraca "WF-MAG": zestaw towarowy szuka swojego towaru WF-MAG (pod ujemnym id), nie pozycji zlecenia;
+        // wersja Standard kończy na dymku o wersji PRO
+        [Fact]
+        public void ZestawTowarowyWfMagZnajdujeSwojTowar()
+        {
+            int tw = Towar("");
+            ProgramFixture.Wykonaj("update zenvodor_wyp__towary set tw_id=-tw_id where tw_id=" + tw);
+            var dymki = new List<string>();
+            ProgramFixture.Ustaw("programWspolpraca", "WF-MAG");
+            Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "WF-MAG");
+            try
+            {
+                ProgramFixture.NaWatkuOkien(() =>
+                {
+                    Przygotuj();
+                    var z = ProgramFixture.Pokaz(new Program.Zlecenie());
+                    z.toolTip1.Popup += (s, e) => dymki.Add(ProgramFixture.Pole<Control>(z.toolTip1, "tooltip_window").Text);
+                    ProgramFixture.Wywolaj(z, "zestawTowarowy", (-tw).ToString(), "1", "123", "0", "");
+                    z.Dispose();
+                });
+            }
+            finally
+            {
+                ProgramFixture.Ustaw("programWspolpraca", "Tryb samodzielny ValraNex");
+                Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Tryb samodzielny ValraNex");
+            }
+            Assert.Contains("Zestawy towarowe dostępne w wersji PRO", dymki);
+        }
+
         [Fact]
         public void PoprawaZleceniaZListyZapisujeZmianyWTymSamymZleceniu()
         {
