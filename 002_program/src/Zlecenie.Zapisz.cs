@@ -403,7 +403,7 @@ namespace Program
             {
 
                 string zapisM = "";
-                string z = "begin transaction begin try ";
+                string z = "begin try ";
 
 
                     SqlConnection cn = new SqlConnection(polacz);
@@ -512,11 +512,13 @@ namespace Program
                              ;
                         }
                         // koniec usuwania listy zadań
-                        z += " end try     begin catch   declare @zBlad nvarchar(4000)  set @zBlad = ERROR_MESSAGE()   rollback transaction   raiserror('%s', 16, 1, @zBlad)   return     end catch  commit transaction ";
+                        // transakcję zatwierdza dopiero zapis nagłówka
+                        z += " end try     begin catch   declare @zBlad nvarchar(4000)  set @zBlad = ERROR_MESSAGE()   rollback transaction   raiserror('%s', 16, 1, @zBlad)   return     end catch ";
 
 
 
-                        SqlCommand cmm = new SqlCommand(z, cn);
+                        SqlTransaction transakcja = cn.BeginTransaction();
+                        SqlCommand cmm = new SqlCommand(z, cn, transakcja);
                         cmm.ExecuteNonQuery();
 
                         // szpieg
@@ -697,10 +699,12 @@ namespace Program
                         {
                             SqlDataAdapter adppp = new SqlDataAdapter("select COUNT(zlp_id) ile from zenvodor_wyp_SerZleceniaPozycje where zlp_zlid=" + zl_id + " union all " +
                                 "select COUNT(zlp_id) ile from zenvodor_wyp_SerZleceniaPozycjeMaterial where zlp_zlid=" + zl_id , cn);
+                            adppp.SelectCommand.Transaction = transakcja;
                             DataTable tbppp = new DataTable();
                             adppp.Fill(tbppp);
                             if (Convert.ToInt64(tbppp.Rows[0][0].ToString()) != dgvTowary.Rows.Count)
                             {
+                                cn.Close(); // wycofuje pozycje
                                 MessageBox.Show("Uwaga!!!\r\nPonów zapis dokumentu\r\n\r\nPoważny błąd zapisu pozycji zlecenia - Towary\r\nPozycje nie zostały zapisane!!!\r\nZgłoś sytuację serwisowi programu.", "Błąd zapisu dokumentu", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 button8.Enabled = false;
                                 this.ControlBox = false;
@@ -708,6 +712,7 @@ namespace Program
                             }
                             if (Convert.ToInt64(tbppp.Rows[1][0].ToString()) != dgvMaterialy.Rows.Count)
                             {
+                                cn.Close(); // wycofuje pozycje
                                 MessageBox.Show("Uwaga!!!\r\nPonów zapis dokumentu\r\n\r\nPoważny błąd zapisu pozycji zlecenia - Materiały\r\nPozycje nie zostały zapisane!!!\r\nZgłoś sytuację serwisowi programu.", "Błąd zapisu dokumentu", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 button8.Enabled = false;
                                 this.ControlBox = false;
@@ -718,8 +723,9 @@ namespace Program
 
 
 
-                        SqlCommand cm = new SqlCommand(z2, cn);
+                        SqlCommand cm = new SqlCommand(z2, cn, transakcja);
                         cm.ExecuteNonQuery();
+                        transakcja.Commit();
 
                         // 27.04.2020 aktualizacja licznika przy Pojeździe
                         try
@@ -761,7 +767,7 @@ namespace Program
                        
                     }
                     catch (Exception ex)
-                    { MessageBox.Show("Błąd: zlecenie zapisz: \r\n" + ex.Message); }
+                    { cn.Close(); MessageBox.Show("Błąd: zlecenie zapisz: \r\n" + ex.Message); } // zamknięcie wycofuje niezatwierdzony zapis
                 
 
             }

@@ -359,6 +359,42 @@ namespace Enterprise.Tests
             Assert.Contains("Zestawy towarowe dostępne w wersji PRO", dymki);
         }
 
+        // rodzaj zlecenia zablokowany w słowniku po zapisie zlecenia: zapis jego poprawy (z drugim towarem) nie przechodzi,
+        // a pozycje zostają takie, jak przed zapisem
+        [Fact]
+        public void NieudanyZapisNaglowkaZleceniaNieZmieniaPozycji()
+        {
+            int tw = Towar(""), drugi = Towar("");
+            string zlId = NoweZlecenie(Klient(), z => ProgramFixture.Klik(z, "btTowarDodaj"), null, ProgramFixture.WstawTowary(null, tw));
+            Assert.NotNull(zlId);
+            int rodzaj = ++licznik;
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__sl_zlecRodzaj (zlecr_id, zlecr_symbol, zlecr_nazwa, zlecr_del, zlecr_dom, zlecr_przeznaczenie) values ("
+                + rodzaj + ", 'R" + rodzaj + "', 'Rodzaj " + rodzaj + "', 1, 0, 'Samochody') update zenvodor_wyp_SerZlecenia set zl_rodzaj=" + rodzaj + " where zl_id=" + zlId);
+            var wstaw = ProgramFixture.WstawTowary(null, drugi);
+            bool otwarte = false;
+            var komunikaty = ProgramFixture.NaWatkuOkien(() =>
+            {
+                Przygotuj();
+                object edycja = Activator.CreateInstance(typeof(Program.Form1).Assembly.GetType("Program.classZlecenieEdytuj"));
+                ProgramFixture.Wywolaj(edycja, "zleceniePopraw", zlId, false, false, false, false);
+            }, f =>
+            {
+                if (wstaw(f)) return true;
+                if (!(f is Program.Zlecenie z)) return false;
+                if (otwarte) return true;
+                otwarte = true;
+                z.BeginInvoke(new Action(() =>
+                {
+                    ProgramFixture.Klik(z, "btTowarDodaj");
+                    ProgramFixture.Klik(z, "btZapisz");
+                    if (z.Visible) z.Close();
+                }));
+                return true;
+            });
+            Assert.Contains(komunikaty, k => k.StartsWith("Błąd: zlecenie zapisz"));
+            Assert.Equal(1, ProgramFixture.Zapytanie("select zlp_id from zenvodor_wyp_SerZleceniaPozycje where zlp_zlid=" + zlId).Rows.Count);
+        }
+
         [Fact]
         public void PoprawaZleceniaZListyZapisujeZmianyWTymSamymZleceniu()
         {
