@@ -466,7 +466,9 @@ namespace Program
             }
             if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
             {
-               
+                kom = "select zlk_kontrahentNazwa adr_nazwa, * from zenvodor_wyp_SerKalendarz left join zenvodor_wyp_SerZlecenia on zl_id=zlk_zlid left join zenvodor_wyp__sl_zlecStatus on zl_status =zlecs_id inner join zenvodor_wyp_SerStanowiska on zlk_stanowisko=zls_id left join zenvodor_wyp_pojazdy on zlk_pojazd=poj_id where zlk_start> @dataOd and zlk_stop <= @dataDo  and zls_oddzial=@oddzial";
+                kom2 = kom;
+                kom = kom + " union all select zlk_kontrahentNazwa adr_nazwa, * from zenvodor_wyp_SerKalendarz left join zenvodor_wyp_SerZlecenia on zl_id=zlk_zlid left join zenvodor_wyp__sl_zlecStatus on zl_status =zlecs_id inner join zenvodor_wyp_SerStanowiska on zlk_stanowisko=zls_id left join zenvodor_wyp_pojazdy on zlk_pojazd=poj_id where (@dataOd between zlk_start and zlk_stop or @dataDo between zlk_start and zlk_stop )   and zls_oddzial=@oddzial";
             }
             SqlDataAdapter daKalendarz = new SqlDataAdapter(kom, cnn);
             daKalendarz.SelectCommand.Parameters.AddWithValue("@dataOd", Convert.ToDecimal(dtKalOd.Text.Replace("-", "") + "0000"));

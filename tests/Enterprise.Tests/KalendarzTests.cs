@@ -76,8 +76,8 @@ namespace Enterprise.Tests
             Assert.Equal(zlId.ToString(), zlecenie);
         }
 
-        // wpis klienta przy współpracy z WF-MAG: kalendarz pokazuje go w widoku dnia, a okna wpisu serwisu i TimeZENVODOR
-        // otwierają go do poprawy z jego klientem
+        // wpis klienta przy współpracy z WF-MAG: kalendarz pokazuje go z jego klientem w tabeli i w widoku dnia, a okna wpisu
+        // serwisu i TimeZENVODOR otwierają go do poprawy z jego klientem
         [Fact]
         public void WizytaOtwartaWTrybieWfMag()
         {
@@ -87,8 +87,7 @@ namespace Enterprise.Tests
                 + "select isnull(max(zlk_id),0)+1, isnull(max(zlk_nr),0)+1, 'Samochody', 2, 203103131000, 203103131200, 0, -1, '', '', -7, 0, '" + opis + "', 'Wizyta', 0, 'Jan Kowalski', 'KOWALSKI', 255, 255, 255, 0, getdate() from zenvodor_wyp_SerKalendarz");
             string id = Wizyta(opis).Rows[0]["zlk_id"].ToString();
             string serwis = null, time = null;
-            bool wKalendarzu = false;
-            ProgramFixture.Ustaw("oknoTerminarzWidok", "Dzień");
+            bool wTabeli = false, wKalendarzu = false;
             Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "WF-MAG");
             try
             {
@@ -97,6 +96,8 @@ namespace Enterprise.Tests
                     var k = new Program.KalendarzSerwis();
                     k.Show();
                     ProgramFixture.Pole<DateTimePicker>(k, "dtKalOd").Value = new DateTime(2031, 3, 13);
+                    wTabeli = ProgramFixture.Pole<DataGridView>(k, "dgvKalenSerwis").Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells["2031-03-13 10.00"].Value).StartsWith("(" + id + ") Jan Kowalski"));
+                    ProgramFixture.Wywolaj(k, "tBtCalDzien_Click", null, null);
                     wKalendarzu = ProgramFixture.Pole<CalendarView>(k, "calendarView1").CalendarModel.Appointments.Any(a => a.Id.ToString() == id);
                     k.Close();
                     var w = ProgramFixture.Pokaz(new Program.KalendarzSerwisAdd { dodawanie = false, rez_nr = id });
@@ -111,6 +112,7 @@ namespace Enterprise.Tests
             {
                 Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Tryb samodzielny ValraNex");
             }
+            Assert.True(wTabeli);
             Assert.True(wKalendarzu);
             Assert.Equal(opis + " | Jan Kowalski", serwis);
             Assert.Equal(opis + " | Jan Kowalski", time);
