@@ -536,6 +536,23 @@ namespace Enterprise.Tests
             Assert.Equal("K" + klient + "|Najemca Sp|30-001 Kraków", pokazany);
         }
 
+        // wpis TimeZENVODOR klienta nexo otwarty do poprawy: okno pokazuje wpis i kontrahenta nexo
+        [Fact]
+        public void WizytaTimeZenvodorOtwartaZKlientemNexo()
+        {
+            int klient = Klient("Anna Nowak");
+            W("insert into zenvodor_wyp_SerKalendarz (zlk_id, zlk_nr, zlk_przeznaczenie, zlk_stanowisko, zlk_start, zlk_stop, zlk_polowek, zlk_pojazd, zlk_status, zlk_rodzaj, zlk_platnikid, zlk_del, zlk_zgloszenieKlienta, zlk_typ, zlk_zlid, zlk_kR, zlk_kG, zlk_kB, zlk_trasa, zlk_data_wpisu) "
+                + "select isnull(max(zlk_id),0)+1, isnull(max(zlk_nr),0)+1, 'Samochody', 2, 203103151000, 203103151200, 0, 0, '', '', " + klient + ", 0, 'Nexo " + klient + "', 'Wizyta', 0, 255, 255, 255, 0, getdate() from zenvodor_wyp_SerKalendarz");
+            string id = Z("select zlk_id from zenvodor_wyp_SerKalendarz where zlk_zgloszenieKlienta='Nexo " + klient + "'").Rows[0][0].ToString(), pokazany = null;
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                var t = ProgramFixture.Pokaz(new Program.TimeZENVODORWizytaAdd { dodawanie = false, rez_nr = id });
+                pokazany = t.rZgloszenieKlienta.Text + "|" + t.lbNazwa.Text;
+                t.Close();
+            });
+            Assert.Equal("Nexo " + klient + "|Anna Nowak", pokazany);
+        }
+
         // zakładka Sprzedaż > "Faktura VAT" w uruchomionym programie: nabywca i towary (23 % i 8 %, symbole stawek nexo "23", "8")
         // wybrane z list nexo, Zapisz; faktura ma sumy obu pozycji, lista zakładki pokazuje ją z kontrahentem nexo
         [Fact]
