@@ -235,7 +235,7 @@ and baz_przeznaczenie = '<przeznaczenie>'
 
 
 
-                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
+                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex" || AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG") // towary WF-Mag są w programie pod ujemnym id (wfmagSynchronizacja)
                 {
                     if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
                     {
@@ -361,11 +361,6 @@ and baz_przeznaczenie = '<przeznaczenie>'
                             sql = sql.Replace("--vatMarza--", " and isnull(tw_marza,0) = 0 ");
                         }
                     }
-                }
-
-                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
-                {
-                    sql = @"SELECT [NIP]  FROM FIRMA where [ID_FIRMY]=" + AppSettingManager.GetApplicationSettingActual("WfMagFirma");
                 }
 
                 string top = "";
@@ -533,7 +528,7 @@ and baz_przeznaczenie = '<przeznaczenie>'
                     sql = @"select 0 id,' Dowolna'nazwa union all SELECT  [Id] ,[Nazwa] FROM [ModelDanychContainer].GrupyAsortymentu order by nazwa ";
                 }
 
-                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
+                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex" || AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
                 {
                     sql = @"select 0 id,' Dowolna'nazwa union all SELECT  1 id , case when tw_grupa='' then 'Brak' else isnull(tw_grupa,'Brak') end   nazwa FROM zenvodor_wyp__towary group by tw_grupa order by id, nazwa  ";
                 }
@@ -553,7 +548,7 @@ and baz_przeznaczenie = '<przeznaczenie>'
                 }
 
 
-                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
+                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex" || AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
                 {
                     statystyki = this.cbDzial.Text;
                     sql = @" select 0 id,' Dowolny' nazwa union all SELECT distinct 1 id , case when tw_dzial='' then 'Brak' else isnull(tw_dzial,'Brak') end nazwa FROM zenvodor_wyp__towary group by tw_dzial order by id, nazwa  ";

@@ -376,7 +376,7 @@ namespace Program
                     }
                     else if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
                     {
-                        txt = rNaglowekWczytajGT.Text + " where zl_id=@zl_id";
+                        txt = rNaglowekWczytajValraNex.Text + " where zl_id=@zl_id";
                     }
 
                     SqlDataAdapter da = new SqlDataAdapter(txt, conn);
@@ -659,7 +659,7 @@ namespace Program
                     else if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
                     {
 
-                        txts = rPozycjeWczytajGT.Text.Replace("<where>", " where zlp_zlid=@zl_id ");
+                        txts = rPozycjeWczytajValraNex.Text.Replace("<where>", " where zlp_zlid=@zl_id ");
                     }
 
 
@@ -715,7 +715,7 @@ namespace Program
                     }
                     else if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
                     {
-                        txtm = rPozycjeWczytajGT.Text.Replace("<where>", " where zlp_zlid=@zl_id ");
+                        txtm = rPozycjeWczytajValraNex.Text.Replace("<where>", " where zlp_zlid=@zl_id ");
                     }
                     txtm = txtm.Replace("zenvodor_wyp_SerZleceniaPozycje","zenvodor_wyp_SerZleceniaPozycjeMaterial");
 

@@ -190,7 +190,7 @@ namespace Program
             if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
             {
                 
-                sql = "SELECT [NIP]  FROM FIRMA where [ID_FIRMY]=" + AppSettingManager.GetApplicationSettingActual("WfMagFirma");
+                sql = rValraNex.Text.Replace("<where>", symbol.Text.Replace("-", "%").Replace(" ", "%").Replace("'", "''")).Replace("<inne>", this_inne).Replace("<zlecenia>", this_zlecenia).Replace("<tymczasowy>", this_tymczasowy); // kontrahenci WF-Mag są w programie pod ujemnym id (wfmagSynchronizacja)
             }
             if (Program.Properties.Settings.Default.MaxWierszyKlienci > 0)
             {

@@ -504,5 +504,48 @@ namespace Enterprise.Tests
             Assert.Equal(2m, Convert.ToDecimal(poz.Rows[0]["ZAMOWIONO"]));
             Assert.Contains("Wystawiono już dokument handlowy", okno);
         }
+
+        // Ustawienia > współpraca "WF-MAG": zlecenie powielane ("Powiel") otwiera się z klientem i towarem WF-MAG, które program
+        // trzyma u siebie pod ujemnymi id, a listy klientów i towarów pokazują je i wybrane z nich trafiają na zlecenie
+        [Fact]
+        public void WfMagZlecenieOtwarteZKlientemITowaremIWybraneZList()
+        {
+            Skrypt("WfMag.sql", ProgramFixture.Baza, "firma");
+            int tw = ++licznik, kh = ++licznik, kh2 = ++licznik;
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__towary (tw_id, tw_symbol, tw_nazwa, tw_opis, tw_rodzaj, tw_jm, tw_cenaNetto, tw_cenaBrutto, tw_vatid, tw_del, tw_aktywny) values (-"
+                + tw + ", 'WF" + tw + "', 'Filtr powietrza', '', 1, 'szt.', 40, 49.2, 1000, 0, 1)");
+            foreach (int k in new[] { kh, kh2 })
+                ProgramFixture.Wykonaj("insert into zenvodor_wyp__kontrahenci (kh_id, kh_symbol, kh_nazwa, kh_nazwapelna, kh_nip, kh_zablokowany) values (-" + k + ", 'WF" + k + "', 'Hurtownia " + k + "', 'Hurtownia " + k + "', '', 0)");
+            string zlId = Zlecenie(-tw);
+            ProgramFixture.Wykonaj("update zenvodor_wyp_SerZlecenia set zl_khid=-" + kh + " where zl_id=" + zlId + "; update zenvodor_wyp_SerZleceniaPozycje set zlp_cenaNetto=100, zlp_vat=1.23, "
+                + "zlp_cenaBrutto=123, zlp_rabat=0, zlp_wartoscNetto=200, zlp_wartoscBrutto=246, zlp_kosztNetto=0, zlp_vatid=1000 where zlp_zlid=" + zlId);
+            string otwarte = null, wybrane = null;
+            var wstaw = ProgramFixture.WstawTowary(null, -tw);
+            WTrybie("WF-MAG", () =>
+            {
+                ProgramFixture.Ustaw("programWybrany", "SerwisGT");
+                ProgramFixture.Ustaw("programWspolpraca", "WF-MAG");
+                Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "WF-MAG");
+                try
+                {
+                    ProgramFixture.NaWatkuOkien(() =>
+                    {
+                        var z = ProgramFixture.Pokaz(new Program.Zlecenie { dodawanie = false, zl_id = zlId, powiel = true });
+                        otwarte = z.lbNazwa.Text + " | " + z.dgvTowary.Rows[0].Cells["Symbol"].Value;
+                        ProgramFixture.Klik(z, "btOdbiorca");
+                        ProgramFixture.Klik(z, "btTowarDodaj");
+                        wybrane = z.lbNazwa.Text + " | " + z.dgvTowary.Rows[1].Cells["Symbol"].Value;
+                        z.Dispose();
+                    }, f => ProgramFixture.Wybierz<Program.kontrahenci>("Symbol", "WF" + kh2)(f) || wstaw(f));
+                }
+                finally
+                {
+                    ProgramFixture.Ustaw("programWspolpraca", "Tryb samodzielny ValraNex");
+                    Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Tryb samodzielny ValraNex");
+                }
+            });
+            Assert.Equal("Hurtownia " + kh + " | WF" + tw, otwarte);
+            Assert.Equal("Hurtownia " + kh2 + " | WF" + tw, wybrane);
+        }
     }
 }
