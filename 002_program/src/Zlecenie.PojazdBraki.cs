@@ -206,6 +206,10 @@ namespace Program
             {
                 pyt = "select  zl_id from zenvodor_wyp_SerZlecenia inner join  [ModelDanychContainer].[Dokumenty] fv on fv.id= CAST(case when isnull(zl_dokid,'0')='' then 0 else CAST(zl_dokid AS numeric) end AS numeric) where zl_id=@zlecenieId";
             }
+            else if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
+            {
+                pyt = "select numer, * from ZAMOWIENIE where NR_ZAMOWIENIA_KLIENTA = @zlecenieId";
+            }
             SqlConnection cn = new SqlConnection(polacz);
             cn.Open();
             SqlDataAdapter da = new SqlDataAdapter(pyt, cn);

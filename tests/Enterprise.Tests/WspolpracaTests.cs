@@ -505,7 +505,7 @@ namespace Enterprise.Tests
             Assert.Contains("Wystawiono już dokument handlowy", okno);
         }
 
-        // Ustawienia > współpraca "WF-MAG": zlecenie powielane ("Powiel") otwiera się z klientem i towarem WF-MAG, które program
+        // Ustawienia > współpraca "WF-MAG": zlecenie otwarte do poprawy otwiera się z klientem i towarem WF-MAG, które program
         // trzyma u siebie pod ujemnymi id, a listy klientów i towarów pokazują je i wybrane z nich trafiają na zlecenie
         [Fact]
         public void WfMagZlecenieOtwarteZKlientemITowaremIWybraneZList()
@@ -530,7 +530,7 @@ namespace Enterprise.Tests
                 {
                     ProgramFixture.NaWatkuOkien(() =>
                     {
-                        var z = ProgramFixture.Pokaz(new Program.Zlecenie { dodawanie = false, zl_id = zlId, powiel = true });
+                        var z = ProgramFixture.Pokaz(new Program.Zlecenie { dodawanie = false, zl_id = zlId });
                         otwarte = z.lbNazwa.Text + " | " + z.dgvTowary.Rows[0].Cells["Symbol"].Value;
                         ProgramFixture.Klik(z, "btOdbiorca");
                         ProgramFixture.Klik(z, "btTowarDodaj");
