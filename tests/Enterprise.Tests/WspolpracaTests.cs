@@ -506,7 +506,8 @@ namespace Enterprise.Tests
         }
 
         // Ustawienia > współpraca "WF-MAG": zlecenie otwarte do poprawy otwiera się z klientem i towarem WF-MAG, które program
-        // trzyma u siebie pod ujemnymi id, a listy klientów i towarów pokazują je i wybrane z nich trafiają na zlecenie
+        // trzyma u siebie pod ujemnymi id, a listy klientów i towarów pokazują je i wybrane z nich trafiają na zlecenie;
+        // wydruk zlecenia dla klienta podaje tego klienta i towar
         [Fact]
         public void WfMagZlecenieOtwarteZKlientemITowaremIWybraneZList()
         {
@@ -517,9 +518,9 @@ namespace Enterprise.Tests
             foreach (int k in new[] { kh, kh2 })
                 ProgramFixture.Wykonaj("insert into zenvodor_wyp__kontrahenci (kh_id, kh_symbol, kh_nazwa, kh_nazwapelna, kh_nip, kh_zablokowany) values (-" + k + ", 'WF" + k + "', 'Hurtownia " + k + "', 'Hurtownia " + k + "', '', 0)");
             string zlId = Zlecenie(-tw);
-            ProgramFixture.Wykonaj("update zenvodor_wyp_SerZlecenia set zl_khid=-" + kh + " where zl_id=" + zlId + "; update zenvodor_wyp_SerZleceniaPozycje set zlp_cenaNetto=100, zlp_vat=1.23, "
+            ProgramFixture.Wykonaj("update zenvodor_wyp_SerZlecenia set zl_khid=-" + kh + ", zl_rodzaj=1, zl_wartoscUslugiN=0, zl_wartoscUslugiB=0, zl_wartoscTowaryN=200, zl_wartoscTowaryB=246, zl_wartoscNetto=200, zl_wartoscBrutto=246 where zl_id=" + zlId + "; update zenvodor_wyp_SerZleceniaPozycje set zlp_cenaNetto=100, zlp_vat=1.23, "
                 + "zlp_cenaBrutto=123, zlp_rabat=0, zlp_wartoscNetto=200, zlp_wartoscBrutto=246, zlp_kosztNetto=0, zlp_vatid=1000 where zlp_zlid=" + zlId);
-            string otwarte = null, wybrane = null;
+            string otwarte = null, wybrane = null, wydruk = null;
             var wstaw = ProgramFixture.WstawTowary(null, -tw);
             WTrybie("WF-MAG", () =>
             {
@@ -536,6 +537,9 @@ namespace Enterprise.Tests
                         ProgramFixture.Klik(z, "btTowarDodaj");
                         wybrane = z.lbNazwa.Text + " | " + z.dgvTowary.Rows[1].Cells["Symbol"].Value;
                         z.Dispose();
+                        var d = ProgramFixture.Pokaz(new Program.Drukuj { rodzajWydruku = "Zlecenie serwisowe - klient", id = zlId });
+                        wydruk = DrukujTests.Dokument(d);
+                        d.Close();
                     }, f => ProgramFixture.Wybierz<Program.kontrahenci>("Symbol", "WF" + kh2)(f) || wstaw(f));
                 }
                 finally
@@ -546,6 +550,8 @@ namespace Enterprise.Tests
             });
             Assert.Equal("Hurtownia " + kh + " | WF" + tw, otwarte);
             Assert.Equal("Hurtownia " + kh2 + " | WF" + tw, wybrane);
+            Assert.Contains("Hurtownia " + kh, wydruk);
+            Assert.Contains("Filtr powietrza", wydruk);
         }
     }
 }
