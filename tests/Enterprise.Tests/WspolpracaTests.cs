@@ -420,7 +420,7 @@ namespace Enterprise.Tests
             ProgramFixture.Wykonaj("insert into KONTRAHENT (ID_KONTRAHENTA, ID_FIRMY, NAZWA, NAZWA_PELNA, NIP, ULICA_LOKAL, KOD_POCZTOWY, MIEJSCOWOSC, TELEFON_FIRMOWY, ADRES_EMAIL) values ("
                 + kh + ", 1, 'Hurtownia " + kh + "', 'Hurtownia " + kh + " sp. z o.o.', '7770000000', 'Polna 1', '00-001', 'Warszawa', '', '')");
             List<string> komunikaty = null;
-            string stan = null, stan7 = null;
+            string stan = null, stan7 = null, dokument = null;
             WTrybie(null, () =>
             {
                 // magazyn programu MAG i jego identyfikator synchronizacji, jak zostawia je okno główne
@@ -437,6 +437,10 @@ namespace Enterprise.Tests
                     stan = ProgramFixture.Wiersz(ProgramFixture.Pole<DataGridView>(towary, "dgvKH"), "Symbol", "WF" + tw).Cells["Stan/(Dostępne)"].Value.ToString();
                     stan7 = ProgramFixture.Wiersz(ProgramFixture.Pole<DataGridView>(towary, "dgvKH"), "Symbol", "WF" + tw7)?.Cells["Stan/(Dostępne)"].Value.ToString();
                     towary.Close();
+                    // dokument stanów (PW), który lista sprzedaży pokazuje, otwiera się w oknie dokumentu z towarem i jego stanem
+                    var pw = ProgramFixture.Pokaz(new Program.fv { dodawanie = false, dok_id = "776571" });
+                    dokument = ProgramFixture.Pole<Label>(pw, "lbZlecNrPelny").Text + " | " + ProgramFixture.Wiersz(ProgramFixture.Pole<DataGridView>(pw, "dgvTowary"), "Symbol", "WF" + tw)?.Cells["Ilość"].Value;
+                    pw.Close();
                 }, Synchronizacja);
                 Assert.Equal(1, ProgramFixture.Ustawienie("wfmagPodmiot"));
             });
@@ -448,6 +452,7 @@ namespace Enterprise.Tests
             Assert.Equal(49.2m, Convert.ToDecimal(t.Rows[0]["tw_cenaBrutto"]));
             Assert.Equal("7.000 /(7.000)", stan.Trim());
             Assert.Equal("2.000 /(2.000)", stan7?.Trim());
+            Assert.Equal("Nr: Stany WF-Mag MAG | 7", dokument);
             Assert.Equal("Hurtownia " + kh + " sp. z o.o.", ProgramFixture.Zapytanie("select kh_nazwapelna from zenvodor_wyp__kontrahenci where kh_id=-" + kh).Rows[0][0].ToString());
         }
 
