@@ -116,14 +116,7 @@ namespace Program
                 {
                     text1 = this.rNaglowekRezerwacjaWczytajNEXO.Text + " and rez_nr=" + this.id;
                 }
-                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
-                {
-                    text1 = "select *, case when rez_godziny=1 then 'godz.' when rez_godziny=2 then 'm-c'  else 'dn.' end Czas, kh_nip adr_nip,kh_nazwa adr_nazwa,kh_nazwapelna adr_nazwapelna,rez_limit *rez_dni rez_limitSuma,kh_kod+' '+kh_miasto Miasto,kh_ulica +' '+ kh_NrDomu + case when kh_NrLokalu <>'' then '/'+kh_NrLokalu else '' end Ulica from zenvodor_wyp__rezerwacje "
-                            + " left join zenvodor_wyp_pojazdy on rez_pojazd=poj_id left join zenvodor_wyp__kontrahenci on kh_Id=rez_platnikid left join zenvodor_wyp_umowy on umo_idRez=rez_id "
-                            + " where rez_nr=" + this.id;
-                }
-
-                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
+                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex" || AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
                 {
                     text1 = "select *, case when rez_godziny=1 then 'godz.' when rez_godziny=2 then 'm-c'  else 'dn.' end Czas, kh_nip adr_nip,kh_nazwa adr_nazwa,kh_nazwapelna adr_nazwapelna,rez_limit *rez_dni rez_limitSuma,kh_kod+' '+kh_miasto Miasto,kh_ulica +' '+ kh_NrDomu + case when kh_NrLokalu <>'' then '/'+kh_NrLokalu else '' end Ulica from zenvodor_wyp__rezerwacje "
                             + " left join zenvodor_wyp_pojazdy on rez_pojazd=poj_id left join zenvodor_wyp__kontrahenci on kh_Id=rez_platnikid left join zenvodor_wyp_umowy on umo_idRez=rez_id "
@@ -193,16 +186,7 @@ namespace Program
                     text1 = this.rNaglowekSerZlecWczytajNEXO.Text + " where zl_id=" + this.id;
                 }
 
-                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
-                {
-                    text1 = "select zl_id,zlecs_symbol ST,zlecr_symbol T,zl_nrpelny Numer,zl_dataOtwarcia [Data otwarcia], zl_dataZamkniecia [Data zamknięcia],Klient,Pojazd,zl_wartoscUslugiN [Usługi Netto],zl_wartoscUslugiB [Usługi Brutto],zl_wartoscTowaryN [Towary Netto],zl_wartoscTowaryB [Towary Brutto],zl_wartoscNetto [Razem Netto],zl_wartoscBrutto [Razem Brutto],zl_wartoscKosztN Koszt, (select rez_nrpelny+' na: ' + poj_nrrej+' '+poj_marka+' '+poj_model+' '+ poj_vin  from zenvodor_wyp__rezerwacje inner join zenvodor_wyp_pojazdy on poj_id=rez_pojazd where rez_zlId=zl_id) as zastepcze ,*"
-                            + " from(select  kh_nazwa + case when zl_doknrpelny='' then '' else + CHAR(13) + CHAR(10)+ zl_doknrpelny end Klient  "
-                            + " ,poj_nrrej + CHAR(13) + CHAR(10)+ poj_marka+' '+poj_model Pojazd,kh_NazwaPelna+ CHAR(13)+CHAR(10) +kh_kod+' '+kh_miasto+ ', ' +kh_Ulica +' '+ kh_NrDomu + case when kh_NrLokalu <>'' then '/'+kh_NrLokalu else '' end + CHAR(13)+CHAR(10) +kh_Telefon as [Nazwa Pełna],kh_kod+' '+kh_miasto Miejscowosc,kh_Ulica +' '+ kh_NrDomu + case when kh_NrLokalu <>'' then '/'+kh_NrLokalu else '' end Ulica,kh_nazwa adr_nazwa,kh_nazwapelna adr_nazwapelna,kh_nip adr_nip,*"
-                            + " from zenvodor_wyp_SerZlecenia inner join  zenvodor_wyp__kontrahenci on kh_Id=zl_khid left join zenvodor_wyp_pojazdy on zl_pojid = poj_id inner join zenvodor_wyp__sl_zlecStatus s on zl_status=s.zlecs_id inner join zenvodor_wyp__sl_zlecRodzaj r on zl_rodzaj=r.zlecr_id  left join zenvodor_wyp_SerStanowiska stanowiska on zl_stanowiskoId=stanowiska.zls_id  left join zenvodor_wyp__sl_zlecRodzajPod pt on zl_podtyp=pt.zlecrp_id  left join zenvodor_wyp__kontrahenciPracownicy on zl_khid=khp_khId and zl_odebral=khp_nazwisko) as zlecenia "
-                        + " where zl_id=" + this.id;
-                }
-
-                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
+                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex" || AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
                 {
                     text1 = "select zl_id,zlecs_symbol ST,zlecr_symbol T,zl_nrpelny Numer,zl_dataOtwarcia [Data otwarcia], zl_dataZamkniecia [Data zamknięcia],Klient,Pojazd,zl_wartoscUslugiN [Usługi Netto],zl_wartoscUslugiB [Usługi Brutto],zl_wartoscTowaryN [Towary Netto],zl_wartoscTowaryB [Towary Brutto],zl_wartoscNetto [Razem Netto],zl_wartoscBrutto [Razem Brutto],zl_wartoscKosztN Koszt, (select rez_nrpelny+' na: ' + poj_nrrej+' '+poj_marka+' '+poj_model+' '+ poj_vin  from zenvodor_wyp__rezerwacje inner join zenvodor_wyp_pojazdy on poj_id=rez_pojazd where rez_zlId=zl_id) as zastepcze ,*"
                             + " from(select  kh_nazwa + case when zl_doknrpelny='' then '' else + CHAR(13) + CHAR(10)+ zl_doknrpelny end Klient  "
@@ -229,13 +213,7 @@ namespace Program
                         + " where zlp_zlid=" + this.id + " order by zlp_lp, zlp_rodzaj,tw.Symbol";
                 }
 
-                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
-                {
-                    text2 = "select zlp_id,zlp_zlid,case when zlp_rodzaj='J' then zlp_twid else tw_Id end tw_id,zlp_rodzaj,case when zlp_rodzaj='J' then 'Usługa jednorazowa' else tw_Symbol end tw_Symbol,case when zlp_rodzaj='J' then zlp_nazwa else tw_Nazwa end tw_Nazwa,zlp_ilosc,zlp_cenaNetto,zlp_vat,zlp_cenaBrutto,zlp_rabat,zlp_cenaNettoPo,zlp_cenaBruttoPo,zlp_mechanik,zlp_opisNasz,zlp_opisUkryty,case when zlp_rodzaj='J' then zlp_opis else tw_Opis end tw_Opis,zlp_wartoscNetto,zlp_wartoscBrutto,zlp_kosztNetto,isnull(tw_jm,'szt.') jm, wl.*  from zenvodor_wyp_SerZleceniaPozycje left join zenvodor_wyp__towary on tw_Id=zlp_twid  left join zenvodor_wyp__towaryParametry wl on zlp_twid=wl.twp_twid"
-                            + " where zlp_zlid=" + this.id + " order by zlp_lp, zlp_rodzaj,tw_Symbol";
-                }
-
-                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
+                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex" || AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG")
                 {
                     text2 = "select zlp_id,zlp_zlid,case when zlp_rodzaj='J' then zlp_twid else tw_Id end tw_id,zlp_rodzaj,case when zlp_rodzaj='J' then 'Usługa jednorazowa' else tw_Symbol end tw_Symbol,case when zlp_rodzaj='J' then zlp_nazwa else tw_Nazwa end tw_Nazwa,zlp_ilosc,zlp_cenaNetto,zlp_vat,zlp_cenaBrutto,zlp_rabat,zlp_cenaNettoPo,zlp_cenaBruttoPo,zlp_mechanik,zlp_opisNasz,zlp_opisUkryty,case when zlp_rodzaj='J' then zlp_opis else tw_Opis end tw_Opis,zlp_wartoscNetto,zlp_wartoscBrutto,zlp_kosztNetto,isnull(tw_jm,'szt.') jm, wl.*  from zenvodor_wyp_SerZleceniaPozycje left join zenvodor_wyp__towary on tw_Id=zlp_twid  left join zenvodor_wyp__towaryParametry wl on zlp_twid=wl.twp_twid"
                             + " where zlp_zlid=" + this.id + " order by zlp_lp, zlp_rodzaj,tw_Symbol";

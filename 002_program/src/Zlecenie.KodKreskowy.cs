@@ -65,7 +65,7 @@ namespace Program
                     "  and ceny.Cennik_Id=@cennik " +
                     "  and Asortyment.Rodzaj_Id in (1,2,3,4,8) " +
                     "   and Asortyment.id=@towId";
-                    else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+                    else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex" || AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG") // towary WF-Mag są w programie pod ujemnym id (wfmagSynchronizacja)
                         selectt = "select case when tw_rodzaj=2 then 'U' else 'T' end R,tw_symbol Symbol, tw_nazwa Nazwa,tw_opis Opis, tw_id, " +
                         "0 dostepne,tw_jm JM, " +
                         "tw_cenaNetto as [Netto], " +
@@ -77,11 +77,6 @@ namespace Program
                         "from zenvodor_wyp__towary " +
                         "inner join zenvodor_wyp__sl_vat on tw_vatid=vat_id " +
                         "where  tw_id=@towId";
-                    else if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG") // towary WF-Mag są w programie pod ujemnym id (wfmagSynchronizacja)
-                        selectt = "select case when tw_rodzaj=2 then 'U' else 'T' end R,tw_symbol Symbol, tw_nazwa Nazwa,tw_opis Opis, tw_id, " +
-                        "0 dostepne,tw_jm JM, tw_cenaNetto as [Netto], tw_cenaBrutto as [Brutto] ,tw_cenaNettoEwidencyjna Kalkulacyjna " +
-                        ",(vat_Stawka+100)/100 vat  ,vat_id  tw_vatid ,vat_symbol  [VAT ] " +
-                        "from zenvodor_wyp__towary inner join zenvodor_wyp__sl_vat on tw_vatid=vat_id where  tw_id=@towId";
                 }
                 else if (ean != "")
                 {
@@ -128,7 +123,7 @@ namespace Program
                      "  and ceny.Cennik_Id=@cennik " +
                      "  and Asortyment.Rodzaj_Id in (1,2,3,4,8) " +
                      "   and ean.kod=@ean";
-                    else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+                    else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex" || AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG") // towary WF-Mag są w programie pod ujemnym id (wfmagSynchronizacja)
                         selectt = "select case when tw_rodzaj=2 then 'U' else 'T' end R,tw_symbol Symbol, tw_nazwa Nazwa,tw_opis Opis, tw_id, " +
                         "0 dostepne,tw_jm JM, " +
                         "tw_cenaNetto as [Netto], " +
@@ -140,11 +135,6 @@ namespace Program
                         "from zenvodor_wyp__towary " +
                         "inner join zenvodor_wyp__sl_vat on tw_vatid=vat_id " +
                         "where  tw_kodKreskowy1=@ean";
-                    else if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG") // towary WF-Mag są w programie pod ujemnym id (wfmagSynchronizacja)
-                        selectt = "select case when tw_rodzaj=2 then 'U' else 'T' end R,tw_symbol Symbol, tw_nazwa Nazwa,tw_opis Opis, tw_id, " +
-                        "0 dostepne,tw_jm JM, tw_cenaNetto as [Netto], tw_cenaBrutto as [Brutto] ,tw_cenaNettoEwidencyjna Kalkulacyjna " +
-                        ",(vat_Stawka+100)/100 vat  ,vat_id  tw_vatid ,vat_symbol  [VAT ] " +
-                        "from zenvodor_wyp__towary inner join zenvodor_wyp__sl_vat on tw_vatid=vat_id where  tw_kodKreskowy1=@ean";
                 }
                 SqlDataAdapter polecenie_sql = new SqlDataAdapter(selectt, polaczenie);
                 polecenie_sql.SelectCommand.Parameters.AddWithValue("@towId", (object)towId ?? DBNull.Value);

@@ -35,16 +35,10 @@ namespace Program
                 }
 
                 //TRYB SAMODZIELNY ValraNex
-                else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+                else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex" || AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG") // towary WF-Mag są w programie pod ujemnym id (wfmagSynchronizacja)
                 {
                     zapytanieSQLTowar = "select case when tw_rodzaj=2 then 'U' else 'T' end R,tw_symbol Symbol, tw_nazwa Nazwa,tw_opis Opis, tw_id, 0 dostepne,tw_jm JM, tw_cenaNetto as [Netto], tw_cenaBrutto as [Brutto] ,tw_cenaNettoEwidencyjna Kalkulacyjna ,(vat_Stawka+100)/100 vat  ,vat_id  tw_vatid ,vat_symbol  [VAT ] from zenvodor_wyp__towary inner join zenvodor_wyp__sl_vat on tw_vatid=vat_id where  tw_id=@idTowaru";
 
-                }
-
-                // TRYB WF
-                else if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "WF-MAG") // towary WF-Mag są w programie pod ujemnym id (wfmagSynchronizacja)
-                {
-                    zapytanieSQLTowar = "select case when tw_rodzaj=2 then 'U' else 'T' end R,tw_symbol Symbol, tw_nazwa Nazwa,tw_opis Opis, tw_id, 0 dostepne,tw_jm JM, tw_cenaNetto as [Netto], tw_cenaBrutto as [Brutto] ,tw_cenaNettoEwidencyjna Kalkulacyjna ,(vat_Stawka+100)/100 vat  ,vat_id  tw_vatid ,vat_symbol  [VAT ] from zenvodor_wyp__towary inner join zenvodor_wyp__sl_vat on tw_vatid=vat_id where  tw_id=@idTowaru";
                 }
 
 
