@@ -14,6 +14,12 @@ namespace Program
 {
     public partial class fv : Form
     {
+        // cena z pliku dostawcy (przecinek lub kropka dziesiętna, spacje tysięcy) jako liczba dla parametru SQL
+        private static decimal cenaZPliku(string cena)
+        {
+            return decimal.Parse(cena.Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture);
+        }
+
         private void cbWczytajDane_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (Properties.Settings.Default.programStandard == true && cbWczytajDane.Text != "Wczytaj z pliku wymiany")
@@ -112,8 +118,8 @@ namespace Program
                                     string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", "1").Replace("<tw_symbol>", oNode["indeks"].InnerText.ToString().Replace("'", "''")).Replace("<tw_nazwa>", oNode["nazwa"].InnerText.ToString().Replace("'", "''")).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNettoEwidencyjna").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", "");
 
                                     SqlCommand cmdCustomer = new SqlCommand(sqlAddCustomer, zenvodorConn);
-                                    cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", decimal.Parse(oNode["cenadet"].InnerText.ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
-                                    cmdCustomer.Parameters.AddWithValue("@tw_cenaNettoEwidencyjna", decimal.Parse(oNode["cena"].InnerText.ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
+                                    cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", cenaZPliku(oNode["cenadet"].InnerText.ToString()));
+                                    cmdCustomer.Parameters.AddWithValue("@tw_cenaNettoEwidencyjna", cenaZPliku(oNode["cena"].InnerText.ToString()));
                                     cmdCustomer.ExecuteNonQuery();                                    
 
                                 }
@@ -291,11 +297,10 @@ namespace Program
                                     {
                                     }
 
-                                    string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", "1").Replace("<tw_symbol>", dr["Kod Towaru"].ToString().Replace("'", "''").Trim()).Replace("<tw_nazwa>", dr["Nazwa"].ToString().Replace("'", "''").Trim()).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNettoEwidencyjna").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", "");
+                                    string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", "1").Replace("<tw_symbol>", dr["Kod Towaru"].ToString().Replace("'", "''").Trim()).Replace("<tw_nazwa>", dr["Nazwa"].ToString().Replace("'", "''").Trim()).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNetto").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", "");
 
                                     SqlCommand cmdCustomer = new SqlCommand(sqlAddCustomer, zenvodorConn);
-                                    cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", decimal.Parse(dr["Cena Netto"].ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
-                                    cmdCustomer.Parameters.AddWithValue("@tw_cenaNettoEwidencyjna", decimal.Parse(dr["Cena Netto"].ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
+                                    cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", cenaZPliku(dr["Cena Netto"].ToString()));
                                     cmdCustomer.ExecuteNonQuery();
                                 }
                                 else
@@ -578,11 +583,10 @@ namespace Program
                                     {
                                     }
 
-                                    string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", "1").Replace("<tw_symbol>", dr["Symbol"].ToString().Replace("'", "''").Trim()).Replace("<tw_nazwa>", dr["Nazwa"].ToString().Replace("'", "''").Trim()).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", dr["Jednostka miary"].ToString().Replace("'", "''").Trim()).Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNettoEwidencyjna").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", symbolInne);
+                                    string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", "1").Replace("<tw_symbol>", dr["Symbol"].ToString().Replace("'", "''").Trim()).Replace("<tw_nazwa>", dr["Nazwa"].ToString().Replace("'", "''").Trim()).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", dr["Jednostka miary"].ToString().Replace("'", "''").Trim()).Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNetto").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", symbolInne);
 
                                     SqlCommand cmdCustomer = new SqlCommand(sqlAddCustomer, zenvodorConn);
-                                    cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", decimal.Parse(dr["Cena Netto"].ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
-                                    cmdCustomer.Parameters.AddWithValue("@tw_cenaNettoEwidencyjna", decimal.Parse(dr["Cena Netto"].ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
+                                    cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", cenaZPliku(dr["Cena Netto"].ToString()));
                                     cmdCustomer.ExecuteNonQuery();
                                 }
                                 else
@@ -826,11 +830,10 @@ namespace Program
                                     {
                                     }
 
-                                    string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", "1").Replace("<tw_symbol>", dr["Symbol"].ToString().Replace("'", "''").Trim()).Replace("<tw_nazwa>", dr["Nazwa"].ToString().Replace("'", "''").Trim()).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", dr["Jednostka miary"].ToString().Replace("'", "''").Trim()).Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNettoEwidencyjna").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", symbolInne);
+                                    string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", "1").Replace("<tw_symbol>", dr["Symbol"].ToString().Replace("'", "''").Trim()).Replace("<tw_nazwa>", dr["Nazwa"].ToString().Replace("'", "''").Trim()).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", dr["Jednostka miary"].ToString().Replace("'", "''").Trim()).Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNetto").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", symbolInne);
 
                                     SqlCommand cmdCustomer = new SqlCommand(sqlAddCustomer, zenvodorConn);
-                                    cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", decimal.Parse(dr["Cena Netto"].ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
-                                    cmdCustomer.Parameters.AddWithValue("@tw_cenaNettoEwidencyjna", decimal.Parse(dr["Cena Netto"].ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
+                                    cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", cenaZPliku(dr["Cena Netto"].ToString()));
                                     cmdCustomer.ExecuteNonQuery();
                                 }
                                 else
@@ -1066,11 +1069,10 @@ namespace Program
                                 {
                                 }
 
-                                string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", "1").Replace("<tw_symbol>", dr["Symbol"].ToString().Replace("'", "''").Trim()).Replace("<tw_nazwa>", dr["Nazwa"].ToString().Replace("'", "''").Trim()).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", dr["Jednostka miary"].ToString().Replace("'", "''").Trim()).Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNettoEwidencyjna").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", symbolInne);
+                                string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", "1").Replace("<tw_symbol>", dr["Symbol"].ToString().Replace("'", "''").Trim()).Replace("<tw_nazwa>", dr["Nazwa"].ToString().Replace("'", "''").Trim()).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", dr["Jednostka miary"].ToString().Replace("'", "''").Trim()).Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNetto").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", symbolInne);
 
                                 SqlCommand cmdCustomer = new SqlCommand(sqlAddCustomer, zenvodorConn);
-                                cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", decimal.Parse(dr["Cena Netto"].ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
-                                cmdCustomer.Parameters.AddWithValue("@tw_cenaNettoEwidencyjna", decimal.Parse(dr["Cena Netto"].ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
+                                cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", cenaZPliku(dr["Cena Netto"].ToString()));
                                 cmdCustomer.ExecuteNonQuery();
                             }
                             else
@@ -1257,11 +1259,10 @@ namespace Program
                                 {
                                 }
 
-                                string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", "1").Replace("<tw_symbol>", dr["Symbol"].ToString().Replace("'", "''").Trim()).Replace("<tw_nazwa>", dr["Nazwa"].ToString().Replace("'", "''").Trim()).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", dr["Jednostka miary"].ToString().Replace("'", "''").Trim()).Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNettoEwidencyjna").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", symbolInne);
+                                string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", "1").Replace("<tw_symbol>", dr["Symbol"].ToString().Replace("'", "''").Trim()).Replace("<tw_nazwa>", dr["Nazwa"].ToString().Replace("'", "''").Trim()).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", dr["Jednostka miary"].ToString().Replace("'", "''").Trim()).Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNetto").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", symbolInne);
 
                                 SqlCommand cmdCustomer = new SqlCommand(sqlAddCustomer, zenvodorConn);
-                                cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", decimal.Parse(dr["Cena Netto"].ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
-                                cmdCustomer.Parameters.AddWithValue("@tw_cenaNettoEwidencyjna", decimal.Parse(dr["Cena Netto"].ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
+                                cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", cenaZPliku(dr["Cena Netto"].ToString()));
                                 cmdCustomer.ExecuteNonQuery();
                             }
                             else
@@ -1447,12 +1448,11 @@ namespace Program
                                 {
                                 }
 
-                                string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", "@tw_rodzaj").Replace("<tw_symbol>", dr["Symbol"].ToString().Replace("'", "''").Trim()).Replace("<tw_nazwa>", dr["Nazwa"].ToString().Replace("'", "''").Trim()).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", dr["Jednostka miary"].ToString().Replace("'", "''").Trim()).Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNettoEwidencyjna").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", symbolInne);
+                                string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", "@tw_rodzaj").Replace("<tw_symbol>", dr["Symbol"].ToString().Replace("'", "''").Trim()).Replace("<tw_nazwa>", dr["Nazwa"].ToString().Replace("'", "''").Trim()).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", dr["Jednostka miary"].ToString().Replace("'", "''").Trim()).Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNetto").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", symbolInne);
 
                                 SqlCommand cmdCustomer = new SqlCommand(sqlAddCustomer, zenvodorConn);
                                 cmdCustomer.Parameters.AddWithValue("@tw_rodzaj", Convert.ToInt32(dr["Rodzaj"].ToString().Replace("T","1").Replace("U","2").Replace("t","1").Replace("u","2")));
-                                cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", decimal.Parse(dr["Cena Netto"].ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
-                                cmdCustomer.Parameters.AddWithValue("@tw_cenaNettoEwidencyjna", decimal.Parse(dr["Cena Netto"].ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
+                                cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", cenaZPliku(dr["Cena Netto"].ToString()));
                                 cmdCustomer.ExecuteNonQuery();
                             }
                             else
@@ -1631,11 +1631,10 @@ namespace Program
                                     {
                                     }
 
-                                    string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", "1").Replace("<tw_symbol>", dr["Kod Towaru"].ToString().Replace("'", "''").Trim()).Replace("<tw_nazwa>", dr["Nazwa"].ToString().Replace("'", "''").Trim()).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNettoEwidencyjna").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", symbolInne);
+                                    string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", "1").Replace("<tw_symbol>", dr["Kod Towaru"].ToString().Replace("'", "''").Trim()).Replace("<tw_nazwa>", dr["Nazwa"].ToString().Replace("'", "''").Trim()).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNetto").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", symbolInne);
 
                                     SqlCommand cmdCustomer = new SqlCommand(sqlAddCustomer, zenvodorConn);
-                                    cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", decimal.Parse(dr["Cena Netto"].ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
-                                    cmdCustomer.Parameters.AddWithValue("@tw_cenaNettoEwidencyjna", decimal.Parse(dr["Cena Netto"].ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
+                                    cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", cenaZPliku(dr["Cena Netto"].ToString()));
                                     cmdCustomer.ExecuteNonQuery();
                                 }
                                 else
@@ -1788,11 +1787,10 @@ namespace Program
                             {
                             }
 
-                            string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", dr.Cells["Typ"].Value.ToString().Replace("T", "1").Replace("K", "1").Replace("O", "1").Replace("U", "2")).Replace("<tw_symbol>", dr.Cells["Symbol"].Value.ToString().Replace("'", "''")).Replace("<tw_nazwa>", dr.Cells["Nazwa"].Value.ToString().Replace("'", "''")).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNettoEwidencyjna").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", "");
+                            string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", dr.Cells["Typ"].Value.ToString().Replace("T", "1").Replace("K", "1").Replace("O", "1").Replace("U", "2")).Replace("<tw_symbol>", dr.Cells["Symbol"].Value.ToString().Replace("'", "''")).Replace("<tw_nazwa>", dr.Cells["Nazwa"].Value.ToString().Replace("'", "''")).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNetto").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", "");
 
                             SqlCommand cmdCustomer = new SqlCommand(sqlAddCustomer, zenvodorConn);
-                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", decimal.Parse(dr.Cells["CenaNetto"].Value.ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
-                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNettoEwidencyjna", decimal.Parse(dr.Cells["CenaNetto"].Value.ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
+                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", cenaZPliku(dr.Cells["CenaNetto"].Value.ToString()));
                             cmdCustomer.ExecuteNonQuery();
 
                         }
@@ -1946,11 +1944,10 @@ namespace Program
                             {
                             }
 
-                            string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", dr.Cells["Typ"].Value.ToString().Replace("T", "1").Replace("K", "1").Replace("O", "1").Replace("U", "2")).Replace("<tw_symbol>", dr.Cells["Symbol"].Value.ToString().Replace("'", "''")).Replace("<tw_nazwa>", dr.Cells["Nazwa"].Value.ToString().Replace("'", "''")).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNettoEwidencyjna").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", "");
+                            string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", dr.Cells["Typ"].Value.ToString().Replace("T", "1").Replace("K", "1").Replace("O", "1").Replace("U", "2")).Replace("<tw_symbol>", dr.Cells["Symbol"].Value.ToString().Replace("'", "''")).Replace("<tw_nazwa>", dr.Cells["Nazwa"].Value.ToString().Replace("'", "''")).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNetto").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", "");
 
                             SqlCommand cmdCustomer = new SqlCommand(sqlAddCustomer, zenvodorConn);
-                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", decimal.Parse(dr.Cells["CenaNetto"].Value.ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
-                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNettoEwidencyjna", decimal.Parse(dr.Cells["CenaNetto"].Value.ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
+                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", cenaZPliku(dr.Cells["CenaNetto"].Value.ToString()));
                             cmdCustomer.ExecuteNonQuery();
 
                         }
@@ -2106,11 +2103,10 @@ namespace Program
                             {
                             }
 
-                            string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", dr.Cells["Typ"].Value.ToString().Replace("T", "1").Replace("K", "1").Replace("O", "1").Replace("U", "2")).Replace("<tw_symbol>", dr.Cells["Symbol"].Value.ToString().Replace("'", "''")).Replace("<tw_nazwa>", dr.Cells["Nazwa"].Value.ToString().Replace("'", "''")).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNettoEwidencyjna").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", "");
+                            string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", dr.Cells["Typ"].Value.ToString().Replace("T", "1").Replace("K", "1").Replace("O", "1").Replace("U", "2")).Replace("<tw_symbol>", dr.Cells["Symbol"].Value.ToString().Replace("'", "''")).Replace("<tw_nazwa>", dr.Cells["Nazwa"].Value.ToString().Replace("'", "''")).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNetto").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", "");
 
                             SqlCommand cmdCustomer = new SqlCommand(sqlAddCustomer, zenvodorConn);
-                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", decimal.Parse(dr.Cells["CenaNetto"].Value.ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
-                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNettoEwidencyjna", decimal.Parse(dr.Cells["CenaNetto"].Value.ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
+                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", cenaZPliku(dr.Cells["CenaNetto"].Value.ToString()));
                             cmdCustomer.ExecuteNonQuery();
                         }
                         else
@@ -2265,11 +2261,10 @@ namespace Program
                             {
                             }
 
-                            string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", dr.Cells["Typ"].Value.ToString().Replace("T", "1").Replace("K", "1").Replace("O", "1").Replace("U", "2")).Replace("<tw_symbol>", dr.Cells["Symbol"].Value.ToString().Replace("'", "''")).Replace("<tw_nazwa>", dr.Cells["Nazwa"].Value.ToString().Replace("'", "''")).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNettoEwidencyjna").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", "");
+                            string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", dr.Cells["Typ"].Value.ToString().Replace("T", "1").Replace("K", "1").Replace("O", "1").Replace("U", "2")).Replace("<tw_symbol>", dr.Cells["Symbol"].Value.ToString().Replace("'", "''")).Replace("<tw_nazwa>", dr.Cells["Nazwa"].Value.ToString().Replace("'", "''")).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNetto").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", "");
 
                             SqlCommand cmdCustomer = new SqlCommand(sqlAddCustomer, zenvodorConn);
-                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", decimal.Parse(dr.Cells["CenaNetto"].Value.ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
-                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNettoEwidencyjna", decimal.Parse(dr.Cells["CenaNetto"].Value.ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
+                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", cenaZPliku(dr.Cells["CenaNetto"].Value.ToString()));
                             cmdCustomer.ExecuteNonQuery();
                         }
                         else
@@ -2425,11 +2420,10 @@ namespace Program
                             {
                             }
 
-                            string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", dr.Cells["Typ"].Value.ToString().Replace("T", "1").Replace("K", "1").Replace("O", "1").Replace("U", "2")).Replace("<tw_symbol>", dr.Cells["Symbol"].Value.ToString().Replace("'", "''")).Replace("<tw_nazwa>", dr.Cells["Nazwa"].Value.ToString().Replace("'", "''")).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNettoEwidencyjna").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", "");
+                            string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", dr.Cells["Typ"].Value.ToString().Replace("T", "1").Replace("K", "1").Replace("O", "1").Replace("U", "2")).Replace("<tw_symbol>", dr.Cells["Symbol"].Value.ToString().Replace("'", "''")).Replace("<tw_nazwa>", dr.Cells["Nazwa"].Value.ToString().Replace("'", "''")).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNetto").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", "");
 
                             SqlCommand cmdCustomer = new SqlCommand(sqlAddCustomer, zenvodorConn);
-                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", decimal.Parse(dr.Cells["CenaNetto"].Value.ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
-                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNettoEwidencyjna", decimal.Parse(dr.Cells["CenaNetto"].Value.ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
+                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", cenaZPliku(dr.Cells["CenaNetto"].Value.ToString()));
                             cmdCustomer.ExecuteNonQuery();
                         }
                         else
@@ -2580,11 +2574,10 @@ namespace Program
                             {
                             }
 
-                            string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", dr.Cells["Typ"].Value.ToString().Replace("T", "1").Replace("K", "1").Replace("O", "1").Replace("U", "2")).Replace("<tw_symbol>", dr.Cells["Symbol"].Value.ToString().Replace("'", "''")).Replace("<tw_nazwa>", dr.Cells["Nazwa"].Value.ToString().Replace("'", "''")).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNettoEwidencyjna").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", "");
+                            string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", dr.Cells["Typ"].Value.ToString().Replace("T", "1").Replace("K", "1").Replace("O", "1").Replace("U", "2")).Replace("<tw_symbol>", dr.Cells["Symbol"].Value.ToString().Replace("'", "''")).Replace("<tw_nazwa>", dr.Cells["Nazwa"].Value.ToString().Replace("'", "''")).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNetto").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", "");
 
                             SqlCommand cmdCustomer = new SqlCommand(sqlAddCustomer, zenvodorConn);
-                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", decimal.Parse(dr.Cells["CenaNetto"].Value.ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
-                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNettoEwidencyjna", decimal.Parse(dr.Cells["CenaNetto"].Value.ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
+                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", cenaZPliku(dr.Cells["CenaNetto"].Value.ToString()));
                             cmdCustomer.ExecuteNonQuery();
                         }
                         else
@@ -2740,11 +2733,10 @@ namespace Program
                             {
                             }
 
-                            string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", "1").Replace("<tw_symbol>", dr.Cells["indeks"].Value.ToString().Replace("'", "''")).Replace("<tw_nazwa>", dr.Cells["nazwa"].Value.ToString().Replace("'", "''")).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNettoEwidencyjna").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", "");
+                            string sqlAddCustomer = rImportDodajTw.Text.Replace("<tw_id>", "(select isnull(MAX(isnull(tw_id,0)),0)+1 from [zenvodor_wyp__towary])").Replace("<tw_rodzaj>", "1").Replace("<tw_symbol>", dr.Cells["indeks"].Value.ToString().Replace("'", "''")).Replace("<tw_nazwa>", dr.Cells["nazwa"].Value.ToString().Replace("'", "''")).Replace("<tw_opis>", opis).Replace("<tw_grupa>", "Podstawowa").Replace("<tw_vatid>", vatId).Replace("<tw_jm>", "szt.").Replace("<tw_pkwiu>", "").Replace("<tw_cenaNetto>", "@tw_cenaNetto").Replace("<tw_cenaBrutto>", CenaBrutto.ToString("f2", CultureInfo.InvariantCulture)).Replace("<tw_cenaNettoEwidencyjna>", "@tw_cenaNetto").Replace("<tw_aktywny>", "1").Replace("<tw_del>", "0").Replace("<tw_pktKlient>", "0").Replace("<tw_pktMechanik>", "0").Replace("<tw_pktHandlowiec>", "0").Replace("<tw_kodKreskowy1>", "");
 
                             SqlCommand cmdCustomer = new SqlCommand(sqlAddCustomer, zenvodorConn);
-                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", decimal.Parse(dr.Cells["netto"].Value.ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
-                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNettoEwidencyjna", decimal.Parse(dr.Cells["netto"].Value.ToString().Replace(",", ".").Replace(" ", "").Replace("\u00A0", ""), CultureInfo.InvariantCulture));
+                            cmdCustomer.Parameters.AddWithValue("@tw_cenaNetto", cenaZPliku(dr.Cells["netto"].Value.ToString()));
                             cmdCustomer.ExecuteNonQuery();
 
                         }
