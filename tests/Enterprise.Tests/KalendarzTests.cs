@@ -123,8 +123,7 @@ namespace Enterprise.Tests
         public void WizytaTimeZenvodorOtwartaWTrybieSubiektaGT()
         {
             Serwis();
-            if (ProgramFixture.Zapytanie("select count(*) from information_schema.tables where table_name='kh__Kontrahent' and lower(table_schema)='" + ProgramFixture.Baza.ToLower() + "'").Rows[0][0].ToString() == "0")
-                ProgramFixture.Wykonaj(System.IO.File.ReadAllText(System.IO.Path.Combine(Zaslepka.Repozytorium, "stubs", "SqlServer", "SubiektGT.sql")));
+            SprzedazTests.TabeleSubiekta();
             int kh = 660000 + new Random().Next(9999);
             ProgramFixture.Wykonaj("insert into kh__Kontrahent (kh_Id, kh_Symbol, kh_Nazwa, kh_Zablokowany) values (" + kh + ", 'K" + kh + "', 'Anna Nowak', 0)");
             ProgramFixture.Wykonaj("insert into adr__Ewid (adr_Id, adr_IdObiektu, adr_TypAdresu, adr_Nazwa, adr_Ulica, adr_NrDomu, adr_NrLokalu, adr_Kod, adr_Miejscowosc, adr_NIP, adr_Telefon) values (" + kh + ", " + kh + ", 1, 'Anna Nowak', 'Polna', '1', '', '00-001', 'Warszawa', '', '')");

@@ -274,7 +274,7 @@ namespace Enterprise.Tests
         }
 
         // tabele Subiekta GT (programu, z którym współpracuje), raz w bazie testów
-        static void TabeleSubiekta()
+        internal static void TabeleSubiekta()
         {
             if (ProgramFixture.Zapytanie("select count(*) from information_schema.tables where table_name='sl_Magazyn' and lower(table_schema)='" + ProgramFixture.Baza.ToLower() + "'").Rows[0][0].ToString() == "0")
                 ProgramFixture.Wykonaj(System.IO.File.ReadAllText(System.IO.Path.Combine(Zaslepka.Repozytorium, "stubs", "SqlServer", "SubiektGT.sql")));

@@ -297,6 +297,22 @@ namespace Enterprise.Tests
             Assert.Equal(0, ProgramFixture.Zapytanie("select zlp_id from zenvodor_wyp_SerZleceniaPozycje where zlp_zlid=" + zlId).Rows.Count);
         }
 
+        // `praca` na wątku okien przy współpracy "WF-MAG" wybranej w ustawieniach, potem znów "Tryb samodzielny ValraNex"
+        static List<string> WTrybieWfMag(Action praca)
+        {
+            ProgramFixture.Ustaw("programWspolpraca", "WF-MAG");
+            Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "WF-MAG");
+            try
+            {
+                return ProgramFixture.NaWatkuOkien(praca);
+            }
+            finally
+            {
+                ProgramFixture.Ustaw("programWspolpraca", "Tryb samodzielny ValraNex");
+                Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Tryb samodzielny ValraNex");
+            }
+        }
+
         // współpraca "WF-MAG" wybrana w ustawieniach: kod kreskowy towaru WF-MAG (zsynchronizowanego pod ujemnym id) znajduje
         // ten jeden towar, nie pozycje zlecenia; wersja Standard kończy na dymku o wersji PRO
         [Fact]
@@ -306,26 +322,15 @@ namespace Enterprise.Tests
             int tw = Towar(ean);
             ProgramFixture.Wykonaj("update zenvodor_wyp__towary set tw_id=-tw_id where tw_id=" + tw);
             var dymki = new List<string>();
-            List<string> komunikaty = null;
-            ProgramFixture.Ustaw("programWspolpraca", "WF-MAG");
-            Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "WF-MAG");
-            try
+            var komunikaty = WTrybieWfMag(() =>
             {
-                komunikaty = ProgramFixture.NaWatkuOkien(() =>
-                {
-                    Przygotuj();
-                    var z = ProgramFixture.Pokaz(new Program.Zlecenie());
-                    z.toolTip1.Popup += (s, e) => dymki.Add(ProgramFixture.Pole<Control>(z.toolTip1, "tooltip_window").Text);
-                    z.textKodKreskowy.Text = ean;
-                    ProgramFixture.Wywolaj(z, "textKodKreskowy_KeyDown", z.textKodKreskowy, new KeyEventArgs(Keys.Return));
-                    z.Dispose();
-                });
-            }
-            finally
-            {
-                ProgramFixture.Ustaw("programWspolpraca", "Tryb samodzielny ValraNex");
-                Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Tryb samodzielny ValraNex");
-            }
+                Przygotuj();
+                var z = ProgramFixture.Pokaz(new Program.Zlecenie());
+                z.toolTip1.Popup += (s, e) => dymki.Add(ProgramFixture.Pole<Control>(z.toolTip1, "tooltip_window").Text);
+                z.textKodKreskowy.Text = ean;
+                ProgramFixture.Wywolaj(z, "textKodKreskowy_KeyDown", z.textKodKreskowy, new KeyEventArgs(Keys.Return));
+                z.Dispose();
+            });
             Assert.DoesNotContain(komunikaty, k => k.StartsWith("Błąd ean"));
             Assert.Contains("Opcja dostępna w wersji PRO", dymki);
         }
@@ -338,24 +343,14 @@ namespace Enterprise.Tests
             int tw = Towar("");
             ProgramFixture.Wykonaj("update zenvodor_wyp__towary set tw_id=-tw_id where tw_id=" + tw);
             var dymki = new List<string>();
-            ProgramFixture.Ustaw("programWspolpraca", "WF-MAG");
-            Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "WF-MAG");
-            try
+            WTrybieWfMag(() =>
             {
-                ProgramFixture.NaWatkuOkien(() =>
-                {
-                    Przygotuj();
-                    var z = ProgramFixture.Pokaz(new Program.Zlecenie());
-                    z.toolTip1.Popup += (s, e) => dymki.Add(ProgramFixture.Pole<Control>(z.toolTip1, "tooltip_window").Text);
-                    ProgramFixture.Wywolaj(z, "zestawTowarowy", (-tw).ToString(), "1", "123", "0", "");
-                    z.Dispose();
-                });
-            }
-            finally
-            {
-                ProgramFixture.Ustaw("programWspolpraca", "Tryb samodzielny ValraNex");
-                Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", "Tryb samodzielny ValraNex");
-            }
+                Przygotuj();
+                var z = ProgramFixture.Pokaz(new Program.Zlecenie());
+                z.toolTip1.Popup += (s, e) => dymki.Add(ProgramFixture.Pole<Control>(z.toolTip1, "tooltip_window").Text);
+                ProgramFixture.Wywolaj(z, "zestawTowarowy", (-tw).ToString(), "1", "123", "0", "");
+                z.Dispose();
+            });
             Assert.Contains("Zestawy towarowe dostępne w wersji PRO", dymki);
         }
 
