@@ -332,6 +332,12 @@ namespace Enterprise.Tests
             });
             Assert.Equal(new[] { "Błędne hasło" }, komunikaty);
             Assert.Equal(id, ProgramFixture.Ustawienie("programUzytkownikId"));
+            // hasło zostaje w pamięci programu (operator Subiekta, zmiana hasła), nie w pliku ustawień na dysku
+            Assert.Equal("tajne" + znacznik, ProgramFixture.Ustawienie("programUzytkownikHaslo"));
+            var pliki = System.IO.Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", System.IO.SearchOption.AllDirectories)
+                .Select(System.IO.File.ReadAllText).Where(t => t.Contains("programUzytkownikId")).ToList();
+            Assert.NotEmpty(pliki);
+            Assert.DoesNotContain(pliki, t => t.Contains("tajne" + znacznik));
         }
         static string DodajPracownika(string nazwisko)
         {
