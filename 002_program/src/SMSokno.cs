@@ -691,7 +691,7 @@ namespace Program
             {
                 zapytanie = "select rez_smshist from zenvodor_wyp__rezerwacje where rez_nr = @id";
             }
-            if (Properties.Settings.Default.programWybrany == "Sprzedaż")
+            if (Properties.Settings.Default.programWybrany == "Sprzedaż" || Properties.Settings.Default.programWybrany == "TimeZENVODOR")
             {
                 zapytanie = "select dok_smshist from zenvodor_wyp_dokumenty where dok_id = @id";
             }

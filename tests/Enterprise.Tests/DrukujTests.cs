@@ -288,6 +288,10 @@ namespace Enterprise.Tests
             ProgramFixture.NaWatkuOkien(() => Sms("600 100 200", id, "Faktura " + id + " do odbioru"));
             Assert.Contains("-> 600100200 ", File.ReadAllLines(log).Last(l => l.Contains("Faktura " + id + " do odbioru")));
             Assert.Contains("Faktura " + id + " do odbioru tel.:600100200", ProgramFixture.Zapytanie("select dok_smshist from zenvodor_wyp_dokumenty where dok_id=" + id).Rows[0][0].ToString());
+            // TimeZENVODOR zapisuje historię przy dokumencie tak samo: przycisk Historia pokazuje ją stamtąd
+            ProgramFixture.Ustaw("programWybrany", "TimeZENVODOR");
+            var historia = ProgramFixture.NaWatkuOkien(() => { var s = ProgramFixture.Pokaz(new Program.SMSokno { zlecenieId = id }); ProgramFixture.Klik(s, "btHistoria"); s.Close(); });
+            Assert.Contains("Faktura " + id + " do odbioru tel.:600100200", historia.Single());
         }
 
         [Fact]
