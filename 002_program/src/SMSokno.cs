@@ -62,7 +62,10 @@ namespace Program
                 adapter.Fill(dta);
                 cbSzablonSMS.ValueMember = "sms_tresc";
                 cbSzablonSMS.DisplayMember = "sms_nazwa";
+                cbSzablonSMS.SelectedIndexChanged -= cbSzablonSMS_SelectedIndexChanged;
                 cbSzablonSMS.DataSource = dta;
+                cbSzablonSMS.SelectedIndex = -1;
+                cbSzablonSMS.SelectedIndexChanged += cbSzablonSMS_SelectedIndexChanged;
                 conn.Close();
             }
             catch { }

@@ -294,6 +294,27 @@ namespace Enterprise.Tests
             Assert.Contains("Faktura " + id + " do odbioru tel.:600100200", historia.Single());
         }
 
+        // szablon ze słownika SMS dopisuje się przed tekstem dopiero, gdy użytkownik go wybierze, nie przy otwarciu okna
+        [Fact]
+        public void SzablonSmsDopisanyPoWyborze()
+        {
+            int id = ++licznik;
+            ProgramFixture.Wykonaj("insert into zenvodor_wyp__sl_SMS (sms_id, sms_nazwa, sms_tresc) values (" + id + ", 'Odbiór " + id + "', 'Auto do odbioru " + id + ". ')");
+            string przed = null, po = null;
+            ProgramFixture.NaWatkuOkien(() =>
+            {
+                var sms = new Program.SMSokno();
+                sms.textWiadomosc.Text = "Jan Nowak";
+                ProgramFixture.Pokaz(sms);
+                przed = sms.textWiadomosc.Text;
+                ProgramFixture.Pole<ComboBox>(sms, "cbSzablonSMS").SelectedValue = "Auto do odbioru " + id + ". ";
+                po = sms.textWiadomosc.Text;
+                sms.Close();
+            });
+            Assert.Equal("Jan Nowak", przed);
+            Assert.Equal("Auto do odbioru " + id + ". Jan Nowak", po);
+        }
+
         [Fact]
         public void SmsNaNumerStacjonarnyNieWyslany()
         {
